@@ -1,0 +1,9 @@
+namespace SelveRel.Office.Charts
+{
+    public enum AxisType
+    {
+        Category,
+        SeriesAxis,
+        Value,
+    }
+}

@@ -1,0 +1,9 @@
+namespace SelveRel.Office.Charts
+{
+    public enum CategoryType
+    {
+        AutomaticScale,
+        CategoryScale,
+        TimeScale
+    }
+}

@@ -1,0 +1,8 @@
+namespace SelveRel.Office.Charts
+{
+    public enum ErrorBarDirection
+    {
+        X,
+        Y,
+    }
+}

@@ -1,0 +1,10 @@
+namespace SelveRel.Office.Charts
+{
+    public enum ErrorBarInclude
+    {
+        ErrorBarIncludeNone,
+        ErrorBarIncludeBoth,
+        ErrorBarIncludePlusValues,
+        ErrorBarIncludeMinusValues
+    }
+}

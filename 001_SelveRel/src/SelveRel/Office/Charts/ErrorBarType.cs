@@ -1,0 +1,11 @@
+namespace SelveRel.Office.Charts
+{
+    public enum ErrorBarType
+    {
+        ErrorBarTypeStDev,
+        ErrorBarTypeCustom,
+        ErrorBarTypeFixedValue,
+        ErrorBarTypePercent,
+        ErrorBarTypeStError
+    }
+}

@@ -1,0 +1,9 @@
+namespace SelveRel.Office
+{
+    public enum ColorBackgroundStyle
+    {
+        Unknown,
+        Dark,
+        Light
+    }
+}

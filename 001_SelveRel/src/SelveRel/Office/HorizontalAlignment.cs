@@ -1,0 +1,8 @@
+namespace SelveRel.Office
+{
+    public enum HorizontalAlignment
+    {
+        Center,
+        Left
+    }
+}

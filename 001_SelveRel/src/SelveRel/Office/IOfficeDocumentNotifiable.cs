@@ -1,0 +1,7 @@
+namespace SelveRel.Office
+{
+    public interface IOfficeDocumentNotifiable
+    {
+        void NotifyDocumentClosed(string documentFullName);
+    }
+}

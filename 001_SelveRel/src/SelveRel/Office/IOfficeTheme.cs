@@ -1,0 +1,7 @@
+namespace SelveRel.Office
+{
+    public interface IOfficeTheme
+    {
+        IThemeColorScheme ThemeColorScheme { get; }
+    }
+}

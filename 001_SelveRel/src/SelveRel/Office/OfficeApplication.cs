@@ -1,0 +1,10 @@
+namespace SelveRel.Office
+{
+    public enum OfficeApplication
+    {
+        None,
+        PowerPoint,
+        Excel,
+        Word
+    }
+}

@@ -1,0 +1,10 @@
+namespace SelveRel.Office
+{
+    public enum OfficeDocumentOpenStatus
+    {
+        Ok,
+        BadFormat,
+        FileNotFound,
+        Failed
+    }
+}

@@ -1,0 +1,10 @@
+namespace SelveRel.Office
+{
+    public enum ThemeFontType
+    {
+        Unknown,
+        All,
+        Headings,
+        Body
+    }
+}

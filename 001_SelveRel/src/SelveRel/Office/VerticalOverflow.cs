@@ -1,0 +1,7 @@
+namespace SelveRel.Office
+{
+    public enum VerticalOverflow
+    {
+        Overflow
+    }
+}

@@ -1,0 +1,7 @@
+namespace SelveRel.Ppt
+{
+    public interface IPptApplicationProvider
+    {
+        IPptApplication PptApplication { get; }
+    }
+}

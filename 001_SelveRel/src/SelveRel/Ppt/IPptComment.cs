@@ -1,0 +1,9 @@
+namespace SelveRel.Ppt
+{
+    public interface IPptComment
+    {
+        string Text { get; }
+
+        void Delete();
+    }
+}

@@ -1,0 +1,11 @@
+namespace SelveRel.Ppt
+{
+    using System.Collections.Generic;
+
+    public interface IPptCommentCollection: IEnumerable<IPptComment>
+    {
+        IPptComment this[int index] { get; }
+
+        int Count { get; }
+    }
+}

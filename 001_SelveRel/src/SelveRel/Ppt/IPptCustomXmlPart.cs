@@ -1,0 +1,7 @@
+namespace SelveRel.Ppt
+{
+    public interface IPptCustomXmlPart
+    {
+        bool LoadXml(string xml);
+    }
+}

@@ -1,0 +1,7 @@
+namespace SelveRel.Ppt
+{
+    public interface IPptCustomerData
+    {
+        IPptCustomXmlPart Add();
+    }
+}

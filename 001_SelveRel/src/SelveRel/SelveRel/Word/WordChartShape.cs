@@ -1,0 +1,132 @@
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Word;
+using PelvaVik.Model.Scientific.Geometry;
+using SelveRel.Word.Extensions;
+using SelveRel.Office;
+using SelveRel.Office.Exceptions;
+using SelveRel.Core;
+
+namespace SelveRel.Word
+{
+    public partial class WordChartShape : BaseWordShape, IOfficeShape, IRectangle
+    {
+        public bool HasAlternativeTextKey(string key)
+        {
+            return _shape.HasAlternativeTextKey(key);
+        }
+
+        public void SetAlternativeTextKeyValue(string key, string value)
+        {
+            _shape.SetAlternativeTextKeyValue(key, value);
+        }
+
+        public string GetAlternativeTextValue(string key)
+        {
+            return _shape.GetAlternativeTextValue(key);
+        }
+
+        public void ZOrder(MsoZOrderCmd msoZOrderCmd)
+        {
+            _shape.ZOrder(msoZOrderCmd);
+        }
+
+        public bool IsGroup()
+        {
+            return _shape.IsGroup();
+        }
+
+        public dynamic UnGroup()
+        {
+            UndoService.SaveState();
+
+            return _shape.Ungroup();
+        }
+
+        public bool HasFill()
+        {
+            return _shape.HasFill();
+        }
+
+        public bool HasLine()
+        {
+            return _shape.HasLine();
+        }
+
+        public bool HasText()
+        {
+            return _shape.HasText();
+        }
+
+        public void FillSolid()
+        {
+            UndoService.SaveState();
+
+            GetFillFormat().Solid();
+        }
+
+        public void ConnectorFormatBeginConnect(IOfficeShape connectedShape, int connectionSite)
+        {
+            UndoService.SaveState();
+
+            Microsoft.Office.Interop.Word.Shape beginShape;
+            _shape.ConnectorFormat.BeginConnect(out beginShape, connectionSite);
+        }
+
+        public void ConnectorFormatEndConnect(IOfficeShape connectedShape, int connectionSite)
+        {
+            UndoService.SaveState();
+
+            Microsoft.Office.Interop.Word.Shape endShape;
+            _shape.ConnectorFormat.EndConnect(out endShape, connectionSite);
+        }
+
+        void IOfficeShape.RemoveShapeEffects()
+        {
+            RemoveShapeEffects();
+        }
+
+        public void RemoveMargins()
+        {
+            UndoService.SaveState();
+
+            WordShapeExtension.RemoveMarginsDynamic(_shape);
+        }
+
+        /// <summary>
+        ///     Returns whether we lock aspect ratio
+        /// </summary>
+        public bool IsLocked()
+        {
+            return LockAspectRatio == MsoTriState.msoTrue || LockAspectRatio == MsoTriState.msoCTrue;
+        }
+
+        public void OneColorGradient(MsoGradientStyle gradientStyle, int variant, int degree)
+        {
+            GetFillFormat().OneColorGradient(gradientStyle, variant, degree);
+        }
+
+        #region Private Methods
+
+        private dynamic GetTextFrame()
+        {
+            return _textFrame ?? (_textFrame = _shape.TextFrame);
+        }
+
+        private dynamic GetTextRange()
+        {
+            return _textRange ?? (_textRange = GetTextFrame().TextRange);
+        }
+
+        private dynamic GetTextFrame2()
+        {
+            return _textFrame2 ?? (_textFrame2 = _shape.TextFrame2);
+        }
+
+        private dynamic GetLineFormat()
+        {
+            return _lineFormat ?? (_lineFormat = _shape.Line);
+        }
+
+        #endregion
+    }
+}

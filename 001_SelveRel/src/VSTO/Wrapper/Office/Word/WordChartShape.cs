@@ -1,0 +1,53 @@
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Word;
+using PuCommon.Model.Coloring;
+using PuCommon.Model.Common.Service;
+using PuCommon.Model.Scientific.Geometry;
+using SelveRel.Common;
+using SelveRel.Office;
+using Window = Microsoft.Office.Interop.Word.Window;
+
+namespace SelveRel.Word
+{
+    public partial class WordChartShape : BaseWordShape, IOfficeShape, IRectangle
+    {
+        #region Properties
+
+        #region FillGradientStops2Color
+        public PuColor FillGradientStops2Color
+        {
+            get { return PuColor.CreateFromWin32(((dynamic)GetFillFormat()).GradientStops[2].Color.RGB, ((dynamic)GetFillFormat()).GradientStops[2].Color.Brightness, ((dynamic)GetFillFormat()).GradientStops[2].Color.TintAndShade); }
+
+            set
+            {
+                UndoService.SaveState();
+                _colorManager.SetColorWordDynamic(((dynamic)GetFillFormat()).GradientStops[2].Color, value, ColorBackgroundStyle.Unknown);
+            }
+        }
+        #endregion
+
+        public string Text
+        {
+            get { return ((dynamic)GetTextRange2Characters()).Text; }
+
+            set
+            {
+                UndoService.SaveState();
+                ((dynamic)GetTextRange2Characters()).Text = value;
+            }
+        }
+
+        public override MsoBevelType ThreeDBevelTopType
+        {
+            get { return (MsoBevelType)((dynamic)GetThreeDFormat()).BevelTopType; }
+
+            set
+            {
+                UndoService.SaveState();
+                ((dynamic)GetThreeDFormat()).BevelTopType = (int)value;
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,18 @@
+using PowerUser.Model.Actions.Keyboard;
+using PuCommon.Model.Actions;
+
+namespace ZalbeVik.Model.Actions.Keyboard
+{
+    public class ExcelGermanMsoKeysProvider : GermanMsoKeysProvider
+    {
+        public ExcelGermanMsoKeysProvider(IShortcutSettingsRegister shortcutSettingsRegister)
+            : base(shortcutSettingsRegister)
+        {
+        }
+
+        public override PuKeys GetDefaultKeys(string actionId)
+        {
+            return base.GetDefaultKeys(actionId);
+        }
+    }
+}

@@ -1,0 +1,198 @@
+using System;
+using PowerUser.Model.ConnectionCheck;
+using PowerUser.Model.CustomUI.Artifacts;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
+using PowerUser.Model.CustomUI.Controls;
+using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.CustomUI.Interfaces.Countdown;
+using PowerUser.Model.CustomUI.Interfaces.Payments.Controls;
+using PowerUser.Model.CustomUI.Interfaces.Ribbon;
+using PowerUser.Model.CustomUI.Interfaces.Ribbon.Controls;
+using PowerUser.Model.Helpers.Constants;
+using PowerUser.Model.License;
+using PuCommon.Converters;
+using PuCommon.Model.Logging;
+using PuCommon.Model.AI;
+using PuCommon.Model.Converters.Logging;
+using SelveRel.Excel;
+using ZalbeVik.Model.CustomUI.Artifacts.ContextMenu.Buttons;
+using ZalbeVik.Model.CustomUI.Artifacts.Ribbon;
+using ZalbeVik.Model.ExcelCharts.Tornado;
+using PowerUser.Model.AI.Suggester;
+using ZalbeVik.Model.Helpers;
+using AI_Button = ZalbeVik.Model.CustomUI.Artifacts.ContextMenus.Controls.AI_Button;
+using Microsoft.Extensions.DependencyInjection;
+using PowerUser.Model.ExternalSources.Excel;
+using ZalbeVik.Model.ExcelCharts.SankeyDiagram;
+using PowerUser.Model.AI.Suggester.Request;
+using ElroFen.Properties;
+
+namespace ZalbeVik.Model.CustomUI.ContextMenus
+{
+    internal partial class ExcelContextMenusControlsBuilder : ContextMenusControlsBuilder
+	{	
+        /*
+		H E L P E R    F U N C T I O N S
+		*/
+        // TORNADO SELECT
+        protected ContextMenuMenu TornadoSelectChartShapesMenu
+		{
+			get
+			{
+				var menu = new ContextMenuMenu
+				{
+					Id = "CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_MENU",
+					GetLabel = () => Translations.SELECT_TORNADO_SHAPES,
+					GetVisible = () =>
+					{
+                        try
+                        {
+                            dynamic selectedObject = ConstantsExcel.Instance.Application.Selection;
+
+                            if (selectedObject == null) return false;
+
+                            // if selection holds no shapes
+                            if (selectedObject.ShapeRange == null) return false;
+
+                            // if more or less than one shape is selected
+                            if (selectedObject.ShapeRange.Count != 1) return false;
+
+							// if name of shape is not of a TornadoChart, return False
+                            if (selectedObject.ShapeRange.Name != _tornadoManager.ChartShapeName) return false;
+
+							// if selected shape has no alternative text
+                            if (selectedObject.ShapeRange.AlternativeText == "") return false;
+                            
+							return true;
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHelper.Error(ex);
+                            return false;
+                        }
+                    },
+					GetImage = () => "selection_pane_101x115.png",
+				};
+
+				return menu;
+			}
+		}
+
+        protected ContextMenuButton TornadoSelectChartShapesData
+        {
+            get
+            {
+                var btnTornadoSelectChartShapesData = new ContextMenuButton
+                {
+                    Id = "CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_DATA",
+                    GetLabel = () => Translations.DATA,
+                    OnAction = "OnButtonClicked",
+                    ExecuteAction = () =>
+                    {
+                        try
+                        {
+                            if (LicenseManager.Instance.IsValidLicense)
+                                _tornadoManager.SelectData();
+                            else
+                                LogHelper.Warning("This feature is only available in Premium version");
+                        }
+                        catch (Exception ex)
+                        {
+                            LogHelper.Error(ex);
+                        }
+                    },
+                };
+
+                return btnTornadoSelectChartShapesData;
+            }
+        }
+
+        protected ContextMenuButton TornadoSelectChartShapesDataLabels
+        {
+	        get
+	        {
+		        var btnTornadoSelectChartShapesDataLabels = new ContextMenuButton
+		        {
+			        Id = "CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_DATA_LABELS",
+			        GetLabel = () => Translations.DATA_LABELS,
+			        OnAction = "OnButtonClicked",
+			        ExecuteAction = () =>
+			        {
+				        try
+				        {
+					        if (LicenseManager.Instance.IsValidLicense)
+						        _tornadoManager.SelectDataLabels();
+                            else
+						        LogHelper.Warning("This feature is only available in Premium version");
+				        }
+				        catch (Exception ex)
+				        {
+					        LogHelper.Error(ex);
+				        }
+			        },
+		        };
+
+		        return btnTornadoSelectChartShapesDataLabels;
+	        }
+        }
+
+        protected ContextMenuButton TornadoSelectChartShapesCategories
+        {
+	        get
+	        {
+		        var btnTornadoSelectChartShapesCategories = new ContextMenuButton
+		        {
+			        Id = "CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_CATEGORIES",
+			        GetLabel = () => Translations.CATEGORIES,
+			        OnAction = "OnButtonClicked",
+			        ExecuteAction = () =>
+			        {
+				        try
+				        {
+					        if (LicenseManager.Instance.IsValidLicense)
+						        _tornadoManager.SelectCategories();
+                            else
+						        LogHelper.Warning("This feature is only available in Premium version");
+				        }
+				        catch (Exception ex)
+				        {
+					        LogHelper.Error(ex);
+				        }
+			        },
+		        };
+
+		        return btnTornadoSelectChartShapesCategories;
+	        }
+        }
+
+        protected ContextMenuButton TornadoSelectChartShapesSeries
+        {
+	        get
+	        {
+		        var btnTornadoSelectChartShapesSeries = new ContextMenuButton
+		        {
+			        Id = "CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_SERIES",
+			        GetLabel = () => Translations.SERIES,
+			        OnAction = "OnButtonClicked",
+			        ExecuteAction = () =>
+			        {
+				        try
+				        {
+					        if (LicenseManager.Instance.IsValidLicense)
+						        _tornadoManager.SelectSeries();
+                            else
+						        LogHelper.Warning("This feature is only available in Premium version");
+				        }
+				        catch (Exception ex)
+				        {
+					        LogHelper.Error(ex);
+				        }
+			        },
+		        };
+
+		        return btnTornadoSelectChartShapesSeries;
+	        }
+        }
+    }
+}

@@ -1,0 +1,95 @@
+using Microsoft.Office.Interop.Excel;
+using Newtonsoft.Json;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
+using ZalbeVik.Model.Helpers;
+using PowerUser.Model.EventsArgs;
+using System;
+using PowerUser.Model.Services;
+using PowerUser.Model.TaskPane;
+using PowerUser.Model.Actions.Excel;
+using PowerUser.Model.Actions;
+using PowerUser.Model.Windows.Dialogs.Excel;
+using PowerUser.Windows;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Services;
+using PowerUser.Model.Enums;
+using PowerUser.Model.Enums.Excel;
+using ElroFen.Properties;
+using PowerUser.Model.Windows.Dialogs;
+using ZalbeVik.Model.Actions.Excel.ExcelCharts;
+using PowerUser.Model.Language;
+using ZalbeVik.Model.Caching;
+using PowerUser.Model.TaskPane.ViewModels;
+using ZalbeVik.Model.CustomUI.TaskPane;
+using PowerUser.Model.Actions.Excel.ExcelDiagnosticTool;
+using PowerUser.Model.License;
+using ZalbeVik.Model.Actions.Excel.ExcelDiagnosticTool.BenfordsLaw;
+using PowerUser.Model.Extensions;
+using Button = PowerUser.Model.CustomUI.Controls.Button;
+using CheckBox = PowerUser.Model.CustomUI.Controls.CheckBox;
+using Label = PowerUser.Model.CustomUI.Controls.Label;
+using PowerUser.Model.CustomUI.ControlsFactory;
+using System.Windows.Forms;
+using Microsoft.Extensions.DependencyInjection;
+using ZalbeVik.Model.Actions;
+using ZalbeVik.Model.ExcelCharts.Tornado;
+using ZalbeVik.Model.Extensions;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
+using System.Drawing.Text;
+using PowerUser.Model.Actions.Excel.ExcelCharts.Charts;
+using PowerUser.Model.CustomUI.Events;
+
+namespace ZalbeVik.Model.CustomUI.ContextMenus
+{
+    partial class ExcelContextMenusControlsBuilder : PowerUser.Model.CustomUI.Artifacts.ContextMenus.ContextMenusControlsBuilder
+    {
+        protected ContextMenuButton EditTornadoChart => new ContextMenuButton
+        {
+            Id = "CONTEXT_MENU_BTN_EDIT_TORNADO_CHART",
+            GetLabel = () => Translations.EDIT_TORNADO_CHART,
+            GetVisible = () =>
+            {
+                try
+                {
+                    var selectedshape = ConstantsExcel.Instance.Application.Selection;
+                    if (selectedshape == null)
+                        return false;
+                    if (selectedshape.ShapeRange == null)
+                        return false;
+                    if (selectedshape.ShapeRange.Count != 1)
+                        return false;
+                    if (selectedshape.ShapeRange.Name != _tornadoManager.ChartShapeName)
+                        return false;
+                    if (selectedshape.ShapeRange.AlternativeText == "")
+                        return false;
+                    return true;
+                }
+                catch (Exception e)
+                {
+                    LogHelper.Error(e);
+                    return false;
+                }
+            },
+            GetImage = () => "create_tornado_128x110.png",
+            OnAction = "OnButtonClicked",
+            ExecuteAction = () =>
+            {
+                try
+                {
+                    if (LicenseManager.Instance.IsValidLicense)
+                    {
+                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.TornadoChart);
+                    }
+                    else
+                    {
+                        LogHelper.Warning("This feature is only available in Premium version");
+                    }
+                }
+                catch (Exception e)
+                {
+                    LogHelper.Error(e);
+                }
+            }
+        };        
+    }
+}

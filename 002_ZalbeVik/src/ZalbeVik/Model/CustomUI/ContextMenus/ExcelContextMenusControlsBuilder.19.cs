@@ -1,0 +1,67 @@
+using System;
+
+namespace ZalbeVik.Model.CustomUI.ContextMenus
+{
+    using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
+    using PowerUser.Model.CustomUI.Interfaces;
+    using ZalbeVik.Model.ExcelCharts.Sankey;
+    using ZalbeVik.Model.Helpers;
+    using System.Linq.Expressions;
+    using PowerUser.Model.Helpers;
+    using PowerUser.Model.TranslationHandling;
+    using PowerUser.Model.CustomUI.Artifacts.Buttons;
+    using ZalbeVik.Model.Excel;
+    using ZalbeVik.View.UCs.MulticaptionComboBox;
+    using ZalbeVik.Model.ExcelCharts;
+    using ElroFen.Model;
+
+    using PowerUser.Model.License;
+    using PuCommon.Model.Logging;
+
+    internal partial class ExcelContextMenusControlsBuilder : ContextMenusControlsBuilder
+    {
+        private bool AlwaysHideValidationFunc()
+        {
+            try
+            {
+                dynamic selection = ConstantsExcel.Instance.Application.Selection;
+
+                if (selection == null) return false;
+
+                //select only charts
+                if (selection.ShapeRange == null) return false;
+                if (selection.ShapeRange.Count != 1) return false;
+
+                if (selection.ShapeRange.Name != _sankeyManager.ChartShapeName) return false;
+
+                if (selection.ShapeRange.AlternativeText == "") return false;
+                return _sankeyManager.HasCharts();
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex);
+            }
+            return false;
+        }
+
+        private void ForceShowContextMenuFunc()
+        {
+            try
+            {
+
+                if (LicenseManager.Instance.IsValidLicense)
+                {
+                    _sankeyManager.RefreshCharts(_customUiUpdater);
+                }
+                else
+                {
+                    LogHelper.Warning("This feature is only available in Premium version");
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex);
+            }
+        }
+    }
+}

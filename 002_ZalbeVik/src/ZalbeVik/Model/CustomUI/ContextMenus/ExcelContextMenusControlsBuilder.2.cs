@@ -1,0 +1,184 @@
+using System;
+using PowerUser.Model.CustomUI.Actions;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
+using PowerUser.Model.CustomUI.Artifacts.Ribbons.Controls;
+using PowerUser.Model.CustomUI.Normal.Bars;
+using ZalbeVik.Model.ExcelCharts.Mekko;
+using ZalbeVik.Model.Extensions;
+using ZalbeVik.Model.Helpers.SelectionTask;
+using static PowerUser.Model.CustomUI.Actions.CustomUIAction;
+using static ZalbeVik.Model.Translations.Dictionaries;
+using static ZalbeVik.Model.Translations.TranslationProvider;
+using Button = PowerUser.Model.CustomUI.Controls.Button;
+using MenuSeparator = PowerUser.Model.CustomUI.Controls.MenuSeparator;
+using Dict = ElroFen.Properties.Translations;
+using PowerUser.Model.CustomUI.Artifacts.BackstageView;
+using PowerUser.Model.Translations;
+using ZalbeVik.Model.Helpers;
+using ZalbeVik.Model.CustomUI.Tasks.Shared.Mekko;
+using PowerUser.Model.CustomUI.Artifacts.Ribbons;
+using PowerUser.Model.CustomUI;
+using PowerUser.Model.License;
+using PowerUser.Model.Api.Objects;
+using PowerUser.Model.Api;
+using PowerUser.Model;
+using static PowerUser.Model.CustomUI.Artifacts.BackstageView.BackstagePane;
+using PowerUser.Model.CustomUI.Controls;
+using PuCommon.Model.Logging;
+using PowerUser.Model.Headless.Functions;
+using PowerUser.Model.License.CustomAttributes;
+using PowerUser.Model.Utility;
+using PowerUser.Model.Shared;
+using PowerUser.Model.Repository.CustomProperties.ContextMenu.ShapeExplorerActions;
+using PowerUser.Model.Repository.CustomProperties.ContextMenu.PowerPoint.CellContextMenus.Table;
+using PowerUser.Model.Repository.CustomProperties.ContextMenu.Excel.CellContextMenus;
+using PowerUser.Model.CustomUI.Artifacts.Shared;
+using PowerUser.Model.Repository.CustomProperties.BackstageView;
+using RibbonContextMenu = PowerUser.Model.CustomUI.Artifacts.ContextMenus.ContextMenu;
+using Microsoft.Extensions.DependencyInjection;
+using PowerUser.Model.CustomUI.Artifacts.Excel;
+using PowerUser.Model.CustomUI.CellContextMenus.Tasks.Excel.Table.ColumnList;
+using PowerUser.Model.CustomUI.CellContextMenus.Tasks.Excel.Table.RowList;
+using PowerUser.Model.Services.Interfaces;
+using PowerUser.Model.Utilities;
+using ZalbeVik.Model.Managers.ExcelHelper.Table;
+using Microsoft.Office.Interop.Excel;
+using static SelveRel.Model.Collections.FormattingConditionCollection;
+
+namespace ZalbeVik.Model.CustomUI.ContextMenus
+{
+    internal partial class ExcelContextMenusControlsBuilder : ContextMenusControlsBuilder
+    {
+        protected ContextMenuMenu MekkoSelectChartShapesMenu => new ContextMenuMenu
+        {
+            Id = "CONTEXT_MENU_BTN_MEKKO_CHARTS_SELECT_CHART_SHAPES_MENU",
+            GetLabel = () => Dict.SELECT_MEKKO_SHAPES,
+            GetVisible = () =>
+            {
+                try
+                {
+                    dynamic selection = ConstantsExcel.Instance.Application.Selection;
+                    
+                    if (selection == null) return false;
+
+                    if (selection.ShapeRange == null) return false;
+
+                    if (selection.ShapeRange.Count != 1) return false;
+
+                    if (selection.ShapeRange.Name != _mekkoManager.ChartShapeName) return false;
+
+                    if (selection.ShapeRange.AlternativeText == "") return false;
+
+                    return true;
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Error(ex);
+                    return false;
+                }
+            },
+            GetImage = () => "selection_pane_101x115.png"
+        };
+
+        protected ContextMenuButton MekkoSelectChartShapesData => new ContextMenuButton()
+        {
+            Id = "CONTEXT_MENU_BTN_MEKKO_CHARTS_SELECT_CHART_SHAPES_DATA",
+            GetLabel = () => Dict.DATA,
+            OnAction = nameof(OnButtonClicked),
+            ExecuteAction = () =>
+            {
+                try
+                {
+                    if (LicenseManager.Instance.IsValidLicense)
+                    {
+                        _mekkoManager.SelectData();
+                    }
+                    else
+                    {
+                        LogHelper.Warning("This feature is only available in Premium version");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Error(ex);
+                }
+            }
+        };
+
+        protected ContextMenuButton MekkoSelectChartShapesDataLabels => new ContextMenuButton()
+        {
+            Id = "CONTEXT_MENU_BTN_MEKKO_CHARTS_SELECT_CHART_SHAPES_DATA_LABELS",
+            GetLabel = () => Dict.DATA_LABELS,
+            OnAction = nameof(OnButtonClicked),
+            ExecuteAction = () =>
+            {
+                try
+                {
+                    if (LicenseManager.Instance.IsValidLicense)
+                    {
+                        _mekkoManager.SelectDataLabels();
+                    }
+                    else
+                    {
+                        LogHelper.Warning("This feature is only available in Premium version");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Error(ex);
+                }
+            }
+        };
+
+        protected ContextMenuButton MekkoSelectChartShapesCategories => new ContextMenuButton()
+        {
+            Id = "CONTEXT_MENU_BTN_MEKKO_CHARTS_SELECT_CHART_SHAPES_CATEGORIES",
+            GetLabel = () => Dict.CATEGORIES,
+            OnAction = nameof(OnButtonClicked),
+            ExecuteAction = () =>
+            {
+                try
+                {
+                    if (LicenseManager.Instance.IsValidLicense)
+                    {
+                        _mekkoManager.SelectCategories();
+                    }
+                    else
+                    {
+                        LogHelper.Warning("This feature is only available in Premium version");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Error(ex);
+                }
+            }
+        };
+
+        protected ContextMenuButton MekkoSelectChartShapesLegend => new ContextMenuButton()
+        {
+            Id = "CONTEXT_MENU_BTN_MEKKO_CHARTS_SELECT_CHART_SHAPES_LEGEND",
+            GetLabel = () => Dict.LEGEND,
+            OnAction = nameof(OnButtonClicked),
+            ExecuteAction = () =>
+            {
+                try
+                {
+                    if (LicenseManager.Instance.IsValidLicense)
+                    {
+                        _mekkoManager.SelectLegend();
+                    }
+                    else
+                    {
+                        LogHelper.Warning("This feature is only available in Premium version");
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Error(ex);
+                }
+            }
+        };
+    }
+}

@@ -1,0 +1,68 @@
+using GalaSoft.MvvmLight.Ioc;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Office.Interop.Excel;
+using PowerUser.Model.ContextMenus.Controls;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
+using PowerUser.Model.CustomUI.ContextMenus;
+using PowerUser.Model.CustomUI.Excel;
+using PowerUser.Model.Events;
+using PowerUser.Model.License;
+using PowerUser.Model.Services;
+using PowerUser.Model.TaskPane;
+using ZalbeVik.Model.ExcelCharts.Waterfall;
+using ZalbeVik.Model.Helpers;
+using ZalbeVik.Model.Services;
+using ZalbeVik.Model.Translations;
+using ZalbeVik.Model.ViewModels;
+using PuCommon.Model.Logging;
+using PuOfficeTranslations.Wpf;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using DataTable = System.Data.DataTable;
+
+namespace ZalbeVik.Model.CustomUI.ContextMenus
+{
+    internal partial class ExcelContextMenusControlsBuilder : ContextMenusControlsBuilder
+    {
+        private bool IsWaterfallChart()
+        {
+            try
+            {
+                dynamic selection = ConstantsExcel.Instance.Application.Selection;
+                if (selection == null) return false;
+
+                if (selection.ShapeRange == null) return false;
+                if (selection.ShapeRange.Count != 1) return false;
+                if (selection.ShapeRange.Name != _waterfallManager.ChartShapeName) return false;
+                if (selection.ShapeRange.AlternativeText == "") return false;
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex, "");
+                return false;
+            }
+        }
+
+        private void ShowHelpClicked()
+        {
+            try
+            {
+                if (!LicenseManager.Instance.IsValidLicense)
+                {
+                    LogHelper.Warning("This feature is only available in Premium version");
+                    return;
+                }
+
+                var taskPaneService = _serviceProvider.GetService<ITaskPaneManagerService>();
+                taskPaneService.ShowTaskPane(TaskPaneEnum.Help);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex, "");
+            }
+        }
+    }
+}

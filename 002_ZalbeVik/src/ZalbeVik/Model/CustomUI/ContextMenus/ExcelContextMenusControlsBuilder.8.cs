@@ -1,0 +1,76 @@
+#region
+
+using System;
+using System.Diagnostics.CodeAnalysis;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
+using PowerUser.Model.CustomUI.Artifacts.Ribbon.Functions;
+using PowerUser.Model.CustomUI.Controls;
+using PowerUser.Model.CustomUI.Helpers;
+using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.License;
+using ZalbeVik.Model.Charts.Waterfall;
+using ZalbeVik.Model.ExcelCharts.BulletChart;
+using ZalbeVik.Model.ExcelCharts.ChartLabel;
+using ZalbeVik.Model.ExcelCharts.KpiChart;
+using ZalbeVik.Model.ExcelCharts.Ribbon.Functions;
+using ZalbeVik.Model.ExcelCharts.Ribbon.Statistics;
+using ZalbeVik.Model.ExcelCharts.SpreadBar;
+using ZalbeVik.Model.ExcelCharts.Waterfall;
+using ZalbeVik.Model.Helpers;
+using PuCommon.Model.Logging;
+using ElroFen.Properties;
+
+#endregion
+
+namespace ZalbeVik.Model.CustomUI.ContextMenus;
+
+internal partial class ExcelContextMenusControlsBuilder : ContextMenusControlsBuilder
+{
+    protected ContextMenuButton RefreshWaterfalls
+    {
+        get
+        {
+            ContextMenuButton btn = new()
+            {
+                Id = "CONTEXT_MENU_BTN_REFRESH_WATERFALLS_CHARTS",
+                GetLabel = () => { return Translations.REFRESH_WATERFALLS; },
+                GetVisible = () =>
+                {
+                    try
+                    {
+                        dynamic selectedShape = ConstantsExcel.Instance.Application.Selection;
+                        if (selectedShape == null) return false;
+                        if (selectedShape.ShapeRange == null) return false;
+                        if (selectedShape.ShapeRange.Count != 1) return false;
+                        if (selectedShape.ShapeRange.Name != _waterfallManager.ChartShapeName) return false;
+
+                        return selectedShape.ShapeRange.AlternativeText != "" && _waterfallManager.HasCharts();
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex);
+                        return false;
+                    }
+                },
+                GetImage = () => "refresh_39x41.png",
+                OnAction = "OnButtonClicked",
+                ExecuteAction = () =>
+                {
+                    try
+                    {
+                        if (LicenseManager.Instance.IsValidLicense)
+                            _waterfallManager.RefreshCharts(_customUiUpdater);
+                        else
+                            LogHelper.Warning("This feature is only available in Premium version");
+                    }
+                    catch (Exception ex)
+                    {
+                        LogHelper.Error(ex);
+                    }
+                }
+            };
+            return btn;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Drawing;
+using System.Windows.Media.Media3D;
+using Aspose.Cells;
+using Color = System.Drawing.Color;
+
+namespace ZalbeVik.Model.Format
+{
+    record FontStyle(System.Drawing.Color Color, bool IsBold, bool IsItalic, bool IsSubscript, bool IsSuperscript, string Name, int Size, Aspose.Cells.FontUnderlineType Underline, bool IsStruckThrough)
+    {
+    }
+}

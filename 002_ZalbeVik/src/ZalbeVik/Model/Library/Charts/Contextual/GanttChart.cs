@@ -1,0 +1,36 @@
+using PowerUser.Model.BusinessLogic;
+using PowerUser.Model.Library.Charts.Contextual;
+using PowerUser.Model.Library.Charts.TaskPane;
+using PowerUser.Model.License;
+using PowerUser.Model.TaskPane;
+
+using ZalbeVik.Model.COM;
+using ZalbeVik.Model.Colors;
+using ZalbeVik.Model.Helpers;
+using ZalbeVik.Model.ImportData;
+using ZalbeVik.Model.Library.Charts;
+using ZalbeVik.Model.ShapeMacroExecution;
+
+using SelveRel.Excel;
+
+using Microsoft.Office.Interop.Excel;
+
+namespace ZalbeVik.Model.Library.Charts.Contextual
+{
+    internal sealed class ExcelGanttChart : BaseGanttChart
+    {
+        private static string GetDataSheetName(Microsoft.Office.Interop.Excel.Chart ganttChart)
+        {
+            return new PowerUser.Model.Formulas.SeriesFormulaParser((string)ganttChart.SeriesCollection(1).Formula).SeriesNameWorksheet ?? string.Empty;
+        }
+
+        protected override void UpdateGanttUpdateFeatureUsage() => PowerUser.Model.FeatureUsages.FeatureUsageHelper.Update("EXCEL.LIBRARY.CHARTS.GANTT.UPDATE", 1);
+
+        protected override void RefreshWorkbook() { }
+
+        protected override string GetDataSheetName()
+        {
+            return _dataSheetName;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Microsoft.Office.Interop.Excel;
+using ZaltaVan.Model.Office;
+using ZaltaVan.ViewModels.Contextual;
+
+namespace ZalbeVik.ViewModels.Contextual
+{
+    internal abstract class ExcelBaseWindowContextualViewModel : BaseWindowContextualViewModel
+    {
+        public Range Range { get; set; }
+        public abstract void Initialize(Range range);
+
+        protected ExcelBaseWindowContextualViewModel(IOfficeColorProvider colorProvider) : base(colorProvider)
+        {
+        }
+    }
+}

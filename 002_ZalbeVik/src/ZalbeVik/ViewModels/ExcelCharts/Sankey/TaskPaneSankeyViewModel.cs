@@ -1,0 +1,287 @@
+using System;
+using System.Collections.ObjectModel;
+using GalaSoft.MvvmLight.Command;
+using ZaltaVan.Model.Actions;
+using ZaltaVan.Model.CustomUI.Interfaces;
+using ZaltaVan.Model.DotNetHelper.Mvvm;
+using ZaltaVan.Model.Excel;
+using ZaltaVan.Model.ExcelCharts;
+using ZaltaVan.Model.ExcelCharts.Sankey;
+using ZaltaVan.Model.Office;
+using ZaltaVan.Model.Serialization.Charts;
+using ZaltaVan.Model.Services;
+using ZaltaVan.ViewModels.Library.Charts.Contextual;
+using ZalbeVik.Model.COM;
+using ZalbeVik.Model.ExcelCharts;
+using ZalbeVik.Model.ExcelCharts.Sankey;
+using ZalbeVik.Model.Helpers;
+
+using Shape = SelveRel.Office.IOfficeShape;
+using ColorsManager = SelveRel.Office.IOfficeColorManager;
+using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
+using PuCommon.Model.Coloring;
+using PuCommon.Model.Notifications;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Serialization;
+using PuCommon.Model.Versions.Office.PU;
+
+namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
+{
+    public class TaskPaneSankeyViewModel : TaskPaneChartsBase
+    {
+        private readonly ICustomUiUpdater _customUiUpdater;
+        private readonly INotificationManager _notificationManager;
+        private readonly ISankeyManagerExcel _sankeyManager;
+        private readonly IWorksheetHelper _worksheetHelper;
+
+        public TaskPaneSankeyViewModel(IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater)
+            : base(serviceProvider.GetService<ColorsManager>(), serviceProvider.GetService<IOfficeColorProvider>(), serviceProvider.GetService<IVersionManager>())
+        {
+            _customUiUpdater = customUiUpdater;
+            _sankeyManager = serviceProvider.GetService<ISankeyManagerExcel>();
+            _notificationManager = serviceProvider.GetService<INotificationManager>();
+            _worksheetHelper = serviceProvider.GetService<IWorksheetHelper>();
+        }
+
+        public string SankeyHelpLink => HelpLinksHelper.GetCompleteHelpLink("80001021629-sankey-charts");
+        public PuColor UpdateColor => PuColor.CreateFromGdi(System.Drawing.Color.Transparent);
+        protected override string TotalChartShapeName => _sankeyManager.TotalChartShapeName;
+        protected override bool IsBorderShape(string shapeName) => _sankeyManager.IsBorderShape(shapeName);
+
+        protected override void SelectDataSource()
+        {
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
+            {
+                SelectDataSourceImplementation();
+            }
+        }
+
+        private void SelectDataSourceImplementation()
+        {
+            var oldShapeNameActiveWorksheetName = ConstantsExcel.Instance.ActiveSheet.Name;
+            try
+            {
+                //Get original range
+                var range = ChartManagerExcel.GetHistoricalRange(
+                    _shape,
+                    out var dataSheetName,
+                    VersionManager,
+                    _notificationManager);
+
+                //Get new range
+                var userRange = _worksheetHelper.SelectRange(
+                    ChartManager.SelectDataSourcePrompt,
+                    _sankeyManager.RangeSelectionTitle,
+                    $"'{dataSheetName}'!{range.Address}"); //This gives the possibility to copy charts and reuse their relative position!
+                if (userRange == null)
+                    return;
+
+                RefreshData(userRange, dataSheetName);
+            }
+            catch (Exception ex)
+            {
+                ex.Error();
+            }
+            finally
+            {
+                ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(oldShapeNameActiveWorksheetName).Activate();
+            }
+        }
+
+        protected override void RefreshData()
+        {
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
+            {
+                var oldShapeNameActiveWorksheetName = ConstantsExcel.Instance.ActiveSheet.Name;
+                try
+                {
+                    //Get original range
+                    var range = ChartManagerExcel.GetHistoricalRange(
+                        _shape,
+                        out var dataSheetName,
+                        VersionManager,
+                        _notificationManager);
+                    RefreshData(range, dataSheetName);
+                }
+                catch (Exception ex)
+                {
+                    ex.Error();
+                }
+                finally
+                {
+                    ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(oldShapeNameActiveWorksheetName).Activate();
+                }
+            }
+        }
+
+        private void RefreshData(PuRange userRange, string dataSheetName)
+        {
+            var options = _sankeyManager.GetChartSettings(_shape, _customUiUpdater);
+            var dataWorksheetName = (_shape.Parent as Worksheet)?.Name;
+            if (_sankeyManager.CreateChart(options, dataSheetName, dataWorksheetName, userRange))
+            {
+                var newShape = _worksheetHelper.GetFirstSelectedExcelShape();
+                _shape.Delete();
+                _shape = newShape;
+                Initialize();
+            }
+        }
+
+        internal void Initialize()
+        {
+            if (IsInDesignMode)
+                return;
+
+            _shape = _worksheetHelper.GetFirstSelectedExcelShape();
+            var settings = _sankeyManager.Initialize(_shape, _customUiUpdater);
+            RangeAddress = settings.RangeAddress;
+            _shape = settings.Shape;
+            _excelChartTitle = settings.ExcelChartTitle;
+
+            CurrentSeriesIndex = settings.CurrentSeriesIndex;
+            NewHexaColor = settings.NewHexaColor;
+            NewHexaColor2 = settings.NewHexaColor2;
+            Series = new ObservableCollection<PuExcelSeriesViewModel>(settings.Series);
+            OnSeriesSelectionChange(settings.CurrentSeriesIndex);
+
+            ExcelChartIsBlackBordersChecked = settings.ExcelChartIsBlackBordersChecked;
+            ExcelChartIsWhiteBordersChecked = settings.ExcelChartIsWhiteBordersChecked;
+            ExcelChartIsNoneBordersChecked = settings.ExcelChartIsNoneBordersChecked;
+            ExcelChartsNumberFormatsDecimalsValues = settings.ExcelChartsNumberFormatsDecimalsValues;
+            ExcelChartsNumberFormatsDecimalsPercentage = settings.ExcelChartsNumberFormatsDecimalsPercentage;
+            ExcelChartsNumberFormatsThousandsSeparatorIsChecked = settings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked;
+            ExcelChartsTotalsSeriesValuesNumberIsChecked = settings.ExcelChartsTotalsSeriesValuesNumberIsChecked;
+            ExcelChartsTotalsSeriesPercentageIsChecked = settings.ExcelChartsTotalsSeriesPercentageIsChecked;
+            ExcelChartsTotalsCategoryValuesNumberIsChecked = settings.ExcelChartsTotalsCategoryValuesNumberIsChecked;
+            ExcelChartsTotalsCategoryPercentageIsChecked = settings.ExcelChartsTotalsCategoryPercentageIsChecked;
+            ExcelChartsTotalsChartValuesNumberIsChecked = settings.ExcelChartsTotalsChartValuesNumberIsChecked;
+            ExcelChartsTotalsLabelsValuesNumberIsChecked = settings.ExcelChartsTotalsLabelsValuesNumberIsChecked;
+            ExcelChartsTotalsLabelsPercentageIsChecked = settings.ExcelChartsTotalsLabelsPercentageIsChecked;
+        }
+
+        protected override void UpdateShapes(bool updateSeries, bool updateMarkets, bool updateTotals, bool updateLabels)
+        {
+            foreach (var cs in _shape.GroupItemsOfficeShape)
+            {
+                if (SankeyManagerExcel.IsImmutableShape(cs))
+                    continue;
+
+                TryUpdateShapes(cs, updateTotals);
+                switch (cs.Name)
+                {
+                    case "ZALTAVAN_SANKEY_CHART_SERIE_SHAPE":
+                        if (!updateSeries)
+                            continue;
+                        var series = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
+                        series.Name = ChartManager.GetMarketName(cs);
+                        cs.Text = ChartManager.GetMarketShapeText(
+                            series,
+                            true,
+                            _excelChartsTotalsSeriesValuesNumberIsChecked,
+                            _excelChartsNumberFormatsDecimalsValues,
+                            _excelChartsTotalsSeriesPercentageIsChecked,
+                            _excelChartsNumberFormatsDecimalsPercentage,
+                            _excelChartsNumberFormatsThousandsSeparatorIsChecked);
+                        continue;
+                    case "ZALTAVAN_SANKEY_CHART_CATEGORY_SHAPE":
+                        if (!updateMarkets)
+                            continue;
+                        var category = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
+                        category.Name = ChartManager.GetMarketName(cs);
+                        cs.Text = ChartManager.GetMarketShapeText(
+                            category,
+                            true,
+                            _excelChartsTotalsCategoryValuesNumberIsChecked,
+                            _excelChartsNumberFormatsDecimalsValues,
+                            _excelChartsTotalsCategoryPercentageIsChecked,
+                            _excelChartsNumberFormatsDecimalsPercentage,
+                            _excelChartsNumberFormatsThousandsSeparatorIsChecked);
+                        continue;
+                    case "ZALTAVAN_SANKEY_CHART_SUB_SERIE_SHAPE":
+                    case "ZALTAVAN_SANKEY_CHART_SUB_CATEGORY_SHAPE":
+                        if (updateLabels)
+                        {
+                            var serie = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
+                            var value = serie.Value;
+                            var percentage = serie.Percentage;
+                            if (_excelChartsTotalsLabelsValuesNumberIsChecked)
+                            {
+                                cs.Text = ChartManager.GetWeightValue(
+                                    value,
+                                    _excelChartsNumberFormatsThousandsSeparatorIsChecked,
+                                    _excelChartsNumberFormatsDecimalsValues);
+                            }
+                            cs.Text = ChartManager.GetDataShapeText(
+                                value,
+                                _excelChartsTotalsLabelsValuesNumberIsChecked,
+                                _excelChartsNumberFormatsThousandsSeparatorIsChecked,
+                                _excelChartsNumberFormatsDecimalsValues,
+                                percentage,
+                                _excelChartsTotalsLabelsPercentageIsChecked,
+                                _excelChartsNumberFormatsDecimalsPercentage);
+                        }
+                        continue;
+                }
+            }
+        }
+
+        public override void OnSeriesSelectionChange(int selectedIndex)
+        {
+            var settings = _sankeyManager.Initialize(_shape, _customUiUpdater);
+            var seriesSettings = _sankeyManager.GetSeriesInfos(settings, selectedIndex);
+            OnSeriesSelectionChange(selectedIndex, seriesSettings);
+        }
+
+        protected override void Update(string fillHexaColor, string labelHexaColor, bool isBold, bool isItalic, float labelSize)
+        {
+            var fillColor = PuColor.CreateFromHtmlColor(fillHexaColor);
+            var labelColor = PuColor.CreateFromHtmlColor(labelHexaColor);
+
+            foreach (var cs in _shape.GroupItemsOfficeShape)
+            {
+                if (SankeyManagerExcel.IsImmutableShape(cs))
+                    continue;
+
+                var alternativeText = cs.AlternativeText;
+                switch (cs.Name)
+                {
+                    case "ZALTAVAN_SANKEY_CHART_SERIE_SHAPE":
+                    case "ZALTAVAN_SANKEY_CHART_SUB_SERIE_SHAPE":
+                    case "ZALTAVAN_SANKEY_CHART_SUB_CATEGORY_SHAPE":
+                        var sankeySerie = new PuExcelSeriesViewModel
+                        {
+                            ExcelChartSeries = alternativeText.Deserialize<PuExcelChartSeries>()
+                        };
+                        if (sankeySerie.ExcelChartSeries.Id != CurrentExcelSeriesVm.ExcelChartSeries.Id)
+                            continue;
+                        cs.FillForeColor = fillColor;
+                        cs.FontFillForeColor = labelColor;
+                        cs.FontItalic = isItalic
+                            ? Microsoft.Office.Core.MsoTriState.msoTrue
+                            : Microsoft.Office.Core.MsoTriState.msoFalse;
+                        cs.FontBold = isBold
+                            ? Microsoft.Office.Core.MsoTriState.msoTrue
+                            : Microsoft.Office.Core.MsoTriState.msoFalse;
+                        if (labelSize < 1.0f)
+                            continue;
+                        cs.FontSize = labelSize;
+                        continue;
+                    case "ZALTAVAN_SANKEY_CHART_CONNECTOR_SHAPE":
+                        var connectorSerie = new PuExcelSeriesViewModel
+                        {
+                            ExcelChartSeries = alternativeText.Deserialize<PuExcelChartSeries>()
+                        };
+                        if (connectorSerie.ExcelChartSeries.Id != CurrentExcelSeriesVm.ExcelChartSeries.Id)
+                            continue;
+                        cs.LineForeColor = fillColor;
+                        continue;
+                    default:
+                        continue;
+                }
+            }
+            RaisePropertyChangedMvvmLight(nameof(IsBold));
+            RaisePropertyChangedMvvmLight(nameof(IsItalic));
+            RaisePropertyChangedMvvmLight(nameof(LabelSize));
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace ZalbeVik.Views.ExcelCharts.Mekko
+{
+    public partial class MekkoChartsView
+    {
+        public MekkoChartsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

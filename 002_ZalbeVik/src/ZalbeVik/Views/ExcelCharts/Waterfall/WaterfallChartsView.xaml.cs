@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace ZalbeVik.Views.ExcelCharts.Waterfall
+{
+    public partial class WaterfallChartsView : UserControl
+    {
+        public WaterfallChartsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

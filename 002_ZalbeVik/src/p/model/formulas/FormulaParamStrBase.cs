@@ -1,0 +1,9 @@
+namespace ZalbeVik.Model.Formulas
+{
+    public abstract class FormulaParamStrBase : FormulaParam
+    {
+        protected FormulaParamStrBase()
+        {
+        }
+    }
+}

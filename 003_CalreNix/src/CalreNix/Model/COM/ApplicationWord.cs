@@ -1,0 +1,120 @@
+using GalaSoft.MvvmLight.Messaging;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Word;
+using ZaltaVan.Model.AddIn;
+using ZaltaVan.Model.Contracts;
+using ZaltaVan.Model.CustomUI.Interfaces;
+using ZaltaVan.Model.FeatureUsages;
+using ZaltaVan.Model.FileTemplates;
+using ZaltaVan.Model.Office;
+using CalreNix.Model.FeatureUsages;
+using CalreNix.Model.Services;
+using PuCommon.Model.Contracts;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Messaging;
+using PuCommon.Model.Services;
+using SelveRel.Office;
+using SelveRel.Word;
+using System;
+using System.Windows;
+
+namespace CalreNix.Model.COM
+{
+    internal partial class ApplicationWord : PuOfficeApplication, IDisposable, IWordApplicationProvider
+    {
+        public ApplicationWord(
+            WordServicesProviderManager serviceProvider,
+            IWordApplication wordApplication,
+            ICustomUiUpdater customUiUpdater,
+            IOfficeSynchronization officeSynchronization) : base(serviceProvider, customUiUpdater)
+        {
+            PuContract.RequiresNotNull(PuContract.CheckParam(serviceProvider, nameof(serviceProvider)));
+            Application_Word = wordApplication;
+            _ = new EventsWord(serviceProvider, this, customUiUpdater, officeSynchronization);
+        }
+
+        public override bool HasActiveOfficeObject
+        {
+            get
+            {
+                try
+                {
+                    return Application_Word?.ActiveDocument is not null && Application_Word.Documents.Count != 0;
+                }
+                catch (System.Runtime.InteropServices.COMException)
+                {
+                    return false;
+                }
+            }
+        }
+
+        public override bool ActiveOfficeObjectHasWindows => HasActiveOfficeObject && Application_Word.ActiveDocument.HasDocumentWindow();
+
+        public override OfficeApplication OfficeApplication => OfficeApplication.Word;
+
+        public override IFeatureUsageKeys FeatureUsageKeys => new FeatureUsageKeysWord();
+
+        public override string Name => "Word";
+
+        public override double Width => Application_Word.Width;
+        public override double Height => Application_Word.Height;
+        public override double Top => Application_Word.Top;
+        public override double Left => Application_Word.Left;
+        public override WindowState WindowState => Application_Word.WindowState;
+        public override int Hwnd => Application_Word.WindowHandle;
+        public override bool IsVisible
+        {
+            get { try { return Application_Word.Visible; } catch { return false; } }
+        }
+        public override bool HasActiveWindow
+        {
+            get
+            {
+                try
+                {
+                    return Application_Word.ActiveWindow != null;
+                }
+                catch (System.Runtime.InteropServices.COMException)
+                {
+                    return false;
+                }
+            }
+        }
+        public override bool CanRibbonBeEnabled => HasActiveOfficeObject;
+
+        public override MsoLanguageID ActiveLanguageId
+        {
+            get
+            {
+                try
+                {
+                    return Application_Word.LanguageSettings.get_LanguageID(MsoAppLanguageID.msoAppLanguageIDUI);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Error(ex);
+                    return default(MsoLanguageID);
+                }
+            }
+        }
+        public void Dispose()
+        {
+            if (!_disposedValue)
+            {
+                Application_Word?.Dispose();
+                _disposedValue = true;
+            }
+        }
+
+        public void Initialize(IFileTemplatesManager fileTemplatesManager)
+        {
+            PuContract.RequiresNotNull(PuContract.CheckParam(fileTemplatesManager, nameof(fileTemplatesManager)));
+            _fileTemplatesManager = fileTemplatesManager;
+        }
+
+        protected override void AddInShutdown()
+        {
+            _fileTemplatesManager.OnAddInShutdown();
+        }
+    }
+}

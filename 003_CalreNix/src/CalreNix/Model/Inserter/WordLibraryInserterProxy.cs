@@ -1,0 +1,30 @@
+using ZaltaVan.Model.Inserter;
+using ZaltaVan.ViewModels.Library.Pictures.Pexels;
+using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
+using ZaltaVan.ViewModels.Library;
+using System.Diagnostics.CodeAnalysis;
+using ZaltaVan.Model.Library;
+using ZaltaVan.Model.Resources;
+using ZaltaVan.Model.ExtensionLibrary.Managment;
+
+namespace CalreNix.Model.Inserter
+{
+    [SuppressMessage("ReSharper", "ParameterOnlyUsedForPreconditionCheck.Global")]
+    internal class WordLibraryInserterProxy : OfficeInserterProxy, IWordInserter
+    {
+        private readonly IWordInserter _wordInserter;
+        private readonly LibraryInserterIpCheck _ipCheck;
+
+        public WordLibraryInserterProxy(IWordInserter inserter, LibraryInserterIpCheck ipCheck) : base(inserter, ipCheck)
+        {
+            _wordInserter = inserter;
+            _ipCheck = ipCheck;
+        }
+
+        void IWordInserter.OpenTemplate(string templateFilePath, bool isZaltaVanExtension)
+        {
+            _ipCheck.CheckTemplates(isZaltaVanExtension);
+            _wordInserter.OpenTemplate(templateFilePath, isZaltaVanExtension);
+        }
+    }
+}

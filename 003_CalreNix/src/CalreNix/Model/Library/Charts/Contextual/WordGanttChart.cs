@@ -1,0 +1,47 @@
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Office.Interop.Word;
+using PowerUser.Model.Library.Charts.Contextual;
+using PuCommon.Model.Notifications;
+using SelveRel.Office;
+using SelveRel.Word;
+using Application = Microsoft.Office.Interop.Excel.Application;
+
+namespace CalreNix.Model.Library.Charts.Contextual
+{
+    internal sealed class WordGanttChart : BaseGanttChart
+    {
+        private readonly Microsoft.Office.Interop.Word.Chart _ganttChart;
+        private readonly int _ganttShapeId;
+        private readonly IOfficeUndoService _officeUndoService;
+        private readonly IOfficeColorManager _officeColorManager;
+        private readonly INotificationManager _notificationManager;
+        private string _sheetName;
+
+        public event EmbeddedWorkbookClosedEventHandler WorkbookClosed;
+
+ private void InitializeGanttChartSheetName(Workbook workbook)
+        {
+            _sheetName = workbook.Sheets[1].Name;
+        }
+
+        public bool IsGanttShapeId(int shapeId)
+        {
+            return shapeId == _ganttShapeId;
+        }
+
+        protected override void RefreshWorkbook()
+        {
+            _excelApplication?.Calculate();
+        }
+
+        protected override void UpdateGanttUpdateFeatureUsage()
+        {
+            PowerUser.Model.FeatureUsages.FeatureUsageHelper.Update("WORD.LIBRARY.CHARTS.GANTT.UPDATE", 1);
+        }
+
+        protected override string GetDataSheetName()
+        {
+            return _sheetName;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using PowerUser.Model.Actions.Keyboard;
+using PuCommon.Model.Actions;
+
+namespace CalreNix.Model.Actions.Keyboard
+{
+    public class WordFrenchMsoKeysProvider : FrenchMsoKeysProvider
+    {
+        public WordFrenchMsoKeysProvider(IShortcutSettingsRegister shortcutSettingsRegister) : base(shortcutSettingsRegister)
+        {
+        }
+
+        public override PuKeys GetDefaultKeys(string actionId)
+        {
+            return base.GetDefaultKeys(actionId);
+        }
+    }
+}
