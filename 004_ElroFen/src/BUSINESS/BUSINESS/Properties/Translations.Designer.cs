@@ -428,5 +428,53 @@ namespace ElroFen.Properties {
                 return ResourceManager.GetString("UPDATE_LINK", resourceCulture);
             }
         }
+        
+        public static string UPGRADE_TO_PREMIUM_TO_UNLOCK_THIS_FEATURE {
+            get {
+                return ResourceManager.GetString("UPGRADE_TO_PREMIUM_TO_UNLOCK_THIS_FEATURE", resourceCulture);
+            }
+        }
+        
+        public static string UPPER_CASE {
+            get {
+                return ResourceManager.GetString("UPPER_CASE", resourceCulture);
+            }
+        }
+        
+        public static string UPPER_CASE_PROPER_CASE {
+            get {
+                return ResourceManager.GetString("UPPER_CASE_PROPER_CASE", resourceCulture);
+            }
+        }
+        
+        public static string VIEW_THE_LIST_OF_ADVANCED_FUNCTIONS_THAT_POWER_USER_ENABLES_YOU_TO_BRING_INTO_YOUR_SPREADSHEET {
+            get {
+                return ResourceManager.GetString("VIEW_THE_LIST_OF_ADVANCED_FUNCTIONS_THAT_POWER_USER_ENABLES_YOU_TO_BRING_INTO_YOUR_SPREADSHEET", resourceCulture);
+            }
+        }
+        
+        public static string WATERFALL_CHART {
+            get {
+                return ResourceManager.GetString("WATERFALL_CHART", resourceCulture);
+            }
+        }
+        
+        public static string WORD_MAIN_WINDOW_STATE_IS_UNKNOWN {
+            get {
+                return ResourceManager.GetString("WORD_MAIN_WINDOW_STATE_IS_UNKNOWN", resourceCulture);
+            }
+        }
+        
+        public static string WORKBOOK_X_NOT_FOUND_IN_THE_WORKBOOKS_COLLECTION {
+            get {
+                return ResourceManager.GetString("WORKBOOK_X_NOT_FOUND_IN_THE_WORKBOOKS_COLLECTION", resourceCulture);
+            }
+        }
+        
+        public static string WORKBOOKS {
+            get {
+                return ResourceManager.GetString("WORKBOOKS", resourceCulture);
+            }
+        }
     }
 }
