@@ -1,5 +1,5 @@
-using PelvaVik;
-using PelvaVik.Model.Scientific.Geometry;
+using PuCommon;
+using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Scientific;
 using System;
 using Microsoft.Office.Interop.Word;

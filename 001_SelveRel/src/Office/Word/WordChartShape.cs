@@ -1,5 +1,5 @@
 using Microsoft.Office.Core;
-using PelvaVik.Model.Scientific.Geometry;
+using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Office;
 
 namespace SelveRel.Word

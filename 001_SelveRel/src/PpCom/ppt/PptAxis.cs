@@ -3,7 +3,7 @@ namespace SelveRel.Ppt
     using Microsoft.Office.Core;
     using Microsoft.Office.Interop.PowerPoint;
     using Office;
-    using PelvaVik.Model.Coloring;
+    using PuCommon.Model.Coloring;
     using Extensions;
     using Office.Extensions;
     using Office.Charts;
@@ -63,9 +63,9 @@ namespace SelveRel.Ppt
             }
         }
 
-        public BraroTor TickLabelsFontColor
+        public PuColor TickLabelsFontColor
         {
-            get => BraroTor.CreateFromWin32((int)_axis.TickLabels.Font.Color, float.NaN, float.NaN);
+            get => PuColor.CreateFromWin32((int)_axis.TickLabels.Font.Color, float.NaN, float.NaN);
             set
             {
                 _undoService.SaveState();
@@ -78,9 +78,9 @@ namespace SelveRel.Ppt
             return _axis.Format.Line.Visible.IsTrue() && _axis.Format.Line.ForeColor.CanGetRgb();
         }
 
-        public BraroTor LineForeColor
+        public PuColor LineForeColor
         {
-            get => BraroTor.CreateFromWin32(_axis.Format.Line.ForeColor.RGB, _axis.Format.Line.ForeColor.Brightness, _axis.Format.Line.ForeColor.TintAndShade);
+            get => PuColor.CreateFromWin32(_axis.Format.Line.ForeColor.RGB, _axis.Format.Line.ForeColor.Brightness, _axis.Format.Line.ForeColor.TintAndShade);
             set
             {
                 _undoService.SaveState();
@@ -93,9 +93,9 @@ namespace SelveRel.Ppt
             return _axis.AxisTitle.Format.Line.Visible.IsTrue() && _axis.AxisTitle.Format.Line.ForeColor.CanGetRgb();
         }
 
-        public BraroTor AxisTitleLineForeColor
+        public PuColor AxisTitleLineForeColor
         {
-            get => BraroTor.CreateFromWin32(_axis.AxisTitle.Format.Line.ForeColor.RGB, _axis.AxisTitle.Format.Line.ForeColor.Brightness, _axis.AxisTitle.Format.Line.ForeColor.TintAndShade);
+            get => PuColor.CreateFromWin32(_axis.AxisTitle.Format.Line.ForeColor.RGB, _axis.AxisTitle.Format.Line.ForeColor.Brightness, _axis.AxisTitle.Format.Line.ForeColor.TintAndShade);
             set
             {
                 _undoService.SaveState();
@@ -112,9 +112,9 @@ namespace SelveRel.Ppt
             return _axis.AxisTitle.Format.TextFrame2.TextRange.Font.Fill.Visible.IsTrue() && _axis.AxisTitle.Format.TextFrame2.TextRange.Font.Fill.ForeColor.CanGetRgb();
         }
 
-        public BraroTor AxisTitleFontForeColor
+        public PuColor AxisTitleFontForeColor
         {
-            get => BraroTor.CreateFromWin32(_axis.AxisTitle.Format.TextFrame2.TextRange.Font.Fill.ForeColor.RGB, _axis.AxisTitle.Format.TextFrame2.TextRange.Font.Fill.ForeColor.Brightness, _axis.AxisTitle.Format.TextFrame2.TextRange.Font.Fill.ForeColor.TintAndShade);
+            get => PuColor.CreateFromWin32(_axis.AxisTitle.Format.TextFrame2.TextRange.Font.Fill.ForeColor.RGB, _axis.AxisTitle.Format.TextFrame2.TextRange.Font.Fill.ForeColor.Brightness, _axis.AxisTitle.Format.TextFrame2.TextRange.Font.Fill.ForeColor.TintAndShade);
             set
             {
                 _undoService.SaveState();

@@ -5,7 +5,7 @@ namespace SelveRel.Ppt
     using Microsoft.Office.Core;
     using Microsoft.Office.Interop.PowerPoint;
     using Office;
-    using PelvaVik.Model.Coloring;
+    using PuCommon.Model.Coloring;
 
     public class PptBulletFormat : IPptBulletFormat
     {
@@ -56,9 +56,9 @@ namespace SelveRel.Ppt
                 _bullet.Font.Size = value;
             }
         }
-        public BraroTor FontColor
+        public PuColor FontColor
         {
-            get => BraroTor.CreateFromWin32(_bullet.Font.Color.RGB, _bullet.Font.Color.Brightness, _bullet.Font.Color.TintAndShade);
+            get => PuColor.CreateFromWin32(_bullet.Font.Color.RGB, _bullet.Font.Color.Brightness, _bullet.Font.Color.TintAndShade);
             set
             {
                 _undoService.SaveState();

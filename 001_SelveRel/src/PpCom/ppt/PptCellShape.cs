@@ -4,7 +4,7 @@ namespace SelveRel.Ppt
     using Microsoft.Office.Interop.PowerPoint;
     using Office;
     using Extensions;
-    using PelvaVik.Model.Coloring;
+    using PuCommon.Model.Coloring;
 
     public class PptCellShape : IMinimalShape
     {
@@ -51,9 +51,9 @@ namespace SelveRel.Ppt
                 GetFillFormat().Visible = value;
             }
         }
-        public BraroTor FillForeColor
+        public PuColor FillForeColor
         {
-            get => BraroTor.CreateFromWin32(GetFillFormat().ForeColor.RGB, GetFillFormat().ForeColor.Brightness, GetFillFormat().ForeColor.TintAndShade);
+            get => PuColor.CreateFromWin32(GetFillFormat().ForeColor.RGB, GetFillFormat().ForeColor.Brightness, GetFillFormat().ForeColor.TintAndShade);
             set
             {
                 _officeUndoService.SaveState();

@@ -1,7 +1,7 @@
 namespace SelveRel.Office
 {
     using Microsoft.Office.Core;
-    using PelvaVik.Model.Coloring;
+    using PuCommon.Model.Coloring;
 
     public interface IFillFormat
     {

@@ -2,7 +2,7 @@ namespace SelveRel.Office
 {
     using Charts;
     using Microsoft.Office.Core;
-    using PelvaVik.Model.Coloring;
+    using PuCommon.Model.Coloring;
 
     public interface IOfficeAxis
     {

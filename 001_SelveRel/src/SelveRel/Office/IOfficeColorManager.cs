@@ -3,7 +3,7 @@ namespace SelveRel.Office
     using Word = Microsoft.Office.Interop.Word;
     using PowerPoint = Microsoft.Office.Interop.PowerPoint;
     using Excel = Microsoft.Office.Interop.Excel;
-    using PelvaVik.Model.Coloring;
+    using PuCommon.Model.Coloring;
     using Microsoft.Office.Core;
 
     public interface IOfficeColorManager

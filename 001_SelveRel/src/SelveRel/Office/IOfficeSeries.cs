@@ -4,7 +4,7 @@ namespace SelveRel.Office
     using System.Collections.Generic;
     using Charts;
     using Microsoft.Office.Core;
-    using PelvaVik.Model.Coloring;
+    using PuCommon.Model.Coloring;
 
     public interface IOfficeSeries
     {

@@ -2,8 +2,8 @@ namespace SelveRel.Office
 {
     using System.Collections.Generic;
 
-    using PelvaVik.Model.Coloring;
-    using PelvaVik.Model.Scientific.Geometry;
+    using PuCommon.Model.Coloring;
+    using PuCommon.Model.Scientific.Geometry;
     
     using Microsoft.Office.Core;
 

@@ -1,6 +1,6 @@
 namespace SelveRel.Office
 {
-    using PelvaVik.Model.Coloring;
+    using PuCommon.Model.Coloring;
 
     public interface IThemeColorScheme
     {

@@ -2,7 +2,7 @@ namespace SelveRel.Ppt
 {
     using Microsoft.Office.Core;
     using Microsoft.Office.Interop.PowerPoint;
-    using PelvaVik.Model.Coloring;
+    using PuCommon.Model.Coloring;
 
     public interface IMinimalShape
     {

@@ -7,8 +7,8 @@ using System.Threading;
 using System.Windows;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using PelvaVik.Model.Contracts;
-using PelvaVik.Model.Logging;
+using PuCommon.Model.Contracts;
+using PuCommon.Model.Logging;
 using SelveRel.Office;
 using ElroFen.Properties;
 

@@ -1,4 +1,4 @@
-using PelvaVik.Model.Contracts;
+using PuCommon.Model.Contracts;
 using ElroFen.Properties;
 using System;
 using System.Collections;

@@ -1,4 +1,4 @@
-using PelvaVik.Model.Pattern;
+using PuCommon.Model.Pattern;
 using SelveRel.Office;
 using SelveRel.Ppt.Exceptions;
 using System.Runtime.InteropServices;

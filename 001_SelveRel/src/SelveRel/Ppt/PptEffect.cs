@@ -1,5 +1,5 @@
 using Microsoft.Office.Interop.PowerPoint;
-using PelvaVik.Model.Pattern;
+using PuCommon.Model.Pattern;
 using SelveRel.Office;
 
 namespace SelveRel.Ppt

@@ -1,4 +1,4 @@
-using PelvaVik.Model.Helpers;
+using PuCommon.Model.Helpers;
 using System;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.PowerPoint;

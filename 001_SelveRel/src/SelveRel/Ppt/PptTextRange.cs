@@ -1,7 +1,7 @@
 using Microsoft.Office.Interop.PowerPoint;
 using SelveRel.Office;
 using SelveRel.Ppt.Extensions;
-using PelvaVik.Model.Coloring;
+using PuCommon.Model.Coloring;
 using Microsoft.Office.Core;
 
 namespace SelveRel.Ppt
@@ -73,9 +73,9 @@ namespace SelveRel.Ppt
             }
         }
 
-        public BraroTor FontColor
+        public PuColor FontColor
         {
-            get => BraroTor.CreateFromWin32(_textRange.Font.Color.RGB, _textRange.Font.Color.Brightness, _textRange.Font.Color.TintAndShade);
+            get => PuColor.CreateFromWin32(_textRange.Font.Color.RGB, _textRange.Font.Color.Brightness, _textRange.Font.Color.TintAndShade);
             set
             {
                 _undoService.SaveState();

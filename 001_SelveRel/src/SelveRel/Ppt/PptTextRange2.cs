@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Core;
-using PelvaVik.Model.Notifications;
+using PuCommon.Model.Notifications;
 using SelveRel.Office;
 
 namespace SelveRel.Ppt

@@ -1,17 +1,17 @@
-using PelvaVik.Management;
-using PelvaVik.Model.Coloring;
-using PelvaVik.Model.Scientific.Geometry;
+using PuCommon.Management;
+using PuCommon.Model.Coloring;
+using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Office;
 
 namespace SelveRel.Word
 {
     public partial class WordChartShape : BaseWordShape, IOfficeShape, IRectangle
     {
-        public BraroTor FillGradientStops1Color
+        public PuColor FillGradientStops1Color
         {
             get
             {
-                return BraroTor.CreateFromWin32(
+                return PuColor.CreateFromWin32(
                     GetFillFormat().GradientStops[1].Color.RGB,
                     GetFillFormat().GradientStops[1].Color.Brightness,
                     GetFillFormat().GradientStops[1].Color.TintAndShade);

@@ -1,17 +1,17 @@
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using SelveRel.Office;
-using PelvaVik.Model.Coloring;
-using PelvaVik.Model.Scientific.Geometry;
+using PuCommon.Model.Coloring;
+using PuCommon.Model.Scientific.Geometry;
 using Microsoft.CSharp.RuntimeBinder;
 
 namespace SelveRel.Word
 {
     public partial class WordChartShape : BaseWordShape, IOfficeShape, IRectangle
     {
-        public BraroTor FontFillForeColor
+        public PuColor FontFillForeColor
         {
-            get => (BraroTor)BraroTor.CreateFromWin32(GetTextRange2Characters().Font.Fill.ForeColor.RGB, 
+            get => (PuColor)PuColor.CreateFromWin32(GetTextRange2Characters().Font.Fill.ForeColor.RGB, 
                 GetTextRange2Characters().Font.Fill.ForeColor.Brightness, 
                 GetTextRange2Characters().Font.Fill.ForeColor.TintAndShade);
             set

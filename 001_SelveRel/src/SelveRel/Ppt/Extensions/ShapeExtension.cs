@@ -7,10 +7,10 @@ using Microsoft.Office.Interop.PowerPoint;
 using Newtonsoft.Json;
 using SelveRel.Office.Extensions;
 
-using PelvaVik.Model;
-using PelvaVik.Model.Helpers;
-using PelvaVik.Model.Logging;
-using PelvaVik.Model.Scientific;
+using PuCommon.Model;
+using PuCommon.Model.Helpers;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Scientific;
 
 namespace SelveRel.Ppt.Extensions
 {

@@ -1,6 +1,6 @@
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
-using PelvaVik.Model.Scientific.Geometry;
+using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Word.Extensions;
 using SelveRel.Office;
 using SelveRel.Office.Exceptions;

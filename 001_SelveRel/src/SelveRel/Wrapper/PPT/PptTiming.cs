@@ -1,7 +1,7 @@
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using PelvaVik;
-using PelvaVik.Model.Pattern;
+using PuCommon;
+using PuCommon.Model.Pattern;
 using SelveRel.Office;
 
 namespace SelveRel.Ppt {

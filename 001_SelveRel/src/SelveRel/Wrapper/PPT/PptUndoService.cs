@@ -1,4 +1,4 @@
-using PelvaVik.Model.Contracts;
+using PuCommon.Model.Contracts;
 using SelveRel.Office;
 
 namespace SelveRel.Ppt {

@@ -1,7 +1,7 @@
 using System.Drawing;
 using Microsoft.Office.Interop.Excel;
-using ZaltaVan.Model.Aspose.Excel;
-using ZaltaVan.Model.FeatureUsages;
+using PowerUser.Model.Aspose.Excel;
+using PowerUser.Model.FeatureUsages;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using SelveRel.Excel;

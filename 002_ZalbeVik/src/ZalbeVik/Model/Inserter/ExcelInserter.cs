@@ -1,7 +1,7 @@
-using ZaltaVan.Model.Inserter;
-using ZaltaVan.Model.Library.Charts.Contextual;
-using ZaltaVan.Model.Services;
-using ZaltaVan.ViewModels.Library;
+using PowerUser.Model.Inserter;
+using PowerUser.Model.Library.Charts.Contextual;
+using PowerUser.Model.Services;
+using PowerUser.ViewModels.Library;
 using ZalbeVik.Model.Library.Charts.Contextual;
 using SelveRel.Excel;
 
@@ -12,7 +12,7 @@ namespace ZalbeVik.Model.Inserter
         public IExcelInserter Create(IPuServiceProvider serviceProvider)
         {
             PuExcelInserter excelInserter = new PuExcelInserter(serviceProvider, new OpenedWorkbookUsingAsposeChartInserter(serviceProvider.GetService<IExcelApplicationProvider>()));
-            LibraryInserterIpCheck libraryInserterIpCheck = new LibraryInserterIpCheck(serviceProvider.GetService<ZaltaVan.Model.Office.IPuOfficeApplication>(), 50, 150, 15, 15);
+            LibraryInserterIpCheck libraryInserterIpCheck = new LibraryInserterIpCheck(serviceProvider.GetService<PowerUser.Model.Office.IPuOfficeApplication>(), 50, 150, 15, 15);
             
             return new ExcelLibraryInserterProxy(excelInserter, libraryInserterIpCheck);
         }

@@ -1,7 +1,7 @@
 using GalaSoft.MvvmLight.Messaging;
-using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.Languages;
-using ZaltaVan.Model.UserSettings;
+using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.Languages;
+using PowerUser.Model.UserSettings;
 
 namespace ZalbeVik.Model.Languages
 {

@@ -1,6 +1,6 @@
 using Microsoft.Office.Interop.Excel;
-using ZaltaVan.Model.Office;
-using ZaltaVan.ViewModels.Contextual;
+using PowerUser.Model.Office;
+using PowerUser.ViewModels.Contextual;
 
 namespace ZalbeVik.ViewModels.Contextual
 {

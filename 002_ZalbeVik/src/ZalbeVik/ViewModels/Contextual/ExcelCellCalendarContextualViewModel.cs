@@ -1,7 +1,7 @@
 using System.Windows.Media;
 using Microsoft.Office.Interop.Excel;
-using ZaltaVan.Model.FeatureUsages;
-using ZaltaVan.Model.Office;
+using PowerUser.Model.FeatureUsages;
+using PowerUser.Model.Office;
 using ZalbeVik.Model.COM.Extensions;
 using ZalbeVik.Themes;
 using PuCommon.Model.Logging;

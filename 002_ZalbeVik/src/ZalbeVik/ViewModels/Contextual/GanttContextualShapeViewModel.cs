@@ -3,8 +3,8 @@ using System.ComponentModel;
 using System.Globalization;
 using GalaSoft.MvvmLight;
 using Microsoft.Office.Interop.Excel;
-using ZaltaVan.Model.Library.Charts.Contextual;
-using ZaltaVan.Model.Office;
+using PowerUser.Model.Library.Charts.Contextual;
+using PowerUser.Model.Office;
 
 namespace ZalbeVik.ViewModels.Contextual
 {

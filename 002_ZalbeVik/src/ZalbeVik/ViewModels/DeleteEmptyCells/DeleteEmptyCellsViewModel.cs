@@ -3,7 +3,7 @@ using System.ComponentModel;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.CommandWpf;
 using Microsoft.Office.Interop.Excel;
-using ZaltaVan.Model.FeatureUsages;
+using PowerUser.Model.FeatureUsages;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.DeleteEmptyCells;
 using PuCommon.Model.Logging;

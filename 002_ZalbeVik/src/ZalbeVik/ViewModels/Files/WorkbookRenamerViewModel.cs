@@ -1,9 +1,9 @@
 using GalaSoft.MvvmLight.CommandWpf;
 using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Helpers;
-using ZaltaVan.Model.Excel;
-using ZaltaVan.Model.FeatureUsages;
-using ZaltaVan.Model.TabExplorer;
+using PowerUser.Model.Excel;
+using PowerUser.Model.FeatureUsages;
+using PowerUser.Model.TabExplorer;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.ViewModels.Common;

@@ -1,7 +1,7 @@
-using ZaltaVan.Model.Actions;
-using ZaltaVan.Model.CustomUI;
-using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.Services;
+using PowerUser.Model.Actions;
+using PowerUser.Model.CustomUI;
+using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.Services;
 
 namespace CalreNix.Model.Actions
 {

@@ -1,25 +1,25 @@
 using System;
 using System.IO;
-using ZaltaVan.Model.AddIn;
-using ZaltaVan.Model.Actions;
-using ZaltaVan.Model.CustomUI;
-using ZaltaVan.Model.CustomUI.Artifacts.Backstage;
-using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.Download;
-using ZaltaVan.Model.Email;
-using ZaltaVan.Model.Extensions.Services;
-using ZaltaVan.Model.FileTemplates;
-using ZaltaVan.Model.License;
-using ZaltaVan.Model.Notifications;
-using ZaltaVan.Model.Office;
-using ZaltaVan.Model.Office.Theme;
-using ZaltaVan.Model.Progress;
-using ZaltaVan.Model.PuRegistry;
-using ZaltaVan.Model.Server;
-using ZaltaVan.Model.Services;
-using ZaltaVan.Model.SharedLibraries.Services;
-using ZaltaVan.Model.UserSettings;
-using ZaltaVan.Model.Versions.Office;
+using PowerUser.Model.AddIn;
+using PowerUser.Model.Actions;
+using PowerUser.Model.CustomUI;
+using PowerUser.Model.CustomUI.Artifacts.Backstage;
+using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.Download;
+using PowerUser.Model.Email;
+using PowerUser.Model.Extensions.Services;
+using PowerUser.Model.FileTemplates;
+using PowerUser.Model.License;
+using PowerUser.Model.Notifications;
+using PowerUser.Model.Office;
+using PowerUser.Model.Office.Theme;
+using PowerUser.Model.Progress;
+using PowerUser.Model.PuRegistry;
+using PowerUser.Model.Server;
+using PowerUser.Model.Services;
+using PowerUser.Model.SharedLibraries.Services;
+using PowerUser.Model.UserSettings;
+using PowerUser.Model.Versions.Office;
 using CalreNix.Model.COM;
 using Microsoft.Office.Interop.Word;
 using CalreNix.Model.CustomUI;
@@ -105,14 +105,14 @@ namespace CalreNix.Model.AddIn
 
             var emailService = _serviceProvider.GetService<IEmailService>();
 
-            var tempFolderPath = ZaltaVan.Model.Documents.ZaltaVanFoldersProviders.GetTempFolderPath();
+            var tempFolderPath = PowerUser.Model.Documents.PowerUserFoldersProviders.GetTempFolderPath();
 
-            ApplicationPaths.Initialize(ZaltaVan.Model.Documents.ZaltaVanFoldersProviders.GetTechnicalDocumentsFolderPath(), ZaltaVan.Model.Documents.ZaltaVanFoldersProviders.GetPersonalDocumentsFolderPath(applicationUserSettings), tempFolderPath, "Log_Word");
+            ApplicationPaths.Initialize(PowerUser.Model.Documents.PowerUserFoldersProviders.GetTechnicalDocumentsFolderPath(), PowerUser.Model.Documents.PowerUserFoldersProviders.GetPersonalDocumentsFolderPath(applicationUserSettings), tempFolderPath, "Log_Word");
 
             InitializeLogger(applicationUserSettings, versionManager, puWordApplication, ApplicationPaths.PersonalDocumentsFolderPath);
 
             _puWordApplication = puWordApplication;
-            ZaltaVan.Model.Office.OfficeGlobals.Instance.PuOfficeApplication = puWordApplication;
+            PowerUser.Model.Office.OfficeGlobals.Instance.PuOfficeApplication = puWordApplication;
             LicenseManager.Instance.Initialize(versionManager, _applicationUserSettings, applicationUserSettings, notificationManager, emailService);
 
             var fileTemplatesDirectories = FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.TechnicalDocumentsFolderPath, ApplicationPaths.PersonalDocumentsFolderPath, Path.Combine(ApplicationPaths.TechnicalDocumentsFolderPath, "Themes", "Word Previews"));
@@ -148,7 +148,7 @@ namespace CalreNix.Model.AddIn
             ServerManager.Instance.SetShortcutsRegister(_serviceProvider.GetService<IShortcutSettingsRegister>());
             ServerManager.Instance.SetApplication(puWordApplication);
             ServerManager.Instance.SetSharedLibrariesService(_serviceProvider.GetService<ISharedLibrariesService>());
-            ServerManager.Instance.SetExtensionsService(_serviceProvider.GetService<IExtensionsService>(), _serviceProvider.GetService<ZaltaVan.Model.Library.IExtensionsLoaderService>());
+            ServerManager.Instance.SetExtensionsService(_serviceProvider.GetService<IExtensionsService>(), _serviceProvider.GetService<PowerUser.Model.Library.IExtensionsLoaderService>());
 
             var themeWatcher = new OfficeThemeWatcher(puWordApplication.OfficeVersion);
             _unsubscriber = themeWatcher.Subscribe(this);
@@ -210,7 +210,7 @@ namespace CalreNix.Model.AddIn
             {
                 _puWordApplication.CustomTaskPanes = customTaskPanes;
 
-                KeyboardHooking.SetHook(_serviceProvider.GetService<IKeyboardShortcutDispatcher>(), _applicationUserSettings, _serviceProvider.GetService<IUserSettingsManagerPu>().ActivateZaltaVanShortcuts);
+                KeyboardHooking.SetHook(_serviceProvider.GetService<IKeyboardShortcutDispatcher>(), _applicationUserSettings, _serviceProvider.GetService<IUserSettingsManagerPu>().ActivatePowerUserShortcuts);
             }
             catch (Exception ex)
             {

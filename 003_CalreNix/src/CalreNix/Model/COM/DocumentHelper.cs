@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
-using ZaltaVan.Model.FeatureUsages;
+using PowerUser.Model.FeatureUsages;
 using PuCommon.Model.Logging;
 using CalreNix.ViewModel;
 using SelveRel.Office;

@@ -1,11 +1,11 @@
 using System;
 using System.Windows;
 using Microsoft.Office.Interop.Word;
-using ZaltaVan.Model.Office;
-using ZaltaVan.Model.AddIn;
-using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.FeatureUsages;
-using ZaltaVan.Model.Services;
+using PowerUser.Model.Office;
+using PowerUser.Model.AddIn;
+using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.FeatureUsages;
+using PowerUser.Model.Services;
 using CalreNix.Model.ContextualWindows;
 using CalreNix.Model.Helpers.Extensions;
 using CalreNix.Model.Library.Maps;

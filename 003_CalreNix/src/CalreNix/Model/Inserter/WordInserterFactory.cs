@@ -1,4 +1,4 @@
-using ZaltaVan.Model.Services;
+using PowerUser.Model.Services;
 
 namespace CalreNix.Model.Inserter
 {
@@ -7,8 +7,8 @@ namespace CalreNix.Model.Inserter
         public IWordInserter Create(IPuServiceProvider serviceProvider)
         {
             var inserter = new PuWordInserter(serviceProvider);
-            var inserterIpCheck = new ZaltaVan.Model.Inserter.LibraryInserterIpCheck(
-                serviceProvider.GetService<ZaltaVan.Model.Office.IPuOfficeApplication>(), 50, 150, 15, 15);
+            var inserterIpCheck = new PowerUser.Model.Inserter.LibraryInserterIpCheck(
+                serviceProvider.GetService<PowerUser.Model.Office.IPuOfficeApplication>(), 50, 150, 15, 15);
             return new WordLibraryInserterProxy(inserter, inserterIpCheck);
         }
     }

@@ -1,6 +1,6 @@
-using ZaltaVan.Model.Inserter;
-using ZaltaVan.Model.Services;
-using ZaltaVan.ViewModels.Library;
+using PowerUser.Model.Inserter;
+using PowerUser.Model.Services;
+using PowerUser.ViewModels.Library;
 
 namespace CalreNix.Model.Inserter
 {

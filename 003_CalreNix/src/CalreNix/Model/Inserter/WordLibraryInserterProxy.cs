@@ -1,11 +1,11 @@
-using ZaltaVan.Model.Inserter;
-using ZaltaVan.ViewModels.Library.Pictures.Pexels;
-using ZaltaVan.ViewModels.Library.Pictures.Unsplash;
-using ZaltaVan.ViewModels.Library;
+using PowerUser.Model.Inserter;
+using PowerUser.ViewModels.Library.Pictures.Pexels;
+using PowerUser.ViewModels.Library.Pictures.Unsplash;
+using PowerUser.ViewModels.Library;
 using System.Diagnostics.CodeAnalysis;
-using ZaltaVan.Model.Library;
-using ZaltaVan.Model.Resources;
-using ZaltaVan.Model.ExtensionLibrary.Managment;
+using PowerUser.Model.Library;
+using PowerUser.Model.Resources;
+using PowerUser.Model.ExtensionLibrary.Managment;
 
 namespace CalreNix.Model.Inserter
 {

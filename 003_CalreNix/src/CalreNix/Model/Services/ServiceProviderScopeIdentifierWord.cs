@@ -1,4 +1,4 @@
-using ZaltaVan.Model.Services;
+using PowerUser.Model.Services;
 using SelveRel.Word;
 using System.Runtime.InteropServices;
 

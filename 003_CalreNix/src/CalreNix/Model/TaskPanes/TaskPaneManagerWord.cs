@@ -1,10 +1,10 @@
 using SelveRel.Word;
 using Microsoft.Office.Tools;
-using ZaltaVan.Model.Services;
-using ZaltaVan.Model.TaskPane;
-using ZaltaVan.Model.UserSettings;
-using ZaltaVan.Views.Library.Maps;
-using ZaltaVan.Views.TaskPane;
+using PowerUser.Model.Services;
+using PowerUser.Model.TaskPane;
+using PowerUser.Model.UserSettings;
+using PowerUser.Views.Library.Maps;
+using PowerUser.Views.TaskPane;
 using CalreNix.Model.UserSettings;
 using CalreNix.ViewModels.TaskPane;
 using CalreNix.Views.TaskPane;
@@ -13,20 +13,20 @@ using System.Collections.Generic;
 using System.Linq;
 using CustomTaskPane = Microsoft.Office.Tools.CustomTaskPane;
 using Microsoft.Office.Core;
-using ZaltaVan.Model.Messages;
-using ZaltaVan.Model.Office;
+using PowerUser.Model.Messages;
+using PowerUser.Model.Office;
 using PuCommon.Model.Helpers;
 using FrameworkElement = System.Windows.FrameworkElement;
 using GalaSoft.MvvmLight.Messaging;
-using ZaltaVan.Model.Library.Maps;
-using ZaltaVan.ViewModels.TaskPane;
+using PowerUser.Model.Library.Maps;
+using PowerUser.ViewModels.TaskPane;
 using Enumerable = System.Linq.Enumerable;
-using KeyValuePair = System.Collections.Generic.KeyValuePair<SelveRel.Word.IWordDocument, System.Collections.Generic.Dictionary<ZaltaVan.Model.TaskPane.TaskPaneEnum, CalreNix.ViewModels.TaskPane.TaskPaneObjectWord>>;
+using KeyValuePair = System.Collections.Generic.KeyValuePair<SelveRel.Word.IWordDocument, System.Collections.Generic.Dictionary<PowerUser.Model.TaskPane.TaskPaneEnum, CalreNix.ViewModels.TaskPane.TaskPaneObjectWord>>;
 using Exception = System.Exception;
 
 namespace CalreNix.Model.TaskPanes
 {
-  internal partial class TaskPaneManagerWord : TaskPaneManager, ZaltaVan.Model.TaskPane.ITaskPaneManager
+  internal partial class TaskPaneManagerWord : TaskPaneManager, PowerUser.Model.TaskPane.ITaskPaneManager
   {
     private readonly GalaSoft.MvvmLight.Messaging.IMessenger _messenger;
     private readonly IPuServiceProvider _serviceProviderWord;
@@ -34,7 +34,7 @@ namespace CalreNix.Model.TaskPanes
 
     public TaskPaneManagerWord(
         IPuServiceProvider serviceProviderWord,
-        ZaltaVan.Model.CustomUI.Interfaces.ICustomUiUpdater customUiUpdater
+        PowerUser.Model.CustomUI.Interfaces.ICustomUiUpdater customUiUpdater
     ) : base(customUiUpdater)
     {
       TaskPaneStorage = new Dictionary<IWordDocument, Dictionary<TaskPaneEnum, TaskPaneObjectWord>>();

@@ -1,7 +1,7 @@
 using SelveRel.Word;
-using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.Services;
-using ZaltaVan.Model.TaskPane;
+using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.Services;
+using PowerUser.Model.TaskPane;
 
 namespace CalreNix.Model.TaskPanes
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using ZaltaVan.Model.FeatureUsages;
+using PowerUser.Model.FeatureUsages;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;

@@ -1,7 +1,7 @@
 using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.Helpers;
-using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
-using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using PuCommon.Model.Logging;
 using ElroFen.Properties;
 using System;

@@ -1,7 +1,7 @@
 using System;
-using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus;
-using ZaltaVan.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using ZaltaVan.Model.License;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
+using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
+using PowerUser.Model.License;
 using PuCommon.Model.Logging;
 using ZalbeVik.Model.Helpers;
 using ElroFen.Properties;

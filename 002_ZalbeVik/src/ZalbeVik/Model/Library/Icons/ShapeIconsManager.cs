@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Microsoft.Office.Core;
-using ZaltaVan.Model.FeatureUsages;
-using ZaltaVan.Model.Library.Icons;
+using PowerUser.Model.FeatureUsages;
+using PowerUser.Model.Library.Icons;
 using ZalbeVik.Model.COM;
 using SelveRel.Office;
 

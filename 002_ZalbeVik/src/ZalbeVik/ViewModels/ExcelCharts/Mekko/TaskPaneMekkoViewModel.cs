@@ -3,12 +3,12 @@ using System.Collections.ObjectModel;
 using GalaSoft.MvvmLight.CommandWpf;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools;
-using ZaltaVan.Model.CustomUI.Interfaces;
-using ZaltaVan.Model.ExcelCharts.Mekko;
-using ZaltaVan.Model.Excel;
-using ZaltaVan.Model.Office;
-using ZaltaVan.Model.Serialization.Charts;
-using ZaltaVan.ViewModels.Library.Charts.Contextual;
+using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.ExcelCharts.Mekko;
+using PowerUser.Model.Excel;
+using PowerUser.Model.Office;
+using PowerUser.Model.Serialization.Charts;
+using PowerUser.ViewModels.Library.Charts.Contextual;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.ExcelCharts.Mekko;
 using ZalbeVik.Model.Helpers;
@@ -34,7 +34,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Mekko
         #endregion
         #region Constructor
 
-        public TaskPaneMekkoViewModel(ZaltaVan.Model.Services.IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater) : base(
+        public TaskPaneMekkoViewModel(PowerUser.Model.Services.IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater) : base(
             serviceProvider.GetService<SelveRel.Office.IOfficeColorManager>(), serviceProvider.GetService<IOfficeColorProvider>(),
             serviceProvider.GetService<IVersionManager>())
         {
@@ -46,7 +46,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Mekko
 
         #endregion
 
-        public string MekkoHelpLink => ZaltaVan.Model.Actions.HelpLinksHelper.GetCompleteHelpLink("80001021624-mekko-charts");
+        public string MekkoHelpLink => PowerUser.Model.Actions.HelpLinksHelper.GetCompleteHelpLink("80001021624-mekko-charts");
 
         protected override string TotalChartShapeName => _mekkoManager.TotalChartShapeName;
 
@@ -70,7 +70,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Mekko
             try
             {
                 var historicalRange = ZalbeVik.Model.ExcelCharts.ChartManagerExcel.GetHistoricalRange(_shape, out var sheetName, VersionManager, _notificationManager);
-                var userRange = _worksheetHelper.SelectRange(ZaltaVan.Model.ExcelCharts.ChartManager.SelectDataSourcePrompt, _mekkoManager.RangeSelectionTitle,
+                var userRange = _worksheetHelper.SelectRange(PowerUser.Model.ExcelCharts.ChartManager.SelectDataSourcePrompt, _mekkoManager.RangeSelectionTitle,
                     $"'{sheetName}'!{historicalRange.Address}", false);
                 if (userRange == null) return;
                 RefreshData(userRange, sheetName);
@@ -170,27 +170,27 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Mekko
                 TryUpdateShapes(officeShape, updateTotals);
                 switch (officeShape.Name)
                 {
-                    case ZaltaVan.Model.ExcelCharts.Mekko.MekkoChartSettings.SerieShapeName when updateSeries:
+                    case PowerUser.Model.ExcelCharts.Mekko.MekkoChartSettings.SerieShapeName when updateSeries:
                     {
                         var chartSerie = officeShape.AlternativeText.Deserialize<PuExcelChartSeries>();
-                        chartSerie.Name = ZaltaVan.Model.ExcelCharts.ChartManager.GetSeriesName(officeShape);
-                        officeShape.Text = ZaltaVan.Model.ExcelCharts.ChartManager.GetSeriesShapeText(chartSerie, _excelChartsTotalsSeriesValuesNumberIsChecked,
+                        chartSerie.Name = PowerUser.Model.ExcelCharts.ChartManager.GetSeriesName(officeShape);
+                        officeShape.Text = PowerUser.Model.ExcelCharts.ChartManager.GetSeriesShapeText(chartSerie, _excelChartsTotalsSeriesValuesNumberIsChecked,
                             _excelChartsNumberFormatsDecimalsValues, _excelChartsTotalsSeriesPercentageIsChecked, _excelChartsNumberFormatsDecimalsPercentage,
                             _excelChartsNumberFormatsThousandsSeparatorIsChecked);
                         break;
                     }
 
-                    case ZaltaVan.Model.ExcelCharts.Mekko.MekkoChartSettings.MarketShapeName when updateMarkets:
+                    case PowerUser.Model.ExcelCharts.Mekko.MekkoChartSettings.MarketShapeName when updateMarkets:
                     {
                         var chartMarket = officeShape.AlternativeText.Deserialize<PuExcelChartSeries>();
-                        chartMarket.Name = ZaltaVan.Model.ExcelCharts.ChartManager.GetMarketName(officeShape);
-                        officeShape.Text = ZaltaVan.Model.ExcelCharts.ChartManager.GetMarketShapeText(chartMarket, true, _excelChartsTotalsCategoryValuesNumberIsChecked,
+                        chartMarket.Name = PowerUser.Model.ExcelCharts.ChartManager.GetMarketName(officeShape);
+                        officeShape.Text = PowerUser.Model.ExcelCharts.ChartManager.GetMarketShapeText(chartMarket, true, _excelChartsTotalsCategoryValuesNumberIsChecked,
                             _excelChartsNumberFormatsDecimalsValues, _excelChartsTotalsCategoryPercentageIsChecked, _excelChartsNumberFormatsDecimalsPercentage,
                             _excelChartsNumberFormatsThousandsSeparatorIsChecked);
                         break;
                     }
 
-                    case ZaltaVan.Model.ExcelCharts.Mekko.MekkoChartSettings.DataLabelsShapeName:
+                    case PowerUser.Model.ExcelCharts.Mekko.MekkoChartSettings.DataLabelsShapeName:
                     {
                         if (updateLabels)
                         {
@@ -200,9 +200,9 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Mekko
                                 double data_Percentage = data.Percentage;
                                 if (_excelChartsTotalsLabelsValuesNumberIsChecked)
                                 {
-                                    officeShape.Text = ZaltaVan.Model.ExcelCharts.ChartManager.GetWeightValue(data_Value, _excelChartsNumberFormatsThousandsSeparatorIsChecked, _excelChartsNumberFormatsDecimalsValues);
+                                    officeShape.Text = PowerUser.Model.ExcelCharts.ChartManager.GetWeightValue(data_Value, _excelChartsNumberFormatsThousandsSeparatorIsChecked, _excelChartsNumberFormatsDecimalsValues);
                                 }
-                                officeShape.Text = ZaltaVan.Model.ExcelCharts.ChartManager.GetDataShapeText(data_Value, _excelChartsTotalsLabelsValuesNumberIsChecked,
+                                officeShape.Text = PowerUser.Model.ExcelCharts.ChartManager.GetDataShapeText(data_Value, _excelChartsTotalsLabelsValuesNumberIsChecked,
                                     _excelChartsNumberFormatsThousandsSeparatorIsChecked, _excelChartsNumberFormatsDecimalsValues, data_Percentage,
                                     _excelChartsTotalsLabelsPercentageIsChecked, _excelChartsNumberFormatsDecimalsPercentage);
                             }
@@ -231,21 +231,21 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Mekko
                 var altTex = officeShape.AlternativeText;
                 switch (officeShape.Name)
                 {
-                    case ZaltaVan.Model.ExcelCharts.Mekko.MekkoChartSettings.DataLabelsShapeName:
+                    case PowerUser.Model.ExcelCharts.Mekko.MekkoChartSettings.DataLabelsShapeName:
                         {
                             var excelSeriesVmDataLabelShape = new PuExcelSeriesViewModel { ExcelChartSeries = altTex.Deserialize<PuSeries>().Series1 };
                             UpdateData(excelSeriesVmDataLabelShape, officeShape, newFillColor, newLabelColor, isBold, isItalic, labelSize);
                             break;
                         }
 
-                    case ZaltaVan.Model.ExcelCharts.Mekko.MekkoChartSettings.DataShapeName:
+                    case PowerUser.Model.ExcelCharts.Mekko.MekkoChartSettings.DataShapeName:
                         {
                             var excelSeriesVmDataLabelShape = new PuExcelSeriesViewModel { ExcelChartSeries = altTex.Deserialize<PuSeries>().Series1 }; ;
                             UpdateData(excelSeriesVmDataLabelShape, officeShape, newFillColor, newLabelColor, isBold, isItalic, labelSize);
                             break;
                         }
 
-                    case ZaltaVan.Model.ExcelCharts.Mekko.MekkoChartSettings.SerieColorShapeName:
+                    case PowerUser.Model.ExcelCharts.Mekko.MekkoChartSettings.SerieColorShapeName:
                         {
                             var excelSeriesVmColorShape = new PuExcelSeriesViewModel { ExcelChartSeries = altTex.Deserialize<PuExcelChartSeries>() };
                             if (excelSeriesVmColorShape.ExcelChartSeries.Id == CurrentExcelSeriesVm.ExcelChartSeries.Id)

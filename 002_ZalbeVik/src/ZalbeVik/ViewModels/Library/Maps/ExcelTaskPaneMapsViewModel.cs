@@ -1,8 +1,8 @@
-using ZaltaVan.Model.Library.Maps;
-using ZaltaVan.ViewModels.Library.Maps;
-using ZaltaVan.ViewModels.TaskPane;
-using ZaltaVan.Model.Office;
-using ZaltaVan.Model.Services;
+using PowerUser.Model.Library.Maps;
+using PowerUser.ViewModels.Library.Maps;
+using PowerUser.ViewModels.TaskPane;
+using PowerUser.Model.Office;
+using PowerUser.Model.Services;
 using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Library.Maps;

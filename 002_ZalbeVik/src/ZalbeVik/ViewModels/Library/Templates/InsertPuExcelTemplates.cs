@@ -5,19 +5,19 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using SelveRel;
-using ZaltaVan.Model.Download;
-using ZaltaVan.Model.Images;
-using ZaltaVan.Model.Library;
-using ZaltaVan.Model.SharedLibraries;
-using ZaltaVan.Model.UserSettings;
-using ZaltaVan.ViewModels.Images;
+using PowerUser.Model.Download;
+using PowerUser.Model.Images;
+using PowerUser.Model.Library;
+using PowerUser.Model.SharedLibraries;
+using PowerUser.Model.UserSettings;
+using PowerUser.ViewModels.Images;
 using System.Collections.Generic;
 using System.Linq;
 using Office = Microsoft.Office.Core;
 
 namespace ZalbeVik.ViewModels.Library.Templates
 {
-    public class InsertPuExcelTemplates : ZaltaVan.ViewModels.Library.Templates.InsertExcelTemplatesImpl
+    public class InsertPuExcelTemplates : PowerUser.ViewModels.Library.Templates.InsertExcelTemplatesImpl
     {
         #region fields
         private readonly Dictionary<string, List<PuSharedExcelTemplate>> _zaltaVanPuSharedExcelTemplates = new Dictionary<string, List<PuSharedExcelTemplate>>();

@@ -1,6 +1,6 @@
 using ZalbeVik.Model.UserSettings;
-using ZaltaVan.Model.SharedLibraries;
-using ZaltaVan.Model.UserSettings;
+using PowerUser.Model.SharedLibraries;
+using PowerUser.Model.UserSettings;
 using PuCommon.ViewModels.Common;
 using System;
 

@@ -1,6 +1,6 @@
-using ZaltaVan.Model.Library.Templates;
-using ZaltaVan.Model.UserSettings;
-using ZaltaVan.ViewModels.Library.Templates;
+using PowerUser.Model.Library.Templates;
+using PowerUser.Model.UserSettings;
+using PowerUser.ViewModels.Library.Templates;
 using PuCommon.Model.Notifications;
 using System;
 using System.Collections.Generic;

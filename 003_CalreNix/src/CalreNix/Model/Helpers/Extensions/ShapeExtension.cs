@@ -1,6 +1,6 @@
 using Microsoft.Office.Interop.Word;
-using ZaltaVan.Model.Office;
-using ZaltaVan.Model.PuRegistry;
+using PowerUser.Model.Office;
+using PowerUser.Model.PuRegistry;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Screens;
 using SelveRel.Word;

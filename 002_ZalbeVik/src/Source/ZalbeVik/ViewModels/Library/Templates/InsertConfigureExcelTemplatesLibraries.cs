@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZaltaVan.Model.Download;
-using ZaltaVan.Model.Images;
-using ZaltaVan.Model.Library.Templates;
-using ZaltaVan.Model.UserSettings;
-using ZaltaVan.ViewModels.Images;
+using PowerUser.Model.Download;
+using PowerUser.Model.Images;
+using PowerUser.Model.Library.Templates;
+using PowerUser.Model.UserSettings;
+using PowerUser.ViewModels.Images;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;

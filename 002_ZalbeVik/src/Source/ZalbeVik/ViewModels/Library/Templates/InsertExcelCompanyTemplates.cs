@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using ZaltaVan.Model.Download;
-using ZaltaVan.Model.Images;
-using ZaltaVan.Model.Library;
-using ZaltaVan.Model.SharedLibraries;
-using ZaltaVan.Model.UserSettings;
-using ZaltaVan.ViewModels.Images;
+using PowerUser.Model.Download;
+using PowerUser.Model.Images;
+using PowerUser.Model.Library;
+using PowerUser.Model.SharedLibraries;
+using PowerUser.Model.UserSettings;
+using PowerUser.ViewModels.Images;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;

@@ -1,11 +1,11 @@
 using System;
 using System.Security;
 using System.IO;
-using ZaltaVan.Model.Images;
-using ZaltaVan.Model.Library;
-using ZaltaVan.Model.SharedLibraries;
-using ZaltaVan.Model.UserSettings;
-using ZaltaVan.Model.Download;
+using PowerUser.Model.Images;
+using PowerUser.Model.Library;
+using PowerUser.Model.SharedLibraries;
+using PowerUser.Model.UserSettings;
+using PowerUser.Model.Download;
 using ZalbeVik.Model.Inserter;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;
@@ -16,13 +16,13 @@ using Microsoft.Office.Interop.Excel;
 using SelveRel.Office.Factories;
 using Convert = System.Convert;
 using System.Windows;
-using ZaltaVan.Model.Excel;
-using ZaltaVan.Model.FeatureUsages;
+using PowerUser.Model.Excel;
+using PowerUser.Model.FeatureUsages;
 using SelveRel.Excel;
 
 namespace ZalbeVik.ViewModels.Library.Templates
 {
-    public abstract class InsertExcelTemplatesImpl : ZaltaVan.ViewModels.Library.Templates.InsertSharedTemplatesImpl
+    public abstract class InsertExcelTemplatesImpl : PowerUser.ViewModels.Library.Templates.InsertSharedTemplatesImpl
     {
         protected InsertExcelTemplatesImpl(IUserSettingsManagerPu userSettingsManagerPu,
                                            IDownloadFilesService downloadFilesService,

@@ -1,5 +1,5 @@
-using ZaltaVan.Model.ExcelCharts;
-using ZaltaVan.Model.Library.Charts.Contextual;
+using PowerUser.Model.ExcelCharts;
+using PowerUser.Model.Library.Charts.Contextual;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Notifications;
 using SelveRel.Excel;
