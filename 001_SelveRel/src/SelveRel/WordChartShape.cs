@@ -10,8 +10,6 @@ namespace SelveRel.Word
 {
   public partial class WordChartShape : BaseWordShape, IOfficeShape, IRectangle
   {
-    public MsoShapeType Type { get; }
-
     public override MsoReflectionType TextFontReflectionType
     {
       get => GetTextRange().Font.Reflection.Type;

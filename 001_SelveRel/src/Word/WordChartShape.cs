@@ -6,7 +6,7 @@ namespace SelveRel.Word
 {
     public partial class WordChartShape : BaseWordShape, IOfficeShape, IRectangle
     {
-        private object GetFillFormat()
+        private dynamic GetFillFormat()
         {
             var x = _fillFormat;
             dynamic a;
@@ -24,7 +24,7 @@ namespace SelveRel.Word
             return a;
         }
 
-        private object GetTextRange2()
+        private dynamic GetTextRange2()
         {
             var x = _textRange2;
             dynamic a;
@@ -42,7 +42,7 @@ namespace SelveRel.Word
             return a;
         }
 
-        private object GetTextRange2Characters()
+        private dynamic GetTextRange2Characters()
         {
             var x = _textRange2Characters;
             dynamic a;
@@ -60,7 +60,7 @@ namespace SelveRel.Word
             return a;
         }
 
-        private object GetThreeDFormat()
+        private dynamic GetThreeDFormat()
         {
             var x = _threeDFormat;
             dynamic a;
@@ -78,7 +78,7 @@ namespace SelveRel.Word
             return a;
         }
 
-        private object GetShadowFormat()
+        private dynamic GetShadowFormat()
         {
             var x = _shadowFormat;
             dynamic a;

@@ -11,11 +11,6 @@ namespace SelveRel.Word
     {
 
         /// <summary>
-        /// Gets the MsoShapeType of the Shape Type
-        /// </summary>
-        public Microsoft.Office.Core.MsoShapeType Type => Microsoft.Office.Core.MsoShapeType.msoChart;
-
-        /// <summary>
         /// Gets or sets font's italic value
         /// </summary>
         public MsoTriState FontItalic

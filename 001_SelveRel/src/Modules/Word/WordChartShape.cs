@@ -2,6 +2,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Office;
+using SelveRel.Office.Extensions;
 
 namespace SelveRel.Word
 {
@@ -9,7 +10,7 @@ namespace SelveRel.Word
     {
         public override bool IsShadowVisible
         {
-            get => _shape.Shadow.Visible.IsTrue();
+            get => ((MsoTriState)_shape.Shadow.Visible).IsTrue();
             set
             {
                 UndoService.SaveState();
@@ -20,7 +21,7 @@ namespace SelveRel.Word
 
         public override bool IsThreeDVisible
         {
-            get => GetThreeDFormat().Visible.IsTrue();
+            get => ((MsoTriState)GetThreeDFormat().Visible).IsTrue();
             set
             {
                 UndoService.SaveState();
@@ -75,7 +76,7 @@ namespace SelveRel.Word
   
         public override bool IsTextThreeDVisible
         {
-            get => GetTextFrame().ThreeD.Visible.IsTrue();
+            get => ((MsoTriState)GetTextFrame().ThreeD.Visible).IsTrue();
             set
             {
                 UndoService.SaveState();

@@ -19,7 +19,7 @@ namespace SelveRel.Word
 
         public dynamic Parent => _shape.Parent;
 
-        public OfficeApplication OfficeApplication => OfficeApplication.PowerPoint;
+        public OfficeApplication OfficeApplication => OfficeApplication.Word;
 
         /// <summary>
         /// Returns a value representing the type of fill on the fill object. Read-only.

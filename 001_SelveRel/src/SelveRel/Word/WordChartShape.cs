@@ -44,7 +44,7 @@ namespace SelveRel.Word
             _colorManager = colorManager;
 
             _name = _shape.Name;
-            _visible = WordMsoTriStateHelper.IntToMsoTriState(_shape.Visible);
+            _visible = (MsoTriState)_shape.Visible;
         }
 
         public override MsoBevelType ThreeDBevelBottomType

@@ -38,11 +38,11 @@ namespace SelveRel.Word
 
         public MsoTriState WordWrap
         {
-            get => WordMsoTriStateHelper.IntToMsoTriState(GetTextFrame2().WordWrap);
+            get => (MsoTriState)GetTextFrame2().WordWrap;
             set
             {
                 UndoService.SaveState();
-                GetTextFrame2().WordWrap = WordMsoTriStateHelper.MsoTriStateToInt(value);
+                GetTextFrame2().WordWrap = value;
             }
         }
 

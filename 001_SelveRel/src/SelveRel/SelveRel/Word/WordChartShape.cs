@@ -12,17 +12,17 @@ namespace SelveRel.Word
     {
         public bool HasAlternativeTextKey(string key)
         {
-            return _shape.HasAlternativeTextKey(key);
+            return WordShapeExtension.HasAlternativeTextKey(_shape, key);
         }
 
         public void SetAlternativeTextKeyValue(string key, string value)
         {
-            _shape.SetAlternativeTextKeyValue(key, value);
+            WordShapeExtension.SetAlternativeTextKeyValue(_shape, key, value);
         }
 
         public string GetAlternativeTextValue(string key)
         {
-            return _shape.GetAlternativeTextValue(key);
+            return WordShapeExtension.GetAlternativeTextValue(_shape, key);
         }
 
         public void ZOrder(MsoZOrderCmd msoZOrderCmd)
@@ -32,7 +32,7 @@ namespace SelveRel.Word
 
         public bool IsGroup()
         {
-            return _shape.IsGroup();
+            return WordShapeExtension.IsGroup(_shape);
         }
 
         public dynamic UnGroup()
@@ -44,17 +44,17 @@ namespace SelveRel.Word
 
         public bool HasFill()
         {
-            return _shape.HasFill();
+            return WordShapeExtension.HasFill(_shape);
         }
 
         public bool HasLine()
         {
-            return _shape.HasLine();
+            return WordShapeExtension.HasLine(_shape);
         }
 
         public bool HasText()
         {
-            return _shape.HasText();
+            return WordShapeExtension.HasText(_shape);
         }
 
         public void FillSolid()

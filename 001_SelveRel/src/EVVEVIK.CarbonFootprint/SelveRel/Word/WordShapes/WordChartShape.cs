@@ -48,7 +48,7 @@ namespace SelveRel.Word
                     return js;
                 }
 
-                if (_shape.IsGroup())
+                if (IsGroup())
                 {
                     js = new List<IOfficeShape>();
                     foreach (dynamic shp in _shape.GroupItems)

@@ -1,6 +1,6 @@
 using System;
 using Microsoft.Office.Core;
-using PuCommon.Extensions;
+using SelveRel.Office.Extensions;
 using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Office;
 
@@ -10,12 +10,12 @@ namespace SelveRel.Word
     {
         public override bool IsTextFontShadowVisible
         {
-            get => GetTextRange().Font.Shadow.Visible.IsTrue();
+            get => WordMsoTriStateHelper.IntToMsoTriState((int)GetTextRange().Font.Shadow).IsTrue();
 
             set
             {
                 UndoService.SaveState();
-                GetTextRange().Font.Shadow.Visible = InteropTypeHelper.ConvertBoolToMsoTriState(value);
+                GetTextRange().Font.Shadow = WordMsoTriStateHelper.MsoTriStateToInt(InteropTypeHelper.ConvertBoolToMsoTriState(value));
             }
         }
 
