@@ -1,6 +1,5 @@
 using PuCommon;
 using PuCommon.Model.Scientific.Geometry;
-using SelveRel.Scientific;
 using System;
 using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Core;

@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
-using SelveRel.Word.Helpers;
 using SelveRel.Word.Extensions;
 using SelveRel.Office;
 

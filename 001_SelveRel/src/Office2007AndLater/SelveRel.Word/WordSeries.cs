@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PuCommon.Model.Coloring;
-using SelveRel.Extensions;
 using SelveRel.Office;
 using SelveRel.Office.Charts;
 using SelveRel.Word.Extensions;

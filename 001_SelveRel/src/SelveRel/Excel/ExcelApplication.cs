@@ -9,7 +9,6 @@ using System.Windows;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Exceptions;
 using PuCommon.Model.Logging;
 using SelveRel.Office;
 using ElroFen.Properties;

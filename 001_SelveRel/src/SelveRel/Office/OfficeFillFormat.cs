@@ -1,6 +1,5 @@
 using Microsoft.Office.Core;
 using PuCommon.Model.Coloring;
-using PuCommon.Model.Enums.Slides;
 using SelveRel.Office.EnumsConversion;
 using SelveRel.Office.Extensions;
 

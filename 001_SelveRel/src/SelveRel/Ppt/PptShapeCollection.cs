@@ -1,3 +1,15 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Threading.Tasks;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Contracts;
+using SelveRel.Office;
+using ElroFen.Properties;
+
 namespace SelveRel.Ppt;
 
 public class PptShapeCollection : IPptShapeCollection

@@ -1,4 +1,11 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Logging;
 using SelveRel.Office;
+using SelveRel.Office.Extensions;
 using TextFrame = Microsoft.Office.Interop.PowerPoint.TextFrame;
 
 namespace SelveRel.Ppt;

@@ -1,3 +1,12 @@
+using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Logging;
+using SelveRel.Office;
+using SelveRel.Office.Extensions;
+
 namespace SelveRel.Ppt;
 
 public class PptSlide : IPptSlide

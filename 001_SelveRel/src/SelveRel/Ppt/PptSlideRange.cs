@@ -1,3 +1,12 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Contracts;
+using SelveRel.Office;
+using ElroFen.Properties;
+
 namespace SelveRel.Ppt;
 
 public class PptSlideRange : IPptSlideRange

@@ -1,3 +1,6 @@
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.PowerPoint;
+using SelveRel.Office;
 using SlideShowTransition = Microsoft.Office.Interop.PowerPoint.SlideShowTransition;
 
 namespace SelveRel.Ppt;

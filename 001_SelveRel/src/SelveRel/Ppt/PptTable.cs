@@ -1,4 +1,10 @@
+using System.Collections.Generic;
 using System.Data;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.PowerPoint;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Scientific;
+using SelveRel.Office;
 
 namespace SelveRel.Ppt;
 

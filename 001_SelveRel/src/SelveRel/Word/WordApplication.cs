@@ -6,7 +6,6 @@ using System.Threading;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Files;
 using PuCommon.Model.Logging;
 using SelveRel.Office;
 using ElroFen.Properties;

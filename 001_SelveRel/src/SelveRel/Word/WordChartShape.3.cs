@@ -1,4 +1,3 @@
-using PuCommon.Management;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Office;

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Translations.Generated.Keys;
 using SelveRel.Office;
 using ElroFen;
 using Microsoft.Office.Interop.Word;

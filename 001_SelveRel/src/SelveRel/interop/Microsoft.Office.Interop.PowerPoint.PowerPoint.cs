@@ -2,7 +2,6 @@ namespace Microsoft.Office.Interop.PowerPoint
 {
 
 	[global::System.Runtime.InteropServices.ComEventInterface(typeof(global::Microsoft.Office.Interop.PowerPoint.EApplication), typeof(global::Microsoft.Office.Interop.PowerPoint.EApplication))]
-	[global::System.Runtime.InteropServices.ComImport()]
 	[global::System.Runtime.InteropServices.TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_Event")]
 	public interface EApplication_Event
 	{

@@ -1,5 +1,3 @@
-using SelveRel.Office.Enums;
-
 namespace SelveRel.Office.EnumsConversion
 {
     public static class PuFillTypeConversions

@@ -1,5 +1,4 @@
 using PuCommon.Model.Logging;
-using SelveRel.Office.Enums;
 
 namespace SelveRel.Office.EnumsConversion
 {

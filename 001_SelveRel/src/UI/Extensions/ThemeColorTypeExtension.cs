@@ -1,6 +1,4 @@
 using System;
-using PuCommon.Office.Enums;
-using SelveRel.Office.Enums;
 using ElroFen.Properties;
 using static Microsoft.Office.Core.MsoThemeColorSchemeIndex;
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Microsoft.Office.Core;
-using PuCommon.Model.Enums;
 
 namespace SelveRel.Office.Extensions;
 

@@ -1,7 +1,6 @@
 using System;
 using PuCommon.Model.Coloring;
 using Microsoft.Office.Interop.Word;
-using SelveRel.Extensions;
 
 namespace SelveRel.Word.Extensions
 {

@@ -1,9 +1,7 @@
 using Microsoft.Office.Core;
 using PuCommon.Model.Coloring;
-using PuCommon.Model.Measurement;
 using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Office;
-using OrientationType = PuCommon.Model.OrientationType;
 
 namespace SelveRel.Word
 {

@@ -3,8 +3,6 @@ using Microsoft.Office.Interop.Word;
 using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Word.Extensions;
 using SelveRel.Office;
-using SelveRel.Office.Exceptions;
-using SelveRel.Core;
 
 namespace SelveRel.Word
 {

@@ -1,9 +1,7 @@
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PuCommon.Model.Coloring;
-using PuCommon.Model.Common.Service;
 using PuCommon.Model.Scientific.Geometry;
-using SelveRel.Common;
 using SelveRel.Office;
 using Window = Microsoft.Office.Interop.Word.Window;
 
