@@ -28,7 +28,7 @@ namespace SelveRel.Excel
 
         public ExcelApplication(Application application)
         {
-            LanviVo.RequiresNotNull(LanviVo.CheckParam(application, nameof(application)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(application, nameof(application)));
             _applicationWrapper = new ComWrapper<Application>(application);
             SubscribeEvents();
         }
@@ -214,7 +214,7 @@ namespace SelveRel.Excel
 
         public IExcelWorkbook AddNewWorkbookFromTemplate(string templateFile)
         {
-            LanviVo.RequiresNotNull(LanviVo.CheckParam(templateFile, nameof(templateFile)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(templateFile, nameof(templateFile)));
             if (!File.Exists(templateFile))
             {
                 throw new ArgumentException($"Template file does not exist: '{templateFile}'");

@@ -26,7 +26,7 @@ namespace SelveRel.Ppt
         
         public PptApplication(Application application)
         {
-            LanviVo.RequiresNotNull(LanviVo.CheckParam(application, "application"));
+            PuContract.RequiresNotNull(PuContract.CheckParam(application, "application"));
 
             _applicationWrapper = new ComWrapper<Application>(application);
 

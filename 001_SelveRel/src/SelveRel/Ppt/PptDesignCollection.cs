@@ -16,7 +16,7 @@ namespace SelveRel.Ppt
         /// </summary>
         public PptDesignCollection(IEnumerable<IPptDesign> designs)
         {
-            LanviVo.RequiresNotNull(LanviVo.CheckParam(designs, nameof(designs)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(designs, nameof(designs)));
             _designs = designs;
         }
 

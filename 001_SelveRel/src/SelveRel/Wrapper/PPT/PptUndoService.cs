@@ -8,7 +8,7 @@ namespace SelveRel.Ppt {
         private bool _stateSaved;
 
         public PptUndoService(IPptApplication pptApplication) {
-            LanviVo.RequiresNotNull(LanviVo.CheckParam(pptApplication, nameof(pptApplication)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(pptApplication, nameof(pptApplication)));
             _pptApplication = pptApplication;
         }
 
