@@ -36,7 +36,7 @@ namespace Microsoft.Office.Interop.Word
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[LCIDConversion(1)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
-		object SeriesCollection(
+		dynamic SeriesCollection(
 			[In]
 			[Optional]
             [MarshalAs(UnmanagedType.Struct)]
@@ -117,7 +117,7 @@ namespace Microsoft.Office.Interop.Word
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[LCIDConversion(2)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
-		object Axes(
+		dynamic Axes(
 			[In][Optional]
             [MarshalAs(UnmanagedType.Struct)]
             object Type,
@@ -179,7 +179,7 @@ namespace Microsoft.Office.Interop.Word
 		}
 
 		[DispId(1610743903)]
-		object Shapes
+		dynamic Shapes
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[DispId(1610743903)]

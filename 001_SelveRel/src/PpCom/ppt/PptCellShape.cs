@@ -5,6 +5,7 @@ namespace SelveRel.Ppt
     using Office;
     using Extensions;
     using PuCommon.Model.Coloring;
+    using FillFormat = Microsoft.Office.Interop.PowerPoint.FillFormat;
 
     public class PptCellShape : IMinimalShape
     {

@@ -198,7 +198,7 @@ namespace SelveRel.Ppt
                 switch (parent)
                 {
                     case Slide slide:
-                        return new PptSlide(slide).BackgroundStyle;
+                        return new PptSlide(slide, _pptApplication.UndoService, this).BackgroundStyle;
                     case Shape shape:
                         parent = shape.Parent;
                         continue;

@@ -11,5 +11,15 @@ namespace SelveRel.Excel
             WorkbookAfterSave += ApplicationOnWorkbookSave;
             WorkbookBeforeClose += ApplicationOnWorkbookBeforeClose;
         }
+
+        /// <summary>
+        /// Stops following the workbooks (see <see cref="SubscribeEvents"/>).
+        /// </summary>
+        private void UnsubscribeEvents()
+        {
+            WorkbookBeforeSave -= ApplicationOnWorkbookBeforeSave;
+            WorkbookAfterSave -= ApplicationOnWorkbookSave;
+            WorkbookBeforeClose -= ApplicationOnWorkbookBeforeClose;
+        }
     }
 }

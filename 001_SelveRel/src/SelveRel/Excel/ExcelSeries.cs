@@ -4,6 +4,7 @@ using SelveRel.Office;
 using System.Collections.Generic;
 using Core = Microsoft.Office.Core;
 using ExcelInterop = Microsoft.Office.Interop.Excel;
+using Charts = SelveRel.Office.Charts;
 
 namespace SelveRel.Excel
 {

@@ -4,6 +4,7 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Coloring;
 using SelveRel.Office;
+using ColorFormat = Microsoft.Office.Interop.Excel.ColorFormat;
 
 namespace SelveRel.Excel
 {

@@ -4,6 +4,16 @@ namespace SelveRel.Office
     {
         Unknown,
         Dark,
-        Light
+        Light,
+
+        /// <summary>
+        /// No background: theme colours are kept as they are (not mapped to the background).
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// A white background.
+        /// </summary>
+        BackgroundWhite
     }
 }

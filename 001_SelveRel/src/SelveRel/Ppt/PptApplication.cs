@@ -11,6 +11,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using SelveRel.Office;
 using ElroFen.Properties;
+using Application = Microsoft.Office.Interop.PowerPoint.Application;
 
 namespace SelveRel.Ppt
 {

@@ -4,6 +4,7 @@ using PuCommon.Model.Coloring;
 using SelveRel.Office;
 using System;
 using System.Collections.Generic;
+using ColorFormat = Microsoft.Office.Interop.Word.ColorFormat;
 
 namespace SelveRel.Word
 {
@@ -208,8 +209,8 @@ namespace SelveRel.Word
             try
             {
                 colorFormat.RGB = puColor.ToWin32Color();
-                MsoThemeColorIndex themeColor = GetThemeColor(puColor);
-                if (themeColor != MsoThemeColorIndex.msoNotThemeColor)
+                WdThemeColorIndex themeColor = GetWordThemeColor(puColor);
+                if (themeColor != WdThemeColorIndex.wdNotThemeColor)
                 {
                     colorFormat.ObjectThemeColor = themeColor;
                 }

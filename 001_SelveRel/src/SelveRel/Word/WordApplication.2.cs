@@ -1,6 +1,8 @@
+using SelveRel.Office;
+
 namespace SelveRel.Word
 {
-    internal partial class WordApplication
+    internal partial class WordApplication : IOfficeDocumentNotifiable
     {
         /// <summary>
         /// Follows the closing of documents, so that the active document stays right.

@@ -270,7 +270,7 @@ namespace SelveRel.Word
         {
             //Check the Category or "X" axis
             //CategoryNames won't exist if there are no "X" labels on the chart
-            if ((bool)_chart.HasAxis[XlAxisType.xlCategory])
+            if ((bool)HasAxis[XlAxisType.xlCategory, XlAxisGroup.xlPrimary])
             {
                 dynamic categoryAxis = _chart.Axes(XlAxisType.xlCategory, XlAxisGroup.xlPrimary);
                 try
@@ -285,7 +285,7 @@ namespace SelveRel.Word
             }
 
             //Check for Series or "Z" axis
-            if ((bool)_chart.HasAxis[XlAxisType.xlSeriesAxis])
+            if ((bool)HasAxis[XlAxisType.xlSeriesAxis, XlAxisGroup.xlPrimary])
             {
                 dynamic seriesAxis = _chart.Axes(XlAxisType.xlSeriesAxis, XlAxisGroup.xlPrimary);
                 try
@@ -300,7 +300,7 @@ namespace SelveRel.Word
             }
 
             //Check for Value or "Y" axis
-            if ((bool)_chart.HasAxis[XlAxisType.xlValue])
+            if ((bool)HasAxis[XlAxisType.xlValue, XlAxisGroup.xlPrimary])
             {
                 dynamic valueAxis = _chart.Axes(XlAxisType.xlValue, XlAxisGroup.xlPrimary);
                 try

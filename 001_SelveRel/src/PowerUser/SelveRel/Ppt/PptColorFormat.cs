@@ -7,6 +7,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Pattern;
 
 using SelveRel.Office;
+using ColorFormat = Microsoft.Office.Interop.PowerPoint.ColorFormat;
 
 #pragma warning disable IDE0009, IDE1006, IDE0028, IDE0058, IDE0042, IDE0022
 

@@ -113,7 +113,7 @@ namespace SelveRel.Ppt.Extensions
         {
             try
             {
-                return shape.IsTitle() ? Office.ThemeFontType.MajorFont : Office.ThemeFontType.MinorFont;
+                return shape.IsTitle() ? Office.ThemeFontType.Headings : Office.ThemeFontType.Body;
             }
             catch (Exception e)
             {

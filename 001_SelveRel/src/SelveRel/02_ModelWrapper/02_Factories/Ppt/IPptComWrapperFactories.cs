@@ -1,0 +1,9 @@
+namespace SelveRel.Ppt.Factories
+{
+    /// <summary>
+    /// Creates the PowerPoint wrappers (slides, layouts, designs).
+    /// </summary>
+    public interface IPptComWrapperFactories
+    {
+    }
+}

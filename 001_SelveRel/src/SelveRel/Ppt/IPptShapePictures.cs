@@ -1,0 +1,9 @@
+namespace SelveRel.Ppt
+{
+    /// <summary>
+    /// A PowerPoint shape that can hold pictures.
+    /// </summary>
+    public interface IPptShapePictures
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SelveRel.Ppt
+{
+    /// <summary>
+    /// A range of shapes (wraps Microsoft.Office.Interop.PowerPoint.ShapeRange).
+    /// </summary>
+    public interface IPptShapeRange
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace SelveRel.Ppt
+{
+    /// <summary>
+    /// The shapes of a group.
+    /// </summary>
+    public interface IPptShapesEnumerable : IEnumerable<PptShape>
+    {
+    }
+}

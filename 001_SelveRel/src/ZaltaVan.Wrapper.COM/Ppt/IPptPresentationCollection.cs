@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace SelveRel.Ppt
+{
+    /// <summary>
+    /// The presentations open in a PowerPoint application.
+    /// </summary>
+    public interface IPptPresentationCollection : IEnumerable<IPptPresentation>
+    {
+    }
+}
