@@ -26,7 +26,7 @@ namespace SelveRel.Excel
         /// <summary>
         /// Gets the selected object of the active window.
         /// </summary>
-        object Selection { get; }
+        dynamic Selection { get; }
 
         /// <summary>
         /// Gets the command bars.

@@ -1,6 +1,8 @@
 using System;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
+using Shape = Microsoft.Office.Interop.Word.Shape;
+using Shapes = Microsoft.Office.Interop.Word.Shapes;
 
 namespace SelveRel.Word
 {
