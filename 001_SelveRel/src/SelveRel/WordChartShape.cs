@@ -1,6 +1,5 @@
 using PuCommon;
 using PuCommon.Model.Scientific.Geometry;
-using SelveRel.Scientific;
 using System;
 using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Core;
@@ -10,8 +9,6 @@ namespace SelveRel.Word
 {
   public partial class WordChartShape : BaseWordShape, IOfficeShape, IRectangle
   {
-    public MsoShapeType Type { get; }
-
     public override MsoReflectionType TextFontReflectionType
     {
       get => GetTextRange().Font.Reflection.Type;

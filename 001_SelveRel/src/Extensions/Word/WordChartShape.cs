@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
-using SelveRel.Word.Helpers;
 using SelveRel.Word.Extensions;
 using SelveRel.Office;
 
@@ -9,11 +8,6 @@ namespace SelveRel.Word
 {
     public partial class WordChartShape : BaseWordShape, IOfficeShape, PuCommon.Model.Scientific.Geometry.IRectangle
     {
-
-        /// <summary>
-        /// Gets the MsoShapeType of the Shape Type
-        /// </summary>
-        public Microsoft.Office.Core.MsoShapeType Type => Microsoft.Office.Core.MsoShapeType.msoChart;
 
         /// <summary>
         /// Gets or sets font's italic value

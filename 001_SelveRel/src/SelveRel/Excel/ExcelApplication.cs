@@ -9,7 +9,6 @@ using System.Windows;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Exceptions;
 using PuCommon.Model.Logging;
 using SelveRel.Office;
 using ElroFen.Properties;
@@ -29,7 +28,7 @@ namespace SelveRel.Excel
 
         public ExcelApplication(Application application)
         {
-            LanviVo.RequiresNotNull(LanviVo.CheckParam(application, nameof(application)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(application, nameof(application)));
             _applicationWrapper = new ComWrapper<Application>(application);
             SubscribeEvents();
         }
@@ -215,7 +214,7 @@ namespace SelveRel.Excel
 
         public IExcelWorkbook AddNewWorkbookFromTemplate(string templateFile)
         {
-            LanviVo.RequiresNotNull(LanviVo.CheckParam(templateFile, nameof(templateFile)));
+            PuContract.RequiresNotNull(PuContract.CheckParam(templateFile, nameof(templateFile)));
             if (!File.Exists(templateFile))
             {
                 throw new ArgumentException($"Template file does not exist: '{templateFile}'");

@@ -11,6 +11,7 @@ using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using SelveRel.Office;
 using ElroFen.Properties;
+using Application = Microsoft.Office.Interop.PowerPoint.Application;
 
 namespace SelveRel.Ppt
 {
@@ -26,7 +27,7 @@ namespace SelveRel.Ppt
         
         public PptApplication(Application application)
         {
-            LanviVo.RequiresNotNull(LanviVo.CheckParam(application, "application"));
+            PuContract.RequiresNotNull(PuContract.CheckParam(application, "application"));
 
             _applicationWrapper = new ComWrapper<Application>(application);
 
