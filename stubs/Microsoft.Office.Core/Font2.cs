@@ -22,6 +22,11 @@ namespace Microsoft.Office.Core
         public float Size { get; set; } = 18;
 
         /// <summary>
+        /// The spacing between characters, in points.
+        /// </summary>
+        public float Spacing { get; set; }
+
+        /// <summary>
         /// Whether the text is struck through.
         /// </summary>
         public MsoTriState StrikeThrough { get; set; } = MsoTriState.msoFalse;

@@ -22,6 +22,11 @@ namespace Microsoft.Office.Core
         msoGroup = 6,
 
         /// <summary>
+        /// A line.
+        /// </summary>
+        msoLine = 9,
+
+        /// <summary>
         /// A picture.
         /// </summary>
         msoPicture = 13,

@@ -34,6 +34,8 @@ namespace Microsoft.Office.Core
             _length = length;
             _isWholeText = isWholeText;
             _countsCharacters = countsCharacters;
+            Runs = new IndexedProperty<int, int, TextRange2>(get_Runs);
+            Characters = new IndexedProperty<int, int, TextRange2>(get_Characters);
         }
 
         /// <summary>
@@ -66,6 +68,16 @@ namespace Microsoft.Office.Core
         /// The paragraph formatting of the text.
         /// </summary>
         public ParagraphFormat2 ParagraphFormat { get; }
+
+        /// <summary>
+        /// The runs of the range, read as Runs[start, length] (see get_Runs).
+        /// </summary>
+        public IndexedProperty<int, int, TextRange2> Runs { get; }
+
+        /// <summary>
+        /// The characters of the range, read as Characters[start, length] (see get_Characters).
+        /// </summary>
+        public IndexedProperty<int, int, TextRange2> Characters { get; }
 
         /// <summary>
         /// The runs of the range from the 1-based run Start, Length runs (-1: all runs).
