@@ -1,0 +1,54 @@
+// Stand-in for Office's Microsoft.Office.Interop.Word.UndoRecord (Office can't run here).
+namespace Microsoft.Office.Interop.Word
+{
+    /// <summary>
+    /// Groups changes into one custom undo entry. Nested records join the outer one, as in Word.
+    /// </summary>
+    public class UndoRecord
+    {
+        /// <summary>
+        /// Gets the name of the custom record being recorded, or an empty string.
+        /// </summary>
+        public string CustomRecordName { get; private set; } = string.Empty;
+
+        /// <summary>
+        /// Gets how many custom records are open (nested records count too).
+        /// </summary>
+        public int CustomRecordLevel { get; private set; }
+
+        /// <summary>
+        /// Gets whether a custom record is being recorded.
+        /// </summary>
+        public bool IsRecordingCustomRecord => CustomRecordLevel > 0;
+
+        /// <summary>
+        /// Starts a custom record; inside a running record it only deepens the level.
+        /// </summary>
+        public void StartCustomRecord(string Name = "")
+        {
+            if (CustomRecordLevel == 0)
+            {
+                CustomRecordName = Name ?? string.Empty;
+            }
+
+            CustomRecordLevel++;
+        }
+
+        /// <summary>
+        /// Ends the innermost custom record; ending the outermost one closes the entry.
+        /// </summary>
+        public void EndCustomRecord()
+        {
+            if (CustomRecordLevel == 0)
+            {
+                return;
+            }
+
+            CustomRecordLevel--;
+            if (CustomRecordLevel == 0)
+            {
+                CustomRecordName = string.Empty;
+            }
+        }
+    }
+}
