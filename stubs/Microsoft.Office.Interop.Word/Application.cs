@@ -178,6 +178,8 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
+        // Word raises most of these on user actions (printing, mail merge, windows, ...) that don't happen here.
+#pragma warning disable CS0067
         /// <summary>Word's Startup event.</summary>
         public event ApplicationEvents4_StartupEventHandler Startup;
 
@@ -279,5 +281,6 @@ namespace Microsoft.Office.Interop.Word
 
         /// <summary>Word's NewDocument event.</summary>
         public event ApplicationEvents4_NewDocumentEventHandler NewDocument;
+#pragma warning restore CS0067
     }
 }
