@@ -80,7 +80,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Gets the shapes drawn on the chart (a <see cref="Microsoft.Office.Interop.Word.Shapes"/>).
         /// </summary>
-        public object Shapes { get; } = new Shapes();
+        public dynamic Shapes { get; } = new Shapes();
 
         /// <summary>
         /// Gets or sets whether the chart has the axis of the given type (Index1) and group (Index2, primary when missing).
@@ -110,7 +110,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Returns the series collection, or the series at the given 1-based index or with the given name.
         /// </summary>
-        public object SeriesCollection(object Index = null)
+        public dynamic SeriesCollection(object Index = null)
         {
             return IsMissing(Index) ? (object)_seriesCollection : _seriesCollection[Index];
         }
@@ -118,7 +118,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Returns the axis of the given type and group, or the axes of the group when the type is missing.
         /// </summary>
-        public object Axes(object Type = null, XlAxisGroup AxisGroup = XlAxisGroup.xlPrimary)
+        public dynamic Axes(object Type = null, XlAxisGroup AxisGroup = XlAxisGroup.xlPrimary)
         {
             if (IsMissing(Type))
             {
