@@ -1,0 +1,22 @@
+// Stand-in for Office's Microsoft.Office.Interop.PowerPoint.Cell (Office can't run here).
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    /// <summary>
+    /// A cell of a table.
+    /// </summary>
+    public class Cell
+    {
+        /// <summary>
+        /// Initializes the cell whose content is <paramref name="shape"/>.
+        /// </summary>
+        internal Cell(Shape shape)
+        {
+            Shape = shape;
+        }
+
+        /// <summary>
+        /// The shape holding the cell's text and formatting.
+        /// </summary>
+        public Shape Shape { get; }
+    }
+}

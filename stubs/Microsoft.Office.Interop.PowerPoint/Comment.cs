@@ -1,0 +1,33 @@
+// Stand-in for Office's Microsoft.Office.Interop.PowerPoint.Comment (Office can't run here).
+namespace Microsoft.Office.Interop.PowerPoint
+{
+    /// <summary>
+    /// A comment on a slide.
+    /// </summary>
+    public class Comment
+    {
+        private readonly Comments _comments;
+
+        /// <summary>
+        /// Initializes a comment of <paramref name="comments"/> with the given text.
+        /// </summary>
+        internal Comment(Comments comments, string text)
+        {
+            _comments = comments;
+            Text = text;
+        }
+
+        /// <summary>
+        /// The text of the comment.
+        /// </summary>
+        public string Text { get; }
+
+        /// <summary>
+        /// Deletes the comment.
+        /// </summary>
+        public void Delete()
+        {
+            _comments.Items.Remove(this);
+        }
+    }
+}
