@@ -337,6 +337,11 @@ namespace Microsoft.Office.Interop.PowerPoint
         /// </summary>
         internal DocumentWindow Window => Presentation?.Window ?? throw new COMException("The shape is not in a presentation shown in a window.");
 
+        /// <summary>
+        /// The slide the shape is on, if it is on a slide.
+        /// </summary>
+        internal Slide Slide => Parent as Slide;
+
         private bool IsFilledGroup => _groupItems != null && _groupItems.Count > 0;
 
         /// <summary>
@@ -499,11 +504,6 @@ namespace Microsoft.Office.Interop.PowerPoint
                 bitmap.Save(PathName, System.Drawing.Imaging.ImageFormat.Png);
             }
         }
-
-        /// <summary>
-        /// The slide the shape is on, if it is on a slide.
-        /// </summary>
-        internal Slide Slide => Parent as Slide;
 
         /// <summary>
         /// A copy of the shape, on no slide.
