@@ -2,9 +2,18 @@
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// How a text frame sizes itself to its text (our code names no member: values pass through as Office gives them).
+    /// How a text frame sizes itself to its text.
     /// </summary>
     public enum MsoAutoSize
     {
+        /// <summary>
+        /// The frame keeps its size.
+        /// </summary>
+        msoAutoSizeNone = 0,
+
+        /// <summary>
+        /// The shape is sized to fit its text.
+        /// </summary>
+        msoAutoSizeShapeToFitText = 1
     }
 }

@@ -2,9 +2,13 @@
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// How shapes are distributed (our code names no member: values pass through as Office gives them).
+    /// How shapes are distributed.
     /// </summary>
     public enum MsoDistributeCmd
     {
+        /// <summary>
+        /// Distributed horizontally.
+        /// </summary>
+        msoDistributeHorizontally = 0
     }
 }

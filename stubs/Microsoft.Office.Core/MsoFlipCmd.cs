@@ -2,9 +2,13 @@
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// How a shape is flipped (our code names no member: values pass through as Office gives them).
+    /// How a shape is flipped.
     /// </summary>
     public enum MsoFlipCmd
     {
+        /// <summary>
+        /// Flipped horizontally.
+        /// </summary>
+        msoFlipHorizontal = 0
     }
 }

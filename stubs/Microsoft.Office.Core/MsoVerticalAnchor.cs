@@ -2,9 +2,13 @@
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// The vertical anchor of text in a text frame (our code names no member: values pass through as Office gives them).
+    /// The vertical anchor of text in a text frame.
     /// </summary>
     public enum MsoVerticalAnchor
     {
+        /// <summary>
+        /// Text anchored at the top.
+        /// </summary>
+        msoAnchorTop = 1
     }
 }

@@ -14,6 +14,16 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// One step backward.
         /// </summary>
-        msoSendBackward = 3
+        msoSendBackward = 3,
+
+        /// <summary>
+        /// To the back.
+        /// </summary>
+        msoSendToBack = 1,
+
+        /// <summary>
+        /// One step forward.
+        /// </summary>
+        msoBringForward = 2
     }
 }

@@ -45,7 +45,7 @@ namespace SelveRel.Ppt
 
         public CategoryType CategoryType
         {
-            get => _axis.CategoryType.ToWelviLio();
+            get => _axis.CategoryType.ToPuEnum();
             set
             {
                 _undoService.SaveState();

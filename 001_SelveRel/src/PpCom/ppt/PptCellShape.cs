@@ -6,6 +6,7 @@ namespace SelveRel.Ppt
     using Extensions;
     using PuCommon.Model.Coloring;
     using FillFormat = Microsoft.Office.Interop.PowerPoint.FillFormat;
+    using TextFrame2 = Microsoft.Office.Interop.PowerPoint.TextFrame2;
 
     public class PptCellShape : IMinimalShape
     {

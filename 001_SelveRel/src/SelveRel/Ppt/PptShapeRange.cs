@@ -7,6 +7,7 @@ using PuCommon.Model.Logging;
 using SelveRel.Office;
 using SelveRel.Office.Extensions;
 using TextFrame = Microsoft.Office.Interop.PowerPoint.TextFrame;
+using LineFormat = Microsoft.Office.Interop.PowerPoint.LineFormat;
 
 namespace SelveRel.Ppt;
 

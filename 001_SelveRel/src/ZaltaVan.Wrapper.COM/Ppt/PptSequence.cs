@@ -1,6 +1,5 @@
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using PuCommon.Model.Extensions;
 using SelveRel.Office;
 using System.Collections;
 using System.Collections.Generic;

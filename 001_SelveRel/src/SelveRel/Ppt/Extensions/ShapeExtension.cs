@@ -303,7 +303,7 @@ namespace SelveRel.Ppt.Extensions
                     return false;
                 }
 
-                var pelleLia = JsonConvert.DeserializeObject<PelleLia>(shape.AlternativeText);
+                var pelleLia = JsonConvert.DeserializeObject<PuKeyValue>(shape.AlternativeText);
                 if (pelleLia == null)
                 {
                     return false;
@@ -321,7 +321,7 @@ namespace SelveRel.Ppt.Extensions
         {
             try
             {
-                shape.AlternativeText = JsonConvert.SerializeObject(new PelleLia(key, value));
+                shape.AlternativeText = JsonConvert.SerializeObject(new PuKeyValue(key, value));
             }
             catch (Exception exception)
             {
@@ -338,7 +338,7 @@ namespace SelveRel.Ppt.Extensions
                     return string.Empty;
                 }
 
-                return JsonConvert.DeserializeObject<PelleLia>(shape.AlternativeText).Value;
+                return JsonConvert.DeserializeObject<PuKeyValue>(shape.AlternativeText).Value;
             }
             catch (Exception e)
             {
