@@ -2,9 +2,13 @@
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// The geometry of an AutoShape (our code names no member: values pass through as Office gives them).
+    /// The geometry of an AutoShape.
     /// </summary>
     public enum MsoAutoShapeType
     {
+        /// <summary>
+        /// A rectangle.
+        /// </summary>
+        msoShapeRectangle = 1
     }
 }

@@ -21,6 +21,11 @@ namespace Microsoft.Office.Interop.PowerPoint
             Name = name;
             CustomLayouts = new CustomLayouts(this);
             Shapes = new Shapes(this, presentation);
+            if (design != null)
+            {
+                // As in Office, a slide master comes with a layout for blank slides.
+                CustomLayouts.Add(new CustomLayout(this, "Blank"));
+            }
         }
 
         /// <summary>
