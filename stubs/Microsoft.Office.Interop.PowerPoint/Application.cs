@@ -278,10 +278,16 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
 
         /// <summary>
-        /// Starts a new undo entry (the stand-in keeps no undo history).
+        /// The number of undo entries started (the stand-in keeps no other undo history).
+        /// </summary>
+        public int UndoEntriesStarted { get; private set; }
+
+        /// <summary>
+        /// Starts a new undo entry.
         /// </summary>
         public void StartNewUndoEntry()
         {
+            UndoEntriesStarted++;
         }
 
         /// <summary>

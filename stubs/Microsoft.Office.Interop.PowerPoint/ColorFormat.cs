@@ -51,7 +51,8 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
 
         /// <summary>
-        /// The theme color. Setting a theme color makes the color a scheme color.
+        /// The theme color. Setting a theme color makes the color a scheme color with the value the theme of its slide
+        /// gives that color (text and background colors are the theme's dark and light colors).
         /// </summary>
         public MsoThemeColorIndex ObjectThemeColor
         {
@@ -60,6 +61,17 @@ namespace Microsoft.Office.Interop.PowerPoint
             {
                 _objectThemeColor = value;
                 Type = value == MsoThemeColorIndex.msoNotThemeColor ? MsoColorType.msoColorTypeRGB : MsoColorType.msoColorTypeScheme;
+                object owner = Parent;
+                while (owner != null && !(owner is Slide))
+                {
+                    owner = owner.GetType().GetProperty("Parent")?.GetValue(owner);
+                }
+
+                if (owner is Slide slide && value != MsoThemeColorIndex.msoNotThemeColor)
+                {
+                    var index = (int)value > 12 ? (int)value - 12 : (int)value;
+                    _rgb = slide.ThemeColorScheme.Colors((MsoThemeColorSchemeIndex)index).RGB;
+                }
             }
         }
 

@@ -228,7 +228,7 @@ namespace SelveRel.Ppt
 
         public void SetUndoText(string undoEntryLabel)
         {
-            _activePresentation.SetUndoText(undoEntryLabel);
+            ActivePresentation.SetUndoText(undoEntryLabel);
         }
 
         public void SetIsInSlideShow(Presentation presentation, bool isInSlideShow)

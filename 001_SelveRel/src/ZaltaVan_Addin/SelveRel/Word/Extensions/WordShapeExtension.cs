@@ -218,7 +218,7 @@ namespace SelveRel.Word.Extensions
 
         public static bool HasText(this Shape shape)
         {
-            if (HasTextFrame(shape) && shape.TextFrame.HasText == 1)
+            if (HasTextFrame(shape) && shape.TextFrame.HasText != 0)
                 return true;
             return false;
         }
