@@ -17,7 +17,7 @@ using Office = Microsoft.Office.Core;
 
 namespace ZalbeVik.ViewModels.Library.Templates
 {
-    public class InsertPuExcelTemplates : PowerUser.ViewModels.Library.Templates.InsertExcelTemplatesImpl
+    public class InsertPuExcelTemplates : InsertExcelTemplatesImpl
     {
         #region fields
         private readonly Dictionary<string, List<PuSharedExcelTemplate>> _zaltaVanPuSharedExcelTemplates = new Dictionary<string, List<PuSharedExcelTemplate>>();
