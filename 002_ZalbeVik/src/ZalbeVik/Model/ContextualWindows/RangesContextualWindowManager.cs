@@ -85,7 +85,7 @@ namespace ZalbeVik.Model.ContextualWindows
 
                         return null;
                     }
-                case ContextualRangeType.AutomationPanel:
+                case ContextualRangeType.CalendarContextMenu:
                     {
                         return new ExcelCellCalendarContextualView(range, true, _messenger, _officeColorProvider, _screenService);
                     }
