@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Xml.Linq;
+
 namespace PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls
 {
     /// <summary>
@@ -10,5 +13,16 @@ namespace PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls
 
         /// <inheritdoc />
         protected override bool HasEnabledCallback => true;
+
+        /// <inheritdoc />
+        /// <remarks>The default button shows with the split button: it has no visibility of its own.</remarks>
+        protected override void AddChildElements(XElement element)
+        {
+            base.AddChildElements(element);
+            foreach (var defaultButton in element.Elements().Where(child => child.Name.LocalName != "menu"))
+            {
+                defaultButton.Attribute("getVisible")?.Remove();
+            }
+        }
     }
 }
