@@ -28,6 +28,8 @@ namespace CalreNix.Model.ContextualWindows
         private readonly IOfficeUndoService _officeUndoService;
         private readonly INotificationManager _notificationManager;
         private readonly IMessenger _messenger;
+        private readonly IWordApplication _wordApplication;
+        private GanttContextualView _ganttView;
         private int _currentChartHashCode;
         private bool _initializing;
 

@@ -58,6 +58,8 @@ namespace CalreNix.Model.AddIn
         private WordServicesProviderManager _serviceProvider;
         private WordOfficeActionManager _wordOfficeActionManager;
         private IDisposable _unsubscriber;
+        private ApplicationWord _puWordApplication;
+        private WordFileTemplatesManager _fileTemplatesManager;
 
         public PuWordAddIn() : base("Word", new AddInInitializationSetting(ThirdPartyElements.None, ThirdPartyInitializationMode.AfterUiAvailable))
         {
@@ -90,7 +92,7 @@ namespace CalreNix.Model.AddIn
 
             if (puWordApplication is null)
             {
-                throw new Exception("The Zaltavan application is not a Word Application");
+                throw new Exception("The Power-user application is not a Word Application");
             }
 
             RelayCommandFactory.Default = new RelayCommandFactory(_serviceProvider.GetService<INotificationManager>());

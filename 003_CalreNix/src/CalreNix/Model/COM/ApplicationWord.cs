@@ -22,6 +22,9 @@ namespace CalreNix.Model.COM
 {
     internal partial class ApplicationWord : PuOfficeApplication, IDisposable, IWordApplicationProvider
     {
+        private IFileTemplatesManager _fileTemplatesManager;
+        private bool _disposedValue;
+
         public ApplicationWord(
             WordServicesProviderManager serviceProvider,
             IWordApplication wordApplication,
@@ -32,6 +35,11 @@ namespace CalreNix.Model.COM
             Application_Word = wordApplication;
             _ = new EventsWord(serviceProvider, this, customUiUpdater, officeSynchronization);
         }
+
+        /// <summary>
+        /// Gets the Word application the add-in runs in.
+        /// </summary>
+        public IWordApplication Application_Word { get; }
 
         public override bool HasActiveOfficeObject
         {

@@ -5,7 +5,6 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PowerUser.Model.FeatureUsages;
 using PuCommon.Model.Logging;
-using CalreNix.ViewModel;
 using SelveRel.Office;
 using SelveRel.Word;
 using Shape = Microsoft.Office.Interop.Word.Shape;
@@ -125,6 +124,30 @@ namespace CalreNix.Model.COM
                 }
             }
             return null;
+        }
+
+        public IOfficeShape GroupShapes(List<IOfficeShape> shapesToGroup)
+        {
+            if (shapesToGroup.Count == 0)
+            {
+                return null;
+            }
+
+            if (shapesToGroup.Count == 1)
+            {
+                return shapesToGroup[0];
+            }
+
+            UnSelectShapes();
+            foreach (var shape in shapesToGroup)
+            {
+                shape.Select(false);
+            }
+
+            Shape groupShape = WordApplication.ActiveWindow.Selection.ShapeRange.Group();
+
+            UnSelectShapes();
+            return new WordShape(groupShape, WordApplication, officeUndoService, officeColorManagerWord);
         }
 
         public List<IOfficeShape> UnGroupShape(IOfficeShape shape)

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows;
 using Microsoft.Office.Interop.Word;
 using PowerUser.Model.Office;
@@ -32,6 +33,33 @@ namespace CalreNix.Model.COM
             _serviceProvider = serviceProvider;
             _wordApplicationProvider = wordApplicationProvider;
             SubscribeToWordEvents(wordApplicationProvider);
+        }
+
+        /// <summary>
+        /// Follows the events of the Word application.
+        /// </summary>
+        /// <param name="wordApplicationProvider">Gives the Word application.</param>
+        private void SubscribeToWordEvents(IWordApplicationProvider wordApplicationProvider)
+        {
+            var application = wordApplicationProvider.Application_Word;
+            application.WindowSelectionChange += Application_WordOnWindowSelectionChange;
+            application.DocumentBeforeSave += Application_WordOnDocumentBeforeSave;
+            application.DocumentBeforeClose += ApplicationOnDocumentBeforeClose;
+            application.WindowActivate += ApplicationOnWindowActivate;
+            application.DocumentOpen += DocumentOpen;
+            application.NewDocument += NewDocument;
+            application.ProtectedViewWindowActivate += ProtectedViewWindowActivate;
+            application.ProtectedViewWindowDeactivate += ProtectedViewWindowDeactivate;
+            application.ProtectedViewWindowBeforeClose += ProtectedViewWindowBeforeClose;
+            application.ProtectedViewWindowBeforeEdit += ProtectedViewWindowBeforeEdit;
+        }
+
+        private void ShapesSelected(ShapeRange shapeRange)
+        {
+            if (shapeRange.Count == 1)
+            {
+                SingleShapeSelected(shapeRange.Cast<Shape>().First());
+            }
         }
 
         private void Application_WordOnWindowSelectionChange(Selection sel)

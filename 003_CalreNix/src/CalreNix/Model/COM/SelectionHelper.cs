@@ -1,6 +1,7 @@
 using System.Linq;
 using Microsoft.Office.Interop.Word;
 using SelveRel.Word;
+using SelveRel.Word.Extensions;
 using Shape = Microsoft.Office.Interop.Word.Shape;
 
 namespace CalreNix.Model.COM
@@ -32,6 +33,17 @@ namespace CalreNix.Model.COM
             if (WordApplication.ActiveWindow.Selection.Type == WdSelectionType.wdSelectionInlineShape && WordApplication.ActiveWindow.Selection.InlineShapes.Count == 1)
             {
                 shape = WordApplication.ActiveWindow.Selection.InlineShapes.Cast<InlineShape>().First();
+                return true;
+            }
+
+            shape = null;
+            return false;
+        }
+
+        public bool TryGetOneGroupShape(out Shape shape)
+        {
+            if (TryGetShape(out shape) && shape.IsGroup())
+            {
                 return true;
             }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
@@ -14,6 +15,8 @@ using SelveRel.Word.Extensions;
 using ColorFormatExtension = SelveRel.Word.Extensions.ColorFormatExtension;
 using MsoTriStateExtensions = SelveRel.Office.Extensions.MsoTriStateExtensions;
 using Shape = Microsoft.Office.Interop.Word.Shape;
+using LineFormat = Microsoft.Office.Interop.Word.LineFormat;
+using FillFormat = Microsoft.Office.Interop.Word.FillFormat;
 
 namespace CalreNix.Model.COM
 {
@@ -32,6 +35,12 @@ namespace CalreNix.Model.COM
     private ThreeDFormat _threeDFormat;
     private ShadowFormat _shadowFormat;
     private List<IOfficeShape> _groupItemsOfficeShape;
+    private readonly Shape _shape;
+    private readonly IWordApplication _wordApplication;
+    private readonly IOfficeColorManagerWord _colorManager;
+    private string _name;
+    private MsoTriState _visible;
+    private OfficeAdjustments _pptAdjustments;
 
     public WordShape(Shape shape, IWordApplication wordApplication, IOfficeUndoService undoService, IOfficeColorManagerWord colorManager)
       : base(undoService)
@@ -783,7 +792,7 @@ namespace CalreNix.Model.COM
 
     public OfficeApplication OfficeApplication
     {
-      get { return OfficeApplication.WORD; }
+      get { return OfficeApplication.Word; }
     }
 
     public MsoFillType FillType { get { return GetFillFormat().Type; } }
@@ -925,6 +934,51 @@ namespace CalreNix.Model.COM
     public void OneColorGradient(MsoGradientStyle gradientStyle, int variant, int degree)
     {
       GetFillFormat().OneColorGradient(gradientStyle, variant, degree);
+    }
+
+    /// <summary>
+    /// Aligns the shape's text horizontally.
+    /// </summary>
+    /// <param name="horizontalAlignment">The alignment to set.</param>
+    public void SetHorizontalAlignment(HorizontalAlignment horizontalAlignment)
+    {
+      switch (horizontalAlignment)
+      {
+        case HorizontalAlignment.Center:
+          ParagraphFormatAlignment2 = MsoParagraphAlignment.msoAlignCenter;
+          break;
+        case HorizontalAlignment.Left:
+          ParagraphFormatAlignment2 = MsoParagraphAlignment.msoAlignLeft;
+          break;
+        default:
+          throw new InvalidEnumArgumentException();
+      }
+    }
+
+    /// <summary>
+    /// Anchors the shape's text vertically.
+    /// </summary>
+    /// <param name="verticalAlignment">The alignment to set.</param>
+    public void SetVerticalAlignment(VerticalAlignment verticalAlignment)
+    {
+      switch (verticalAlignment)
+      {
+        case VerticalAlignment.Top:
+          VerticalAnchor2 = MsoVerticalAnchor.msoAnchorTop;
+          break;
+        default:
+          throw new InvalidEnumArgumentException();
+      }
+    }
+
+    /// <summary>
+    /// Word text frames have no vertical overflow setting (text that does not fit is cut off).
+    /// </summary>
+    /// <param name="overflow">The overflow that was asked for.</param>
+    /// <exception cref="NotSupportedException">Always: Word can't let text overflow its shape.</exception>
+    public void SetVerticalOverflow(VerticalOverflow overflow)
+    {
+      throw new NotSupportedException("Word text frames have no vertical overflow setting.");
     }
 
     private TextFrame GetTextFrame()

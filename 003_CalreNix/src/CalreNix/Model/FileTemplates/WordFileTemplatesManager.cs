@@ -33,6 +33,16 @@ namespace CalreNix.Model.FileTemplates
 {
     internal partial class WordFileTemplatesManager : PuFileTemplatesManager
     {
+        private const string NORMAL_DOTM = "Normal.dotm";
+
+        private static readonly string DefaultTemplateLocation;
+
+        private readonly IDocumentExportHelper _documentExportHelper;
+        private readonly IWordApplication _wordApplication;
+        private readonly INotificationManager _notificationManager;
+        private readonly IFileTemplatesSettings _fileTemplatesSettings;
+        private string _tempDefaultTemplatePath;
+
         public WordFileTemplatesManager(
             IFileTemplatesDirectories fileTemplatesDirectories,
             IWordApplication wordApplication,
@@ -79,12 +89,12 @@ namespace CalreNix.Model.FileTemplates
 
         protected override bool CreateThumbnail(string fileTemplatePath, string thumbnailPath)
         {
-            var workingDocument = _wordApplication.OpenDocument(fileTemplatePath, readOnly: false, createNew: false);
+            var workingDocument = _wordApplication.OpenDocument(fileTemplatePath, isReadOnly: false);
             try
             {
                 if (DocumentCanBeExportedToImage(workingDocument))
                 {
-                    _documentExportHelper.ExportToPNG(workingDocument, thumbnailPath);
+                    _documentExportHelper.ExportToPNG(workingDocument, thumbnailPath, GetThumbnailHeight());
                 }
                 else
                 {
@@ -169,7 +179,7 @@ namespace CalreNix.Model.FileTemplates
                     File.Delete(_tempDefaultTemplatePath);
                 }
 
-                workingDocument = _wordApplication.OpenDocument(fileTemplatePath, readOnly: true, createNew: false);
+                workingDocument = _wordApplication.OpenDocument(fileTemplatePath, isReadOnly: true);
                 workingDocument.SaveAs(_tempDefaultTemplatePath, WdSaveFormat.wdFormatXMLTemplateMacroEnabled);
                 _fileTemplatesSettings.DefaultFileTemplatePath = fileTemplatePath;
 

@@ -23,10 +23,8 @@ using PowerUser.ViewModels.Library.Pictures.Unsplash;
 using PowerUser.Views.Library;
 using CalreNix.Model.Actions;
 using CalreNix.Model.COM;
-using CalreNix.Model.ExtensionLibrary.Insert;
 using CalreNix.Model.Helpers;
 using CalreNix.Model.Library;
-using CalreNix.Model.Library.Charts;
 using CalreNix.Model.Library.Charts.Contextual;
 using CalreNix.Model.Library.Maps;
 using CalreNix.Views.Library.Templates;
@@ -58,6 +56,7 @@ namespace CalreNix.Model.Inserter
         private readonly INotificationManager _notificationManager;
         private readonly IPuServiceProvider _serviceProvider;
         private readonly IVersionManager _versionManager;
+        private readonly IWordApplication _wordApplication;
 
         public PuWordInserter(IPuServiceProvider serviceProvider) :
             base(serviceProvider.GetService<IOfficeColorManager>(), serviceProvider.GetService<IUserSettingsManagerPu>(),
@@ -301,7 +300,7 @@ namespace CalreNix.Model.Inserter
             titleShape.TextFrame.TextRange.Font.Bold = -1;
             titleShape.TextFrame.TextRange.Text = mapDescription;
             titleShape.TextFrame.TextRange.Font.Color = WdColor.wdColorBlack;
-            titleShape.Name = $"ZALTAVAN_DATA_MAP_TITLE";
+            titleShape.Name = $"POWER_USER_DATA_MAP_TITLE";
 
             mapShape.Left = left;
             mapShape.Top = top + 50;
@@ -322,7 +321,7 @@ namespace CalreNix.Model.Inserter
                 };
 
             mapGroupShape = _wordApplication.ActiveWindow.Selection.ShapeRange.Group();
-            mapGroupShape.Name = $"ZALTAVAN_DATA_MAP";
+            mapGroupShape.Name = $"POWER_USER_DATA_MAP";
 
             selected = true;
             mapGroupShape.Select(ref selected);
@@ -334,7 +333,7 @@ namespace CalreNix.Model.Inserter
         {
             var storageShape = _documentHelper.AddShape(MsoAutoShapeType.msoShapeRectangle,
                 mapShape.Left, mapShape.Top, 0, 0);
-            storageShape.Name = "ZALTAVAN_DATA_MAP_STORAGE";
+            storageShape.Name = "POWER_USER_DATA_MAP_STORAGE";
 
             var selected = (object)false;
             storageShape.Select(ref selected);
@@ -448,7 +447,7 @@ namespace CalreNix.Model.Inserter
 
                 inlinedIcon.Width = (trueIconSize.Width * insertFactor);
                 inlinedIcon.Height = (trueIconSize.Height * insertFactor);
-                inlinedIcon.SetAlternativeTextKeyValue("ZALTAVAN_SHAPE_ICON", "ZALTAVAN_SHAPE_ICON_STYLE_1");
+                inlinedIcon.SetAlternativeTextKeyValue("POWER_USER_SHAPE_ICON", "POWER_USER_SHAPE_ICON_STYLE_1");
                 inlinedIcon.LockAspectRatio = MsoTriState.msoTrue;
 
                 var selected = (object) true;

@@ -6,6 +6,7 @@ namespace CalreNix.Model.Services
 {
   internal partial class ScopeIdentifierByActiveDocumentFullName : IServiceProviderScopeIdentifier
   {
+    private readonly IWordApplication _wordApplication;
     private string _firstNamedScope;
     public ScopeIdentifierByActiveDocumentFullName(IWordApplication wordApplication)
     {

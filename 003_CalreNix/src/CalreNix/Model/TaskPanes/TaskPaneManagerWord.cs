@@ -31,6 +31,7 @@ namespace CalreNix.Model.TaskPanes
     private readonly GalaSoft.MvvmLight.Messaging.IMessenger _messenger;
     private readonly IPuServiceProvider _serviceProviderWord;
     private readonly IUserSettingsManagerWord _userSettingsWord;
+    private readonly IWordApplication _wordApplication;
 
     public TaskPaneManagerWord(
         IPuServiceProvider serviceProviderWord,
@@ -43,6 +44,8 @@ namespace CalreNix.Model.TaskPanes
       _messenger = serviceProviderWord.GetService<GalaSoft.MvvmLight.Messaging.IMessenger>();
       _wordApplication = serviceProviderWord.GetService<IWordApplicationProvider>().Application_Word;
     }
+
+    private Dictionary<IWordDocument, Dictionary<TaskPaneEnum, TaskPaneObjectWord>> TaskPaneStorage { get; }
 
     protected override object TaskPaneHolderObject => _wordApplication.ActiveWindow;
     protected override object ActiveOfficeObject => _wordApplication?.ActiveDocument;

@@ -25,7 +25,7 @@ namespace CalreNix.Views.TaskPane
     {
         #region Fields
 
-        private readonly Model.Services.IPuServiceProvider _serviceProvider;
+        private readonly PowerUser.Model.Services.IPuServiceProvider _serviceProvider;
         private readonly TaskPaneEnum _taskPaneEnum;
         private IContainer components;
         
@@ -37,7 +37,7 @@ namespace CalreNix.Views.TaskPane
         /// </summary>
         /// <param name="taskPaneEnum"></param>
         /// <param name="serviceProvider"></param>
-        public WordMainTaskPaneUserControl(TaskPaneEnum taskPaneEnum, Model.Services.IPuServiceProvider serviceProvider)
+        public WordMainTaskPaneUserControl(TaskPaneEnum taskPaneEnum, PowerUser.Model.Services.IPuServiceProvider serviceProvider)
         {
             InitializeComponent();
 

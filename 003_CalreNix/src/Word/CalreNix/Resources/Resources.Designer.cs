@@ -48,12 +48,11 @@ namespace CalreNix.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        ///   Gets the blank picture used as the preview of a document that has nothing to show (embedded WordDefaultPreview.png).
         /// </summary>
         internal static System.Drawing.Bitmap WordDefaultPreview {
             get {
-                object obj = ResourceManager.GetObject("WordDefaultPreview", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return new System.Drawing.Bitmap(typeof(Resources).Assembly.GetManifestResourceStream("CalreNix.Resources.WordDefaultPreview.png"));
             }
         }
     }

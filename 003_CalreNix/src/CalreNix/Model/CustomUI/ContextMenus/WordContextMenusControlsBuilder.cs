@@ -45,6 +45,7 @@ namespace CalreNix.Model.CustomUI.ContextMenus
         private readonly Dictionary<string, ControlBase> _dictContextMenusShape;
         private readonly ISelectionHelper _selectionHelper;
         private readonly IPuServiceProvider _serviceProvider;
+        private readonly IWordApplication _wordApplication;
 
         public WordContextMenusControlsBuilder(IPuServiceProvider serviceProvider)
         {

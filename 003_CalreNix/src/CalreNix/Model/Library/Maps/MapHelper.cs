@@ -25,6 +25,7 @@ namespace CalreNix.Model.Library.Maps
 
         private readonly IOfficeColorManagerWord _officeColorManagerWord;
         private readonly IOfficeUndoService _undoService;
+        private readonly IWordApplication _wordApplication;
         private Dictionary<string, PuMapArea> _currentMapAreas;
         private MapsGroup _currentMapsGroup;
         private IOfficeShape _currentMapsGroupShape;

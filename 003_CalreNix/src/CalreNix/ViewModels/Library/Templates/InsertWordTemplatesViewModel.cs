@@ -43,6 +43,7 @@ namespace CalreNix.ViewModels.Library.Templates
         private readonly IUserSettingsManagerPu  _userSettingsManagerPu;
 		private readonly IUserSettingsManagerWord  _userSettingsWord;
         private readonly IDownloadFilesService _downloadFilesService;
+        private readonly IWordApplication _wordApplication;
         private Dictionary<string, InsertWordTemplatesImpl> _publishedTemplatesInsertion;
         private const string POWER_USER_TEMPLATES_KEY = "Power-user templates";
         private const string CONFIGURED_TEMPLATE_CATEGORY_ID = "Configured templates";
@@ -129,6 +130,7 @@ namespace CalreNix.ViewModels.Library.Templates
             _wordApplication,
             _notificationManager,
             _documentExportHelper);
+        public InsertConfiguredTemplate ConfiguredTemplates { get; }
         public InsertWordCompanyTemplates CompanyTemplates => PublishedTemplatesInsertion[COMPANY_TEMPLATES_KEY] as InsertWordCompanyTemplates;
 
         #endregion
