@@ -22,6 +22,14 @@ namespace PowerUser.Model.CustomUI.Artifacts.ContextMenus
         protected const string OnButtonClicked = nameof(CustomUi.OnButtonClicked);
 
         /// <summary>
+        /// Initializes a new instance of the <see cref="ContextMenusControlsBuilder"/> class with the contextMenus element.
+        /// </summary>
+        protected ContextMenusControlsBuilder()
+        {
+            Dictionaries.Add(new Dictionary<string, ControlBase> { { "contextMenus", new ContextMenusObject() } });
+        }
+
+        /// <summary>
         /// Gets the icon style gallery of the shape context menu.
         /// </summary>
         protected abstract ContextMenuGallery ShapeUpdateIconStyle { get; }
