@@ -1,0 +1,21 @@
+namespace PowerUser.Model.TaskPane
+{
+    /// <summary>
+    /// The service through which the add-in's code shows and hides task panes.
+    /// </summary>
+    public interface ITaskPaneManagerService
+    {
+        /// <summary>
+        /// Shows a task pane in the active workbook or document, creating it if needed.
+        /// </summary>
+        /// <param name="taskPaneEnum">The task pane.</param>
+        void ShowTaskPane(TaskPaneEnum taskPaneEnum);
+
+        /// <summary>
+        /// Shows or hides a task pane in the active workbook or document.
+        /// </summary>
+        /// <param name="taskPaneEnum">The task pane.</param>
+        /// <param name="isPressed">True to show it, false to hide it.</param>
+        void ToggleTaskPaneVisibility(TaskPaneEnum taskPaneEnum, bool isPressed);
+    }
+}
