@@ -26,12 +26,14 @@ namespace ZalbeVik.Model.ContextualWindows
         #region Fields
 
         private readonly IContextualWindowManager _contextualWindowManager;
+        private readonly IExcelApplication _excelApplication;
         private readonly IMessenger _messenger;
         private readonly INotificationManager _notificationManager;
         private readonly IOfficeColorManager _officeColorManager;
         private readonly IOfficeColorProvider _officeColorProvider;
         private readonly IScreenService _screenService;
 
+        private GanttContextualShapeView _ganttView;
         private int _currentChartHashCode;
         private bool _initializing;
 
