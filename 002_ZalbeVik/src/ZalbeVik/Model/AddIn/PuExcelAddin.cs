@@ -79,6 +79,8 @@ namespace ZalbeVik.Model.AddIn
 		private PuCustomUiControls			_customUiControls			=null;
 		private ExcelOfficeActionManager	_excelOfficeActionManager	=null;
 		private ExcelServicesProviderManager _serviceProvider			=null;
+		private ExcelFileTemplatesManager	_fileTemplatesManager		=null;
+		private ApplicationExcel			_puExcelApplication			=null;
 		private IDisposable					_unsubscriber				=null;
 		#endregion
 

@@ -16,6 +16,9 @@ namespace ZalbeVik.Model.COM
 {
     partial class ApplicationExcel : PuOfficeApplication, IDisposable, IExcelApplicationProvider
     {
+        private readonly EventsExcel _eventsExcel;
+        private bool _disposedValue;
+
         public ApplicationExcel(IPuServiceProvider serviceProvider, IExcelApplication excelApplication, PowerUser.Model.CustomUI.Interfaces.ICustomUiUpdater customUiUpdater, IOfficeSynchronization officeSynchronization)
             : base(serviceProvider, customUiUpdater)
         {
@@ -23,6 +26,11 @@ namespace ZalbeVik.Model.COM
             Application_Excel = excelApplication;
             _eventsExcel = new EventsExcel(this, customUiUpdater, officeSynchronization, serviceProvider);
         }
+
+        /// <summary>
+        /// The Excel application that the add-in runs in.
+        /// </summary>
+        public IExcelApplication Application_Excel { get; }
 
         public override bool HasActiveOfficeObject
         {

@@ -23,6 +23,10 @@ namespace ZalbeVik.Model.FileTemplates
 {
     public partial class ExcelFileTemplatesManager : PuFileTemplatesManager
     {
+        private readonly IExcelApplication _excelApplication;
+        private readonly INotificationManager _notificationManager;
+        private readonly IFileTemplatesSettings _fileTemplatesSettings;
+
         public ExcelFileTemplatesManager(IFileTemplatesDirectories fileTemplatesDirectories, IExcelApplication excelApplication, INotificationManager notificationManager, IFileTemplateFactory fileTemplateFactory, IOfficeSynchronization officeSynchronization, IFileTemplatesSettings fileTemplatesSettings, IUserSettingsManagerPu userSettingsPu, IStartScreenService startScreenService)
             : base(fileTemplatesDirectories, notificationManager, fileTemplateFactory, officeSynchronization, userSettingsPu, startScreenService)
         {

@@ -15,6 +15,7 @@ namespace ZalbeVik.ViewModels.Contextual
         public Color ExcelBackgroundColor { get; } = ExcelThemeResources.ExcelBackgroundColor;
         public ImageSource CalendarImage { get; } = ResourcesManagerWpf.GetImageSource("calendar_41x42.png");
         private string _dateCell;
+        private bool _canClose = true;
         public string DateCell
         {
             get => _dateCell;

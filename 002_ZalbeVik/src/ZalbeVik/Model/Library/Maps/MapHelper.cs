@@ -38,6 +38,12 @@ namespace ZalbeVik.Model.Library.Maps
 {
     partial class MapHelper : PuMapHelper, IMapHelper
     {
+        private readonly Dictionary<string, MapSettings> _mapSettingsDictionary;
+        private readonly ITaskPaneManagerService _taskPaneManagerService;
+        private readonly IWorkbookManager _workbookManager;
+        private readonly IWorksheetHelper _worksheetHelper;
+        private Dictionary<string, PuMapArea> _mapAreasBeforeEdition;
+
         public MapHelper(IOfficeColorManager colorManager, IOfficeColorProvider colorProvider, IInstallationService installationService, INotificationManager notificationManager, IVersionManager versionManager, IEmailService emailService, IEmailActions emailActions, ITaskPaneManagerService taskPaneManagerService, IWorkbookManager workbookManager, IWorksheetHelper worksheetHelper, ICustomUiUpdater customUiUpdater)
             : base(customUiUpdater, colorProvider, colorManager, installationService, versionManager, notificationManager, emailService, emailActions)
         {

@@ -17,6 +17,8 @@ namespace ZalbeVik.Model.Library.Charts.Contextual
 {
     internal partial class OpenedWorkbookUsingAsposeChartInserter : IExcelExtensionChartInserter
     {
+        private readonly IExcelApplication _excelApplication;
+
         public OpenedWorkbookUsingAsposeChartInserter(IExcelApplicationProvider excelApplicationProvider)
         {
             _excelApplication = excelApplicationProvider.Application_Excel;
