@@ -167,7 +167,7 @@ namespace CalreNix.Model.TaskPanes
     {
       switch (taskPaneObject.Type)
       {
-        case TaskPaneEnum.TaskPaneTab:
+        case TaskPaneEnum.TabExplorer:
         taskPaneObject.WpfUserControl = ((WordMainTaskPaneUserControl)ActiveTaskPane.Control).TaskPaneTabExplorer;
         taskPaneObject.ActiveTaskPane.Control.SizeChanged += TaskPaneTabExplorerSizeChanged;
         break;
@@ -192,7 +192,7 @@ namespace CalreNix.Model.TaskPanes
         case TaskPaneEnum.Maps:
         (taskPaneObject.WpfUserControl as TaskPaneMapsView)?.Initialize();
         break;
-        case TaskPaneEnum.TaskPaneTab:
+        case TaskPaneEnum.TabExplorer:
         (taskPaneObject.WpfUserControl as TaskPaneTabExplorerView)?.Initialize();
         break;
         default:
@@ -260,7 +260,7 @@ namespace CalreNix.Model.TaskPanes
             width = TaskPaneManager.DefaultWidth + _userSettingsWord.TaskPaneMapsWidth;
             height = 0;
             break;
-          case TaskPaneEnum.TaskPaneTab:
+          case TaskPaneEnum.TabExplorer:
             title = TaskPaneTabExplorerViewModel.TaskPaneTitle;
             dockPosition = MsoCTPDockPosition.msoCTPDockPositionTop;
             width = 0;

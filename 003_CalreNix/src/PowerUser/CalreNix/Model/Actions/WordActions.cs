@@ -26,7 +26,7 @@ namespace CalreNix.Model.Actions
             serviceProvider.GetService<IExtensionManagerService>().DownloadExtensionsIfNeeded(false);
 
             serviceProvider.GetService<IWordInserterService>().SetStartupLibrary(libraryType);
-            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.PuTaskPaneWord, isPressed);
+            serviceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.Library, isPressed);
         }
 
         public static void OpenCommandCenter(ICustomUiControls customUiControls, ICustomUiUpdater customUiUpdater, IPuServiceProvider serviceProvider, IOfficeActionManager actionManager)

@@ -73,7 +73,7 @@ namespace CalreNix.Model.Actions
 
         protected override void ToggleTabExplorer(bool mustOpen)
         {
-            ServiceProvider.GetService<PowerUser.Model.TaskPane.ITaskPaneManagerService>().ToggleTaskPaneVisibility(PowerUser.Model.TaskPane.TaskPaneEnum.PuTaskPaneTaskExplorer, mustOpen);
+            ServiceProvider.GetService<PowerUser.Model.TaskPane.ITaskPaneManagerService>().ToggleTaskPaneVisibility(PowerUser.Model.TaskPane.TaskPaneEnum.TabExplorer, mustOpen);
         }
 
         protected override IPuAction GetFindCommandsAction()
