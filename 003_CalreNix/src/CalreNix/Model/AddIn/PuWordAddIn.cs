@@ -20,6 +20,7 @@ using PowerUser.Model.Services;
 using PowerUser.Model.SharedLibraries.Services;
 using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
+using CalreNix.Model.Actions;
 using CalreNix.Model.COM;
 using Microsoft.Office.Interop.Word;
 using CalreNix.Model.CustomUI;
