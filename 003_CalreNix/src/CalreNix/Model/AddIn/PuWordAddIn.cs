@@ -60,7 +60,6 @@ namespace CalreNix.Model.AddIn
         private WordOfficeActionManager _wordOfficeActionManager;
         private IDisposable _unsubscriber;
         private ApplicationWord _puWordApplication;
-        private WordFileTemplatesManager _fileTemplatesManager;
 
         public PuWordAddIn() : base("Word", new AddInInitializationSetting(ThirdPartyElements.None, ThirdPartyInitializationMode.AfterUiAvailable))
         {
