@@ -75,7 +75,7 @@ namespace CalreNix.Model.Inserter
 
         public override bool IsPowerPoint => false;
 
-        public override LibraryType DefaultLibrary => LibraryType.WORD;
+        public override LibraryType DefaultLibrary => LibraryType.Maps;
 
         public override bool CanInsertExcelTemplates => false;
 
