@@ -1,14 +1,15 @@
 using Microsoft.Office.Core;
 using Microsoft.Office.Tools;
 using PowerUser.Model.FeatureUsages;
+using PuCommon.Model.Applications;
 using SelveRel.Office;
 
 namespace PowerUser.Model.Office
 {
     /// <summary>
-    /// The Office application an add-in runs in, as Power-user sees it.
+    /// The Office application an add-in runs in, as Power-user sees it (its window state is what dialogs and notifications place themselves by).
     /// </summary>
-    public interface IPuOfficeApplication
+    public interface IPuOfficeApplication : IApplicationWindowState
     {
         /// <summary>
         /// Gets which Office application this is.

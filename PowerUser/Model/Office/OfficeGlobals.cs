@@ -1,5 +1,6 @@
 using System.IO;
 using PowerUser.Model.Documents;
+using PowerUser.Model.Library;
 using PuCommon.Model.IO;
 
 namespace PowerUser.Model.Office
@@ -48,7 +49,9 @@ namespace PowerUser.Model.Office
         /// </summary>
         public string WordTemplatesFolder => GetTechnicalFolder("Templates", "Word");
 
-        /// <inheritdoc cref="ILibraryFolders.ExcelStylesFolderPath" />
+        /// <summary>
+        /// Gets the folder of the Excel row styles (created if missing).
+        /// </summary>
         public string ExcelStylesFolderPath => GetTechnicalFolder("Libraries", "Excel styles");
 
         private static string GetTechnicalFolder(params string[] parts)

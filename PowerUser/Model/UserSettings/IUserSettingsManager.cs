@@ -15,5 +15,15 @@ namespace PowerUser.Model.UserSettings
         /// </summary>
         /// <param name="languageCode">The language (e.g. fr-fr).</param>
         void ChangeDefaultPaneWidths(string languageCode);
+
+        /// <summary>
+        /// Gets the path of the default file template (theme) of the application (empty: none).
+        /// </summary>
+        string DefaultFileTemplatePath { get; }
+
+        /// <summary>
+        /// Gets a value indicating whether the Office start screen is hidden while a default file template is active.
+        /// </summary>
+        bool ShouldHideStartScreenWhenDefaultThemeIsActive { get; }
     }
 }
