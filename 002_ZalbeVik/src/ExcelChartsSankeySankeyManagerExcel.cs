@@ -83,7 +83,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
 
         public override ChartType ChartType => ChartType.SANKEY;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.SANKEY_CHART;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.SankeyChart;
 
         public override string ChartShapeName => "POWER_USER_SANKEY_CHART";
 

@@ -82,7 +82,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
 
         public static string TaskPaneTitle => Translations.TORNADO_CHART;
         public override ChartType ChartType => ChartType.Tornado;
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.Tornado;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.TornadoChart;
         public override string ChartShapeName => "POWER_USER_TORNADO_CHART";
         public override string TotalChartShapeName => "POWER_USER_TORNADO_CHART_TOTAL_SHAPE";
 

@@ -125,22 +125,22 @@ namespace ZalbeVik.Views.TaskPane
                     WpfHost.Child = TaskPaneTabExplorer;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.Mekko:
+                case TaskPaneEnum.MekkoChart:
                     TaskPaneMekkoChart = new TaskPaneMekkoView(_serviceProvider, _customUiUpdater);
                     WpfHost.Child = TaskPaneMekkoChart;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.Sankey:
+                case TaskPaneEnum.SankeyChart:
                     TaskPaneSankeyChart = new TaskPaneSankeyView(_serviceProvider, _customUiUpdater);
                     WpfHost.Child = TaskPaneSankeyChart;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.Tornado:
+                case TaskPaneEnum.TornadoChart:
                     TaskPaneTornadoChart = new TaskPaneTornadoView(_serviceProvider, _customUiUpdater);
                     WpfHost.Child = TaskPaneTornadoChart;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.Waterfall:
+                case TaskPaneEnum.WaterfallChart:
                     TaskPaneWaterfallChart = new TaskPaneWaterfallView(_serviceProvider, _customUiUpdater);
                     WpfHost.Child = TaskPaneWaterfallChart;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);

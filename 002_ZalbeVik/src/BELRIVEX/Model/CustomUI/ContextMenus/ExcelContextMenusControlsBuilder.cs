@@ -49,7 +49,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
             {
                 if (LicenseManager.Instance.IsValidLicense)
                 {
-                    _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.Sankey);
+                    _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.SankeyChart);
                 }
                 else
                 {

@@ -41,7 +41,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
             {
                 if (PowerUser.Model.License.LicenseManager.Instance.IsValidLicense)
                     _serviceProvider.GetService<PowerUser.Model.TaskPane.ITaskPaneManagerService>()
-                        .ShowTaskPane(PowerUser.Model.TaskPane.TaskPaneEnum.MekkoManager);
+                        .ShowTaskPane(PowerUser.Model.TaskPane.TaskPaneEnum.MekkoChart);
                 else
                     PuCommon.Model.Logging.LogHelper.Warning("This feature is only available in Premium version");
             }

@@ -67,7 +67,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                         {
                             if (LicenseManager.Instance.IsValidLicense)
                             {
-                                _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.MekkoCharts);
+                                _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.MekkoChart);
                             }
                             else
                             {

@@ -65,7 +65,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                         try
                         {
                             if(LicenseManager.Instance.IsValidLicense)
-                                _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.TripleSankey);
+                                _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.SankeyChart);
                             else
                                 LogHelper.Warning("This feature is only available in Premium version");
                         }

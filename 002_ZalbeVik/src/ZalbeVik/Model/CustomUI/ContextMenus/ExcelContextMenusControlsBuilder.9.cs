@@ -55,7 +55,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                 {
                     if (LicenseManager.Instance.IsValidLicense)
                     {
-                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.WaterfallTaskPane);
+                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.WaterfallChart);
                     }
                     else
                     {

@@ -57,7 +57,7 @@ namespace ZalbeVik.Model.Library.Maps
         {
             if (LicenseManager.Instance.IsValidLicense)
             {
-                _taskPaneManagerService.ShowTaskPane(TaskPaneEnum.Library_Maps_Design);
+                _taskPaneManagerService.ShowTaskPane(TaskPaneEnum.Maps);
             }
             else
             {

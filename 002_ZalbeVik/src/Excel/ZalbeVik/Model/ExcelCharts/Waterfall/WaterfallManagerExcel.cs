@@ -83,7 +83,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
 
         public override ChartType ChartType => ChartType.WaterfallChart;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.WaterfallChartOptions;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.WaterfallChart;
 
         private static float DataHeightMax
         {

@@ -445,7 +445,7 @@ namespace ZalbeVik.Model.Actions
 
         protected override void ToggleTabExplorer(bool mustOpen)
         {
-            ServiceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.Explorer, mustOpen);
+            ServiceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.TabExplorer, mustOpen);
         }
 
         protected override IPuAction GetFindCommandsAction()
