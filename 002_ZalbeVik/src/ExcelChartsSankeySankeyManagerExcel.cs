@@ -148,7 +148,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                 _notificationManager.AddNotification(new LeftPositionNotification(
                     Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER,
                     Translations.NOTIFICATION_TITLE_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER,
-                    NotificationType.INFORMATION,
+                    NotificationType.Information,
                     () =>
                     {
                         Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater, _installationService,
@@ -285,7 +285,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                 _notificationManager.AddNotification(new LeftPositionNotification(
                     Translations.NOTIFICATION_TEXT_THE_DATA_AREA_IS_NOT_VALID,
                     Translations.NOTIFICATION_TITLE_THE_DATA_AREA_IS_NOT_VALID,
-                    NotificationType.INFORMATION,
+                    NotificationType.Information,
                     NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME));
                 return false;
             }
@@ -315,7 +315,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                 _notificationManager.AddNotification(new LeftPositionNotification(
                     Translations.NOTIFICATION_TEXT_SANKEY_SHEET_CAN_T_HAVE_NULL_OR_NEGATIVE_VALUES,
                     Translations.NOTIFICATION_TITLE_SANKEY_SHEET_CAN_T_HAVE_NULL_OR_NEGATIVE_VALUES,
-                    NotificationType.INFORMATION,
+                    NotificationType.Information,
                     NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME));
                 return false;
             }
@@ -360,7 +360,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                 _notificationManager.AddNotification(new LeftPositionNotification(
                     Translations.NOTIFICATION_TEXT_A_SANKEY_CHART_WAS_CREATED_RIGHT_CLICK_IT_AND_SELECT_EDIT_SANKEY_CHART_TO_CUSTOMIZE_IT,
                     Translations.NOTIFICATION_TITLE_A_SANKEY_CHART_WAS_CREATED_RIGHT_CLICK_IT_AND_SELECT_EDIT_SANKEY_CHART_TO_CUSTOMIZE_IT,
-                    NotificationType.HOW_TO,
+                    NotificationType.Information,
                     NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME));
             }
 

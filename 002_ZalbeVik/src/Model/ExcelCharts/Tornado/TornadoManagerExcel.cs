@@ -139,7 +139,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
             var shapeGroup = (TaskPaneShapeGroup)shape.AlternativeText.Deserialize<ChartShapeGroup>(new ChartShapeGroupJsonConverter(VersionManager));
             if (Helper.IsMoreRecentVersion(shapeGroup.GetVersion(), VersionManager))
             {
-                _notificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER, Translations.NOTIFICATION_TITLE_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER, NotificationType.Info, () => PowerUser.Model.Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater, _installationService, VersionManager, _notificationManager, _emailService, _emailActions)), true);
+                _notificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER, Translations.NOTIFICATION_TITLE_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER, NotificationType.Information, () => PowerUser.Model.Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater, _installationService, VersionManager, _notificationManager, _emailService, _emailActions)), true);
             }
 
             var rg = ChartHelper.GetRange(shapeGroup.RangeName, out var sheetName);
@@ -484,13 +484,13 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
         {
             if (puAddressData.Columns != 2)
             {
-                _notificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_A_TORNADO_CHART_REQUIRES_3_COLUMNS_COLON_1_FOR_THE_CATEGORIES_NAMES_AND_2_FOR_THE_SERIES_TO_COMPARE, Translations.NOTIFICATION_TITLE_A_TORNADO_CHART_REQUIRES_3_COLUMNS_COLON_1_FOR_THE_CATEGORIES_NAMES_AND_2_FOR_THE_SERIES_TO_COMPARE, NotificationType.Info), true);
+                _notificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_A_TORNADO_CHART_REQUIRES_3_COLUMNS_COLON_1_FOR_THE_CATEGORIES_NAMES_AND_2_FOR_THE_SERIES_TO_COMPARE, Translations.NOTIFICATION_TITLE_A_TORNADO_CHART_REQUIRES_3_COLUMNS_COLON_1_FOR_THE_CATEGORIES_NAMES_AND_2_FOR_THE_SERIES_TO_COMPARE, NotificationType.Information), true);
                 return false;
             }
 
             if (puAddressData.Rows < 1)
             {
-                _notificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_THE_DATA_AREA_IS_NOT_VALID, Translations.NOTIFICATION_TITLE_THE_DATA_AREA_IS_NOT_VALID, NotificationType.Info), true);
+                _notificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_THE_DATA_AREA_IS_NOT_VALID, Translations.NOTIFICATION_TITLE_THE_DATA_AREA_IS_NOT_VALID, NotificationType.Information), true);
                 return false;
             }
 
@@ -536,7 +536,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
 
             if (companySeries.Count != 2)
             {
-                _notificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_A_TORNADO_CHART_REQUIRES_3_COLUMNS_COLON_1_FOR_THE_CATEGORIES_NAMES_AND_2_FOR_THE_SERIES_TO_COMPARE, Translations.NOTIFICATION_TITLE_A_TORNADO_CHART_REQUIRES_3_COLUMNS_COLON_1_FOR_THE_CATEGORIES_NAMES_AND_2_FOR_THE_SERIES_TO_COMPARE, NotificationType.Info), true);
+                _notificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_A_TORNADO_CHART_REQUIRES_3_COLUMNS_COLON_1_FOR_THE_CATEGORIES_NAMES_AND_2_FOR_THE_SERIES_TO_COMPARE, Translations.NOTIFICATION_TITLE_A_TORNADO_CHART_REQUIRES_3_COLUMNS_COLON_1_FOR_THE_CATEGORIES_NAMES_AND_2_FOR_THE_SERIES_TO_COMPARE, NotificationType.Information), true);
                 return false;
             }
 

@@ -48,7 +48,7 @@ namespace ZalbeVik.Model.Pointer
             _settings.IsPointerActive = isVisible;
             if (isVisible)
                 _notificationManager
-                    .AddNotification(new Notification(Translations.NOTIFICATION_TEXT_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, Translations.NOTIFICATION_TITLE_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, NotificationType.General, 7), true);
+                    .AddNotification(new Notification(Translations.NOTIFICATION_TEXT_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, Translations.NOTIFICATION_TITLE_WHEN_THIS_FEATURE_IS_ACTIVE_YOU_LOSE_THE_ABILITY_TO_UNDO_ACTIONS_USE_IT_CAUTIOUSLY_AND_DEACTIVATE_IT_AFTERWARDS, NotificationType.Information, 7), true);
         }
 
         public void TryShowHide(bool shouldRemovePointer, Range range = null)

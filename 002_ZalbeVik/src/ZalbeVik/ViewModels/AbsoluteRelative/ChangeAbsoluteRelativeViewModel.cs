@@ -48,7 +48,7 @@ namespace ZalbeVik.ViewModels.AbsoluteRelative
       {
         _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
           Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
-          NotificationType.error));
+          NotificationType.Error));
 
         return;
       }
