@@ -186,7 +186,7 @@ namespace ZalbeVik.Model.Actions
             }
 
             userSettingsManagerExcel.RowStylesPath = actualWorkbookPath;
-            customUiUpdater.InvalidateControl("menuRowStyles");
+            customUiUpdater.InvalidateRibbon();
             notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_ROW_STYLES_SUCCESSFULLY_LOADED,
                 Translations.NOTIFICATION_TITLE_ROW_STYLES_SUCCESSFULLY_LOADED, NotificationType.Success, 7));
         }
