@@ -1,9 +1,15 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using PuCommon.Model.Notifications;
 using PuCommon.Model.Scientific;
+using PuCommon.Model.Versions.Office.PU;
 
 namespace PuCommon.Model.Helpers
 {
     /// <summary>
-    /// Small tests on values.
+    /// Small tests and conversions on values.
     /// </summary>
     public static class Helper
     {
@@ -25,6 +31,78 @@ namespace PuCommon.Model.Helpers
         public static bool IsNullOrEmpty(this string value)
         {
             return string.IsNullOrEmpty(value);
+        }
+    
+
+        /// <summary>
+        /// Tells whether a version is more recent than the version of Power-user that runs (a shape made by a
+        /// newer Power-user, for example).
+        /// </summary>
+        /// <param name="version">The version; null for none.</param>
+        /// <param name="versionManager">Tells the version of Power-user.</param>
+        /// <returns>True when the version is more recent.</returns>
+        public static bool IsMoreRecentVersion(this Version version, IVersionManager versionManager)
+        {
+            return version != null && version > versionManager.CurrentVersion;
+        }
+
+        /// <summary>
+        /// The number of decimals of a number as it is written, e.g. 2 for 1.25 and 0 for 3.
+        /// </summary>
+        /// <param name="value">The number.</param>
+        /// <returns>The number of decimals.</returns>
+        public static int GetDecimalsCount(this double value)
+        {
+            string text = Math.Abs(value).ToString("R", CultureInfo.InvariantCulture);
+            if (text.Contains("E"))
+            {
+                text = ((decimal)Math.Abs(value)).ToString(CultureInfo.InvariantCulture);
+            }
+
+            int separator = text.IndexOf('.');
+            return separator < 0 ? 0 : text.Length - separator - 1;
+        }
+
+        /// <summary>
+        /// Tells whether a text is a number in the culture of the user.
+        /// </summary>
+        /// <param name="text">The text.</param>
+        /// <returns>True when the text is a number.</returns>
+        public static bool IsDouble(string text)
+        {
+            return double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out _);
+        }
+
+        /// <summary>
+        /// Converts a length in pixels of the primary screen into logical units (pixels at 96 dots per inch).
+        /// </summary>
+        /// <param name="pixels">The length in pixels.</param>
+        /// <returns>The length in logical units.</returns>
+        public static double ScaleToPrimaryScreen(double pixels)
+        {
+            using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
+            {
+                return graphics.DpiX > 0 ? pixels * 96.0 / graphics.DpiX : pixels;
+            }
+        }
+
+        /// <summary>
+        /// Reads an image file into memory, leaving the file free; notifies the user when the file is not an image.
+        /// </summary>
+        /// <param name="filePath">The path of the image file.</param>
+        /// <param name="notificationManager">Notifies the user of a failure.</param>
+        /// <returns>The image; null when the file can't be read as an image.</returns>
+        public static Image LoadImageFromPath(string filePath, INotificationManager notificationManager)
+        {
+            try
+            {
+                return Image.FromStream(new MemoryStream(File.ReadAllBytes(filePath)));
+            }
+            catch (Exception exception) when (exception is IOException || exception is ArgumentException || exception is UnauthorizedAccessException)
+            {
+                notificationManager.AddErrorNotification(exception, true);
+                return null;
+            }
         }
     }
 }

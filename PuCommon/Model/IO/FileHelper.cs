@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using PuCommon.Model.Logging;
+
+namespace PuCommon.Model.IO
+{
+    /// <summary>
+    /// Operations on files that do not stop the caller when they fail.
+    /// </summary>
+    public static class FileHelper
+    {
+        /// <summary>
+        /// Deletes a file if it exists; a file that can't be deleted (in use, read-only) stays and the failure is logged.
+        /// </summary>
+        /// <param name="filePath">The path of the file.</param>
+        /// <returns>True when the file no longer exists.</returns>
+        public static bool Delete(string filePath)
+        {
+            if (string.IsNullOrEmpty(filePath) || !File.Exists(filePath))
+            {
+                return true;
+            }
+
+            try
+            {
+                File.Delete(filePath);
+                return true;
+            }
+            catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException)
+            {
+                LogHelper.Error(exception, "The file " + filePath + " could not be deleted.", true);
+                return false;
+            }
+        }
+    }
+}
