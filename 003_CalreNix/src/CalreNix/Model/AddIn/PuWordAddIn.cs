@@ -20,6 +20,7 @@ using PowerUser.Model.Services;
 using PowerUser.Model.SharedLibraries.Services;
 using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
+using CalreNix.Model.Actions;
 using CalreNix.Model.COM;
 using Microsoft.Office.Interop.Word;
 using CalreNix.Model.CustomUI;
@@ -59,7 +60,6 @@ namespace CalreNix.Model.AddIn
         private WordOfficeActionManager _wordOfficeActionManager;
         private IDisposable _unsubscriber;
         private ApplicationWord _puWordApplication;
-        private WordFileTemplatesManager _fileTemplatesManager;
 
         public PuWordAddIn() : base("Word", new AddInInitializationSetting(ThirdPartyElements.None, ThirdPartyInitializationMode.AfterUiAvailable))
         {
