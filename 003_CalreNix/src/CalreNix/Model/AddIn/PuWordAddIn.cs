@@ -20,6 +20,7 @@ using PowerUser.Model.Services;
 using PowerUser.Model.SharedLibraries.Services;
 using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
+using CalreNix.Model.Actions;
 using CalreNix.Model.COM;
 using Microsoft.Office.Interop.Word;
 using CalreNix.Model.CustomUI;
@@ -58,6 +59,7 @@ namespace CalreNix.Model.AddIn
         private WordServicesProviderManager _serviceProvider;
         private WordOfficeActionManager _wordOfficeActionManager;
         private IDisposable _unsubscriber;
+        private ApplicationWord _puWordApplication;
 
         public PuWordAddIn() : base("Word", new AddInInitializationSetting(ThirdPartyElements.None, ThirdPartyInitializationMode.AfterUiAvailable))
         {
@@ -90,7 +92,7 @@ namespace CalreNix.Model.AddIn
 
             if (puWordApplication is null)
             {
-                throw new Exception("The Zaltavan application is not a Word Application");
+                throw new Exception("The Power-user application is not a Word Application");
             }
 
             RelayCommandFactory.Default = new RelayCommandFactory(_serviceProvider.GetService<INotificationManager>());

@@ -31,6 +31,7 @@ namespace CalreNix.Model.TaskPanes
     private readonly GalaSoft.MvvmLight.Messaging.IMessenger _messenger;
     private readonly IPuServiceProvider _serviceProviderWord;
     private readonly IUserSettingsManagerWord _userSettingsWord;
+    private readonly IWordApplication _wordApplication;
 
     public TaskPaneManagerWord(
         IPuServiceProvider serviceProviderWord,
@@ -43,6 +44,8 @@ namespace CalreNix.Model.TaskPanes
       _messenger = serviceProviderWord.GetService<GalaSoft.MvvmLight.Messaging.IMessenger>();
       _wordApplication = serviceProviderWord.GetService<IWordApplicationProvider>().Application_Word;
     }
+
+    private Dictionary<IWordDocument, Dictionary<TaskPaneEnum, TaskPaneObjectWord>> TaskPaneStorage { get; }
 
     protected override object TaskPaneHolderObject => _wordApplication.ActiveWindow;
     protected override object ActiveOfficeObject => _wordApplication?.ActiveDocument;
@@ -164,7 +167,7 @@ namespace CalreNix.Model.TaskPanes
     {
       switch (taskPaneObject.Type)
       {
-        case TaskPaneEnum.TaskPaneTab:
+        case TaskPaneEnum.TabExplorer:
         taskPaneObject.WpfUserControl = ((WordMainTaskPaneUserControl)ActiveTaskPane.Control).TaskPaneTabExplorer;
         taskPaneObject.ActiveTaskPane.Control.SizeChanged += TaskPaneTabExplorerSizeChanged;
         break;
@@ -189,7 +192,7 @@ namespace CalreNix.Model.TaskPanes
         case TaskPaneEnum.Maps:
         (taskPaneObject.WpfUserControl as TaskPaneMapsView)?.Initialize();
         break;
-        case TaskPaneEnum.TaskPaneTab:
+        case TaskPaneEnum.TabExplorer:
         (taskPaneObject.WpfUserControl as TaskPaneTabExplorerView)?.Initialize();
         break;
         default:
@@ -257,7 +260,7 @@ namespace CalreNix.Model.TaskPanes
             width = TaskPaneManager.DefaultWidth + _userSettingsWord.TaskPaneMapsWidth;
             height = 0;
             break;
-          case TaskPaneEnum.TaskPaneTab:
+          case TaskPaneEnum.TabExplorer:
             title = TaskPaneTabExplorerViewModel.TaskPaneTitle;
             dockPosition = MsoCTPDockPosition.msoCTPDockPositionTop;
             width = 0;
