@@ -18,7 +18,6 @@ using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
 
 using ZalbeVik.Model.Actions;
-using ZalbeVik.Model.Office;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.CustomUI;
 using ZalbeVik.Model.CustomUI.Ribbon;

@@ -8,8 +8,6 @@ using PowerUser.Model.Office;
 using PowerUser.Model.Services;
 using ZalbeVik.Model.Autofit;
 using ZalbeVik.Model.ContextualWindows;
-using ZalbeVik.Model.Restore;
-using ZalbeVik.Model.StyleFactory;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Pointer;
 using PuCommon.Model.Contracts;

@@ -16,15 +16,11 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.AI;
 using PuCommon.Model.Converters.Logging;
 using SelveRel.Excel;
-using ZalbeVik.Model.CustomUI.Artifacts.ContextMenu.Buttons;
-using ZalbeVik.Model.CustomUI.Artifacts.Ribbon;
 using ZalbeVik.Model.ExcelCharts.Tornado;
 using PowerUser.Model.AI.Suggester;
 using ZalbeVik.Model.Helpers;
-using AI_Button = ZalbeVik.Model.CustomUI.Artifacts.ContextMenus.Controls.AI_Button;
 using Microsoft.Extensions.DependencyInjection;
 using PowerUser.Model.ExternalSources.Excel;
-using ZalbeVik.Model.ExcelCharts.SankeyDiagram;
 using PowerUser.Model.AI.Suggester.Request;
 using ElroFen.Properties;
 

@@ -10,8 +10,6 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
     using PowerUser.Model.Helpers;
     using PowerUser.Model.TranslationHandling;
     using PowerUser.Model.CustomUI.Artifacts.Buttons;
-    using ZalbeVik.Model.Excel;
-    using ZalbeVik.View.UCs.MulticaptionComboBox;
     using ZalbeVik.Model.ExcelCharts;
     using ElroFen.Model;
 

@@ -12,8 +12,6 @@ using PowerUser.Model.TaskPane;
 using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Services;
-using ZalbeVik.Model.Translations;
-using ZalbeVik.Model.ViewModels;
 using PuCommon.Model.Logging;
 using PuOfficeTranslations.Wpf;
 using System;

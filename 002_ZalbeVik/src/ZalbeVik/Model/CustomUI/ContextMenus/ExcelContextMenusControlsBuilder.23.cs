@@ -11,10 +11,8 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
 
     using PowerUser.Model.IFrameworkProxies.Communications;
     using PowerUser.Model.CommonServices;
-    using ZalbeVik.Model.CommonServices;
     
     using ZalbeVik.Model.ExcelCharts.Tornado;
-    using ZalbeVik.Model.ExcelForms.TornadoDesign;
     using PuCommon.Model.Logging;
 	  using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 
@@ -22,8 +20,6 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
     using PowerUser.Model.License;
 
     using ZalbeVik.Model.Actions;
-    using ZalbeVik.Model.TaskPaneUI;
-    using ZalbeVik.Model.CommonMVVMs;
 
     partial class ExcelContextMenusControlsBuilder : ContextMenusControlsBuilder
     {

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using PowerUser.Model.License;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
-using ZalbeVik.Contract;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using ZalbeVik.Model.ExcelCharts.Waterfall;

@@ -12,7 +12,6 @@ using PowerUser.ViewModels.Library.Charts.Contextual;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.ExcelCharts.Mekko;
 using ZalbeVik.Model.Helpers;
-using ZalbeVik.ViewModels.Helpers;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

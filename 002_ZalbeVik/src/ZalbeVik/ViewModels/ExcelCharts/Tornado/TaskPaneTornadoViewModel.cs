@@ -11,7 +11,6 @@ using PowerUser.Model.Serialization.Charts;
 using PowerUser.Model.Services;
 using PowerUser.ViewModels.Library.Charts.Contextual;
 using ZalbeVik.Model.COM;
-using ZalbeVik.Model.Excel;
 using ZalbeVik.Model.ExcelCharts;
 using ZalbeVik.Model.ExcelCharts.Tornado;
 using ZalbeVik.Model.Helpers;

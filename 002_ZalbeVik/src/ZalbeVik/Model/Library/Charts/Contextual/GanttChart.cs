@@ -5,11 +5,7 @@ using PowerUser.Model.License;
 using PowerUser.Model.TaskPane;
 
 using ZalbeVik.Model.COM;
-using ZalbeVik.Model.Colors;
 using ZalbeVik.Model.Helpers;
-using ZalbeVik.Model.ImportData;
-using ZalbeVik.Model.Library.Charts;
-using ZalbeVik.Model.ShapeMacroExecution;
 
 using SelveRel.Excel;
 
