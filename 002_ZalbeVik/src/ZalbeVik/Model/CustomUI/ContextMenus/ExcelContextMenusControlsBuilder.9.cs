@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using PowerUser.Model.License;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
-using ZalbeVik.Contract;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using ZalbeVik.Model.ExcelCharts.Waterfall;
@@ -55,7 +54,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                 {
                     if (LicenseManager.Instance.IsValidLicense)
                     {
-                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.WaterfallTaskPane);
+                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.WaterfallChart);
                     }
                     else
                     {

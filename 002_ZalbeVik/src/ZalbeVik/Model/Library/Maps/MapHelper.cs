@@ -3,7 +3,6 @@ using PowerUser.Model.Library.Maps;
 using PowerUser.Model.License;
 using PowerUser.Model.TaskPane;
 using PowerUser.ViewModels.Library.Maps;
-using ZalbeVik.Model.Chart;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.ExcelCharts;
 using ZalbeVik.Model.Helpers;
@@ -21,8 +20,6 @@ using PowerUser.Model.Excel;
 using PowerUser.Model.Office;
 using PowerUser.Model.Colors;
 using PowerUser.Model.DynamicShapes;
-using ZalbeVik.Model.BusinessLogic.Helpers;
-using ZalbeVik.Model.ShapeMacroExecution;
 using ZalbeVik.Properties;
 using System;
 using System.Collections.Generic;
@@ -57,7 +54,7 @@ namespace ZalbeVik.Model.Library.Maps
         {
             if (LicenseManager.Instance.IsValidLicense)
             {
-                _taskPaneManagerService.ShowTaskPane(TaskPaneEnum.Library_Maps_Design);
+                _taskPaneManagerService.ShowTaskPane(TaskPaneEnum.Maps);
             }
             else
             {
