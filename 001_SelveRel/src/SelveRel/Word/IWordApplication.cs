@@ -51,6 +51,11 @@ namespace SelveRel.Word
         UndoRecord UndoRecord { get; }
 
         /// <summary>
+        /// Gets the version and build number of Word ("16.0.xxxx.yyyy").
+        /// </summary>
+        string Build { get; }
+
+        /// <summary>
         /// Gets the width.
         /// </summary>
         double Width { get; }

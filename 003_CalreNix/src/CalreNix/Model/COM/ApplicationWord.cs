@@ -64,6 +64,8 @@ namespace CalreNix.Model.COM
 
         public override string Name => "Word";
 
+        public override string Version => Application_Word.Build;
+
         public override double Width => Application_Word.Width;
         public override double Height => Application_Word.Height;
         public override double Top => Application_Word.Top;
