@@ -1,3 +1,4 @@
+using System.Drawing;
 using PuCommon.Model.ColorSpaces;
 
 namespace PuCommon.Model.Coloring
@@ -8,6 +9,16 @@ namespace PuCommon.Model.Coloring
     public static class ColorHelper
     {
         private const double MAX_LIGHT = 100;
+
+        /// <summary>
+        /// Black.
+        /// </summary>
+        public static PuColor BlackColor { get; } = PuColor.CreateFromGdi(Color.Black);
+
+        /// <summary>
+        /// White.
+        /// </summary>
+        public static PuColor WhiteColor { get; } = PuColor.CreateFromGdi(Color.White);
 
         /// <summary>
         /// Gives the colour from which Office made a colour by applying a brightness to it:

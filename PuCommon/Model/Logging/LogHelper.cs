@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace PuCommon.Model.Logging
 {
@@ -19,6 +20,19 @@ namespace PuCommon.Model.Logging
         /// <param name="message">The message.</param>
         public static void Trace(string message)
         {
+            Write("TRACE", message);
+        }
+
+        /// <summary>
+        /// Writes a trace entry from a message template whose holes, "{Name}" or "{Name:format}", take the values in order.
+        /// </summary>
+        /// <param name="messageTemplate">The message template, e.g. "Screens setup : {ScreensSetup:l}".</param>
+        /// <param name="propertyValues">The values of the holes, in order.</param>
+        public static void Trace(string messageTemplate, params object[] propertyValues)
+        {
+            int index = 0;
+            string message = Regex.Replace(messageTemplate, @"\{[^{}]+\}",
+                hole => index < propertyValues.Length ? Convert.ToString(propertyValues[index++], CultureInfo.InvariantCulture) : hole.Value);
             Write("TRACE", message);
         }
 

@@ -18,6 +18,11 @@ namespace PuCommon.Model.Pattern
         /// <summary>
         /// Any other exception.
         /// </summary>
-        Exception
+        Exception,
+
+        /// <summary>
+        /// The file of the user settings is not valid XML of user settings.
+        /// </summary>
+        UserSettingsXmlInvalid
     }
 }
