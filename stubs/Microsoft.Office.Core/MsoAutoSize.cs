@@ -14,6 +14,11 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// The shape is sized to fit its text.
         /// </summary>
-        msoAutoSizeShapeToFitText = 1
+        msoAutoSizeShapeToFitText = 1,
+
+        /// <summary>
+        /// The text is sized to fit the shape.
+        /// </summary>
+        msoAutoSizeTextToFitShape = 2
     }
 }

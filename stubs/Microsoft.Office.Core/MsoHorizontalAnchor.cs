@@ -2,9 +2,18 @@
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// The horizontal anchor of text in a text frame (our code names no member: values pass through as Office gives them).
+    /// The horizontal anchor of text in a text frame.
     /// </summary>
     public enum MsoHorizontalAnchor
     {
+        /// <summary>
+        /// No horizontal anchoring.
+        /// </summary>
+        msoAnchorNone = 1,
+
+        /// <summary>
+        /// Anchored at the center.
+        /// </summary>
+        msoAnchorCenter = 2
     }
 }

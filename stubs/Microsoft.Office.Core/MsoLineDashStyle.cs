@@ -9,6 +9,11 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// A solid line.
         /// </summary>
-        msoLineSolid = 1
+        msoLineSolid = 1,
+
+        /// <summary>
+        /// Dashes.
+        /// </summary>
+        msoLineDash = 4
     }
 }

@@ -34,6 +34,11 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// A placeholder.
         /// </summary>
-        msoPlaceholder = 14
+        msoPlaceholder = 14,
+
+        /// <summary>
+        /// A text box.
+        /// </summary>
+        msoTextBox = 17
     }
 }

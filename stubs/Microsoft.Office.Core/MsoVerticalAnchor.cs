@@ -9,6 +9,11 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// Text anchored at the top.
         /// </summary>
-        msoAnchorTop = 1
+        msoAnchorTop = 1,
+
+        /// <summary>
+        /// Anchored at the middle.
+        /// </summary>
+        msoAnchorMiddle = 3
     }
 }

@@ -80,6 +80,15 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
+        /// A sheet name as it stands before "!" in a reference: quoted when it has other characters than
+        /// letters, digits and underscores.
+        /// </summary>
+        public static string QuoteSheet(string sheetName)
+        {
+            return Regex.IsMatch(sheetName, @"^[A-Za-z_][A-Za-z0-9_.]*$") ? sheetName : "'" + sheetName.Replace("'", "''") + "'";
+        }
+
+        /// <summary>
         /// The A1 reference of areas, separated by commas.
         /// </summary>
         public static string Format(IEnumerable<CellArea> areas, bool rowAbsolute, bool columnAbsolute)

@@ -321,9 +321,24 @@ namespace Microsoft.Office.Interop.Excel
         public XlCalculation Calculation { get; set; } = XlCalculation.xlCalculationAutomatic;
 
         /// <summary>
-        /// The cut or copy mode.
+        /// Whether cells are on the clipboard to be copied or moved (0 when none is); setting 0 empties the clipboard.
         /// </summary>
-        public XlCutCopyMode CutCopyMode { get; set; }
+        public XlCutCopyMode CutCopyMode
+        {
+            get => Clipboard.Range == null ? 0 : Clipboard.Cut ? XlCutCopyMode.xlCut : XlCutCopyMode.xlCopy;
+            set
+            {
+                if (value == 0)
+                {
+                    Clipboard = (null, false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The range copied or cut to the clipboard.
+        /// </summary>
+        internal (Range Range, bool Cut) Clipboard { get; set; }
 
         /// <summary>
         /// The reference style shown for formulas.

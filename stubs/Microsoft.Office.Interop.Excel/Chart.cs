@@ -38,6 +38,21 @@ namespace Microsoft.Office.Interop.Excel
         public Shapes Shapes { get; }
 
         /// <summary>
+        /// The name of the chart.
+        /// </summary>
+        public string Name { get; set; } = "Chart 1";
+
+        /// <summary>
+        /// The whole area of the chart.
+        /// </summary>
+        public ChartArea ChartArea { get; } = new ChartArea();
+
+        /// <summary>
+        /// The plot area of the chart.
+        /// </summary>
+        public PlotArea PlotArea { get; } = new PlotArea();
+
+        /// <summary>
         /// Whether the chart has the axis of a type and group (HasAxis[type, group]).
         /// </summary>
         public IndexedProperty<XlAxisType, XlAxisGroup, bool> HasAxis { get; }

@@ -6,8 +6,11 @@ namespace Microsoft.Office.Interop.Excel
     /// </summary>
     public class Name
     {
-        internal Name(string definedName, string refersTo, bool visible)
+        private readonly Names _owner;
+
+        internal Name(Names owner, string definedName, string refersTo, bool visible)
         {
+            _owner = owner;
             DefinedName = definedName;
             RefersTo = refersTo;
             Visible = visible;
@@ -24,5 +27,13 @@ namespace Microsoft.Office.Interop.Excel
         public bool Visible { get; set; }
 
         internal string DefinedName { get; }
+
+        /// <summary>
+        /// Deletes the name.
+        /// </summary>
+        public void Delete()
+        {
+            _owner.Remove(this);
+        }
     }
 }

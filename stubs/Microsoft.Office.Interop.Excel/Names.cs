@@ -59,7 +59,7 @@ namespace Microsoft.Office.Interop.Excel
             }
 
             _names.Remove(Find(text));
-            var name = new Name(text, refersTo, !OptionalArgument.IsGiven(Visible) || OptionalArgument.IsTrue(Visible));
+            var name = new Name(this, text, refersTo, !OptionalArgument.IsGiven(Visible) || OptionalArgument.IsTrue(Visible));
             _names.Add(name);
             return name;
         }
@@ -70,6 +70,16 @@ namespace Microsoft.Office.Interop.Excel
         public IEnumerator GetEnumerator()
         {
             return _names.GetEnumerator();
+        }
+
+        internal Name FindByReference(string refersTo)
+        {
+            return _names.FirstOrDefault(n => string.Equals(n.RefersTo, refersTo, StringComparison.OrdinalIgnoreCase));
+        }
+
+        internal void Remove(Name name)
+        {
+            _names.Remove(name);
         }
 
         internal Name Find(string text)

@@ -23,6 +23,17 @@ namespace Microsoft.Office.Interop.Excel
         public int Count => _shapes.Count;
 
         /// <summary>
+        /// The shape at a 1-based index or with a name.
+        /// </summary>
+        public Shape Item(object Index)
+        {
+            var shape = Index is string name
+                ? _shapes.FirstOrDefault(s => string.Equals(s.Name, name, System.StringComparison.OrdinalIgnoreCase))
+                : _shapes.ElementAtOrDefault(System.Convert.ToInt32(Index, System.Globalization.CultureInfo.InvariantCulture) - 1);
+            return shape ?? throw new System.ArgumentException($"The item with the specified name wasn't found: '{Index}'.");
+        }
+
+        /// <summary>
         /// Enumerates the shapes.
         /// </summary>
         public IEnumerator GetEnumerator()

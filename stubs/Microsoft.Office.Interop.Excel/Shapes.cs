@@ -64,9 +64,71 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// Enumerates the shapes back to front.
         /// </summary>
+        /// <summary>
+        /// Adds a text box.
+        /// </summary>
+        public Shape AddTextbox(MsoTextOrientation Orientation, float Left, float Top, float Width, float Height)
+        {
+            return Add(MsoShapeType.msoTextBox, "TextBox", Left, Top, Width, Height);
+        }
+
+        /// <summary>
+        /// Adds a connector of a kind between two points: its box spans them.
+        /// </summary>
+        public Shape AddConnector(MsoConnectorType Type, float BeginX, float BeginY, float EndX, float EndY)
+        {
+            var kind = Type == MsoConnectorType.msoConnectorCurve ? "Curved Connector" : "Straight Connector";
+            return Add(MsoShapeType.msoLine, kind, Math.Min(BeginX, EndX), Math.Min(BeginY, EndY),
+                Math.Abs(EndX - BeginX), Math.Abs(EndY - BeginY));
+        }
+
+        /// <summary>
+        /// Adds a picture from an image file; a width or height of -1 takes the image's own size (in points at 96 dpi).
+        /// Office's error when the file can't be read as an image.
+        /// </summary>
+        public Shape AddPicture(string Filename, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top,
+            float Width = -1, float Height = -1)
+        {
+            if (Width < 0 || Height < 0)
+            {
+                try
+                {
+                    using (var image = System.Drawing.Image.FromFile(Filename))
+                    {
+                        Width = Width < 0 ? image.Width * 72f / 96f : Width;
+                        Height = Height < 0 ? image.Height * 72f / 96f : Height;
+                    }
+                }
+                catch (Exception exception) when (exception is System.IO.IOException || exception is OutOfMemoryException || exception is ArgumentException)
+                {
+                    throw new System.Runtime.InteropServices.COMException($"The picture '{Filename}' can't be read: {exception.Message}");
+                }
+            }
+
+            return Add(MsoShapeType.msoPicture, "Picture", Left, Top, Width, Height);
+        }
+
         public IEnumerator GetEnumerator()
         {
             return _shapes.GetEnumerator();
+        }
+
+        /// <summary>
+        /// Adds shapes like those of another collection: same names, kinds, places, sizes, visibility, texts
+        /// and alternative texts.
+        /// </summary>
+        internal void CopyFrom(Shapes source)
+        {
+            foreach (Shape shape in source)
+            {
+                var copy = Add(shape.Type, string.Empty, shape.Left, shape.Top, shape.Width, shape.Height);
+                copy.Name = shape.Name;
+                copy.AutoShapeType = shape.AutoShapeType;
+                copy.Visible = shape.Visible;
+                copy.LockAspectRatio = shape.LockAspectRatio;
+                copy.AlternativeText = shape.AlternativeText;
+                copy.TextFrame2.TextRange.Text = shape.TextFrame2.TextRange.Text;
+            }
         }
 
         internal void Remove(Shape shape)

@@ -46,6 +46,38 @@ namespace Microsoft.Office.Interop.Excel
             return _sheets.GetEnumerator();
         }
 
+        /// <summary>
+        /// Adds a new worksheet before the active sheet and makes it the active sheet.
+        /// </summary>
+        public dynamic Add(object Before = null, object After = null, object Count = null, object Type = null)
+        {
+            var workbook = _sheets[0].Workbook;
+            var name = string.Empty;
+            for (var number = _sheets.Count + 1; name.Length == 0 || Find(name) != null; number++)
+            {
+                name = "Sheet" + number.ToString(CultureInfo.InvariantCulture);
+            }
+
+            var sheet = new Worksheet(workbook, name);
+            var index = Before is Worksheet before ? IndexOf(before)
+                : After is Worksheet after ? IndexOf(after) + 1
+                : IndexOf(workbook.ActiveWorksheet);
+            Insert(Math.Max(0, index), sheet);
+            workbook.Activate(sheet);
+            workbook.Saved = false;
+            return sheet;
+        }
+
+        internal int IndexOf(Worksheet sheet)
+        {
+            return _sheets.IndexOf(sheet);
+        }
+
+        internal void Insert(int index, Worksheet sheet)
+        {
+            _sheets.Insert(index, sheet);
+        }
+
         internal Worksheet Find(string name)
         {
             return _sheets.FirstOrDefault(sheet => string.Equals(sheet.Name, name, StringComparison.OrdinalIgnoreCase));

@@ -16,6 +16,7 @@ namespace Microsoft.Office.Interop.Excel
         internal Workbook(Application application, string name, string path)
         {
             Application = application;
+            Windows = new Windows(new Window(this));
             Name = name;
             Path = path;
             var sheet = new Worksheet(this, "Sheet1");
@@ -67,7 +68,7 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// The windows of the workbook.
         /// </summary>
-        public Windows Windows { get; } = new Windows(new Window());
+        public Windows Windows { get; }
 
         /// <summary>
         /// The defined names of the workbook.

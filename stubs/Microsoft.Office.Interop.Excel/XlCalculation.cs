@@ -9,6 +9,11 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// Excel controls recalculation.
         /// </summary>
-        xlCalculationAutomatic = -4105
+        xlCalculationAutomatic = -4105,
+
+        /// <summary>
+        /// Only when asked.
+        /// </summary>
+        xlCalculationManual = -4135
     }
 }

@@ -2,9 +2,18 @@
 namespace Microsoft.Office.Interop.Excel
 {
     /// <summary>
-    /// The cut or copy mode of the application (our code names no member: values pass through as Office gives them).
+    /// The cut or copy mode of the application.
     /// </summary>
     public enum XlCutCopyMode
     {
+        /// <summary>
+        /// Cells are copied.
+        /// </summary>
+        xlCopy = 1,
+
+        /// <summary>
+        /// Cells are cut.
+        /// </summary>
+        xlCut = 2
     }
 }

@@ -9,6 +9,26 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// The default workbook format (.xlsx).
         /// </summary>
-        xlWorkbookDefault = 51
+        xlWorkbookDefault = 51,
+
+        /// <summary>
+        /// An Excel workbook (.xlsx).
+        /// </summary>
+        xlOpenXMLWorkbook = 51,
+
+        /// <summary>
+        /// An Excel workbook with macros (.xlsm).
+        /// </summary>
+        xlOpenXMLWorkbookMacroEnabled = 52,
+
+        /// <summary>
+        /// An Excel template with macros (.xltm).
+        /// </summary>
+        xlOpenXMLTemplateMacroEnabled = 53,
+
+        /// <summary>
+        /// An Excel template (.xltx).
+        /// </summary>
+        xlOpenXMLTemplate = 54
     }
 }

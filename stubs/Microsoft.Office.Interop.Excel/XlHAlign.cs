@@ -14,6 +14,21 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// Left.
         /// </summary>
-        xlHAlignLeft = -4131
+        xlHAlignLeft = -4131,
+
+        /// <summary>
+        /// Centered across the selected cells.
+        /// </summary>
+        xlHAlignCenterAcrossSelection = 7,
+
+        /// <summary>
+        /// Distributed.
+        /// </summary>
+        xlHAlignDistributed = -4117,
+
+        /// <summary>
+        /// Right.
+        /// </summary>
+        xlHAlignRight = -4152
     }
 }

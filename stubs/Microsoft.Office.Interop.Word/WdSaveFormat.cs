@@ -6,5 +6,9 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     public enum WdSaveFormat
     {
+        /// <summary>
+        /// A Word template with macros (.dotm).
+        /// </summary>
+        wdFormatXMLTemplateMacroEnabled = 15
     }
 }

@@ -1,0 +1,21 @@
+// Stand-in for Office's Microsoft.Office.Interop.Excel.ChartObject (Office can't run here).
+namespace Microsoft.Office.Interop.Excel
+{
+    /// <summary>
+    /// A chart embedded in a worksheet: the shape that holds it.
+    /// </summary>
+    public class ChartObject
+    {
+        private readonly Shape _shape;
+
+        internal ChartObject(Shape shape)
+        {
+            _shape = shape;
+        }
+
+        /// <summary>
+        /// The chart.
+        /// </summary>
+        public Chart Chart => _shape.Chart;
+    }
+}
