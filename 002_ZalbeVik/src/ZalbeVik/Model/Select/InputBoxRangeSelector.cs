@@ -1,6 +1,5 @@
 using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.COM;
-using PowerUserCommon.Model.Select;
 using SelveRel.Excel;
 using Range = Microsoft.Office.Interop.Excel.Range;
 

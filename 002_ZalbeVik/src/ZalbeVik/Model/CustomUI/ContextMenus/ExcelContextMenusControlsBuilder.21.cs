@@ -13,7 +13,6 @@ using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Services;
 using PuCommon.Model.Logging;
-using PuOfficeTranslations.Wpf;
 using System;
 using System.Windows;
 using System.Windows.Controls;

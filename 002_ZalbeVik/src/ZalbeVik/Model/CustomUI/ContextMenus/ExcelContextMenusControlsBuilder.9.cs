@@ -10,7 +10,6 @@ using ElroFen.Properties;
 using Button = PowerUser.Model.CustomUI.Controls.Button;
 using ContextMenu = PowerUser.Model.CustomUI.Artifacts.ContextMenus.ContextMenu;
 using PuCommon.Model.Logging;
-using PuOfficeCommon.Utils;
 using office = Microsoft.Office.Core;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus

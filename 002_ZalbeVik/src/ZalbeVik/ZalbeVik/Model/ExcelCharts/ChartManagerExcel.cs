@@ -10,7 +10,6 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
-using PuExcel;
 using SelveRel.Office;
 using ElroFen.Properties;
 using System;
