@@ -18,7 +18,6 @@ using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
 
 using ZalbeVik.Model.Actions;
-using ZalbeVik.Model.Office;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.CustomUI;
 using ZalbeVik.Model.CustomUI.Ribbon;
@@ -79,6 +78,8 @@ namespace ZalbeVik.Model.AddIn
 		private PuCustomUiControls			_customUiControls			=null;
 		private ExcelOfficeActionManager	_excelOfficeActionManager	=null;
 		private ExcelServicesProviderManager _serviceProvider			=null;
+		private ExcelFileTemplatesManager	_fileTemplatesManager		=null;
+		private ApplicationExcel			_puExcelApplication			=null;
 		private IDisposable					_unsubscriber				=null;
 		#endregion
 

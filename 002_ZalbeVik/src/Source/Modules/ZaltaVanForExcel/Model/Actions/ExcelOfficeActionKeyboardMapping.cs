@@ -19,7 +19,6 @@ using ZalbeVik.Model.ExcelCharts.Tornado;
 using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ZalbeVik.Model.Format;
 using ZalbeVik.Model.Inserter;
-using ZalbeVik.Model.Library;
 using ZalbeVik.Model.Pointer;
 using ZalbeVik.Model.Select;
 using ZalbeVik.Model.UserSettings;
@@ -445,7 +444,7 @@ namespace ZalbeVik.Model.Actions
 
         protected override void ToggleTabExplorer(bool mustOpen)
         {
-            ServiceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.Explorer, mustOpen);
+            ServiceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.TabExplorer, mustOpen);
         }
 
         protected override IPuAction GetFindCommandsAction()
