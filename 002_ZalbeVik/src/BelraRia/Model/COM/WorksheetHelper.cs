@@ -284,7 +284,7 @@ namespace ZalbeVik.Model.COM
 
         public void CopyPasteVisibleCells(Range rangeCopy, Range rangeDestination)
         {
-            using (Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(Application))
             {
                 CopyPasteVisibleCellsImplementation(rangeCopy, rangeDestination);
             }
@@ -459,7 +459,7 @@ namespace ZalbeVik.Model.COM
                 XlReferenceStyle.xlA1];
             var addressEndRange = endRange.Address[System.Reflection.Missing.Value, System.Reflection.Missing.Value, XlReferenceStyle.xlA1];
 
-            using (Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(Application))
             {
                 // Cut the begin range
                 beginRange.Cut(ActiveSheet.Range[addressTempRange]);
@@ -515,7 +515,7 @@ namespace ZalbeVik.Model.COM
 
         public void CopyRange(Range range, Range destinationRange)
         {
-            using (Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(Application))
             {
                 Application.CutCopyMode = 0;
                 Application.ActiveWorkbook.GetWorksheet(range.Worksheet.Name as string).Select();
@@ -969,7 +969,7 @@ namespace ZalbeVik.Model.COM
             {
                 Application.Calculation = XlCalculation.xlCalculationManual;
 
-                using (Application.FreezeScreen())
+                using (ScreenFreezer.FreezeScreen(Application))
                 {
                     action();
                 }
@@ -1223,7 +1223,7 @@ namespace ZalbeVik.Model.COM
 
         private void FlipVertically(PuRange puRange)
         {
-            using (Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(Application))
             {
                 var fullAddress = puRange.FullAddress;
 
@@ -1261,7 +1261,7 @@ namespace ZalbeVik.Model.COM
 
         private void FlipHorizontally(PuRange puRange)
         {
-            using (Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(Application))
             {
                 var fullAddress = puRange.FullAddress;
 

@@ -310,7 +310,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
 
         public void RefreshCharts(ICustomUiUpdater customUiUpdater)
         {
-            using (ConstantsExcel.Instance.Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 RefreshChartsImplementation(customUiUpdater);
             }
@@ -345,7 +345,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
 
         protected override bool CreateChart<T>(PuAddress puAddressData, string dataSheetName, string chartSheetName, T excelChartSettings)
         {
-            using (ConstantsExcel.Instance.Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 return CreateChartImplementation(puAddressData, dataSheetName, chartSheetName, excelChartSettings);
             }
