@@ -1,5 +1,4 @@
 using PowerUser.Model.FileTemplates;
-using PowerUser.Model.TaskPane;
 using PowerUser.Model.UserSettings;
 
 namespace CalreNix.Model.UserSettings
