@@ -9,7 +9,6 @@ using CalreNix.Model.Library.Charts.Contextual;
 using CalreNix.ViewModels.Contextual.Chart;
 using CalreNix.Views.Contextual.Charts;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Extensions;
 using PuCommon.Model.Library.Charts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

@@ -1,8 +1,6 @@
-using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PowerUser.Model.AddIn;
-using PowerUser.Model.Contracts;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.FeatureUsages;
 using PowerUser.Model.FileTemplates;
@@ -11,8 +9,6 @@ using CalreNix.Model.FeatureUsages;
 using CalreNix.Model.Services;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Messaging;
-using PuCommon.Model.Services;
 using SelveRel.Office;
 using SelveRel.Word;
 using System;

@@ -1,8 +1,6 @@
-using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Interop.Word;
 using PowerUser.Model;
 using PowerUser.Model.AddIn;
-using PowerUser.Model.Contracts;
 using PowerUser.Model.FeatureUsages;
 using PowerUser.Model.FileServers;
 using PowerUser.Model.FileTemplates;
@@ -15,7 +13,6 @@ using CalreNix.Model.Helpers;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Messaging;
 using PuCommon.Model.Notifications;
 using SelveRel.Office;
 using SelveRel.Word;
@@ -24,10 +21,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using CalreNix.Resources;
 using PowerUser.Model.Services;
-using CalreNix.Model.Services;
-using PuCommon.Model.Services;
 
 namespace CalreNix.Model.FileTemplates
 {

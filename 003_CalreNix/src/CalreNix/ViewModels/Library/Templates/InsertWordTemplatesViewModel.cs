@@ -15,7 +15,6 @@ using PowerUser.ViewModels.Library.Templates;
 using CalreNix.Model.Helpers;
 using CalreNix.Model.Inserter;
 using CalreNix.Model.UserSettings;
-using PuCommon.Model.Extension;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
