@@ -23,7 +23,6 @@ using PowerUser.ViewModels.Library.Pictures.Unsplash;
 using PowerUser.Views.Library;
 using CalreNix.Model.Actions;
 using CalreNix.Model.COM;
-using CalreNix.Model.Helpers;
 using CalreNix.Model.Library;
 using CalreNix.Model.Library.Charts.Contextual;
 using CalreNix.Model.Library.Maps;
