@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.ExcelCharts;
 using PowerUser.Model.Library;
+using PowerUser.Model.Library.Charts.Contextual;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
 using PowerUser.Views.CommandCenter;
@@ -15,6 +19,7 @@ using CalreNix.Views.Shortcuts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Progress;
 using PuCommon.Views.Common;
+using SelveRel.Office;
 using SelveRel.Word;
 
 namespace CalreNix.Model.Actions
@@ -56,6 +61,39 @@ namespace CalreNix.Model.Actions
             {
                 LogHelper.Error(ex);
             }
+        }
+
+        /// <summary>
+        /// Adds a trend arrow to the series of the selected chart (Word does not tell which series was right-clicked).
+        /// </summary>
+        internal static void AddChartSeriesTrendArrow(IPuServiceProvider serviceProvider)
+        {
+            foreach (var series in GetSelectedChartSeries(serviceProvider))
+            {
+                serviceProvider.GetService<IChartSeriesTrendAdornerFactory>().CreateFromSeries(series, new ChartSeriesLineOptions()).Add();
+            }
+        }
+
+        /// <summary>
+        /// Redraws the trend arrows of the series of the selected chart.
+        /// </summary>
+        internal static void RefreshChartSeriesTrendArrow(IPuServiceProvider serviceProvider)
+        {
+            foreach (var series in GetSelectedChartSeries(serviceProvider))
+            {
+                serviceProvider.GetService<IChartSeriesTrendAdornerFactory>().CreateFromSeries(series, new ChartSeriesLineOptions()).Refresh();
+            }
+        }
+
+        private static List<IOfficeSeries> GetSelectedChartSeries(IPuServiceProvider serviceProvider)
+        {
+            if (!serviceProvider.GetService<ISelectionHelper>().TryGetChart(out var chart))
+            {
+                return new List<IOfficeSeries>();
+            }
+
+            IOfficeChart officeChart = new WordChart(chart, serviceProvider.GetService<IOfficeUndoService>(), serviceProvider.GetService<IOfficeColorManager>());
+            return officeChart.SeriesCollection.ToList();
         }
 
         internal static void SendAsAttachment(IPuServiceProvider serviceProvider)
