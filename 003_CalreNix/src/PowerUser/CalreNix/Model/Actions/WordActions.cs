@@ -4,7 +4,6 @@ using System.Linq;
 using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.ExcelCharts;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Charts.Contextual;
 using PowerUser.Model.Services;

@@ -16,8 +16,35 @@ namespace CalreNix.Model.Library.Charts.Contextual
         private readonly IOfficeColorManager _officeColorManager;
         private readonly INotificationManager _notificationManager;
         private string _sheetName;
+        private Application _excelApplication;
+
+        /// <summary>
+        /// Opens the workbook that holds the data of the Gantt chart and follows its closing.
+        /// </summary>
+        public WordGanttChart(Microsoft.Office.Interop.Word.Chart ganttChart, int ganttShapeId, IOfficeColorManager officeColorManager,
+                              IOfficeUndoService officeUndoService, INotificationManager notificationManager)
+        {
+            _ganttChart = ganttChart;
+            _ganttShapeId = ganttShapeId;
+            _officeColorManager = officeColorManager;
+            _officeUndoService = officeUndoService;
+            _notificationManager = notificationManager;
+
+            _ganttChart.ChartData.Activate();
+            var workbook = (Workbook)_ganttChart.ChartData.Workbook;
+            _excelApplication = workbook.Application;
+            _excelApplication.WorkbookBeforeClose += OnWorkbookBeforeClose;
+            InitializeGanttChartSheetName(workbook);
+        }
 
         public event EmbeddedWorkbookClosedEventHandler WorkbookClosed;
+
+        private void OnWorkbookBeforeClose(Workbook workbook, ref bool cancel)
+        {
+            _excelApplication.WorkbookBeforeClose -= OnWorkbookBeforeClose;
+            _excelApplication = null;
+            WorkbookClosed?.Invoke(this, System.EventArgs.Empty);
+        }
 
  private void InitializeGanttChartSheetName(Workbook workbook)
         {
