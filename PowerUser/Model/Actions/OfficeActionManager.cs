@@ -1,5 +1,6 @@
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.FileTemplates;
+using PowerUser.Model.Installer;
 using PowerUser.Model.License;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Services;

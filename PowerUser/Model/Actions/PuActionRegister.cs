@@ -22,5 +22,11 @@ namespace PowerUser.Model.Actions
         {
             return actionId != null && _actions.TryGetValue(actionId, out IPuAction action) ? action : null;
         }
+
+        /// <inheritdoc />
+        public IReadOnlyCollection<IPuAction> GetActions()
+        {
+            return new List<IPuAction>(_actions.Values);
+        }
     }
 }

@@ -8,6 +8,7 @@ using PowerUser.Model.FileTemplates;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Office;
 using PowerUser.Model.UserSettings;
+using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
@@ -49,7 +50,7 @@ namespace PowerUser.Model.AddIn
             _officeSynchronization = new OfficeSynchronization();
             _officeSynchronization.OfficeInitialized += OnOfficeInitialized;
             CustomUi = new CustomUi();
-            CustomUi.CustomUiLoaded += OnCustomUiLoaded;
+            CustomUi.RibbonLoaded += OnCustomUiLoaded;
         }
 
         /// <summary>
@@ -110,7 +111,7 @@ namespace PowerUser.Model.AddIn
         {
             try
             {
-                string legacyFolder = Path.Combine(PuCommon.Model.IO.ApplicationPaths.TechnicalDocumentsFolderPath, LEGACY_PERSONAL_TEMPLATES_FOLDER);
+                string legacyFolder = Path.Combine(ApplicationPaths.TechnicalDocumentsFolderPath, LEGACY_PERSONAL_TEMPLATES_FOLDER);
                 if (!Directory.Exists(legacyFolder))
                 {
                     return;
@@ -151,7 +152,7 @@ namespace PowerUser.Model.AddIn
         protected void NotifyInvalidUserSettingsFile(string userSettingsFileName, string backupFileName, INotificationManager notificationManager)
         {
             string folder = Path.GetDirectoryName(OfficeGlobals.Instance.UserSettingsFile);
-            notificationManager.AddNotification(new Notification(
+            notificationManager.AddNotification(new LeftPositionNotification(
                 string.Format(Translations.NOTIFICATION_TEXT_THE_FILE_X_IS_CORRUPTED_A_BACKUP_OF_THE_INVALID_FILE_HAS_BEEN_SAVED_AS_Y_AND_DEFAULT_SETTINGS_HAVE_BEEN_RESTORED_TO_RECOVER_YOUR_PREVIOUS_SETTINGS_YOU_CAN_RENAME_THE_BACKUP_FILE_TO_X_AND_REPLACE_THE_CURRENT_FILE_CLICK_HERE_TO_OPEN_THE_FOLDER_CONTAINING_THESE_FILES, userSettingsFileName, backupFileName),
                 string.Format(Translations.NOTIFICATION_TITLE_THE_FILE_X_IS_CORRUPTED_A_BACKUP_OF_THE_INVALID_FILE_HAS_BEEN_SAVED_AS_Y_AND_DEFAULT_SETTINGS_HAVE_BEEN_RESTORED_TO_RECOVER_YOUR_PREVIOUS_SETTINGS_YOU_CAN_RENAME_THE_BACKUP_FILE_TO_X_AND_REPLACE_THE_CURRENT_FILE_CLICK_HERE_TO_OPEN_THE_FOLDER_CONTAINING_THESE_FILES, userSettingsFileName, backupFileName),
                 NotificationType.Warning,

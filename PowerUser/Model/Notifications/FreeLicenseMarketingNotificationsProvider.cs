@@ -13,7 +13,7 @@ namespace PowerUser.Model.Notifications
         protected override List<NotificationImpl> GetCommonNotifications()
         {
             List<NotificationImpl> notifications = base.GetCommonNotifications();
-            notifications.Add(new FreeVersionNotification(Translations.HINT_NOTIFICATION_HOW_MUCH_TIME_DO_YOU_WASTE_EVERY_YEAR_IN_FORMATTING_GET_A_PREMIUM_LICENSE_AND_START_SAVING_HOURS_EVERY_WEEK, OfficeActions.GoToWebSite));
+            notifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_HOW_MUCH_TIME_DO_YOU_WASTE_EVERY_YEAR_IN_FORMATTING_GET_A_PREMIUM_LICENSE_AND_START_SAVING_HOURS_EVERY_WEEK, string.Empty, OfficeActions.GoToWebSite));
             return notifications;
         }
     }

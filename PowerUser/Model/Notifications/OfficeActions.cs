@@ -65,6 +65,16 @@ namespace PowerUser.Model.Notifications
         public static void OpenAboutYourLicenseView(ICustomUiUpdater customUiUpdater, IInstallationService installationService, IVersionManager versionManager,
                                                     INotificationManager notificationManager, IEmailService emailService, IEmailActions emailActions)
         {
+            Version latestVersion = installationService.GetLatestVersion();
+            if (latestVersion != null && Version.TryParse(versionManager.CurrentVersion?.ToString(), out Version currentVersion) && latestVersion > currentVersion)
+            {
+                notificationManager.AddNotification(new LeftPositionNotification(
+                    Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER,
+                    $"Power-user {latestVersion}",
+                    NotificationType.Information,
+                    GoToWebSite));
+            }
+
             if (LicenseManager.Instance.IsValidLicense)
             {
                 notificationManager.AddNotification(new Notification(
@@ -74,7 +84,11 @@ namespace PowerUser.Model.Notifications
             }
             else
             {
-                notificationManager.AddNotification(new FreeVersionNotification(Translations.FREE_VERSION_NOTIFICATION_TITLE_YOUR_POWER_USER_LICENSE_NEEDS_TO_BE_ACTIVATED_OR_RENEWED, GoToWebSite));
+                notificationManager.AddNotification(new LeftPositionNotification(
+                    Translations.INSERT_A_LICENSE_KEY_TO_UNLOCK_THE_FULL_POTENTIAL_AND_FEATURES_OF_POWER_USER_A_WORKING_INTERNET_CONNECTION_IS_REQUIRED,
+                    Translations.FREE_VERSION_NOTIFICATION_TITLE_YOUR_POWER_USER_LICENSE_NEEDS_TO_BE_ACTIVATED_OR_RENEWED,
+                    NotificationType.Warning,
+                    GoToWebSite));
             }
 
             customUiUpdater.InvalidateRibbon();

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using PuCommon.Model.Actions;
 
 namespace PowerUser.Model.Services
@@ -20,5 +21,11 @@ namespace PowerUser.Model.Services
         /// <param name="actionId">The action identifier.</param>
         /// <returns>The action, or null if none is registered.</returns>
         IPuAction GetAction(string actionId);
+
+        /// <summary>
+        /// Gets all the registered actions.
+        /// </summary>
+        /// <returns>The actions.</returns>
+        IReadOnlyCollection<IPuAction> GetActions();
     }
 }

@@ -17,5 +17,10 @@ namespace PowerUser.Model.UserSettings
         /// Gets or sets the templates libraries of the company.
         /// </summary>
         List<CategorizedTemplates> CompanyTemplatesLibraries { get; set; }
+
+        /// <summary>
+        /// Gets or sets the category of the templates library the user prefers.
+        /// </summary>
+        string LibraryTemplatesFavoriteCategory { get; set; }
     }
 }
