@@ -1,3 +1,5 @@
+using System;
+
 namespace PuCommon.Model.Notifications
 {
     /// <summary>
@@ -10,7 +12,17 @@ namespace PuCommon.Model.Notifications
         /// </summary>
         /// <param name="text">The text.</param>
         public FreeVersionNotification(string text)
-            : base(text, string.Empty, NotificationType.Information, null, null)
+            : this(text, null)
+        {
+        }
+
+        /// <summary>
+        /// Creates the notification with what a click on it does (usually, showing the premium offer).
+        /// </summary>
+        /// <param name="text">The text.</param>
+        /// <param name="onClick">What a click on the notification does; null for nothing.</param>
+        public FreeVersionNotification(string text, Action onClick)
+            : base(text, string.Empty, NotificationType.Information, onClick, null)
         {
         }
     }

@@ -34,6 +34,16 @@ namespace PuCommon.Model.Pattern
         }
 
         /// <summary>
+        /// The error of a file of user settings that is not valid XML of user settings.
+        /// </summary>
+        /// <param name="message">Why the file is not valid.</param>
+        /// <returns>The error.</returns>
+        public static Error UserSettingsXmlInvalid(string message)
+        {
+            return new Error(ErrorType.UserSettingsXmlInvalid, message);
+        }
+
+        /// <summary>
         /// The error of a failed COM call.
         /// </summary>
         /// <param name="exception">The exception the COM call threw.</param>

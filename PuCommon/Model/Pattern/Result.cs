@@ -60,5 +60,15 @@ namespace PuCommon.Model.Pattern
         {
             return new Result(Error.FromException(exception));
         }
+
+        /// <summary>
+        /// A failure with an error.
+        /// </summary>
+        /// <param name="error">The error.</param>
+        /// <returns>The outcome.</returns>
+        public static Result Failure(Error error)
+        {
+            return new Result(error ?? throw new ArgumentNullException(nameof(error)));
+        }
     }
 }
