@@ -24,6 +24,16 @@ namespace PuCommon.Model.Helpers
         }
 
         /// <summary>
+        /// Tells whether a number is set: neither zero nor NaN.
+        /// </summary>
+        /// <param name="value">The number.</param>
+        /// <returns>True when the number is not zero and not NaN.</returns>
+        public static bool HasValue(this double value)
+        {
+            return !double.IsNaN(value) && !value.EqualsTo(0);
+        }
+
+        /// <summary>
         /// Tells whether a string is null or empty.
         /// </summary>
         /// <param name="value">The string.</param>

@@ -17,5 +17,15 @@ namespace PuCommon.Model.Helpers
         {
             return pixels * POINTS_PER_INCH / PIXELS_PER_INCH;
         }
+
+        /// <summary>
+        /// Converts points to pixels, at the standard 96 pixels per inch.
+        /// </summary>
+        /// <param name="points">The length in points.</param>
+        /// <returns>The length in pixels.</returns>
+        public static double PointsToPixel(double points)
+        {
+            return points * PIXELS_PER_INCH / POINTS_PER_INCH;
+        }
     }
 }

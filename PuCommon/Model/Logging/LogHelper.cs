@@ -78,7 +78,7 @@ namespace PuCommon.Model.Logging
         /// <param name="exception">The exception.</param>
         /// <param name="message">A message written before the exception; none when empty.</param>
         /// <param name="isHandled">True when the caller recovers from the exception: the entry is then a warning, not an error.</param>
-        public static void Error(Exception exception, string message = "", bool isHandled = false)
+        public static void Error(this Exception exception, string message = "", bool isHandled = false)
         {
             string text = string.IsNullOrEmpty(message) ? exception.ToString() : message + Environment.NewLine + exception;
             Write(isHandled ? "WARN" : "ERROR", text);
