@@ -67,9 +67,9 @@ namespace Microsoft.Office.Interop.Word
         public Window ActiveWindow => ActiveDocument?.Windows[1];
 
         /// <summary>
-        /// Gets the selection of Word.
+        /// What is selected in the active window (null when no document is open).
         /// </summary>
-        public Selection Selection { get; } = new Selection();
+        public Selection Selection => ActiveWindow?.Selection;
 
         /// <summary>
         /// Gets or sets the command bars (the host sets them).
@@ -164,6 +164,17 @@ namespace Microsoft.Office.Interop.Word
             bool cancel = false;
             DocumentBeforeClose?.Invoke(document, ref cancel);
             return cancel;
+        }
+
+        /// <summary>
+        /// Raises WindowSelectionChange when the selection of the active document's window changed.
+        /// </summary>
+        internal void OnWindowSelectionChange(Document document, Selection selection)
+        {
+            if (_activeDocument == document)
+            {
+                WindowSelectionChange?.Invoke(selection);
+            }
         }
 
         /// <summary>

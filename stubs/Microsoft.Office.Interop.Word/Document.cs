@@ -12,14 +12,15 @@ namespace Microsoft.Office.Interop.Word
     {
         private string _fullName;
         private string _text = string.Empty;
+        private readonly Font _font = new Font();
 
         internal Document(Application application, string fullName)
         {
             Application = application;
             _fullName = fullName;
-            Shapes = new Shapes();
+            Shapes = new Shapes(this);
             Windows = new Windows();
-            Windows.Add(new Window());
+            Windows.Add(new Window(this));
             Background = new Shape(null, "Background", MsoShapeType.msoAutoShape, 0, 0, 0, 0);
         }
 
@@ -81,7 +82,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Gets the range of the whole text of the document.
         /// </summary>
-        public Range Content => new Range(ReadText, WriteText, 0, _text.Length);
+        public Range Content => new Range(ReadText, WriteText, 0, _text.Length, _font, this);
 
         /// <summary>
         /// Gets or sets the built-in document properties.
@@ -118,7 +119,7 @@ namespace Microsoft.Office.Interop.Word
         {
             int start = IsMissing(Start) ? 0 : (int)Start;
             int end = IsMissing(End) ? _text.Length : (int)End;
-            return new Range(ReadText, WriteText, start, end);
+            return new Range(ReadText, WriteText, start, end, _font, this);
         }
 
         /// <summary>

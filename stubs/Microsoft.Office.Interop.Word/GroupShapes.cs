@@ -37,5 +37,10 @@ namespace Microsoft.Office.Interop.Word
         {
             return GetEnumerator();
         }
+
+        internal void AddRange(IEnumerable<Shape> shapes)
+        {
+            _shapes.AddRange(shapes);
+        }
     }
 }

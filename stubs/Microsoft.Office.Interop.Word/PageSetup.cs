@@ -6,5 +6,14 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     public class PageSetup
     {
+        /// <summary>
+        /// The page width in points (Letter, Word's default: 8.5 inches).
+        /// </summary>
+        public float PageWidth { get; set; } = 612;
+
+        /// <summary>
+        /// The page height in points (Letter, Word's default: 11 inches).
+        /// </summary>
+        public float PageHeight { get; set; } = 792;
     }
 }

@@ -1,5 +1,8 @@
 // Stand-in for Office's Microsoft.Office.Interop.Word.Range (Office can't run here).
 using System;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 
 namespace Microsoft.Office.Interop.Word
 {
@@ -11,12 +14,18 @@ namespace Microsoft.Office.Interop.Word
         private readonly Func<string> _readStory;
         private readonly Action<string> _writeStory;
 
-        internal Range(Func<string> readStory, Action<string> writeStory, int start, int end)
+        private static readonly Regex WordPattern = new Regex(@"\w+\s*|[^\w\s]\s*|\s+", RegexOptions.Compiled);
+
+        private readonly Document _document;
+
+        internal Range(Func<string> readStory, Action<string> writeStory, int start, int end, Font font = null, Document document = null)
         {
             _readStory = readStory;
             _writeStory = writeStory;
             Start = start;
             End = end;
+            Font = font ?? new Font();
+            _document = document;
         }
 
         /// <summary>
@@ -28,6 +37,28 @@ namespace Microsoft.Office.Interop.Word
         /// Gets or sets the end position, counted in characters.
         /// </summary>
         public int End { get; set; }
+
+        /// <summary>
+        /// The font of the text (the stand-in keeps one font for the whole text the range is in).
+        /// </summary>
+        public Font Font { get; }
+
+        /// <summary>
+        /// The words of the range, each as a range with the spaces that follow it (punctuation marks are words of their own).
+        /// </summary>
+        public Words Words => new Words(WordPattern.Matches(Text).Cast<Match>()
+            .Select(match => new Range(_readStory, _writeStory, Start + match.Index, Start + match.Index + match.Length, Font, _document)));
+
+        /// <summary>
+        /// The floating shapes anchored in the range: the stand-in anchors every shape of a document at its
+        /// start, so a range of the document that starts there has them all.
+        /// </summary>
+        public ShapeRange ShapeRange => new ShapeRange(_document != null && Start == 0 ? _document.Shapes : Enumerable.Empty<Shape>());
+
+        /// <summary>
+        /// The picture of the range as an enhanced metafile: Word's error here, the stand-in draws no pictures.
+        /// </summary>
+        public dynamic EnhMetaFileBits => throw new COMException("The stand-in draws no pictures of a document.");
 
         /// <summary>
         /// Gets or sets the text of the range; setting it replaces the range's text and moves End.

@@ -1,4 +1,5 @@
 // Stand-in for Office's Microsoft.Office.Interop.Word.Shape (Office can't run here).
+using System.Linq;
 using Microsoft.Office.Core;
 
 namespace Microsoft.Office.Interop.Word
@@ -13,6 +14,7 @@ namespace Microsoft.Office.Interop.Word
         internal Shape(Shapes parent, string name, MsoShapeType type, float left, float top, float width, float height)
         {
             _parent = parent;
+            ID = parent?.NextId() ?? 0;
             Name = name;
             Type = type;
             Left = left;
@@ -107,11 +109,96 @@ namespace Microsoft.Office.Interop.Word
         public MsoTriState HasSmartArt => MsoTriState.msoFalse;
 
         /// <summary>
+        /// The id of the shape, unique in its document.
+        /// </summary>
+        public int ID { get; }
+
+        /// <summary>
+        /// Whether the shape is shown.
+        /// </summary>
+        public MsoTriState Visible { get; set; } = MsoTriState.msoTrue;
+
+        /// <summary>
+        /// Whether resizing keeps the shape's proportions.
+        /// </summary>
+        public MsoTriState LockAspectRatio { get; set; } = MsoTriState.msoFalse;
+
+        /// <summary>
+        /// The document the shape is in.
+        /// </summary>
+        public dynamic Parent => _parent?.Document;
+
+        /// <summary>
+        /// The shadow of the shape.
+        /// </summary>
+        public ShadowFormat Shadow { get; } = new ShadowFormat();
+
+        /// <summary>
+        /// The 3-D formatting of the shape.
+        /// </summary>
+        public ThreeDFormat ThreeD { get; } = new ThreeDFormat();
+
+        /// <summary>
+        /// The glow of the shape.
+        /// </summary>
+        public GlowFormat Glow { get; } = new GlowFormat();
+
+        /// <summary>
+        /// The reflection of the shape.
+        /// </summary>
+        public ReflectionFormat Reflection { get; } = new ReflectionFormat();
+
+        /// <summary>
+        /// The soft edges of the shape.
+        /// </summary>
+        public SoftEdgeFormat SoftEdge { get; } = new SoftEdgeFormat();
+
+        /// <summary>
+        /// What a connector is attached to.
+        /// </summary>
+        public ConnectorFormat ConnectorFormat { get; } = new ConnectorFormat();
+
+        /// <summary>
         /// Deletes the shape from its shapes.
         /// </summary>
         public void Delete()
         {
             _parent?.Remove(this);
+        }
+
+        /// <summary>
+        /// Selects the shape in its document's window, replacing the selection or, when Replace is false,
+        /// adding the shape to the selected shapes.
+        /// </summary>
+        public void Select(object Replace = null)
+        {
+            var document = _parent?.Document ?? throw new System.Runtime.InteropServices.COMException("The shape is not in a document.");
+            var replace = Replace == null || Replace is System.Reflection.Missing
+                          || (Replace is bool flag ? flag : Replace is MsoTriState state && state != MsoTriState.msoFalse);
+            document.Windows[1].Selection.SelectShape(this, replace);
+        }
+
+        /// <summary>
+        /// Moves the shape to the front or back of the document's shapes, or one step.
+        /// </summary>
+        public void ZOrder(MsoZOrderCmd ZOrderCmd)
+        {
+            _parent?.Move(this, ZOrderCmd);
+        }
+
+        /// <summary>
+        /// Ungroups a group: its shapes take its place in the document and are returned.
+        /// </summary>
+        public ShapeRange Ungroup()
+        {
+            if (Type != MsoShapeType.msoGroup || _parent == null)
+            {
+                throw new System.Runtime.InteropServices.COMException("Only a group can be ungrouped.");
+            }
+
+            var items = GroupItems.ToList();
+            _parent.Replace(this, items);
+            return new ShapeRange(items);
         }
     }
 }

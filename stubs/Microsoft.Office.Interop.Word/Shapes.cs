@@ -14,9 +14,11 @@ namespace Microsoft.Office.Interop.Word
     {
         private readonly List<Shape> _shapes = new List<Shape>();
         private int _addedCount;
+        private int _lastId;
 
-        internal Shapes()
+        internal Shapes(Document document = null)
         {
+            Document = document;
         }
 
         /// <summary>
@@ -58,6 +60,38 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Returns an enumerator over the shapes.
         /// </summary>
+        /// <summary>
+        /// Adds a picture from an image file; a width or height that is missing or -1 takes the image's own size
+        /// (in points at 96 dpi). Word's error when the file can't be read as an image.
+        /// </summary>
+        public Shape AddPicture(string FileName, object LinkToFile = null, object SaveWithDocument = null, object Left = null,
+            object Top = null, object Width = null, object Height = null, object Anchor = null)
+        {
+            float Size(object value) => value == null || value is System.Reflection.Missing ? -1 : Convert.ToSingle(value, System.Globalization.CultureInfo.InvariantCulture);
+            var width = Size(Width);
+            var height = Size(Height);
+            if (width < 0 || height < 0)
+            {
+                try
+                {
+                    using (var image = System.Drawing.Image.FromFile(FileName))
+                    {
+                        width = width < 0 ? image.Width * 72f / 96f : width;
+                        height = height < 0 ? image.Height * 72f / 96f : height;
+                    }
+                }
+                catch (Exception exception) when (exception is System.IO.IOException || exception is OutOfMemoryException || exception is ArgumentException)
+                {
+                    throw new System.Runtime.InteropServices.COMException($"The picture '{FileName}' can't be read: {exception.Message}");
+                }
+            }
+
+            _addedCount++;
+            var shape = new Shape(this, "Picture " + _addedCount, MsoShapeType.msoPicture, Math.Max(0, Size(Left)), Math.Max(0, Size(Top)), width, height);
+            _shapes.Add(shape);
+            return shape;
+        }
+
         public IEnumerator<Shape> GetEnumerator()
         {
             return _shapes.GetEnumerator();
@@ -71,6 +105,77 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Removes a deleted shape.
         /// </summary>
+        /// <summary>
+        /// The document the shapes are in (null for a chart's shapes).
+        /// </summary>
+        internal Document Document { get; }
+
+        internal int NextId()
+        {
+            return ++_lastId;
+        }
+
+        internal void Add(Shape shape)
+        {
+            _shapes.Add(shape);
+        }
+
+        internal void Move(Shape shape, MsoZOrderCmd command)
+        {
+            var index = _shapes.IndexOf(shape);
+            if (index < 0)
+            {
+                return;
+            }
+
+            _shapes.RemoveAt(index);
+            switch (command)
+            {
+                case MsoZOrderCmd.msoBringToFront:
+                    index = _shapes.Count;
+                    break;
+                case MsoZOrderCmd.msoSendToBack:
+                    index = 0;
+                    break;
+                case MsoZOrderCmd.msoBringForward:
+                    index = Math.Min(index + 1, _shapes.Count);
+                    break;
+                case MsoZOrderCmd.msoSendBackward:
+                    index = Math.Max(index - 1, 0);
+                    break;
+            }
+
+            _shapes.Insert(index, shape);
+        }
+
+        internal void Replace(Shape shape, IEnumerable<Shape> replacements)
+        {
+            var index = _shapes.IndexOf(shape);
+            _shapes.RemoveAt(index);
+            _shapes.InsertRange(index, replacements);
+        }
+
+        /// <summary>
+        /// Puts shapes of the document into a new group shape that takes the place of the first one.
+        /// </summary>
+        internal Shape Group(IList<Shape> shapes)
+        {
+            var left = shapes.Min(shape => shape.Left);
+            var top = shapes.Min(shape => shape.Top);
+            _addedCount++;
+            var group = new Shape(this, "Group " + _addedCount, MsoShapeType.msoGroup, left, top,
+                shapes.Max(shape => shape.Left + shape.Width) - left, shapes.Max(shape => shape.Top + shape.Height) - top);
+            var index = shapes.Select(shape => _shapes.IndexOf(shape)).Min();
+            foreach (var shape in shapes)
+            {
+                _shapes.Remove(shape);
+            }
+
+            _shapes.Insert(Math.Min(index, _shapes.Count), group);
+            group.GroupItems.AddRange(shapes);
+            return group;
+        }
+
         internal void Remove(Shape shape)
         {
             _shapes.Remove(shape);

@@ -14,6 +14,11 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// A floating shape.
         /// </summary>
-        wdSelectionShape = 8
+        wdSelectionShape = 8,
+
+        /// <summary>
+        /// An insertion point: nothing is selected.
+        /// </summary>
+        wdSelectionIP = 1
     }
 }
