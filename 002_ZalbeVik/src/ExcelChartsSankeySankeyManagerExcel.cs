@@ -184,7 +184,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
 
         public bool CreateChart(SankeyChartSettings sankeyChartSettings, string dataSheetName, string chartSheetName, PuRange userRange)
         {
-            return CreateChart<SankeyChartSettings>(userRange, dataSheetName, chartSheetName, sankeyChartSettings);
+            return CreateChart<SankeyChartSettings>(sankeyChartSettings, dataSheetName, chartSheetName, userRange);
         }
 
         public override PuSeriesSettings GetSeriesInfos(ChartSettings chartSettings, int selectedIndex)

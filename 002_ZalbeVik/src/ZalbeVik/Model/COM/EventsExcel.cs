@@ -229,7 +229,7 @@ namespace ZalbeVik.Model.COM
                     }
                 }
 
-                _puServiceProvider.GetService<IPointerHelper>().TryShowHide();
+                _puServiceProvider.GetService<IPointerHelper>().TryShowHide(false);
 
                 ComHelpers.ReleaseComObject(wb);
             }
@@ -575,7 +575,7 @@ namespace ZalbeVik.Model.COM
                     FeatureUsageHelper.Update("EXCEL.WORKBOOK.OPEN", 1);
                 }
 
-                _puServiceProvider.GetService<IPointerHelper>().TryShowHide();
+                _puServiceProvider.GetService<IPointerHelper>().TryShowHide(false);
 
                 SubscribeChartsToSelectEvent(wb.ActiveSheet);
 

@@ -21,6 +21,8 @@ namespace ZalbeVik.Model.COM
             HasValue = value != null && !(value is string text && text.Length == 0);
             HasDoubleValue = value is double || value is float || value is int || value is long || value is decimal || value is short;
             Value = HasDoubleValue ? System.Convert.ToDouble(value) : 0d;
+            Text = System.Convert.ToString(range.Text);
+            FormulaLocal = System.Convert.ToString(range.FormulaLocal);
         }
 
         /// <summary>The cell's row (1-based).</summary>
@@ -37,5 +39,11 @@ namespace ZalbeVik.Model.COM
 
         /// <summary>The cell's number (0 when it holds none).</summary>
         public double Value { get; }
+
+        /// <summary>The cell's text as Excel shows it.</summary>
+        public string Text { get; }
+
+        /// <summary>The cell's formula in the user's language.</summary>
+        public string FormulaLocal { get; }
     }
 }

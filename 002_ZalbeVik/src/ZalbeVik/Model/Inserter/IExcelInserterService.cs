@@ -6,7 +6,7 @@ namespace ZalbeVik.Model.Inserter
     /// <summary>
     /// Gives the Excel inserter to the library views and opens templates.
     /// </summary>
-    internal interface IExcelInserterService
+    public interface IExcelInserterService
     {
         /// <summary>The inserter of the library's items.</summary>
         IOfficeInserter OfficeInserter { get; }

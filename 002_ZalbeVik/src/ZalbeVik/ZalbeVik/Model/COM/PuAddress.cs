@@ -44,6 +44,11 @@ namespace ZalbeVik.Model.COM
             Cells = cells;
         }
 
+        /// <summary>
+        /// The cells of the address, read when it was made.
+        /// </summary>
+        public IEnumerable<PuCell> Cells { get; }
+
         public float Left { get; set; }
         public float Top { get; set; }
         public string RangeName { get; }
