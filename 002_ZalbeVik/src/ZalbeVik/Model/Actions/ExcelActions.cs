@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using ElroFen.Properties;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.Actions;
@@ -174,7 +175,9 @@ namespace ZalbeVik.Model.Actions
         /// </summary>
         internal static void SelectRowStyle(IRowStylesManager rowStylesManager, IUserSettingsManagerExcel userSettingsManagerExcel, ICustomUiUpdater customUiUpdater, INotificationManager notificationManager, IPuDialogService dialogService)
         {
-            var stylesWorkbookPath = dialogService.ShowOpenFileDialog(Translations.SELECT_A_WORKBOOK_FILE_THAT_CONTAINS_THE_ROW_STYLES_TO_LOAD, ROW_STYLES_FILE_FILTER);
+            var currentPath = userSettingsManagerExcel.RowStylesPath;
+            var initialDirectory = string.IsNullOrEmpty(currentPath) ? null : Path.GetDirectoryName(currentPath);
+            var stylesWorkbookPath = dialogService.ShowOpenFileDialog(Translations.SELECT_A_WORKBOOK_FILE_THAT_CONTAINS_THE_ROW_STYLES_TO_LOAD, ROW_STYLES_FILE_FILTER, initialDirectory);
             if (string.IsNullOrEmpty(stylesWorkbookPath))
             {
                 return;
