@@ -1,11 +1,13 @@
+using PowerUser.Model.FileTemplates;
 using PowerUser.Model.UserSettings;
+using PuCommon.Model.Actions;
 
 namespace ZalbeVik.Model.UserSettings
 {
     /// <summary>
     /// The Excel add-in's user settings (kept in its user settings file).
     /// </summary>
-    internal interface IUserSettingsManagerExcel : IApplicationUserSettingsManager
+    public interface IUserSettingsManagerExcel : IUserSettingsManager, IApplicationUserSettingsManager, IFileTemplatesSettings, IKeyboardHookSettings, ITabExplorerSettings, ITaskPaneLibrarySettings
     {
         /// <summary>True when hints may be shown at startup.</summary>
         bool CanShowNotificationsAtStartup { get; }
@@ -51,8 +53,5 @@ namespace ZalbeVik.Model.UserSettings
 
         /// <summary>The path of the last row styles workbook.</summary>
         string RowStylesPath { get; set; }
-
-        /// <summary>Sets the default pane widths for the given language.</summary>
-        void ChangeDefaultPaneWidths(string languageCode);
     }
 }
