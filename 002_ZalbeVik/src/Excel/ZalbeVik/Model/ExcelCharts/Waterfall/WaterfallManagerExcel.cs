@@ -23,7 +23,7 @@ using PuCommon.Model.Notifications;
 using SelveRel;
 
 using ElroFen;
-using PowerUser.Model.Notifications.OfficeActions;
+using PowerUser.Model.Notifications;
 using PowerUser.Model.Excel;
 using PowerUser.Model.Serialization.Charts;
 using PowerUser.Model.TaskPane;
