@@ -19,5 +19,10 @@ namespace Microsoft.Office.Core
         /// Asks Office to call again the callbacks of one control.
         /// </summary>
         void InvalidateControl(string ControlID);
+
+        /// <summary>
+        /// Asks Office to show a tab of the add-in.
+        /// </summary>
+        void ActivateTab(string ControlID);
     }
 }

@@ -14,6 +14,11 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// Docked on the right.
         /// </summary>
-        msoCTPDockPositionRight = 2
+        msoCTPDockPositionRight = 2,
+
+        /// <summary>
+        /// Docked at the bottom.
+        /// </summary>
+        msoCTPDockPositionBottom = 3
     }
 }

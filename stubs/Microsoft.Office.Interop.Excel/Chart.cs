@@ -43,6 +43,13 @@ namespace Microsoft.Office.Interop.Excel
         public string Name { get; set; } = "Chart 1";
 
         /// <summary>
+        /// The chart object (the shape on a sheet) that holds the chart, or null.
+        /// </summary>
+        public dynamic Parent => Holder == null ? null : new ChartObject(Holder);
+
+        internal Shape Holder { get; set; }
+
+        /// <summary>
         /// The whole area of the chart.
         /// </summary>
         public ChartArea ChartArea { get; } = new ChartArea();

@@ -17,5 +17,20 @@ namespace Microsoft.Office.Interop.Excel
         /// The chart.
         /// </summary>
         public Chart Chart => _shape.Chart;
+
+        /// <summary>
+        /// The distance in points from the left edge of the sheet.
+        /// </summary>
+        public double Left => _shape.Left;
+
+        /// <summary>
+        /// The distance in points from the top of the sheet.
+        /// </summary>
+        public double Top => _shape.Top;
+
+        /// <summary>
+        /// The width in points.
+        /// </summary>
+        public double Width => _shape.Width;
     }
 }

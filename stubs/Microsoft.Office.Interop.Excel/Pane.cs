@@ -19,20 +19,22 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// The screen x, in pixels, of a horizontal position on the sheet in points: the window's left edge
-        /// plus the position scaled by the zoom (the sheet is shown from its first column).
+        /// plus the position, from the window's first column, scaled by the zoom.
         /// </summary>
         public int PointsToScreenPixelsX(int Points)
         {
-            return (int)Math.Round((_window.Left + Points * _window.ZoomFactor) * PixelsPerPoint);
+            var scrolled = _window.VisibleRange.Worksheet.ColumnsWidth(1, _window.ScrollColumn - 1);
+            return (int)Math.Round((_window.Left + (Points - scrolled) * _window.ZoomFactor) * PixelsPerPoint);
         }
 
         /// <summary>
         /// The screen y, in pixels, of a vertical position on the sheet in points: the window's top edge
-        /// plus the position scaled by the zoom (the sheet is shown from its first row).
+        /// plus the position, from the window's first row, scaled by the zoom.
         /// </summary>
         public int PointsToScreenPixelsY(int Points)
         {
-            return (int)Math.Round((_window.Top + Points * _window.ZoomFactor) * PixelsPerPoint);
+            var scrolled = _window.VisibleRange.Worksheet.RowsHeight(1, _window.ScrollRow - 1);
+            return (int)Math.Round((_window.Top + (Points - scrolled) * _window.ZoomFactor) * PixelsPerPoint);
         }
     }
 }

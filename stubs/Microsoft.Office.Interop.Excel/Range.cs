@@ -445,6 +445,26 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
+        /// Scrolls the window of the range's workbook so that the range's first cell is shown (the sheet must be active).
+        /// </summary>
+        public void Show()
+        {
+            var workbook = Worksheet.Workbook;
+            if (!ReferenceEquals(workbook.ActiveWorksheet, Worksheet))
+            {
+                throw new COMException("Show method of Range class failed: the sheet is not active.");
+            }
+
+            var window = workbook.Windows[1];
+            var visible = window.VisibleRange.CellAreas[0];
+            if (!visible.Contains(FirstArea.Top, FirstArea.Left))
+            {
+                window.ScrollRow = FirstArea.Top;
+                window.ScrollColumn = FirstArea.Left;
+            }
+        }
+
+        /// <summary>
         /// Calculates the cells. The stand-in has no formula engine, so no value changes.
         /// </summary>
         public void Calculate()

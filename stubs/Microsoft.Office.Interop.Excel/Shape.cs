@@ -12,6 +12,7 @@ namespace Microsoft.Office.Interop.Excel
     public class Shape
     {
         private readonly Shapes _owner;
+        private Chart _chart;
 
         internal Shape(Shapes owner, MsoShapeType type, int id, string name)
         {
@@ -145,7 +146,18 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// The chart of a chart shape; null for other shapes.
         /// </summary>
-        public Chart Chart { get; }
+        public Chart Chart
+        {
+            get => _chart;
+            internal set
+            {
+                _chart = value;
+                if (value != null)
+                {
+                    value.Holder = this;
+                }
+            }
+        }
 
         /// <summary>
         /// Whether the shape holds a chart.

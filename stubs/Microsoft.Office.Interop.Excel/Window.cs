@@ -5,8 +5,8 @@ using System.Globalization;
 namespace Microsoft.Office.Interop.Excel
 {
     /// <summary>
-    /// A window showing a workbook, from the first cell of its active sheet. Sizes are in points
-    /// (a window of 1024 by 768 pixels by default).
+    /// A window showing a workbook's active sheet from a first row and column (A1 at first). Sizes are in
+    /// points (a window of 1024 by 768 pixels by default).
     /// </summary>
     public class Window
     {
@@ -56,6 +56,16 @@ namespace Microsoft.Office.Interop.Excel
         internal double ZoomFactor => _zoom / 100;
 
         /// <summary>
+        /// The first row the window shows.
+        /// </summary>
+        internal int ScrollRow { get; set; } = 1;
+
+        /// <summary>
+        /// The first column the window shows.
+        /// </summary>
+        internal int ScrollColumn { get; set; } = 1;
+
+        /// <summary>
         /// The window handle: 0, the stand-in has no operating-system window.
         /// </summary>
         public int Hwnd => 0;
@@ -71,7 +81,7 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Selection => _workbook.Selection;
 
         /// <summary>
-        /// The cells the window shows: from the first cell, as many columns and rows as fit at the zoom.
+        /// The cells the window shows: from its first row and column, as many as fit at the zoom.
         /// </summary>
         public Range VisibleRange
         {
@@ -79,9 +89,9 @@ namespace Microsoft.Office.Interop.Excel
             {
                 var sheet = _workbook.ActiveWorksheet;
                 var scale = ZoomFactor;
-                var lastColumn = sheet.LastFitting(Width / scale, true);
-                var lastRow = sheet.LastFitting(Height / scale, false);
-                return new Range(sheet, new[] { new CellArea(1, 1, lastRow, lastColumn) }, RangeItemKind.Cells);
+                var lastColumn = sheet.LastFitting(Width / scale + sheet.ColumnsWidth(1, ScrollColumn - 1), true);
+                var lastRow = sheet.LastFitting(Height / scale + sheet.RowsHeight(1, ScrollRow - 1), false);
+                return new Range(sheet, new[] { new CellArea(ScrollRow, ScrollColumn, Math.Max(ScrollRow, lastRow), Math.Max(ScrollColumn, lastColumn)) }, RangeItemKind.Cells);
             }
         }
     }

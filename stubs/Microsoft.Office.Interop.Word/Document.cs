@@ -13,6 +13,7 @@ namespace Microsoft.Office.Interop.Word
         private string _fullName;
         private string _text = string.Empty;
         private readonly Font _font = new Font();
+        private readonly ParagraphFormat _paragraphFormat = new ParagraphFormat();
 
         internal Document(Application application, string fullName)
         {
@@ -82,7 +83,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Gets the range of the whole text of the document.
         /// </summary>
-        public Range Content => new Range(ReadText, WriteText, 0, _text.Length, _font, this);
+        public Range Content => new Range(ReadText, WriteText, 0, _text.Length, _font, this, _paragraphFormat);
 
         /// <summary>
         /// Gets or sets the built-in document properties.
@@ -119,7 +120,7 @@ namespace Microsoft.Office.Interop.Word
         {
             int start = IsMissing(Start) ? 0 : (int)Start;
             int end = IsMissing(End) ? _text.Length : (int)End;
-            return new Range(ReadText, WriteText, start, end, _font, this);
+            return new Range(ReadText, WriteText, start, end, _font, this, _paragraphFormat);
         }
 
         /// <summary>

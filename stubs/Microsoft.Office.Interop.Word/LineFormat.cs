@@ -22,5 +22,20 @@ namespace Microsoft.Office.Interop.Word
         /// Gets or sets the weight of the line, in points.
         /// </summary>
         public float Weight { get; set; } = 0.75f;
+
+        /// <summary>
+        /// The dash style.
+        /// </summary>
+        public MsoLineDashStyle DashStyle { get; set; } = MsoLineDashStyle.msoLineSolid;
+
+        /// <summary>
+        /// The arrowhead at the end of the line.
+        /// </summary>
+        public MsoArrowheadStyle EndArrowheadStyle { get; set; }
+
+        /// <summary>
+        /// The transparency, from 0 (opaque) to 1.
+        /// </summary>
+        public float Transparency { get; set; }
     }
 }

@@ -15,5 +15,15 @@ namespace Microsoft.Office.Interop.Word
         /// The page height in points (Letter, Word's default: 11 inches).
         /// </summary>
         public float PageHeight { get; set; } = 792;
+
+        /// <summary>
+        /// The left margin in points (Word's default: one inch).
+        /// </summary>
+        public float LeftMargin { get; set; } = 72;
+
+        /// <summary>
+        /// The top margin in points (Word's default: one inch).
+        /// </summary>
+        public float TopMargin { get; set; } = 72;
     }
 }

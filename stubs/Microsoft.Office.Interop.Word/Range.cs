@@ -18,13 +18,15 @@ namespace Microsoft.Office.Interop.Word
 
         private readonly Document _document;
 
-        internal Range(Func<string> readStory, Action<string> writeStory, int start, int end, Font font = null, Document document = null)
+        internal Range(Func<string> readStory, Action<string> writeStory, int start, int end, Font font = null, Document document = null,
+            ParagraphFormat paragraphFormat = null)
         {
             _readStory = readStory;
             _writeStory = writeStory;
             Start = start;
             End = end;
             Font = font ?? new Font();
+            ParagraphFormat = paragraphFormat ?? new ParagraphFormat();
             _document = document;
         }
 
@@ -44,10 +46,15 @@ namespace Microsoft.Office.Interop.Word
         public Font Font { get; }
 
         /// <summary>
+        /// The paragraph formatting of the text (the stand-in keeps one for the whole text the range is in).
+        /// </summary>
+        public ParagraphFormat ParagraphFormat { get; }
+
+        /// <summary>
         /// The words of the range, each as a range with the spaces that follow it (punctuation marks are words of their own).
         /// </summary>
         public Words Words => new Words(WordPattern.Matches(Text).Cast<Match>()
-            .Select(match => new Range(_readStory, _writeStory, Start + match.Index, Start + match.Index + match.Length, Font, _document)));
+            .Select(match => new Range(_readStory, _writeStory, Start + match.Index, Start + match.Index + match.Length, Font, _document, ParagraphFormat)));
 
         /// <summary>
         /// The floating shapes anchored in the range: the stand-in anchors every shape of a document at its

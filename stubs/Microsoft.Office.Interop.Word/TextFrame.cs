@@ -10,11 +10,12 @@ namespace Microsoft.Office.Interop.Word
     {
         private string _text = string.Empty;
         private readonly Font _font = new Font();
+        private readonly ParagraphFormat _paragraphFormat = new ParagraphFormat();
 
         /// <summary>
         /// Gets the range of the whole text of the frame.
         /// </summary>
-        public Range TextRange => new Range(() => _text, text => _text = text, 0, _text.Length, _font);
+        public Range TextRange => new Range(() => _text, text => _text = text, 0, _text.Length, _font, null, _paragraphFormat);
 
         /// <summary>
         /// Gets whether the frame holds text: True (-1) or False (0), as Word answers.
