@@ -1,6 +1,5 @@
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.FileTemplates;
-using PowerUser.Model.Installer;
 using PowerUser.Model.License;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Services;

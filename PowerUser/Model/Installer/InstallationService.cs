@@ -3,6 +3,7 @@ using System.IO;
 using PowerUser.Model.Documents;
 using PowerUser.Model.Download;
 using PuCommon.Model.Logging;
+using PuCommon.Model.Versions.Office.PU;
 
 namespace PowerUser.Model.Installer
 {
@@ -24,7 +25,10 @@ namespace PowerUser.Model.Installer
             _downloadFilesService = downloadFilesService;
         }
 
-        /// <inheritdoc />
+        /// <summary>
+        /// Asks the Power-user servers for the latest version of Power-user.
+        /// </summary>
+        /// <returns>The latest version, or null when the servers can't tell.</returns>
         public Version GetLatestVersion()
         {
             string file = Path.Combine(PowerUserFoldersProviders.GetTempFolderPath(), "latest-version.txt");

@@ -65,7 +65,7 @@ namespace PowerUser.Model.Notifications
         public static void OpenAboutYourLicenseView(ICustomUiUpdater customUiUpdater, IInstallationService installationService, IVersionManager versionManager,
                                                     INotificationManager notificationManager, IEmailService emailService, IEmailActions emailActions)
         {
-            Version latestVersion = installationService.GetLatestVersion();
+            Version latestVersion = (installationService as InstallationService)?.GetLatestVersion();
             if (latestVersion != null && Version.TryParse(versionManager.CurrentVersion?.ToString(), out Version currentVersion) && latestVersion > currentVersion)
             {
                 notificationManager.AddNotification(new LeftPositionNotification(
