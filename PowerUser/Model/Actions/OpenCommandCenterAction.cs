@@ -1,0 +1,80 @@
+using System.Windows.Input;
+using PowerUser.Model.Services;
+using PuCommon.Model.Actions;
+
+namespace PowerUser.Model.Actions
+{
+    /// <summary>
+    /// The base of the actions that open the command center (find the commands of Power-user and Office), action "help.find".
+    /// </summary>
+    public abstract class OpenCommandCenterAction : IPuAction
+    {
+        private const string ACTION_ID = "help.find";
+
+        private readonly IShortcutSettingsRegister _shortcutSettingsRegister;
+        private PuKeys _keys;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="OpenCommandCenterAction"/> class.
+        /// </summary>
+        /// <param name="serviceProvider">The services of the add-in (keyboard shortcuts).</param>
+        protected OpenCommandCenterAction(IPuServiceProvider serviceProvider)
+        {
+            _shortcutSettingsRegister = serviceProvider.GetService<IShortcutSettingsRegister>();
+            _keys = _shortcutSettingsRegister.GetDefaultKeys(ACTION_ID);
+        }
+
+        /// <inheritdoc />
+        public string Name => ACTION_ID;
+
+        /// <inheritdoc />
+        public bool IsKeysEditable => true;
+
+        /// <inheritdoc />
+        public bool IsDefaultKeysAutoRestored => false;
+
+        /// <inheritdoc />
+        public bool AcceptKeys(ModifierKeys keyModifier, Key key)
+        {
+            return new PuKeys(keyModifier, key).Equals(_keys);
+        }
+
+        /// <summary>
+        /// Opens the command center.
+        /// </summary>
+        /// <param name="argument">Not used.</param>
+        public abstract void Execute(object argument);
+
+        /// <inheritdoc />
+        public string GetKeyboardShortcut()
+        {
+            return _keys?.ToString() ?? string.Empty;
+        }
+
+        /// <inheritdoc />
+        public string GetKeyboardShortcutInvariant()
+        {
+            return _keys?.ToString() ?? string.Empty;
+        }
+
+        /// <inheritdoc />
+        public string GetHelpLink()
+        {
+            return HelpLinksHelper.GetCompleteHelpLink("command-center");
+        }
+
+        /// <inheritdoc />
+        public void ModifyKeyboardShortcut(PuKeys newKeys)
+        {
+            _keys = newKeys;
+            (_shortcutSettingsRegister as ShortcutSettingsRegister)?.SetKeys(ACTION_ID, newKeys);
+        }
+
+        /// <inheritdoc />
+        public void RemoveKeyboardShortcut()
+        {
+            _keys = null;
+            (_shortcutSettingsRegister as ShortcutSettingsRegister)?.SetKeys(ACTION_ID, null);
+        }
+    }
+}
