@@ -17,6 +17,8 @@ using MsoTriStateExtensions = SelveRel.Office.Extensions.MsoTriStateExtensions;
 using Shape = Microsoft.Office.Interop.Word.Shape;
 using LineFormat = Microsoft.Office.Interop.Word.LineFormat;
 using FillFormat = Microsoft.Office.Interop.Word.FillFormat;
+using ThreeDFormat = Microsoft.Office.Interop.Word.ThreeDFormat;
+using ShadowFormat = Microsoft.Office.Interop.Word.ShadowFormat;
 
 namespace CalreNix.Model.COM
 {
