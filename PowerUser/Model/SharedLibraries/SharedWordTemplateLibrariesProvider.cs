@@ -1,0 +1,9 @@
+namespace PowerUser.Model.SharedLibraries
+{
+    /// <summary>
+    /// The Word templates shared with the user.
+    /// </summary>
+    public class SharedWordTemplateLibrariesProvider : SharedLibrariesProvider<PuSharedWordTemplate>
+    {
+    }
+}
