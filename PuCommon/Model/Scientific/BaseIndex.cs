@@ -1,0 +1,13 @@
+namespace PuCommon.Model.Scientific
+{
+    /// <summary>
+    /// The index of the first item of a numbering.
+    /// </summary>
+    public enum BaseIndex
+    {
+        /// <summary>
+        /// The first item is 1 (Excel's columns and rows).
+        /// </summary>
+        One = 1
+    }
+}
