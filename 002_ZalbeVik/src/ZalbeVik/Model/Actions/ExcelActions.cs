@@ -7,7 +7,7 @@ using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Dialog;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Charts.Contextual;
-using PowerUser.Model.Library.Maps;
+using ZalbeVik.Model.Library.Maps;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
 using PowerUser.Views.CommandCenter;
