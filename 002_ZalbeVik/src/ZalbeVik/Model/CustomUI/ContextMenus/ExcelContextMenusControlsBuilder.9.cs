@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using PowerUser.Model.License;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
-using ZalbeVik.Contract;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using ZalbeVik.Model.ExcelCharts.Waterfall;
@@ -11,7 +10,6 @@ using ElroFen.Properties;
 using Button = PowerUser.Model.CustomUI.Controls.Button;
 using ContextMenu = PowerUser.Model.CustomUI.Artifacts.ContextMenus.ContextMenu;
 using PuCommon.Model.Logging;
-using PuOfficeCommon.Utils;
 using office = Microsoft.Office.Core;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
