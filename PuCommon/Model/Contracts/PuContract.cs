@@ -15,7 +15,7 @@ namespace PuCommon.Model.Contracts
         /// <param name="value">The argument.</param>
         /// <param name="name">The name of the parameter.</param>
         /// <returns>The argument with its name, to be checked.</returns>
-        public static (T Value, string Name) CheckParam<T>(this T value, string name)
+        public static (T Value, string Name) CheckParam<T>(T value, string name)
         {
             return (value, name);
         }
@@ -26,7 +26,7 @@ namespace PuCommon.Model.Contracts
         /// <typeparam name="T">The type of the argument.</typeparam>
         /// <param name="param">The argument with its name, from <see cref="CheckParam{T}"/>.</param>
         /// <exception cref="ArgumentNullException">The argument is null.</exception>
-        public static void RequiresNotNull<T>(this (T Value, string Name) param)
+        public static void RequiresNotNull<T>((T Value, string Name) param)
         {
             if (param.Value == null)
             {
