@@ -42,9 +42,9 @@ namespace PowerUser.Model.Office
         MsoLanguageID ActiveLanguageId { get; }
 
         /// <summary>
-        /// Gets a value indicating whether the active document is shown in protected view.
+        /// Gets or sets a value indicating whether the active document is shown in protected view (the Office events keep it).
         /// </summary>
-        bool IsProtected { get; }
+        bool IsProtected { get; set; }
 
         /// <summary>
         /// Gets a value indicating whether the active document is shown in protected view or in a slide show.

@@ -56,7 +56,7 @@ namespace PowerUser.Model.Office
         public abstract MsoLanguageID ActiveLanguageId { get; }
 
         /// <inheritdoc />
-        public abstract bool IsProtected { get; }
+        public bool IsProtected { get; set; }
 
         /// <inheritdoc />
         public virtual bool IsProtectedOrInSlideShow => IsProtected;
