@@ -10,7 +10,6 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
-using PuExcel;
 using SelveRel.Office;
 using ElroFen.Properties;
 using System;
@@ -125,7 +124,7 @@ namespace ZalbeVik.Model.ExcelCharts
             {
                 notificationManager.AddNotification(new LeftPositionNotification(
                     Translations
-                        .NOTIFICATION_TEXT_THIS_CHART_WAS_CREATED_WITH_AN_OLDER_VERSION_OF_POWER_USER_AND_CANNOT_BE_DYNAMICALLY_REFRESHED_RE_CREATE_IT_WITH_YOUR_CURRENT_VERSION_TO_ENABLE_THE_REFRESH,
+                        .NOTIFICATION_TEXT_THIS_CHART_WAS_CREATED_WITH_AN_OLDER_VERSION_OF_ZALTAVAN_AND_CANNOT_BE_DYNAMICALLY_REFRESHED_RE_CREATE_IT_WITH_YOUR_CURRENT_VERSION_TO_ENABLE_THE_REFRESH,
                     Translations
                         .NOTIFICATION_TITLE_THIS_CHART_WAS_CREATED_WITH_AN_OLDER_VERSION_OF_POWER_USER_AND_CANNOT_BE_DYNAMICALLY_REFRESHED_RE_CREATE_IT_WITH_YOUR_CURRENT_VERSION_TO_ENABLE_THE_REFRESH));
                 dataSheetName = string.Empty;
