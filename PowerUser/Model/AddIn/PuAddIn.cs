@@ -7,6 +7,7 @@ using PowerUser.Model.CustomUI;
 using PowerUser.Model.FileTemplates;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Office;
+using PowerUser.Model.Services;
 using PowerUser.Model.UserSettings;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
@@ -230,20 +231,20 @@ namespace PowerUser.Model.AddIn
             {
                 AfterCustomUiLoaded();
 
-                IOfficeActionManager actionManager = GetActionManager();
+                IPuServiceProvider serviceProvider = (GetPuOfficeApplication() as PuOfficeApplication)?.ServiceProvider;
                 if (GetTabExplorerSettings().OpenTabExplorerAtStartup)
                 {
-                    actionManager.OnButtonClick("btnTabExplorer");
+                    serviceProvider?.GetService<IPuActionRegister>().GetAction("explorer.open")?.Execute(null);
                 }
 
                 if (GetTaskPaneLibrarySettings().OpenTaskPaneLibraryAtStartup)
                 {
-                    actionManager.OnToggleButtonClicked("btnDefaultLibrary", true);
+                    GetActionManager().OnToggleButtonClicked("btnDefaultLibrary", true);
                 }
 
-                if (CanShowNotificationsAtStartup() && GetPuOfficeApplication() is PuOfficeApplication application)
+                if (serviceProvider != null && CanShowNotificationsAtStartup())
                 {
-                    GetMarketingNotificationsProvider().ShowNotification(application.ServiceProvider.GetService<INotificationManager>());
+                    GetMarketingNotificationsProvider().ShowNotification(serviceProvider.GetService<INotificationManager>());
                 }
             }
             catch (Exception exception)
