@@ -359,6 +359,31 @@ namespace SelveRel.Excel
         event AppEvents_ProtectedViewWindowResizeEventHandler ProtectedViewWindowResize;
 
         /// <summary>
+        /// Occurs when a workbook is opened in a protected view window.
+        /// </summary>
+        event AppEvents_ProtectedViewWindowOpenEventHandler ProtectedViewWindowOpen;
+
+        /// <summary>
+        /// Occurs before editing is enabled on the workbook of a protected view window.
+        /// </summary>
+        event AppEvents_ProtectedViewWindowBeforeEditEventHandler ProtectedViewWindowBeforeEdit;
+
+        /// <summary>
+        /// Occurs before a protected view window (or its workbook) is closed.
+        /// </summary>
+        event AppEvents_ProtectedViewWindowBeforeCloseEventHandler ProtectedViewWindowBeforeClose;
+
+        /// <summary>
+        /// Occurs when a protected view window is activated.
+        /// </summary>
+        event AppEvents_ProtectedViewWindowActivateEventHandler ProtectedViewWindowActivate;
+
+        /// <summary>
+        /// Occurs when a protected view window is deactivated.
+        /// </summary>
+        event AppEvents_ProtectedViewWindowDeactivateEventHandler ProtectedViewWindowDeactivate;
+
+        /// <summary>
         /// Occurs on workbook after save.
         /// </summary>
         event AppEvents_WorkbookAfterSaveEventHandler WorkbookAfterSave;
