@@ -29,5 +29,10 @@ namespace PowerUser.Model.UserSettings
         /// Gets or sets the licence key entered by the user (empty: none).
         /// </summary>
         string LicenseKey { get; set; }
+
+        /// <summary>
+        /// Gets the colour given to the icons inserted from the library.
+        /// </summary>
+        PuColorSetting LibraryIconsDefaultInsertionColor { get; }
     }
 }

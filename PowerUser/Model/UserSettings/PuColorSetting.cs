@@ -18,5 +18,10 @@ namespace PowerUser.Model.UserSettings
         /// Gets or sets the colour (#RRGGBB).
         /// </summary>
         public string Value { get; set; }
+
+        /// <summary>
+        /// Gets the colour as an HTML colour in upper case with its leading #, whatever the way it was written ("c8c8c8", "#C8C8C8").
+        /// </summary>
+        public string HexaColor => "#" + (Value ?? string.Empty).Trim().TrimStart('#').ToUpperInvariant();
     }
 }

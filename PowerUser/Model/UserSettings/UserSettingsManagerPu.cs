@@ -14,6 +14,7 @@ namespace PowerUser.Model.UserSettings
         private const string PERSONAL_DOCUMENTS_FOLDER = "PersonalDocumentsFolder";
         private const string SERVER_ADDRESS = "ServerAddress";
         private const string LICENSE_KEY = "LicenseKey";
+        private const string LIBRARY_ICONS_DEFAULT_INSERTION_COLOR = "LibraryIconsDefaultInsertionColor";
 
         /// <summary>
         /// The address of the Power-user servers: this machine, where no server listens.
@@ -77,6 +78,9 @@ namespace PowerUser.Model.UserSettings
         }
 
         /// <inheritdoc />
+        public PuColorSetting LibraryIconsDefaultInsertionColor => GetSetting<PuColorSetting>(LIBRARY_ICONS_DEFAULT_INSERTION_COLOR);
+
+        /// <inheritdoc />
         protected override SettingType Type => SettingType.PowerUser;
 
         /// <inheritdoc />
@@ -86,6 +90,7 @@ namespace PowerUser.Model.UserSettings
             AddSetting(new PuUserSetting<PuBooleanSetting>(ACTIVATE_POWER_USER_SHORTCUTS, new PuBooleanSetting(true), new PuBooleanSetting(true), "Keyboard shortcuts", NotLocalizedString.Empty(), Type, true));
             AddSetting(new PuUserSetting<PuStringSetting>(SERVER_ADDRESS, new PuStringSetting(DEFAULT_SERVER_ADDRESS), new PuStringSetting(DEFAULT_SERVER_ADDRESS), "General", NotLocalizedString.Empty(), Type, false, false));
             AddSetting(new PuUserSetting<PuStringSetting>(LICENSE_KEY, new PuStringSetting(string.Empty), new PuStringSetting(string.Empty), "Licence", NotLocalizedString.Empty(), Type, false, false));
+            AddSetting(new PuUserSetting<PuColorSetting>(LIBRARY_ICONS_DEFAULT_INSERTION_COLOR, new PuColorSetting("#000000"), new PuColorSetting("#000000"), "Library", NotLocalizedString.Empty(), Type, true));
             UserSettingsDirectory[PERSONAL_DOCUMENTS_FOLDER] = new PuUserSetting<PuStringSetting>(PERSONAL_DOCUMENTS_FOLDER, new PuStringSetting(string.Empty), new PuStringSetting(string.Empty), "Documents", NotLocalizedString.Empty(), Type, true);
         }
 
@@ -96,6 +101,7 @@ namespace PowerUser.Model.UserSettings
             GetXmlFromBoolList(UserSettingsBool.Values, doc, node);
             GetXmlFromStrList(UserSettingsStr.Values, doc, node);
             GetXmlFromDirectoryList(UserSettingsDirectory.Values, doc, node);
+            GetXmlFromColorList(UserSettingsColor.Values, doc, node);
         }
     }
 }
