@@ -1,6 +1,5 @@
 using System.IO;
 using PowerUser.Model.Documents;
-using PowerUser.Model.Library;
 using PuCommon.Model.IO;
 
 namespace PowerUser.Model.Office
@@ -49,9 +48,7 @@ namespace PowerUser.Model.Office
         /// </summary>
         public string WordTemplatesFolder => GetTechnicalFolder("Templates", "Word");
 
-        /// <summary>
-        /// Gets the folder of the Excel row styles (created if missing).
-        /// </summary>
+        /// <inheritdoc cref="ILibraryFolders.ExcelStylesFolderPath" />
         public string ExcelStylesFolderPath => GetTechnicalFolder("Libraries", "Excel styles");
 
         private static string GetTechnicalFolder(params string[] parts)
