@@ -78,18 +78,6 @@ namespace PowerUser.Model.Actions
             Save();
         }
 
-        /// <summary>
-        /// Forgets the keys the user gave an action: the keys of the company apply again.
-        /// </summary>
-        /// <param name="actionId">The action identifier.</param>
-        public void ResetKeys(string actionId)
-        {
-            if (_userKeys.Remove(_prefix + actionId))
-            {
-                Save();
-            }
-        }
-
         private static Dictionary<string, string> Read(string file)
         {
             Dictionary<string, string> keys = new Dictionary<string, string>();
@@ -126,11 +114,6 @@ namespace PowerUser.Model.Actions
                 foreach (KeyValuePair<string, string> pair in _userKeys)
                 {
                     keys[pair.Key] = pair.Value;
-                }
-
-                foreach (string removed in keys.Keys.Where(k => k.StartsWith(_prefix, StringComparison.Ordinal) && !_userKeys.ContainsKey(k)).ToList())
-                {
-                    keys.Remove(removed);
                 }
 
                 Directory.CreateDirectory(Path.GetDirectoryName(_shortcutSettingsFile));

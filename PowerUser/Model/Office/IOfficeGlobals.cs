@@ -11,11 +11,6 @@ namespace PowerUser.Model.Office
         string ExcelStylesFolderPath { get; }
 
         /// <summary>
-        /// Gets the path of the user settings file.
-        /// </summary>
-        string UserSettingsFile { get; }
-
-        /// <summary>
         /// Gets the path of the keyboard shortcuts file of the user.
         /// </summary>
         string ShortcutSettingsFile { get; }

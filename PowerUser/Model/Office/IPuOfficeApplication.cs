@@ -60,10 +60,5 @@ namespace PowerUser.Model.Office
         /// Gets or sets the custom task panes of the add-in.
         /// </summary>
         CustomTaskPaneCollection CustomTaskPanes { get; set; }
-
-        /// <summary>
-        /// Tells the application that the add-in shuts down.
-        /// </summary>
-        void OnAddInShutdown();
     }
 }

@@ -18,11 +18,10 @@ namespace PowerUser.Model.Office
         /// Initializes a new instance of the <see cref="PuOfficeApplication"/> class.
         /// </summary>
         /// <param name="serviceProvider">The services of the add-in.</param>
-        /// <param name="customUiUpdater">The updater of the custom UI.</param>
+        /// <param name="customUiUpdater">The updater of the custom UI (the application's events refresh the ribbon with it).</param>
         protected PuOfficeApplication(IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater)
         {
             ServiceProvider = serviceProvider;
-            CustomUiUpdater = customUiUpdater;
         }
 
         /// <inheritdoc />
@@ -123,11 +122,8 @@ namespace PowerUser.Model.Office
         internal IPuServiceProvider ServiceProvider { get; }
 
         /// <summary>
-        /// Gets the updater of the custom UI.
+        /// Tells the application that the add-in shuts down.
         /// </summary>
-        protected ICustomUiUpdater CustomUiUpdater { get; }
-
-        /// <inheritdoc />
         public void OnAddInShutdown()
         {
             AddInShutdown();
