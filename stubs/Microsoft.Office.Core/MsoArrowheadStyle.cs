@@ -9,6 +9,11 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// No arrowhead.
         /// </summary>
-        msoArrowheadNone = 1
+        msoArrowheadNone = 1,
+
+        /// <summary>
+        /// A triangle.
+        /// </summary>
+        msoArrowheadTriangle = 2
     }
 }

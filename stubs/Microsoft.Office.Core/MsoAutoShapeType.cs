@@ -9,6 +9,11 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// A rectangle.
         /// </summary>
-        msoShapeRectangle = 1
+        msoShapeRectangle = 1,
+
+        /// <summary>
+        /// An oval.
+        /// </summary>
+        msoShapeOval = 9
     }
 }
