@@ -12,6 +12,7 @@ using PowerUser.Model.CustomUI.Artifacts.Ribbon;
 using PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Download;
+using PowerUser.Model.Services;
 using PowerUser.Model.UserSettings;
 using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
