@@ -1,0 +1,119 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.Installer;
+using PowerUser.Model.License;
+using PowerUser.Model.Office;
+using PowerUser.Model.TaskPane;
+using PuCommon.Model.Email;
+using PuCommon.Model.Logging;
+using PuCommon.Model.Notifications;
+using PuCommon.Model.Versions.Office.PU;
+using SelveRel.Office;
+
+namespace PowerUser.Model.Library.Maps
+{
+    /// <summary>
+    /// The base of the map helpers of the add-ins whose maps keep their data themselves (not in a sheet): the data is edited
+    /// in a workbook made for it, removed when the document closes.
+    /// </summary>
+    public abstract class MapHelperEditableWithExcel : PuMapHelper
+    {
+        private const string MAP_DATA_FOLDER = "Power-user map data";
+
+        private readonly ITaskPaneManagerService _taskPaneManagerService;
+        private string _mapWorkbookPath;
+
+        /// <summary>
+        /// Creates the helper.
+        /// </summary>
+        /// <param name="customUiUpdater">The updater of the ribbon.</param>
+        /// <param name="colorProvider">The colour picker of the application.</param>
+        /// <param name="colorManager">The colour manager of the application.</param>
+        /// <param name="installationService">The installation service.</param>
+        /// <param name="versionManager">The Power-user version manager.</param>
+        /// <param name="notificationManager">The notification manager.</param>
+        /// <param name="emailService">The email service.</param>
+        /// <param name="emailActions">The email actions.</param>
+        /// <param name="taskPaneManagerService">The service that shows the task panes.</param>
+        protected MapHelperEditableWithExcel(ICustomUiUpdater customUiUpdater, IOfficeColorProvider colorProvider, IOfficeColorManager colorManager,
+                                             IInstallationService installationService, IVersionManager versionManager,
+                                             INotificationManager notificationManager, IEmailService emailService, IEmailActions emailActions,
+                                             ITaskPaneManagerService taskPaneManagerService)
+            : base(customUiUpdater, colorProvider, colorManager, installationService, versionManager, notificationManager, emailService, emailActions)
+        {
+            _taskPaneManagerService = taskPaneManagerService;
+        }
+
+        /// <summary>
+        /// Shows the maps task pane (a premium feature).
+        /// </summary>
+        protected void EditMapDesign()
+        {
+            if (LicenseManager.Instance.IsValidLicense)
+            {
+                _taskPaneManagerService.ShowTaskPane(TaskPaneEnum.Maps);
+            }
+            else
+            {
+                LogHelper.Warning("This feature is only available in Premium version");
+            }
+        }
+
+        /// <summary>
+        /// Writes the areas of a map and their values to a workbook and opens it.
+        /// </summary>
+        /// <param name="mapShape">The map.</param>
+        /// <param name="mapSettings">The look of the map.</param>
+        protected void EditMapData(IOfficeShape mapShape, MapSettings mapSettings)
+        {
+            try
+            {
+                CleanMapWorkbook();
+                var folder = Path.Combine(Path.GetTempPath(), MAP_DATA_FOLDER);
+                Directory.CreateDirectory(folder);
+                _mapWorkbookPath = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".csv");
+
+                var data = new StringBuilder();
+                data.AppendLine("Area;Value");
+                foreach (var area in GetPuMapAreasFromGroupShape(mapShape, false, false).Values.OrderBy(a => a.Name))
+                {
+                    data.AppendLine(area.Name + ";" + area.Value.ToString(CultureInfo.CurrentCulture));
+                }
+
+                File.WriteAllText(_mapWorkbookPath, data.ToString(), Encoding.UTF8);
+                Process.Start(new ProcessStartInfo(_mapWorkbookPath) { UseShellExecute = true });
+            }
+            catch (Exception exception)
+            {
+                NotificationManager.AddErrorNotification(exception, true);
+            }
+        }
+
+        /// <summary>
+        /// Removes the workbook of the map's data.
+        /// </summary>
+        protected void CleanMapWorkbook()
+        {
+            if (string.IsNullOrEmpty(_mapWorkbookPath) || !File.Exists(_mapWorkbookPath))
+            {
+                return;
+            }
+
+            try
+            {
+                File.Delete(_mapWorkbookPath);
+            }
+            catch (IOException exception)
+            {
+                LogHelper.Error(exception, "The workbook of the map data could not be removed");
+            }
+
+            _mapWorkbookPath = null;
+        }
+    }
+}

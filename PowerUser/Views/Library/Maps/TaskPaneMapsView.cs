@@ -1,0 +1,34 @@
+using System.Windows.Controls;
+using System.Windows.Data;
+using PowerUser.ViewModels.TaskPane;
+using PowerUser.Views.TaskPane;
+
+namespace PowerUser.Views.Library.Maps
+{
+    /// <summary>
+    /// The maps task pane: the ranges of values of the selected map.
+    /// </summary>
+    public class TaskPaneMapsView : UserControl, ITaskPane
+    {
+        private readonly TaskPaneMapsViewModel _viewModel;
+
+        /// <summary>
+        /// Creates the view.
+        /// </summary>
+        /// <param name="viewModel">The view model of the add-in.</param>
+        public TaskPaneMapsView(TaskPaneMapsViewModel viewModel)
+        {
+            _viewModel = viewModel;
+            DataContext = viewModel;
+            var ranges = new ItemsControl { DisplayMemberPath = "HexaColor" };
+            ranges.SetBinding(ItemsControl.ItemsSourceProperty, new Binding(nameof(TaskPaneMapsViewModel.RangesSettings)));
+            Content = ranges;
+        }
+
+        /// <inheritdoc />
+        public void Initialize()
+        {
+            _viewModel.Initialize();
+        }
+    }
+}

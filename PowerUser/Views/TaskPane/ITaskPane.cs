@@ -1,0 +1,13 @@
+namespace PowerUser.Views.TaskPane
+{
+    /// <summary>
+    /// A view shown in a task pane, initialized each time the task pane is shown.
+    /// </summary>
+    public interface ITaskPane
+    {
+        /// <summary>
+        /// Initializes the view from the document's current state.
+        /// </summary>
+        void Initialize();
+    }
+}

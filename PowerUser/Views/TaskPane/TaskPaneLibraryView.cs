@@ -1,0 +1,58 @@
+using System.Windows.Controls;
+using GalaSoft.MvvmLight.Messaging;
+using PowerUser.Model.Download;
+using PowerUser.Model.Inserter;
+using PowerUser.Model.Library;
+using PowerUser.Model.Office;
+using PowerUser.Model.SharedLibraries.Services;
+using PowerUser.Model.UserSettings;
+using PowerUser.Model.Versions.Office;
+using PowerUser.ViewModels.TaskPane;
+using PuCommon.Model.Notifications;
+using SelveRel.Office;
+
+namespace PowerUser.Views.TaskPane
+{
+    /// <summary>
+    /// The library task pane: shows the library chosen (the application's template libraries for the templates).
+    /// </summary>
+    public class TaskPaneLibraryView : UserControl, ITaskPane
+    {
+        private readonly IOfficeInserter _officeInserter;
+        private readonly TaskPaneLibraryViewModel _viewModel;
+
+        /// <summary>
+        /// Creates the view.
+        /// </summary>
+        /// <param name="officeInserter">The inserter of the application.</param>
+        /// <param name="messenger">The messenger of the add-in.</param>
+        /// <param name="notificationManager">The notification manager.</param>
+        /// <param name="libraryUserSettings">The user settings of the library.</param>
+        /// <param name="colorProvider">The colour picker of the application.</param>
+        /// <param name="colorManager">The colour manager of the application.</param>
+        /// <param name="userSettingsManagerPu">The user settings of Power-user.</param>
+        /// <param name="officeVersionManager">The manager of the Office version.</param>
+        /// <param name="sharedLibrariesService">The libraries shared with the user.</param>
+        /// <param name="downloadFilesService">The service that brings files from the server.</param>
+        /// <param name="extensionsLoaderService">The loader of the library's extensions.</param>
+        public TaskPaneLibraryView(IOfficeInserter officeInserter, IMessenger messenger, INotificationManager notificationManager,
+                                   ITaskPaneLibrarySettings libraryUserSettings, IOfficeColorProvider colorProvider, IOfficeColorManager colorManager,
+                                   IUserSettingsManagerPu userSettingsManagerPu, IOfficeVersionManager officeVersionManager,
+                                   ISharedLibrariesService sharedLibrariesService, IDownloadFilesService downloadFilesService,
+                                   IExtensionsLoaderService extensionsLoaderService)
+        {
+            _officeInserter = officeInserter;
+            _viewModel = new TaskPaneLibraryViewModel(officeInserter, extensionsLoaderService);
+            DataContext = _viewModel;
+        }
+
+        /// <inheritdoc />
+        public void Initialize()
+        {
+            _viewModel.Initialize();
+            Content = _viewModel.CurrentLibrary == LibraryType.Templates
+                ? (object)_officeInserter.TemplatesLibraryUserControl
+                : new TextBlock { Text = _viewModel.CurrentLibrary.ToString() };
+        }
+    }
+}
