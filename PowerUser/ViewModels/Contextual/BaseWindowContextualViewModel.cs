@@ -1,0 +1,61 @@
+using System;
+using GalaSoft.MvvmLight;
+using PowerUser.Model.Office;
+
+namespace PowerUser.ViewModels.Contextual
+{
+    /// <summary>
+    /// The base of the view models of the contextual windows (small windows shown beside a cell, a chart, a shape).
+    /// </summary>
+    public abstract class BaseWindowContextualViewModel : ViewModelBase
+    {
+        /// <summary>
+        /// Creates the view model.
+        /// </summary>
+        /// <param name="colorProvider">The colour picker of the application.</param>
+        protected BaseWindowContextualViewModel(IOfficeColorProvider colorProvider)
+        {
+            ColorProvider = colorProvider;
+        }
+
+        /// <summary>
+        /// Gets or sets the action that closes the window.
+        /// </summary>
+        public Action Close { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the window can be closed now.
+        /// </summary>
+        public bool CanClose { get; set; }
+
+        /// <summary>
+        /// Gets the colour picker of the application.
+        /// </summary>
+        protected IOfficeColorProvider ColorProvider { get; }
+
+        /// <summary>
+        /// Called once the window is shown: takes the colours of the document.
+        /// </summary>
+        public void OnShown()
+        {
+            UpdateColors();
+        }
+
+        /// <summary>
+        /// Called before the window closes.
+        /// </summary>
+        public virtual void BeforeClose()
+        {
+        }
+
+        /// <summary>
+        /// Takes the colours of the document.
+        /// </summary>
+        protected abstract void UpdateColors();
+
+        /// <summary>
+        /// Writes the choices of the window to the document.
+        /// </summary>
+        protected abstract void Update();
+    }
+}
