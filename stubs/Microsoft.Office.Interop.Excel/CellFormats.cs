@@ -31,7 +31,8 @@ namespace Microsoft.Office.Interop.Excel
             [InteriorColorIndex] = None,
             ["HorizontalAlignment"] = 1,
             ["VerticalAlignment"] = -4107,
-            ["IndentLevel"] = 0
+            ["IndentLevel"] = 0,
+            ["WrapText"] = false
         };
 
         /// <summary>

@@ -27,5 +27,10 @@ namespace Microsoft.Office.Interop.Excel
         {
             return _shapes.GetEnumerator();
         }
+
+        internal void AddRange(IEnumerable<Shape> shapes)
+        {
+            _shapes.AddRange(shapes);
+        }
     }
 }

@@ -221,6 +221,15 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
+        /// Whether the text of the cells wraps, or null when they differ.
+        /// </summary>
+        public dynamic WrapText
+        {
+            get => GetFormat("WrapText");
+            set => SetFormat("WrapText", Convert.ToBoolean((object)value, CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>
         /// The indent level of the cells, or null when they differ.
         /// </summary>
         public dynamic IndentLevel

@@ -48,6 +48,8 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public dynamic Parent => _owner.Parent;
 
+        internal Shapes Owner => _owner;
+
         /// <summary>
         /// The distance from the left edge of the sheet or chart, in points.
         /// </summary>
@@ -163,6 +165,11 @@ namespace Microsoft.Office.Interop.Excel
         /// Whether the shape holds a chart.
         /// </summary>
         public MsoTriState HasChart => Chart != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+
+        /// <summary>
+        /// The shape as a shape range (what a selected shape gives as its ShapeRange).
+        /// </summary>
+        public ShapeRange ShapeRange => new ShapeRange(new[] { this });
 
         /// <summary>
         /// Deletes the shape.

@@ -23,6 +23,31 @@ namespace Microsoft.Office.Interop.Excel
         public int Count => _shapes.Count;
 
         /// <summary>
+        /// The name of the shape (the range must hold one shape).
+        /// </summary>
+        public string Name => Single.Name;
+
+        /// <summary>
+        /// The alternative text of the shape (the range must hold one shape).
+        /// </summary>
+        public string AlternativeText => Single.AlternativeText;
+
+        private Shape Single => _shapes.Count == 1 ? _shapes[0] : throw new System.Runtime.InteropServices.COMException("The range must hold one shape.");
+
+        /// <summary>
+        /// Groups the shapes of a sheet into one group shape, which takes the place of the first one and is returned.
+        /// </summary>
+        public Shape Group()
+        {
+            if (_shapes.Count < 2)
+            {
+                throw new System.Runtime.InteropServices.COMException("Grouping needs at least two shapes.");
+            }
+
+            return _shapes[0].Owner.Group(_shapes);
+        }
+
+        /// <summary>
         /// The shape at a 1-based index or with a name.
         /// </summary>
         public Shape Item(object Index)

@@ -131,6 +131,26 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
+        /// <summary>
+        /// Puts shapes into a new group shape that takes the place of the first one.
+        /// </summary>
+        internal Shape Group(IList<Shape> shapes)
+        {
+            var left = shapes.Min(shape => shape.Left);
+            var top = shapes.Min(shape => shape.Top);
+            var index = shapes.Select(shape => _shapes.IndexOf(shape)).Min();
+            var group = Add(MsoShapeType.msoGroup, "Group", left, top,
+                shapes.Max(shape => shape.Left + shape.Width) - left, shapes.Max(shape => shape.Top + shape.Height) - top);
+            foreach (var shape in shapes)
+            {
+                _shapes.Remove(shape);
+            }
+
+            Move(group, index);
+            group.GroupItems.AddRange(shapes);
+            return group;
+        }
+
         internal void Remove(Shape shape)
         {
             _shapes.Remove(shape);

@@ -86,9 +86,9 @@ namespace Microsoft.Office.Interop.Word
         public Range Content => new Range(ReadText, WriteText, 0, _text.Length, _font, this, _paragraphFormat);
 
         /// <summary>
-        /// Gets or sets the built-in document properties.
+        /// Gets the built-in document properties.
         /// </summary>
-        public object BuiltInDocumentProperties { get; set; }
+        public dynamic BuiltInDocumentProperties { get; } = new DocumentProperties();
 
         /// <summary>
         /// Gets or sets whether the document has no unsaved changes.
