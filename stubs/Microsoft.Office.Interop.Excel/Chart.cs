@@ -10,10 +10,12 @@ namespace Microsoft.Office.Interop.Excel
     /// <summary>
     /// A chart: its series, axes and shapes. The stand-in draws nothing.
     /// </summary>
-    public class Chart
+    public class Chart : ChartEvents_Event
     {
         private readonly Dictionary<(XlAxisType Type, XlAxisGroup Group), Axis> _axes =
             new Dictionary<(XlAxisType Type, XlAxisGroup Group), Axis>();
+
+        private ChartEvents_SelectEventHandler _select;
 
         /// <summary>
         /// Creates a clustered column chart with a primary category and value axis and no series.
@@ -48,6 +50,20 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Parent => Holder == null ? null : new ChartObject(Holder);
 
         internal Shape Holder { get; set; }
+
+        event ChartEvents_SelectEventHandler ChartEvents_Event.Select
+        {
+            add => _select += value;
+            remove => _select -= value;
+        }
+
+        /// <summary>
+        /// Tells the chart's Select listeners that the whole chart area was selected.
+        /// </summary>
+        internal void OnSelected()
+        {
+            _select?.Invoke((int)XlChartItem.xlChartArea, 0, 0);
+        }
 
         /// <summary>
         /// The whole area of the chart.

@@ -181,7 +181,7 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// Selects the shape on its worksheet (which becomes active), replacing the selection or, when Replace
-        /// is false, adding the shape to the selected shapes.
+        /// is false, adding the shape to the selected shapes. A chart shape selected alone raises its chart's Select event (chart area).
         /// </summary>
         public void Select(object Replace = null)
         {
@@ -203,6 +203,7 @@ namespace Microsoft.Office.Interop.Excel
                     break;
                 default:
                     workbook.Selection = this;
+                    Chart?.OnSelected();
                     break;
             }
         }

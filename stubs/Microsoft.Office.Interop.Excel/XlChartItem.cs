@@ -2,9 +2,13 @@
 namespace Microsoft.Office.Interop.Excel
 {
     /// <summary>
-    /// The element of a chart that was selected (our code names no member: values pass through as Office gives them).
+    /// The element of a chart that was selected.
     /// </summary>
     public enum XlChartItem
     {
+        /// <summary>
+        /// The chart area.
+        /// </summary>
+        xlChartArea = 2
     }
 }
