@@ -18,8 +18,8 @@ namespace PowerUser.Model.FileTemplates
         string LastDefaultFileTemplatePathFromServer { get; set; }
 
         /// <summary>
-        /// Gets or sets the date of the last default file template that the server set.
+        /// Gets or sets the date of the last default file template that the server set (null if none).
         /// </summary>
-        DateTime LastDefaultFileTemplateDateFromServer { get; set; }
+        DateTime? LastDefaultFileTemplateDateFromServer { get; set; }
     }
 }

@@ -189,7 +189,8 @@ namespace PowerUser.Model.FileTemplates
             }
 
             return !string.Equals(fileTemplatesSettings.LastDefaultFileTemplatePathFromServer, fileTemplatePath, StringComparison.OrdinalIgnoreCase)
-                   || modificationDate > fileTemplatesSettings.LastDefaultFileTemplateDateFromServer;
+                   || !fileTemplatesSettings.LastDefaultFileTemplateDateFromServer.HasValue
+                   || modificationDate > fileTemplatesSettings.LastDefaultFileTemplateDateFromServer.Value;
         }
 
         /// <summary>

@@ -24,6 +24,7 @@ namespace PowerUser.ViewModels.CommandCenter
     public abstract class CommandCenterViewModel : MainViewModel, IDisposable
     {
         private readonly List<CommandActionViewModel> _allCommands;
+        private readonly MsoCommandsSearch _msoCommandsSearch;
         private ObservableCollection<CommandActionViewModel> _commands;
         private string _searchText = string.Empty;
 
@@ -48,10 +49,11 @@ namespace PowerUser.ViewModels.CommandCenter
                                          IUserSettingsManagerPu userSettingsPu, ISharedLibrariesService sharedLibrariesService)
         {
             ServiceProvider = serviceProvider;
+            _msoCommandsSearch = new MsoCommandsSearch(commandBars);
             _allCommands = GetPowerUserCommands(customUiControls, actionRegister);
             try
             {
-                AddAdditionalMsoCommands(_allCommands, new MsoCommandsSearch(commandBars), shortcutSettingsRegister, messenger);
+                AddAdditionalMsoCommands(_allCommands, _msoCommandsSearch, shortcutSettingsRegister, messenger);
             }
             catch (Exception exception)
             {
@@ -164,7 +166,7 @@ namespace PowerUser.ViewModels.CommandCenter
         protected CommandActionViewModel CreateMsoCommandAction(string idMso, MsoCommandsSearch msoCommandsSearch,
                                                                 IShortcutSettingsRegister shortcutSettingsRegister, IMessenger messenger)
         {
-            var label = msoCommandsSearch.GetLabel(idMso);
+            var label = GetMsoShortDescription(idMso);
             if (string.IsNullOrEmpty(label))
             {
                 return null;
@@ -172,6 +174,16 @@ namespace PowerUser.ViewModels.CommandCenter
 
             var keys = shortcutSettingsRegister?.GetDefaultKeys(idMso);
             return new CommandActionViewModel(CreateNonEditableMsoAction(idMso, keys?.ToString() ?? string.Empty), label);
+        }
+
+        /// <summary>
+        /// Gets the label of an Office command.
+        /// </summary>
+        /// <param name="idMso">The id of the Office command.</param>
+        /// <returns>The label; null if Office does not know the command.</returns>
+        protected virtual string GetMsoShortDescription(string idMso)
+        {
+            return _msoCommandsSearch.GetLabel(idMso);
         }
 
         private List<CommandActionViewModel> GetPowerUserCommands(ICustomUiControls customUiControls, IPuActionRegister actionRegister)

@@ -2,7 +2,7 @@ using System;
 using GalaSoft.MvvmLight.Messaging;
 using PowerUser.Model.Messages;
 using PowerUser.ViewModels.Contextual;
-using PuCommon.Model.Screens;
+using PuCommon.Model.Notifications;
 using PuCommon.Views.Common;
 
 namespace PowerUser.Views.Contextual

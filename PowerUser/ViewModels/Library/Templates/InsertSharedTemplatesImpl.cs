@@ -59,9 +59,9 @@ namespace PowerUser.ViewModels.Library.Templates
         protected abstract string DefaultImage { get; }
 
         /// <summary>
-        /// Gets the text that asks the user for his credentials on the server of the templates.
+        /// Gets the text that asks the user for his credentials on the server of the templates (none by default).
         /// </summary>
-        protected abstract string CredentialsTranslation { get; }
+        protected virtual string CredentialsTranslation => string.Empty;
 
         /// <summary>
         /// Makes the preview of a template when it is missing.
