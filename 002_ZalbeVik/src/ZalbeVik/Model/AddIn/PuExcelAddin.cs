@@ -13,7 +13,6 @@ using PowerUser.Model.Documents;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Office;
 using PowerUser.Model.Office.Theme;
-using PowerUser.Model.Screenshot;
 using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
 
@@ -32,14 +31,12 @@ using Microsoft.Extensions.DependencyInjection;
 using PowerUser.Model.Server;
 using PowerUser.Model.PuRegistry;
 using PowerUser.Model.Versions;
-using PowerUser.Model.Versions.Updates;
 
 using PuCommon.Model.Actions;
 using PuCommon.Model.Applications;
 using PuCommon.Model.Email;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Modules;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Pattern;
 using PuCommon.Model.Progress;
@@ -53,17 +50,11 @@ using SelveRel.Office.Factories;
 
 using PowerUser.Model.Download;
 using PowerUser.Model.Extensions.Services;
-using PowerUser.Model.FileTemplates.Pu;
 using PowerUser.Model.Services;
 using PowerUser.Model.SharedLibraries.Services;
-using PuCommon.Model.Screens.ScreenList;
 using PowerUser.Model.CustomUI.Artifacts.Backstage;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.Notifications.MessageBar;
 using PowerUser.Model.CustomUI;
-using PowerUser.Model.Features;
-using PowerUser.Services;
-using PuCommon.Model.Scientifics;
 using PowerUser.Enums;
 
 

@@ -7,7 +7,6 @@ using PowerUser.Model.Services;
 using ZalbeVik.Model.FeatureUsages;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.ThreadInvoking;
 using SelveRel.Excel;
 using SelveRel.Office;
 using System;

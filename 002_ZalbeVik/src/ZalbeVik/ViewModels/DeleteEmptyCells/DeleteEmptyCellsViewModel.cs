@@ -11,7 +11,6 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.ViewModels;
 using PuCommon.ViewModels.Common;
-using PuCommon.ViewModels.Services;
 using ElroFen.Properties;
 
 namespace ZalbeVik.ViewModels.DeleteEmptyCells

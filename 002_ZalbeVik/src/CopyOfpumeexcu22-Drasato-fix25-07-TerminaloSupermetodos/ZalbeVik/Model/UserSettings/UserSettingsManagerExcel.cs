@@ -13,7 +13,6 @@ namespace ZalbeVik.Model.UserSettings
     using PowerUser.ViewModels.Library.Pictures.Unsplash;
     using PuCommon.Model.DateAndTime;
     using PuCommon.Model.Helpers;
-    using PuCommon.Model.Helpers.Resources;
     using PuCommon.Model.Localization;
     using PuCommon.Model.Logging;
     using PuCommon.Model.Versions.Office.PU;

@@ -1,27 +1,15 @@
 using System;
-using PowerUser.Model.ConnectionCheck;
 using PowerUser.Model.CustomUI.Artifacts;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using PowerUser.Model.CustomUI.Controls;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.CustomUI.Interfaces.Countdown;
-using PowerUser.Model.CustomUI.Interfaces.Payments.Controls;
-using PowerUser.Model.CustomUI.Interfaces.Ribbon;
-using PowerUser.Model.CustomUI.Interfaces.Ribbon.Controls;
-using PowerUser.Model.Helpers.Constants;
 using PowerUser.Model.License;
-using PuCommon.Converters;
 using PuCommon.Model.Logging;
-using PuCommon.Model.AI;
-using PuCommon.Model.Converters.Logging;
 using SelveRel.Excel;
 using ZalbeVik.Model.ExcelCharts.Tornado;
-using PowerUser.Model.AI.Suggester;
 using ZalbeVik.Model.Helpers;
 using Microsoft.Extensions.DependencyInjection;
-using PowerUser.Model.ExternalSources.Excel;
-using PowerUser.Model.AI.Suggester.Request;
 using ElroFen.Properties;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus

@@ -1,12 +1,7 @@
 using Microsoft.Office.Interop.Excel;
 using PowerUser;
-using PowerUser.Model.CustomUI.Artifacts.PartialsAddIn.VSTO;
 using PowerUser.Model.CustomUI.Controls;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.CustomUI.Interfaces.ArtifactsBuilders;
-using PowerUser.Model.CustomUI.Interfaces.Controls;
-using PowerUser.Model.Git;
-using PowerUser.View.Custom_Dialogs.General;
 using System;
 using System.Windows;
 using ZalbeVik.Model.ExcelCharts.Tornado;

@@ -2,37 +2,23 @@ using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using ZalbeVik.Model.Helpers;
-using PowerUser.Model.EventsArgs;
 using System;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
-using PowerUser.Model.Actions.Excel;
 using PowerUser.Model.Actions;
-using PowerUser.Model.Windows.Dialogs.Excel;
-using PowerUser.Windows;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Services;
-using PowerUser.Model.Enums;
-using PowerUser.Model.Enums.Excel;
 using ElroFen.Properties;
-using PowerUser.Model.Windows.Dialogs;
-using PowerUser.Model.Language;
-using PowerUser.Model.TaskPane.ViewModels;
-using PowerUser.Model.Actions.Excel.ExcelDiagnosticTool;
 using PowerUser.Model.License;
 using PowerUser.Model.Extensions;
 using Button = PowerUser.Model.CustomUI.Controls.Button;
 using CheckBox = PowerUser.Model.CustomUI.Controls.CheckBox;
 using Label = PowerUser.Model.CustomUI.Controls.Label;
-using PowerUser.Model.CustomUI.ControlsFactory;
 using System.Windows.Forms;
 using Microsoft.Extensions.DependencyInjection;
 using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.ExcelCharts.Tornado;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using System.Drawing.Text;
-using PowerUser.Model.Actions.Excel.ExcelCharts.Charts;
-using PowerUser.Model.CustomUI.Events;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

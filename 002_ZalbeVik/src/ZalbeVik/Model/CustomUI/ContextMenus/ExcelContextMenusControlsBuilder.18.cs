@@ -1,6 +1,5 @@
 using System;
 
-using PowerUser.Model.Core.Services;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.Services;
 using ZalbeVik.Model.ExcelCharts.Mekko;

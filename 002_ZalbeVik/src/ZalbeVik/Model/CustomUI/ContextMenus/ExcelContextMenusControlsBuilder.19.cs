@@ -7,11 +7,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
     using ZalbeVik.Model.ExcelCharts.Sankey;
     using ZalbeVik.Model.Helpers;
     using System.Linq.Expressions;
-    using PowerUser.Model.Helpers;
-    using PowerUser.Model.TranslationHandling;
-    using PowerUser.Model.CustomUI.Artifacts.Buttons;
     using ZalbeVik.Model.ExcelCharts;
-    using ElroFen.Model;
 
     using PowerUser.Model.License;
     using PuCommon.Model.Logging;

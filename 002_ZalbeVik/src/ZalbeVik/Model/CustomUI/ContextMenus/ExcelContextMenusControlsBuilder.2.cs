@@ -1,44 +1,19 @@
 using System;
-using PowerUser.Model.CustomUI.Actions;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using PowerUser.Model.CustomUI.Artifacts.Ribbons.Controls;
-using PowerUser.Model.CustomUI.Normal.Bars;
 using ZalbeVik.Model.ExcelCharts.Mekko;
-using static PowerUser.Model.CustomUI.Actions.CustomUIAction;
 using Button = PowerUser.Model.CustomUI.Controls.Button;
 using MenuSeparator = PowerUser.Model.CustomUI.Controls.MenuSeparator;
 using Dict = ElroFen.Properties.Translations;
-using PowerUser.Model.CustomUI.Artifacts.BackstageView;
-using PowerUser.Model.Translations;
 using ZalbeVik.Model.Helpers;
-using PowerUser.Model.CustomUI.Artifacts.Ribbons;
 using PowerUser.Model.CustomUI;
 using PowerUser.Model.License;
-using PowerUser.Model.Api.Objects;
-using PowerUser.Model.Api;
 using PowerUser.Model;
-using static PowerUser.Model.CustomUI.Artifacts.BackstageView.BackstagePane;
 using PowerUser.Model.CustomUI.Controls;
 using PuCommon.Model.Logging;
-using PowerUser.Model.Headless.Functions;
-using PowerUser.Model.License.CustomAttributes;
-using PowerUser.Model.Utility;
-using PowerUser.Model.Shared;
-using PowerUser.Model.Repository.CustomProperties.ContextMenu.ShapeExplorerActions;
-using PowerUser.Model.Repository.CustomProperties.ContextMenu.PowerPoint.CellContextMenus.Table;
-using PowerUser.Model.Repository.CustomProperties.ContextMenu.Excel.CellContextMenus;
-using PowerUser.Model.CustomUI.Artifacts.Shared;
-using PowerUser.Model.Repository.CustomProperties.BackstageView;
 using RibbonContextMenu = PowerUser.Model.CustomUI.Artifacts.ContextMenus.ContextMenu;
 using Microsoft.Extensions.DependencyInjection;
-using PowerUser.Model.CustomUI.Artifacts.Excel;
-using PowerUser.Model.CustomUI.CellContextMenus.Tasks.Excel.Table.ColumnList;
-using PowerUser.Model.CustomUI.CellContextMenus.Tasks.Excel.Table.RowList;
-using PowerUser.Model.Services.Interfaces;
-using PowerUser.Model.Utilities;
 using Microsoft.Office.Interop.Excel;
-using static SelveRel.Model.Collections.FormattingConditionCollection;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

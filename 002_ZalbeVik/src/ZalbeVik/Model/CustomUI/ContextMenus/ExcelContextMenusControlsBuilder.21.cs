@@ -1,11 +1,6 @@
-using GalaSoft.MvvmLight.Ioc;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Office.Interop.Excel;
-using PowerUser.Model.ContextMenus.Controls;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using PowerUser.Model.CustomUI.ContextMenus;
-using PowerUser.Model.CustomUI.Excel;
-using PowerUser.Model.Events;
 using PowerUser.Model.License;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;

@@ -4,19 +4,15 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
     using System.Runtime.CompilerServices;
 
 
-    using PowerUser.Model.Tagging;
     using PowerUser.Model.TaskPane;
     using PowerUser.Model.Services;
     using PowerUser.Model.CustomUI.Artifacts.Ribbon;
 
-    using PowerUser.Model.IFrameworkProxies.Communications;
-    using PowerUser.Model.CommonServices;
     
     using ZalbeVik.Model.ExcelCharts.Tornado;
     using PuCommon.Model.Logging;
 	  using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 
-    using PowerUser.Model.Helpers;
     using PowerUser.Model.License;
 
     using ZalbeVik.Model.Actions;

@@ -1,5 +1,4 @@
 using PowerUser.Model.Download;
-using PowerUser.Model.Images;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Templates;
 using PowerUser.Model.Office;

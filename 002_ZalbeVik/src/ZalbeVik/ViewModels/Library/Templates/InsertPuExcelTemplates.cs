@@ -1,12 +1,10 @@
 using GalaSoft.MvvmLight.CommandWpf;
 using ZalbeVik.Model.Helpers;
-using PuCommon.Model.Extensions;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using SelveRel;
 using PowerUser.Model.Download;
-using PowerUser.Model.Images;
 using PowerUser.Model.Library;
 using PowerUser.Model.SharedLibraries;
 using PowerUser.Model.UserSettings;

@@ -5,7 +5,6 @@ using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Dialog;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Charts.Contextual;
-using PowerUser.Model.LibraryInDevelopment;
 using PowerUser.Model.License;
 using PowerUser.Model.Office;
 using PowerUser.Model.Services;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PowerUser.Model.Download;
-using PowerUser.Model.Images;
 using PowerUser.Model.Library.Templates;
 using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.Images;

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using PowerUser.Model.Download;
 using PowerUser.Model.FeatureUsages;
-using PowerUser.Model.Images;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Templates;
 using PowerUser.Model.UserSettings;

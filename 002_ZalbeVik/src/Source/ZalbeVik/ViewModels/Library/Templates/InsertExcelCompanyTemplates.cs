@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using PowerUser.Model.Download;
-using PowerUser.Model.Images;
 using PowerUser.Model.Library;
 using PowerUser.Model.SharedLibraries;
 using PowerUser.Model.UserSettings;

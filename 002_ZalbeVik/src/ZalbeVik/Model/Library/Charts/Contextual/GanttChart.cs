@@ -1,6 +1,4 @@
-using PowerUser.Model.BusinessLogic;
 using PowerUser.Model.Library.Charts.Contextual;
-using PowerUser.Model.Library.Charts.TaskPane;
 using PowerUser.Model.License;
 using PowerUser.Model.TaskPane;
 
