@@ -1,5 +1,4 @@
 using PowerUser.Model.Inserter;
-using PowerUser.Model.Library.Charts.Contextual;
 using PowerUser.Model.Services;
 using PowerUser.ViewModels.Library;
 using ZalbeVik.Model.Library.Charts.Contextual;

@@ -1,5 +1,4 @@
 using ZalbeVik.Model.UserSettings;
-using PowerUser.Model.SharedLibraries;
 using PowerUser.Model.UserSettings;
 using PuCommon.ViewModels.Common;
 using System;

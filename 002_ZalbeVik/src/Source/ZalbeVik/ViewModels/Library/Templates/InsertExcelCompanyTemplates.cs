@@ -5,7 +5,6 @@ using PowerUser.Model.Library;
 using PowerUser.Model.SharedLibraries;
 using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.Images;
-using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using ElroFen.Properties;

@@ -1,4 +1,3 @@
-using PowerUser.Model.ExcelCharts;
 using PowerUser.Model.Library.Charts.Contextual;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Notifications;
