@@ -826,10 +826,10 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                 var excelVmId = excelSeriesVm.ExcelChartSeries.Id;
                 var serieVmId = serieVm.ExcelChartSeries.Id;
                 if (excelVmId == serieVmId)
-                    return new PuColorViewModel(chartSerieShape.FillForeColor, ThemeColorType.UNDEFINED);
+                    return new PuColorViewModel(chartSerieShape.FillForeColor, ThemeColorType.None);
             }
 
-            return new PuColorViewModel(ColorHelper.WhiteColor, ThemeColorType.UNDEFINED);
+            return new PuColorViewModel(ColorHelper.WhiteColor, ThemeColorType.None);
         }
 
         private static PuColorViewModel GetSeriesLabelColor(IOfficeShape shape, PuExcelSeriesViewModel excelSeriesVm)
@@ -852,12 +852,12 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                         var excelVmId = excelSeriesVm.ExcelChartSeries.Id;
                         var serieVmId = serieVm.ExcelChartSeries.Id;
                         if (excelVmId == serieVmId)
-                            return new PuColorViewModel(chartSerieShape.FontFillForeColor, ThemeColorType.UNDEFINED);
+                            return new PuColorViewModel(chartSerieShape.FontFillForeColor, ThemeColorType.None);
                         break;
                 }
             }
 
-            return new PuColorViewModel(ColorHelper.BlackColor, ThemeColorType.UNDEFINED);
+            return new PuColorViewModel(ColorHelper.BlackColor, ThemeColorType.None);
         }
 
         private void InitializeChart(SankeyChartSettings sankeyChartSettings, IOfficeShape shape)

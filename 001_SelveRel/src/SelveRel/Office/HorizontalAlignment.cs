@@ -3,6 +3,7 @@ namespace SelveRel.Office
     public enum HorizontalAlignment
     {
         Center,
-        Left
+        Left,
+        Right
     }
 }

@@ -494,6 +494,9 @@ namespace SelveRel.Excel
                 case HorizontalAlignment.Left:
                     textFrame.HorizontalAlignment = XlHAlign.xlHAlignLeft;
                     break;
+                case HorizontalAlignment.Right:
+                    textFrame.HorizontalAlignment = XlHAlign.xlHAlignRight;
+                    break;
                 default:
                     throw new InvalidEnumArgumentException();
             }

@@ -1,4 +1,5 @@
 using PowerUser.Model.Actions.Keyboard;
+using PuCommon.Model.Actions;
 
 namespace ZalbeVik.Model.Actions
 {

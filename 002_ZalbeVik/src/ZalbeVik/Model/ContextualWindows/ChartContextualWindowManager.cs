@@ -169,7 +169,7 @@ namespace ZalbeVik.Model.ContextualWindows
 
         private void GanttViewOnClosed(object sender, EventArgs e)
         {
-            ((Window) sender).Closed -= GanttViewOnClosed;
+            ((System.Windows.Window) sender).Closed -= GanttViewOnClosed;
             _ganttView = null;
         }
 

@@ -407,7 +407,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                 return new RibbonSplitButtonInGroup
                 {
                     Id = "splitButtonCharts",
-                    GetSize = () => PuRibbonControlSize.PuRibbonControlSizeLarge,
+                    GetSize = () => PuRibbonControlSize.RibbonControlSizeLarge,
                     Keytip = "CI",
                 };
             }

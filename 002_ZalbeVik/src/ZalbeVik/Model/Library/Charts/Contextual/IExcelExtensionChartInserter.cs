@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using PowerUser.Model.Library.Charts;
+using PuCommon.Model.Library.Charts;
 
 namespace ZalbeVik.Model.Library.Charts.Contextual
 {
