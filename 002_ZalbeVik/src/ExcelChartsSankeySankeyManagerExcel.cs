@@ -156,7 +156,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                     }, NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME));
             }
 
-            var range = chartShapeGroup.RangeName.GetRange(out var relatedWorksheetName);
+            var range = ChartHelper.GetRange(chartShapeGroup.RangeName, out var relatedWorksheetName);
             customizationData.RangeAddress = "'" + relatedWorksheetName + "'!" + range.Address;
 
             InitializeSeries(customizationData, shape);
