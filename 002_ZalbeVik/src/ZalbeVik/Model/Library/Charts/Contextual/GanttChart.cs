@@ -5,7 +5,9 @@ using PowerUser.Model.TaskPane;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.Helpers;
 
+using PuCommon.Model.Notifications;
 using SelveRel.Excel;
+using SelveRel.Office;
 
 using Microsoft.Office.Interop.Excel;
 
@@ -13,6 +15,16 @@ namespace ZalbeVik.Model.Library.Charts.Contextual
 {
     internal sealed class ExcelGanttChart : BaseGanttChart
     {
+        private readonly string _dataSheetName;
+
+        /// <summary>
+        /// Follows a Gantt chart of the library inserted into Excel.
+        /// </summary>
+        public ExcelGanttChart(Microsoft.Office.Interop.Excel.Chart ganttChart, IOfficeColorManager officeColorManager, INotificationManager notificationManager, IExcelApplication excelApplication)
+        {
+            _dataSheetName = GetDataSheetName(ganttChart);
+        }
+
         private static string GetDataSheetName(Microsoft.Office.Interop.Excel.Chart ganttChart)
         {
             return new PowerUser.Model.Formulas.SeriesFormulaParser((string)ganttChart.SeriesCollection(1).Formula).SeriesNameWorksheet ?? string.Empty;
