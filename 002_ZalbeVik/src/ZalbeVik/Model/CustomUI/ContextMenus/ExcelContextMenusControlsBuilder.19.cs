@@ -3,15 +3,7 @@ using System;
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
     using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-    using PowerUser.Model.CustomUI.Interfaces;
-    using ZalbeVik.Model.ExcelCharts.Sankey;
     using ZalbeVik.Model.Helpers;
-    using System.Linq.Expressions;
-    using PowerUser.Model.Helpers;
-    using PowerUser.Model.TranslationHandling;
-    using PowerUser.Model.CustomUI.Artifacts.Buttons;
-    using ZalbeVik.Model.ExcelCharts;
-    using ElroFen.Model;
 
     using PowerUser.Model.License;
     using PuCommon.Model.Logging;
