@@ -196,10 +196,11 @@ namespace Microsoft.Office.Interop.Excel
             switch (replace ? null : workbook.Selection)
             {
                 case Shape shape when !ReferenceEquals(shape, this):
-                    workbook.Selection = new ShapeRange(new[] { shape, this });
+                    workbook.Selection = new DrawingObjects(new[] { shape, this });
                     break;
-                case ShapeRange shapes when !shapes.Cast<Shape>().Contains(this):
-                    workbook.Selection = new ShapeRange(shapes.Cast<Shape>().Concat(new[] { this }));
+                case DrawingObjects selected:
+                    var shapes = selected.ShapeRange.Cast<Shape>().ToList();
+                    workbook.Selection = new DrawingObjects(shapes.Contains(this) ? shapes : shapes.Concat(new[] { this }));
                     break;
                 default:
                     workbook.Selection = this;

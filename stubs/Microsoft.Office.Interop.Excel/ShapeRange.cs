@@ -50,6 +50,12 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// The shape at a 1-based index or with a name.
         /// </summary>
+        [System.Runtime.CompilerServices.IndexerName("Shape")]
+        public Shape this[object Index] => Item(Index);
+
+        /// <summary>
+        /// The shape at a 1-based index or with a name.
+        /// </summary>
         public Shape Item(object Index)
         {
             var shape = Index is string name
