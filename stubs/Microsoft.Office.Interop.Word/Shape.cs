@@ -179,6 +179,14 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
+        /// Selects the shape, as Word's interop declares it (Replace passed by reference).
+        /// </summary>
+        public void Select(ref object Replace)
+        {
+            Select(Replace);
+        }
+
+        /// <summary>
         /// Moves the shape to the front or back of the document's shapes, or one step.
         /// </summary>
         public void ZOrder(MsoZOrderCmd ZOrderCmd)
