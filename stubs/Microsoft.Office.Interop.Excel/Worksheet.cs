@@ -172,14 +172,39 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Pastes the clipboard's cells at a destination (the selection when none is given); Excel's error when
-        /// no cells were copied.
+        /// Pastes the clipboard's cells at a destination (the selection when none is given), or, with Link, formulas
+        /// that refer to them (absolute for one cell, relative for several, as Excel's paste link); Excel's error
+        /// when no cells were copied.
         /// </summary>
         public void Paste(object Destination = null, object Link = null)
         {
             var destination = Destination as Range ?? Workbook.Selection as Range
                               ?? throw new COMException("Paste method of Worksheet class failed: nowhere to paste.");
-            destination.PasteSpecial();
+            if (!OptionalArgument.IsTrue(Link))
+            {
+                destination.PasteSpecial();
+                return;
+            }
+
+            var source = Workbook.Application.Clipboard.Range
+                         ?? throw new COMException("Paste method of Worksheet class failed: nothing was copied.");
+            var area = source.CellAreas[0];
+            var absolute = area.CellCount == 1;
+            var prefix = ReferenceEquals(source.Worksheet, this) ? string.Empty : A1Reference.QuoteSheet(source.Worksheet.Name) + "!";
+            var top = destination.CellAreas[0].Top;
+            var left = destination.CellAreas[0].Left;
+            for (var row = area.Top; row <= area.Bottom; row++)
+            {
+                for (var column = area.Left; column <= area.Right; column++)
+                {
+                    var formula = "=" + prefix + A1Reference.CellName(row, column, absolute, absolute);
+                    ChangeCell(top + row - area.Top, left + column - area.Left, cell =>
+                    {
+                        cell.Formula = formula;
+                        cell.Value = null;
+                    });
+                }
+            }
         }
 
         internal CellData GetCell(int row, int column)
