@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Scientific;
 using PuCommon.Model.Versions.Office.PU;
@@ -43,6 +45,28 @@ namespace PuCommon.Model.Helpers
             return string.IsNullOrEmpty(value);
         }
     
+
+        /// <summary>
+        /// Counts the runs of two or more spaces (or tabs) in a text.
+        /// </summary>
+        /// <param name="value">The text.</param>
+        /// <returns>The number of runs.</returns>
+        public static int CountMultipleSpacesOccurrences(this string value)
+        {
+            return string.IsNullOrEmpty(value) ? 0 : Regex.Matches(value, @"[^\S\r\v\n]{2,}").Count;
+        }
+
+        /// <summary>
+        /// Tells whether a path is the path of a file Excel opens: a workbook or a template, with or without macros.
+        /// </summary>
+        /// <param name="filePath">The path.</param>
+        /// <returns>True for the extensions .xlsx, .xlsm, .xlsb, .xls, .xltx, .xltm and .xlt.</returns>
+        public static bool HasExcelExtension(this string filePath)
+        {
+            string[] excelExtensions = { ".xlsx", ".xlsm", ".xlsb", ".xls", ".xltx", ".xltm", ".xlt" };
+            return !string.IsNullOrEmpty(filePath)
+                   && excelExtensions.Contains(Path.GetExtension(filePath), StringComparer.OrdinalIgnoreCase);
+        }
 
         /// <summary>
         /// Tells whether a version is more recent than the version of Power-user that runs (a shape made by a

@@ -19,13 +19,14 @@ namespace PuCommon.Model.Helpers
         }
 
         /// <summary>
-        /// Converts points to pixels, at the standard 96 pixels per inch.
+        /// Converts points to pixels.
         /// </summary>
         /// <param name="points">The length in points.</param>
+        /// <param name="pixelsPerInch">The resolution, in pixels per inch; the standard 96 when not given.</param>
         /// <returns>The length in pixels.</returns>
-        public static double PointsToPixel(double points)
+        public static double PointsToPixel(this double points, double pixelsPerInch = PIXELS_PER_INCH)
         {
-            return points * PIXELS_PER_INCH / POINTS_PER_INCH;
+            return points * pixelsPerInch / POINTS_PER_INCH;
         }
     }
 }

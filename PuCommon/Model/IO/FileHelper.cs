@@ -32,5 +32,15 @@ namespace PuCommon.Model.IO
                 return false;
             }
         }
+
+        /// <summary>
+        /// Deletes a file Power-user made for itself (a preview, a copy): if it exists and can be deleted.
+        /// </summary>
+        /// <param name="filePath">The path of the file.</param>
+        /// <returns>True when the file no longer exists.</returns>
+        public static bool DeleteTechnicalFile(this string filePath)
+        {
+            return Delete(filePath);
+        }
     }
 }

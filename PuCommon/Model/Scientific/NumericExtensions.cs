@@ -42,5 +42,15 @@ namespace PuCommon.Model.Scientific
         {
             return (int)Math.Round(value, MidpointRounding.AwayFromZero);
         }
+
+        /// <summary>
+        /// Rounds a number to the nearest integer, halves away from zero.
+        /// </summary>
+        /// <param name="value">The number.</param>
+        /// <returns>The nearest integer.</returns>
+        public static int Round(this float value)
+        {
+            return Round((double)value);
+        }
     }
 }
