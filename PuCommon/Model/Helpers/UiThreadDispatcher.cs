@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Threading.Tasks;
 
 namespace PuCommon.Model.Helpers
 {
@@ -40,15 +41,33 @@ namespace PuCommon.Model.Helpers
         /// Runs work on the user interface thread later, without waiting for it.
         /// </summary>
         /// <param name="action">The work.</param>
-        public void ExecuteOnUIThreadAsync(Action action)
+        /// <returns>A task that ends when the work has run, faulted with the exception the work threw if any.</returns>
+        public Task ExecuteOnUIThreadAsync(Action action)
         {
-            if (_context == null)
+            var completion = new TaskCompletionSource<bool>();
+            void Run()
             {
-                action();
-                return;
+                try
+                {
+                    action();
+                    completion.SetResult(true);
+                }
+                catch (Exception exception)
+                {
+                    completion.SetException(exception);
+                }
             }
 
-            _context.Post(_ => action(), null);
+            if (_context == null)
+            {
+                Run();
+            }
+            else
+            {
+                _context.Post(_ => Run(), null);
+            }
+
+            return completion.Task;
         }
     }
 }
