@@ -17,7 +17,7 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
 using SelveRel.Office;
-using Excel = Microsoft.Office.Interop.Excel;
+using ExcelInterop = Microsoft.Office.Interop.Excel;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 namespace PowerUser.Model.Library.Maps
@@ -407,10 +407,10 @@ namespace PowerUser.Model.Library.Maps
         /// Writes the titles of the columns of a map's data (area, value) above the data.
         /// </summary>
         /// <param name="worksheet">The sheet of the map's data.</param>
-        protected void SetMapDataColumnTitles(Excel.Worksheet worksheet)
+        protected void SetMapDataColumnTitles(ExcelInterop.Worksheet worksheet)
         {
-            ((Excel.Range)worksheet.Cells[1, 1]).Value2 = Translations.AREA;
-            ((Excel.Range)worksheet.Cells[1, 2]).Value2 = Translations.ResourceManager.GetString("VALUE") ?? "Value";
+            ((ExcelInterop.Range)worksheet.Cells[1, 1]).Value2 = Translations.AREA;
+            ((ExcelInterop.Range)worksheet.Cells[1, 2]).Value2 = Translations.ResourceManager.GetString("VALUE") ?? "Value";
         }
 
         /// <summary>
