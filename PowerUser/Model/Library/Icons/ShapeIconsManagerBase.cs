@@ -18,6 +18,7 @@ namespace PowerUser.Model.Library.Icons
         private const string BACKGROUND_NAME = "POWER_USER_SHAPE_ICON_BACKGROUND";
         private const float BACKGROUND_RATIO = 1.5f;
         private const float OUTLINE_WEIGHT = 2f;
+        private const int MSO_SHAPE_OVAL = 9;
 
         /// <summary>
         /// Gets the selected shapes.
@@ -168,7 +169,7 @@ namespace PowerUser.Model.Library.Icons
         private IOfficeShape CreateBackground(IOfficeShape icon, PuColor fillColor, PuColor lineColor)
         {
             var size = System.Math.Max(icon.Width, icon.Height) * BACKGROUND_RATIO;
-            var background = CreateOfficeShape(MsoAutoShapeType.msoShapeOval, icon.Left + (icon.Width - size) / 2,
+            var background = CreateOfficeShape((MsoAutoShapeType)MSO_SHAPE_OVAL, icon.Left + (icon.Width - size) / 2,
                 icon.Top + (icon.Height - size) / 2, size, size);
             background.Name = BACKGROUND_NAME;
             SetIconColors(background, fillColor, lineColor);

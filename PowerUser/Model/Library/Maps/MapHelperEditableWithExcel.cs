@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.Installer;
 using PowerUser.Model.License;
 using PowerUser.Model.Office;
 using PowerUser.Model.TaskPane;

@@ -5,7 +5,6 @@ using System.Linq;
 using ElroFen.Properties;
 using Microsoft.Office.Core;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.Installer;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Office;
 using PowerUser.ViewModels.Library.Maps;

@@ -18,6 +18,7 @@ namespace PowerUser.Model.Library.Charts.Contextual
         private const float ARROW_MARGIN = 15f;
         private const float LABEL_WIDTH = 60f;
         private const float LABEL_HEIGHT = 20f;
+        private const int MSO_ARROWHEAD_TRIANGLE = 2;
 
         private readonly IOfficeSeries _series;
         private readonly INotificationManager _notificationManager;
@@ -104,7 +105,7 @@ namespace PowerUser.Model.Library.Charts.Contextual
 
                 var line = chart.AddLine(beginX, top, endX, top);
                 line.Name = LINE_PREFIX + _series.Name;
-                line.LineEndArrowheadStyle = MsoArrowheadStyle.msoArrowheadTriangle;
+                line.LineEndArrowheadStyle = (MsoArrowheadStyle)MSO_ARROWHEAD_TRIANGLE;
 
                 var label = chart.AddShape(MsoAutoShapeType.msoShapeRectangle, (beginX + endX - LABEL_WIDTH) / 2, top - LABEL_HEIGHT,
                     LABEL_WIDTH, LABEL_HEIGHT);
