@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -91,6 +92,16 @@ namespace PowerUser.Model.Library.Maps
             {
                 NotificationManager.AddErrorNotification(exception, true);
             }
+        }
+
+        /// <summary>
+        /// Gets the areas of a map, by name in lower case.
+        /// </summary>
+        /// <param name="mapsGroupShape">The map.</param>
+        /// <returns>The areas.</returns>
+        protected Dictionary<string, PuMapArea> GetAreaDictionary(IOfficeShape mapsGroupShape)
+        {
+            return GetPuMapAreasFromGroupShape(mapsGroupShape, false, false);
         }
 
         /// <summary>

@@ -38,6 +38,16 @@ namespace PowerUser.Model.Library.Maps
         public PuColor OutlineColor { get; set; }
 
         /// <summary>
+        /// Gets or sets the colour of the lowest value when the map is coloured in a gradient.
+        /// </summary>
+        public PuColor GradientColor { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the map is coloured in a gradient rather than by ranges.
+        /// </summary>
+        public bool IsGradientColor { get; set; }
+
+        /// <summary>
         /// Gets or sets a value indicating whether the values are shown on the areas.
         /// </summary>
         public bool ShowValues { get; set; }

@@ -32,6 +32,17 @@ namespace PowerUser.Model.Library.Maps
         public string OutlineHexaColor { get; set; }
 
         /// <summary>
+        /// Gets or sets the colour of the lowest value when the map is coloured in a gradient (HTML notation).
+        /// </summary>
+        public string GradientColor { get; set; }
+
+        /// <summary>
+        /// Gets or sets a value indicating whether the map is coloured in a gradient, from the gradient colour at its lowest
+        /// value to its colour at its highest, rather than by ranges.
+        /// </summary>
+        public bool IsGradientColor { get; set; }
+
+        /// <summary>
         /// Gets or sets a value indicating whether the values are shown on the areas.
         /// </summary>
         public bool ShowValues { get; set; }

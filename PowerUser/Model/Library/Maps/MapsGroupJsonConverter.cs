@@ -45,6 +45,8 @@ namespace PowerUser.Model.Library.Maps
             {
                 HexaColor = (string)json[nameof(MapsGroup.HexaColor)],
                 OutlineHexaColor = (string)json[nameof(MapsGroup.OutlineHexaColor)],
+                GradientColor = (string)json[nameof(MapsGroup.GradientColor)],
+                IsGradientColor = (bool?)json[nameof(MapsGroup.IsGradientColor)] ?? false,
                 ShowValues = (bool?)json[nameof(MapsGroup.ShowValues)] ?? false,
                 Ranges = json[nameof(MapsGroup.Ranges)]?.ToObject<List<RangeSettings>>() ?? new List<RangeSettings>()
             };

@@ -336,6 +336,8 @@ namespace PowerUser.Model.Library.Maps
             return new MapSettings(GetMapColor(mapsGroup))
             {
                 OutlineColor = string.IsNullOrEmpty(mapsGroup.OutlineHexaColor) ? ColorHelper.WhiteColor : PuColor.CreateFromHtmlColor(mapsGroup.OutlineHexaColor),
+                GradientColor = string.IsNullOrEmpty(mapsGroup.GradientColor) ? ColorHelper.WhiteColor : PuColor.CreateFromHtmlColor(mapsGroup.GradientColor),
+                IsGradientColor = mapsGroup.IsGradientColor,
                 ShowValues = mapsGroup.ShowValues,
                 Ranges = rangesSettings.Select(r => r.RangeSettings).ToList()
             };
@@ -352,6 +354,8 @@ namespace PowerUser.Model.Library.Maps
             mapsGroup.HexaColor = mapSettings.Color?.ToString();
             mapsGroup.OutlineHexaColor = mapSettings.OutlineColor?.ToString();
             mapsGroup.ShowValues = mapSettings.ShowValues;
+            mapsGroup.GradientColor = mapSettings.GradientColor?.ToString() ?? mapsGroup.GradientColor;
+            mapsGroup.IsGradientColor = mapSettings.IsGradientColor;
             mapsGroup.Ranges = mapSettings.Ranges ?? new List<RangeSettings>();
             SaveMapsGroup(mapsGroupShape, mapsGroup);
         }
@@ -369,6 +373,8 @@ namespace PowerUser.Model.Library.Maps
                                        Dictionary<string, PuMapArea> mapAreasBefore, MapSettings mapSettingsBefore)
         {
             var sameLook = SameLook(mapSettings, mapSettingsBefore);
+            var minimum = mapAreas.Count == 0 ? 0 : mapAreas.Values.Min(a => a.Value);
+            var maximum = mapAreas.Count == 0 ? 0 : mapAreas.Values.Max(a => a.Value);
             foreach (var shape in officeShape.GroupItemsOfficeShape)
             {
                 var key = shape.Name.ToLowerInvariant();
@@ -394,9 +400,18 @@ namespace PowerUser.Model.Library.Maps
                     continue;
                 }
 
-                var range = mapSettings.Ranges?.FirstOrDefault(r => r.Contains(mapArea.Value));
                 shape.FillVisible = MsoTriState.msoTrue;
-                shape.FillForeColor = range?.Color ?? mapSettings.Color ?? ColorHelper.WhiteColor;
+                if (mapSettings.IsGradientColor && mapSettings.Color != null)
+                {
+                    var position = maximum > minimum ? (mapArea.Value - minimum) / (maximum - minimum) : 1d;
+                    shape.FillForeColor = Blend(mapSettings.GradientColor ?? ColorHelper.WhiteColor, mapSettings.Color, position);
+                }
+                else
+                {
+                    var range = mapSettings.Ranges?.FirstOrDefault(r => r.Contains(mapArea.Value));
+                    shape.FillForeColor = range?.Color ?? mapSettings.Color ?? ColorHelper.WhiteColor;
+                }
+
                 UpdateAreaShapeDefaultValues(shape, mapSettings, mapSettingsBefore);
                 SaveShapeMapArea(shape, mapArea);
             }
@@ -586,6 +601,7 @@ namespace PowerUser.Model.Library.Maps
         private static bool SameLook(MapSettings mapSettings, MapSettings before)
         {
             return before != null && mapSettings.ShowValues == before.ShowValues && Equals(mapSettings.OutlineColor, before.OutlineColor) &&
+                   mapSettings.IsGradientColor == before.IsGradientColor && Equals(mapSettings.GradientColor, before.GradientColor) &&
                    Equals(mapSettings.Color, before.Color) &&
                    (mapSettings.Ranges ?? new List<RangeSettings>()).Select(r => r.Minimum + "|" + r.Maximum + "|" + r.HexaColor)
                    .SequenceEqual((before.Ranges ?? new List<RangeSettings>()).Select(r => r.Minimum + "|" + r.Maximum + "|" + r.HexaColor));
@@ -629,6 +645,15 @@ namespace PowerUser.Model.Library.Maps
             var c = color.Color;
             return PuColor.CreateFromGdi(System.Drawing.Color.FromArgb(
                 (int)(c.R + (255 - c.R) * lightness), (int)(c.G + (255 - c.G) * lightness), (int)(c.B + (255 - c.B) * lightness)));
+        }
+
+        private static PuColor Blend(PuColor from, PuColor to, double position)
+        {
+            var a = from.Color;
+            var b = to.Color;
+            var p = Math.Min(Math.Max(position, 0d), 1d);
+            return PuColor.CreateFromGdi(System.Drawing.Color.FromArgb((int)(a.R + (b.R - a.R) * p), (int)(a.G + (b.G - a.G) * p),
+                (int)(a.B + (b.B - a.B) * p)));
         }
 
         private static PuColor Shade(PuColor color, float factor)

@@ -1,7 +1,8 @@
 namespace PowerUser.Model.Library.Templates
 {
     /// <summary>
-    /// How a library configured by the user changed.
+    /// How a library configured by the user changed. Some callers name the changes differently: those names are members with the
+    /// same value.
     /// </summary>
     public enum ConfiguredLibraryUpdateMode
     {
@@ -18,6 +19,21 @@ namespace PowerUser.Model.Library.Templates
         /// <summary>
         /// The library was renamed.
         /// </summary>
-        Rename
+        Rename,
+
+        /// <summary>
+        /// The library was added, under another name.
+        /// </summary>
+        New = Add,
+
+        /// <summary>
+        /// The library was removed, under another name.
+        /// </summary>
+        Remove = Delete,
+
+        /// <summary>
+        /// The library was renamed, under another name.
+        /// </summary>
+        Update = Rename
     }
 }
