@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using GalaSoft.MvvmLight;
 using PowerUser.Model.Office;
 
@@ -52,6 +53,19 @@ namespace PowerUser.ViewModels.Contextual
         /// Takes the colours of the document.
         /// </summary>
         protected abstract void UpdateColors();
+
+        /// <summary>
+        /// Sets a property and tells the view when its value changes.
+        /// </summary>
+        /// <typeparam name="T">The type of the property.</typeparam>
+        /// <param name="field">The field of the property.</param>
+        /// <param name="value">The new value.</param>
+        /// <param name="propertyName">The name of the property.</param>
+        /// <returns>True if the value changed.</returns>
+        protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            return Set(ref field, value, propertyName);
+        }
 
         /// <summary>
         /// Writes the choices of the window to the document.
