@@ -10,14 +10,15 @@ namespace PowerUser.Model.Excel
     public static class ExcelCellAddressHelpers
     {
         /// <summary>
-        /// Gets the letters of a column (1 gives A, 27 gives AA).
+        /// Gets the letters of a column (1 gives A, 27 gives AA, from base one).
         /// </summary>
-        /// <param name="columnIndex">The column, from 1.</param>
-        /// <returns>The letters; empty for a column below 1.</returns>
-        public static string ColumnIndexToColumnLetter(int columnIndex)
+        /// <param name="columnIndex">The column.</param>
+        /// <param name="baseIndex">The index of the first column.</param>
+        /// <returns>The letters; empty for a column before the first.</returns>
+        public static string ColumnIndexToColumnLetter(int columnIndex, BaseIndex baseIndex = BaseIndex.One)
         {
             var letters = new StringBuilder();
-            var index = columnIndex;
+            var index = columnIndex + 1 - (int)baseIndex;
             while (index > 0)
             {
                 var remainder = (index - 1) % 26;
@@ -66,7 +67,7 @@ namespace PowerUser.Model.Excel
         public static string GetRangeAddress(int column, int row, BaseIndex baseIndex = BaseIndex.One)
         {
             var offset = 1 - (int)baseIndex;
-            return ColumnIndexToColumnLetter(column + offset) + (row + offset);
+            return ColumnIndexToColumnLetter(column, baseIndex) + (row + offset);
         }
 
         /// <summary>
