@@ -48,6 +48,8 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public dynamic Parent => _owner.Parent;
 
+        internal Shapes Owner => _owner;
+
         /// <summary>
         /// The distance from the left edge of the sheet or chart, in points.
         /// </summary>
@@ -165,6 +167,11 @@ namespace Microsoft.Office.Interop.Excel
         public MsoTriState HasChart => Chart != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
 
         /// <summary>
+        /// The shape as a shape range (what a selected shape gives as its ShapeRange).
+        /// </summary>
+        public ShapeRange ShapeRange => new ShapeRange(new[] { this });
+
+        /// <summary>
         /// Deletes the shape.
         /// </summary>
         public void Delete()
@@ -174,7 +181,7 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// Selects the shape on its worksheet (which becomes active), replacing the selection or, when Replace
-        /// is false, adding the shape to the selected shapes.
+        /// is false, adding the shape to the selected shapes. A chart shape selected alone raises its chart's Select event (chart area).
         /// </summary>
         public void Select(object Replace = null)
         {
@@ -196,6 +203,7 @@ namespace Microsoft.Office.Interop.Excel
                     break;
                 default:
                     workbook.Selection = this;
+                    Chart?.OnSelected();
                     break;
             }
         }
