@@ -49,6 +49,11 @@ namespace SelveRel.Excel
         string Version { get; }
 
         /// <summary>
+        /// Gets the build number.
+        /// </summary>
+        int Build { get; }
+
+        /// <summary>
         /// Gets the product code.
         /// </summary>
         string ProductCode { get; }

@@ -56,6 +56,8 @@ namespace ZalbeVik.Model.COM
         public override IFeatureUsageKeys FeatureUsageKeys => new FeatureUsageKeysExcel();
         public override string Name => "Excel";
 
+        public override string Version => Application_Excel.Version + "." + Application_Excel.Build;
+
         public override double Width => Application_Excel.Width;
 
         public override double Height => Application_Excel.Height;

@@ -4,6 +4,7 @@ using PowerUser.Model.Serialization.Charts;
 using PowerUser.Model.TaskPane;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.Helpers;
+using PuCommon.Model.Coloring;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
