@@ -3,7 +3,7 @@ namespace ZalbeVik.Model.AbsoluteRelative
     /// <summary>
     /// The kind of references that the selected formulas are converted to.
     /// </summary>
-    internal enum AbsoluteRelativeType
+    public enum AbsoluteRelativeType
     {
         /// <summary>$A$1.</summary>
         Absolute,

@@ -3,7 +3,7 @@ namespace ZalbeVik.Model.DeleteEmptyCells
     /// <summary>
     /// Where the cells below or to the right move when empty cells are deleted.
     /// </summary>
-    internal enum DeleteDirection
+    public enum DeleteDirection
     {
         /// <summary>Cells move up.</summary>
         Top,
