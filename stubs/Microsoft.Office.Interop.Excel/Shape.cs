@@ -48,6 +48,8 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public dynamic Parent => _owner.Parent;
 
+        internal Shapes Owner => _owner;
+
         /// <summary>
         /// The distance from the left edge of the sheet or chart, in points.
         /// </summary>
@@ -165,6 +167,11 @@ namespace Microsoft.Office.Interop.Excel
         public MsoTriState HasChart => Chart != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
 
         /// <summary>
+        /// The shape as a shape range (what a selected shape gives as its ShapeRange).
+        /// </summary>
+        public ShapeRange ShapeRange => new ShapeRange(new[] { this });
+
+        /// <summary>
         /// Deletes the shape.
         /// </summary>
         public void Delete()
@@ -174,7 +181,7 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// Selects the shape on its worksheet (which becomes active), replacing the selection or, when Replace
-        /// is false, adding the shape to the selected shapes.
+        /// is false, adding the shape to the selected shapes. A chart shape selected alone raises its chart's Select event (chart area).
         /// </summary>
         public void Select(object Replace = null)
         {
@@ -189,13 +196,15 @@ namespace Microsoft.Office.Interop.Excel
             switch (replace ? null : workbook.Selection)
             {
                 case Shape shape when !ReferenceEquals(shape, this):
-                    workbook.Selection = new ShapeRange(new[] { shape, this });
+                    workbook.Selection = new DrawingObjects(new[] { shape, this });
                     break;
-                case ShapeRange shapes when !shapes.Cast<Shape>().Contains(this):
-                    workbook.Selection = new ShapeRange(shapes.Cast<Shape>().Concat(new[] { this }));
+                case DrawingObjects selected:
+                    var shapes = selected.ShapeRange.Cast<Shape>().ToList();
+                    workbook.Selection = new DrawingObjects(shapes.Contains(this) ? shapes : shapes.Concat(new[] { this }));
                     break;
                 default:
                     workbook.Selection = this;
+                    Chart?.OnSelected();
                     break;
             }
         }

@@ -7,7 +7,6 @@ using PowerUser.Model.Services;
 using ZalbeVik.Model.FeatureUsages;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.ThreadInvoking;
 using SelveRel.Excel;
 using SelveRel.Office;
 using System;
@@ -56,6 +55,8 @@ namespace ZalbeVik.Model.COM
 
         public override IFeatureUsageKeys FeatureUsageKeys => new FeatureUsageKeysExcel();
         public override string Name => "Excel";
+
+        public override string Version => Application_Excel.Version + "." + Application_Excel.Build;
 
         public override double Width => Application_Excel.Width;
 
