@@ -4,8 +4,6 @@ using PowerUser.ViewModels.Library.Pictures.Unsplash;
 using PowerUser.ViewModels.Library;
 using System.Diagnostics.CodeAnalysis;
 using PowerUser.Model.Library;
-using PowerUser.Model.Resources;
-using PowerUser.Model.ExtensionLibrary.Managment;
 
 namespace CalreNix.Model.Inserter
 {

@@ -6,7 +6,6 @@ using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Artifacts;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using PowerUser.Model.CustomUI.Artifacts.ReportComponents;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Localization;
 using PuCommon.Model.Logging;

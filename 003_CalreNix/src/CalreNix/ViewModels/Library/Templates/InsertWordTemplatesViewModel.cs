@@ -1,10 +1,8 @@
 using GalaSoft.MvvmLight.Command;
 using PowerUser.Model.Download;
-using PowerUser.Model.Images;
 using PowerUser.Model.Inserter;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Templates;
-using PowerUser.Model.Logic.Template;
 using PowerUser.Model.Office;
 using PowerUser.Model.SharedLibraries;
 using PowerUser.Model.SharedLibraries.Services;

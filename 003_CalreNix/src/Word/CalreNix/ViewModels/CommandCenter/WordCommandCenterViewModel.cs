@@ -4,7 +4,6 @@ using Microsoft.Office.Core;
 using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.CustomUI.Interfaces.Support;
 using PowerUser.Model.CustomUI.Mso;
 using PowerUser.Model.Services;
 using PowerUser.Model.SharedLibraries.Services;
