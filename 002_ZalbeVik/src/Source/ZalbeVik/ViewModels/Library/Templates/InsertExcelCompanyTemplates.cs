@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using PowerUser.Model.Download;
-using PowerUser.Model.Images;
 using PowerUser.Model.Library;
 using PowerUser.Model.SharedLibraries;
 using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.Images;
-using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using ElroFen.Properties;
