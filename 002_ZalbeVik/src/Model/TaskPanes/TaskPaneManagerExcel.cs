@@ -10,11 +10,7 @@ using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools;
-using PowerUser.Model.Charts.Default;
-using PowerUser.Model.ExportImport;
-using PowerUser.Model.Helpers;
 using PowerUser.Model.Library.Maps;
-using PowerUser.Model.LibraryDocuments;
 using PowerUser.Model.Messages;
 using PowerUser.Model.Office;
 using PowerUser.Model.Services;
@@ -38,12 +34,6 @@ using ZalbeVik.Views.ExcelCharts.Waterfall;
 using ZalbeVik.Views.TaskPane;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Mvvm.View.Enum;
-using PuCommon.Model.UserSettings;
-using PuCommon.Model.UserSettings.Manager;
-using PuCommon.ViewModels.Dialogs;
-using PuCommon.Views.Dialogs;
-using PuCommon.Views.Helpers;
 
 namespace ZalbeVik.Model.TaskPanes
 {

@@ -2,7 +2,6 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.Excel;
 using PowerUser.Model.FeatureUsages;
-using PowerUser.Model.Helpers;
 using ZalbeVik.Model.Formulas;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.COM.Extensions;

@@ -2,10 +2,8 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
 {
     using Microsoft.Office.Core;
     using Microsoft.Office.Interop.Excel;
-    using Microsoft.Office.Interop.Excel.Extensions;
     using Newtonsoft.Json;
     using PowerUser.Model.CustomUI.Interfaces;
-    using PowerUser.Model.DynamicShapes;
     using PowerUser.Model.Excel;
     using PowerUser.Model.ExcelCharts;
     using PowerUser.Model.ExcelCharts.Tornado;
@@ -18,7 +16,6 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
     using PuCommon.Model.Actions;
     using PuCommon.Model.Coloring;
     using PuCommon.Model.Email;
-    using PuCommon.Model.Extensions;
     using PuCommon.Model.Helpers;
     using PuCommon.Model.Logging;
     using PuCommon.Model.Notifications;

@@ -2,7 +2,6 @@ using System;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.ContextualWindows;
-using PowerUser.Model.Library.Scripts;
 using PowerUser.Model.Office;
 using ZalbeVik.Model.COM.Extensions;
 using ZalbeVik.Model.UserSettings;

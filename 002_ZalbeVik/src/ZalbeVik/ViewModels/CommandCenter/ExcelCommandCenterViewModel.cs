@@ -4,7 +4,6 @@ using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.CustomUI.Mso;
-using PowerUser.Model.CustomUI.Support;
 using PowerUser.Model.Services;
 using PowerUser.Model.SharedLibraries.Services;
 using PowerUser.Model.UserSettings;

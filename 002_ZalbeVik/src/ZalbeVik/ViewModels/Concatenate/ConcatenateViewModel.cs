@@ -10,7 +10,6 @@ using ZalbeVik.Views.Concatenate;
 using PuCommon.Model.Logging;
 using PuCommon.ViewModels;
 using PuCommon.ViewModels.Common;
-using PuCommon.ViewModels.Support;
 using PuCommon.Views.Resources;
 using ElroFen.Properties;
 using System;

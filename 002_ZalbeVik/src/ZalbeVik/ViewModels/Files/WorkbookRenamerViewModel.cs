@@ -3,7 +3,6 @@ using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Helpers;
 using PowerUser.Model.Excel;
 using PowerUser.Model.FeatureUsages;
-using PowerUser.Model.TabExplorer;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.ViewModels.Common;

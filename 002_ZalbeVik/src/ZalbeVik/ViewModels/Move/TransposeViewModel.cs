@@ -9,7 +9,6 @@ using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.ViewModels;
 using PuCommon.ViewModels.Common;
-using PuCommon.ViewModels.Common.Commands;
 using PuCommon.Views.Resources;
 using ElroFen.Properties;
 using System;

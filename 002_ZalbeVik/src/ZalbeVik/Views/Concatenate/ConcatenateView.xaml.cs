@@ -1,4 +1,3 @@
-using PowerUser.Views.Resources;
 using ZalbeVik.Model.COM;
 using ZalbeVik.ViewModels.Concatenate;
 using System.Windows.Controls;

@@ -1,5 +1,4 @@
 using PowerUser.Model.Actions;
-using PowerUser.Views.Resources;
 using ZalbeVik.Model.COM;
 using ZalbeVik.ViewModels.DeleteEmptyCells;
 using System;

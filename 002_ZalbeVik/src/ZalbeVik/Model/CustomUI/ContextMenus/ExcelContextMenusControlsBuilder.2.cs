@@ -2,7 +2,6 @@ using System;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using ZalbeVik.Model.ExcelCharts.Mekko;
-using Button = PowerUser.Model.CustomUI.Controls.Button;
 using MenuSeparator = PowerUser.Model.CustomUI.Controls.MenuSeparator;
 using Dict = ElroFen.Properties.Translations;
 using ZalbeVik.Model.Helpers;
@@ -11,7 +10,6 @@ using PowerUser.Model.License;
 using PowerUser.Model;
 using PowerUser.Model.CustomUI.Controls;
 using PuCommon.Model.Logging;
-using RibbonContextMenu = PowerUser.Model.CustomUI.Artifacts.ContextMenus.ContextMenu;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Office.Interop.Excel;
 

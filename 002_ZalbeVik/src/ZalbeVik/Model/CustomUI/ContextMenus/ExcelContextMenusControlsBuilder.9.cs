@@ -7,8 +7,6 @@ using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ElroFen.Properties;
-using Button = PowerUser.Model.CustomUI.Controls.Button;
-using ContextMenu = PowerUser.Model.CustomUI.Artifacts.ContextMenus.ContextMenu;
 using PuCommon.Model.Logging;
 using office = Microsoft.Office.Core;
 

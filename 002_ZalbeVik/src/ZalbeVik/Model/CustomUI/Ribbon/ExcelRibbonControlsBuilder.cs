@@ -11,7 +11,6 @@ using ZalbeVik.Model.COM;
 using ZalbeVik.Model.CustomUI.Ribbon.Properties;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Actions;
-using PuCommon.Model.Providers.Common;
 using SelveRel.Office;
 
 namespace ZalbeVik.Model.CustomUI.Ribbon

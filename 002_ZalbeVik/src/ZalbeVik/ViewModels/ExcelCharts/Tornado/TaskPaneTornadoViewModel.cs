@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using GalaSoft.MvvmLight.Command;
 using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.DotNetHelper.Mvvm;
 using PowerUser.Model.ExcelCharts;
 using PowerUser.Model.ExcelCharts.Tornado;
 using PowerUser.Model.Office;

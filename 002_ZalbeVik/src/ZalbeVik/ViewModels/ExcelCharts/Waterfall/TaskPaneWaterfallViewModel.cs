@@ -22,7 +22,6 @@ using PuCommon.Model.Notifications;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
 using SelveRel.Office;
-using SelveRel.Wrappers;
 
 namespace ZalbeVik.ViewModels.ExcelCharts.Waterfall
 {

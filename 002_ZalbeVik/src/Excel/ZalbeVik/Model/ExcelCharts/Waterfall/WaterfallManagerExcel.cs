@@ -29,7 +29,6 @@ using PowerUser.Model.Serialization.Charts;
 using PowerUser.Model.TaskPane;
 using PowerUser.ViewModels.Library.Charts;
 
-using PowerUser.Model.DynamicShapes;
 using PowerUser.Model.ExcelCharts;
 using PowerUser.ViewModels.Colors;
 using PowerUser.Model.ExcelCharts.Waterfall;
@@ -41,7 +40,6 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.COM;
 using PowerUser.Model.FeatureUsages;
 
-using SerializationExtension = PuCommon.Model.Serialization.SerializationExtension;
 
 using PowerUser.Model.CustomUI.Interfaces;
 using PuCommon.Model.Logging;

@@ -4,7 +4,6 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.Excel;
 using PowerUser.Model.FeatureUsages;
-using PowerUser.Model.Images;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Maps;
 using PowerUser.Model.Services;

@@ -1,7 +1,6 @@
 using System;
 using System.Security;
 using System.IO;
-using PowerUser.Model.Images;
 using PowerUser.Model.Library;
 using PowerUser.Model.SharedLibraries;
 using PowerUser.Model.UserSettings;
