@@ -149,7 +149,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                     NotificationType.Information,
                     () =>
                     {
-                        Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater, _installationService,
+                        PowerUser.Model.Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater, _installationService,
                             VersionManager, _notificationManager, _emailService, _emailActions);
                     }, NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME));
             }

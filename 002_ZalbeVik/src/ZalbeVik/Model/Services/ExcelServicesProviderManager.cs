@@ -11,6 +11,7 @@ using PowerUser.Model.FileTemplates;
 using PowerUser.Model.Installer;
 using PowerUser.Model.Languages;
 using PowerUser.Model.Library;
+using PowerUser.Model.Library.Charts.Contextual;
 using ZalbeVik.Model.Library.Charts.Contextual;
 using PowerUser.Model.Office;
 using PowerUser.Model.Server;
