@@ -10,7 +10,7 @@ namespace SelveRel.Word
         private const int TOGGLE = 9999998;
         private const int UNDEFINED = 9999999;
 
-        public static int MsoTriStateToInt(MsoTriState state)
+        public static int MsoTriStateToInt(this MsoTriState state)
         {
             switch (state)
             {
@@ -28,7 +28,7 @@ namespace SelveRel.Word
             }
         }
 
-        public static MsoTriState IntToMsoTriState(int state)
+        public static MsoTriState IntToMsoTriState(this int state)
         {
             if (state == TRUE)
             {

@@ -1,12 +1,13 @@
 using Microsoft.Office.Interop.Word;
 using PuCommon.Model.Coloring;
+using SelveRel.Office;
 
 namespace SelveRel.Word
 {
     /// <summary>
     /// Sets colours on Word colour formats, keeping theme colours as theme colours.
     /// </summary>
-    public interface IOfficeColorManagerWord
+    public interface IOfficeColorManagerWord : IOfficeColorManager
     {
         /// <summary>
         /// Sets the colour of a Word colour format (a font or a shadow colour).

@@ -94,7 +94,7 @@ namespace CalreNix.Model.COM
             {
                 try
                 {
-                    return Application_Word.LanguageSettings.get_LanguageID(MsoAppLanguageID.msoAppLanguageIDUI);
+                    return (MsoLanguageID)Application_Word.LanguageSettings.get_LanguageID(MsoAppLanguageID.msoLanguageIDUI);
                 }
                 catch (Exception ex)
                 {

@@ -908,13 +908,13 @@ namespace CalreNix.Model.COM
     public void ConnectorFormatBeginConnect(IOfficeShape connectedShape, int connectionSite)
     {
       UndoService.SaveState();
-      _shape.ConnectorFormat.BeginConnect(out var _, connectionSite);
+      _shape.ConnectorFormat.BeginConnect((Shape)connectedShape.Shape, connectionSite);
     }
 
     public void ConnectorFormatEndConnect(IOfficeShape connectedShape, int connectionSite)
     {
       UndoService.SaveState();
-      _shape.ConnectorFormat.EndConnect(out var _, connectionSite);
+      _shape.ConnectorFormat.EndConnect((Shape)connectedShape.Shape, connectionSite);
     }
 
     void IOfficeShape.RemoveShapeEffects()

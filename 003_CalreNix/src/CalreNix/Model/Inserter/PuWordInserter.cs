@@ -33,6 +33,7 @@ using PuCommon.Model.Progress;
 using PuCommon.Model.Resources;
 using PuCommon.Model.Sizes;
 using PuCommon.Model.Versions.Office.PU;
+using SelveRel;
 using SelveRel.Office;
 using SelveRel.Office.Factories;
 using SelveRel.Ppt;
@@ -275,7 +276,7 @@ namespace CalreNix.Model.Inserter
                     puLibraryItemResource.Description),
                 Translations
                     .NOTIFICATION_TITLE_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT,
-                NotificationType.MESSAGE), true);
+                NotificationType.Information), true);
 
             ApplicationPaths.CleanTempFolder();
             FeatureUsageHelper.Update("WORD.LIBRARY.MAPS.INSERT");
@@ -411,7 +412,7 @@ namespace CalreNix.Model.Inserter
             _notificationManager.AddNotification(new Notification(
                 Translations.NOTIFICATION_TEXT_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION,
                 Translations.NOTIFICATION_TITLE_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION,
-                NotificationType.ERROR));
+                NotificationType.Error));
 
             return null;
         }

@@ -25,6 +25,7 @@ using PowerUser.Model.Download;
 using PowerUser.Model.DownloadFiles;
 using PowerUser.Model.FileTemplates;
 using PowerUser.Model.Library;
+using PowerUser.Model.Library.Charts.Contextual;
 using PowerUser.Model.Server;
 using PowerUser.Model.Versions.Office;
 using PowerUser.Model.SharedLibraries;

@@ -1,12 +1,13 @@
 using PowerUser.Model.FileTemplates;
 using PowerUser.Model.UserSettings;
+using PuCommon.Model.Actions;
 
 namespace CalreNix.Model.UserSettings
 {
     /// <summary>
     /// The user settings of Word.
     /// </summary>
-    public interface IUserSettingsManagerWord : IUserSettingsManager, IApplicationUserSettingsManager, IFileTemplatesSettings, ITabExplorerSettings, ITaskPaneLibrarySettings
+    public interface IUserSettingsManagerWord : IUserSettingsManager, IApplicationUserSettingsManager, IFileTemplatesSettings, ITabExplorerSettings, ITaskPaneLibrarySettings, IKeyboardHookSettings
     {
         /// <summary>
         /// Gets whether notifications may be shown when Word starts.

@@ -526,7 +526,7 @@ namespace CalreNix.ViewModels.Library.Templates
                 {
                     LogHelper.Information("Configured template added");
                     PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(ConfiguredTemplatesLibraries);
-                    ConfiguredTemplateUpdate(ConfiguredLibraryUpdateMode.New, templateViewModel);
+                    ConfiguredTemplateUpdate(ConfiguredLibraryUpdateMode.Add, templateViewModel);
                 }
             });
 
@@ -538,7 +538,7 @@ namespace CalreNix.ViewModels.Library.Templates
                 PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(ConfiguredTemplatesLibraries);
                 switch (mode)
                 {
-                    case ConfiguredLibraryUpdateMode.New:
+                    case ConfiguredLibraryUpdateMode.Add:
                         if (HorizontalCategories.All(h => h.Id != CONFIGURED_TEMPLATE_CATEGORY_ID))
                         {
                             var horizontalCategory =
@@ -550,7 +550,7 @@ namespace CalreNix.ViewModels.Library.Templates
                             new SharedTemplate(e.ConfiguredTemplates), _notificationManager);
                         ConfiguredTemplates.Images.Add(configuredTemplateViewModel);
                         break;
-                    case ConfiguredLibraryUpdateMode.Remove:
+                    case ConfiguredLibraryUpdateMode.Delete:
                         var item =
                             ConfiguredTemplates.Images.FirstOrDefault(h => Path.Combine(h.PuLibraryItemResource.FolderPath, h.PuLibraryItemResource.FileNameWithoutExtension + h.PuLibraryItemResource.ContentExtension) ==
                                                                            e.ConfiguredTemplates.FilePath);
@@ -565,7 +565,7 @@ namespace CalreNix.ViewModels.Library.Templates
                             }
                         }
                         break;
-                    case ConfiguredLibraryUpdateMode.Update:
+                    case ConfiguredLibraryUpdateMode.Rename:
                         var configuredTemplateToUpdate =
                             ConfiguredTemplates.Images.FirstOrDefault(h => Path.Combine(h.PuLibraryItemResource.FolderPath, h.PuLibraryItemResource.FileNameWithoutExtension + h.PuLibraryItemResource.ContentExtension) ==
                                                                            e.ConfiguredTemplates.FilePath);
