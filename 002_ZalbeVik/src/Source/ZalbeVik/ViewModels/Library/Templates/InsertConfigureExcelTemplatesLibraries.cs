@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PowerUser.Model.Download;
+using PowerUser.Model.Library;
 using PowerUser.Model.Library.Templates;
 using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.Images;
