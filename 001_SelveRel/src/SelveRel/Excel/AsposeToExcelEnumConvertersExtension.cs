@@ -1,14 +1,138 @@
 using System.ComponentModel;
+using Aspose.Cells;
 using Aspose.Cells.Charts;
 using Interop = Microsoft.Office.Interop.Excel;
 
 namespace SelveRel.Excel
 {
     /// <summary>
-    /// Converts the chart types of a workbook read with Aspose.Cells to Excel's, with the values Excel documents.
+    /// Converts the enumerations of a workbook read with Aspose.Cells to Excel's, with the values Excel documents.
     /// </summary>
     public static class AsposeToExcelEnumConvertersExtension
     {
+        /// <summary>
+        /// The Excel line style of a cell border.
+        /// </summary>
+        public static Interop.XlLineStyle ToExcelLineStyleEnum(this CellBorderType borderType)
+        {
+            switch (borderType)
+            {
+                case CellBorderType.None:
+                    return (Interop.XlLineStyle)(-4142); // xlLineStyleNone
+                case CellBorderType.Thin:
+                case CellBorderType.Medium:
+                case CellBorderType.Thick:
+                case CellBorderType.Hair:
+                    return (Interop.XlLineStyle)1; // xlContinuous
+                case CellBorderType.Dashed:
+                case CellBorderType.MediumDashed:
+                    return (Interop.XlLineStyle)(-4115); // xlDash
+                case CellBorderType.Dotted:
+                    return (Interop.XlLineStyle)(-4118); // xlDot
+                case CellBorderType.Double:
+                    return (Interop.XlLineStyle)(-4119); // xlDouble
+                case CellBorderType.DashDot:
+                case CellBorderType.MediumDashDot:
+                    return (Interop.XlLineStyle)4; // xlDashDot
+                case CellBorderType.DashDotDot:
+                case CellBorderType.MediumDashDotDot:
+                    return (Interop.XlLineStyle)5; // xlDashDotDot
+                case CellBorderType.SlantedDashDot:
+                    return (Interop.XlLineStyle)13; // xlSlantDashDot
+                default:
+                    throw new InvalidEnumArgumentException(nameof(borderType), (int)borderType, typeof(CellBorderType));
+            }
+        }
+
+        /// <summary>
+        /// The Excel weight of a cell border, as Excel's XlBorderWeight value (xlHairline 1, xlThin 2, xlMedium -4138, xlThick 4).
+        /// </summary>
+        public static int ToExcelBorderWeightEnum(this CellBorderType borderType)
+        {
+            switch (borderType)
+            {
+                case CellBorderType.Hair:
+                    return 1; // xlHairline
+                case CellBorderType.Medium:
+                case CellBorderType.MediumDashed:
+                case CellBorderType.MediumDashDot:
+                case CellBorderType.MediumDashDotDot:
+                case CellBorderType.SlantedDashDot:
+                    return -4138; // xlMedium
+                case CellBorderType.Thick:
+                case CellBorderType.Double:
+                    return 4; // xlThick
+                default:
+                    return 2; // xlThin
+            }
+        }
+
+        /// <summary>
+        /// The Excel horizontal alignment of a cell.
+        /// </summary>
+        public static Interop.XlHAlign ToExcelXlHAlignEnum(this TextAlignmentType alignment)
+        {
+            switch (alignment)
+            {
+                case TextAlignmentType.Center:
+                    return (Interop.XlHAlign)(-4108); // xlHAlignCenter
+                case TextAlignmentType.CenterAcross:
+                    return (Interop.XlHAlign)7; // xlHAlignCenterAcrossSelection
+                case TextAlignmentType.Distributed:
+                    return (Interop.XlHAlign)(-4117); // xlHAlignDistributed
+                case TextAlignmentType.Fill:
+                    return (Interop.XlHAlign)5; // xlHAlignFill
+                case TextAlignmentType.Justify:
+                    return (Interop.XlHAlign)(-4130); // xlHAlignJustify
+                case TextAlignmentType.Left:
+                    return (Interop.XlHAlign)(-4131); // xlHAlignLeft
+                case TextAlignmentType.Right:
+                    return (Interop.XlHAlign)(-4152); // xlHAlignRight
+                default:
+                    return (Interop.XlHAlign)1; // xlHAlignGeneral
+            }
+        }
+
+        /// <summary>
+        /// The Excel vertical alignment of a cell.
+        /// </summary>
+        public static Interop.XlVAlign ToExcelXlVAlignEnum(this TextAlignmentType alignment)
+        {
+            switch (alignment)
+            {
+                case TextAlignmentType.Top:
+                    return (Interop.XlVAlign)(-4160); // xlVAlignTop
+                case TextAlignmentType.Center:
+                    return (Interop.XlVAlign)(-4108); // xlVAlignCenter
+                case TextAlignmentType.Distributed:
+                    return (Interop.XlVAlign)(-4117); // xlVAlignDistributed
+                case TextAlignmentType.Justify:
+                    return (Interop.XlVAlign)(-4130); // xlVAlignJustify
+                default:
+                    return (Interop.XlVAlign)(-4107); // xlVAlignBottom
+            }
+        }
+
+        /// <summary>
+        /// The Excel underline of a font.
+        /// </summary>
+        public static Interop.XlUnderlineStyle ToExcelEnum(this FontUnderlineType underline)
+        {
+            switch (underline)
+            {
+                case FontUnderlineType.Single:
+                    return (Interop.XlUnderlineStyle)2; // xlUnderlineStyleSingle
+                case FontUnderlineType.Double:
+                    return (Interop.XlUnderlineStyle)(-4119); // xlUnderlineStyleDouble
+                case FontUnderlineType.Accounting:
+                    return (Interop.XlUnderlineStyle)4; // xlUnderlineStyleSingleAccounting
+                case FontUnderlineType.DoubleAccounting:
+                    return (Interop.XlUnderlineStyle)5; // xlUnderlineStyleDoubleAccounting
+                default:
+                    return (Interop.XlUnderlineStyle)(-4142); // xlUnderlineStyleNone
+            }
+        }
+
         /// <summary>
         /// The Excel type of a chart (series).
         /// </summary>
