@@ -2,7 +2,6 @@ using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.FileTemplates;
 using PowerUser.Model.Office;
-using PowerUser.Model.Versions.Office;
 using CalreNix.Model.CustomUI.Backstage;
 using CalreNix.Model.CustomUI.ContextMenus;
 using CalreNix.Model.CustomUI.Ribbon;

@@ -1,5 +1,4 @@
 using Microsoft.Office.Interop.Word;
-using PowerUser.Model;
 using PowerUser.Model.AddIn;
 using PowerUser.Model.FeatureUsages;
 using PowerUser.Model.FileTemplates;
@@ -19,7 +18,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using PowerUser.Model.Services;
 
 namespace CalreNix.Model.FileTemplates
 {

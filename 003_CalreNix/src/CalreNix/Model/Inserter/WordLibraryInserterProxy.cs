@@ -1,9 +1,5 @@
 using PowerUser.Model.Inserter;
-using PowerUser.ViewModels.Library.Pictures.Pexels;
-using PowerUser.ViewModels.Library.Pictures.Unsplash;
-using PowerUser.ViewModels.Library;
 using System.Diagnostics.CodeAnalysis;
-using PowerUser.Model.Library;
 
 namespace CalreNix.Model.Inserter
 {

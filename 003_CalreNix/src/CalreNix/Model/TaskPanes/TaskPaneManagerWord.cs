@@ -2,7 +2,6 @@ using SelveRel.Word;
 using Microsoft.Office.Tools;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
-using PowerUser.Model.UserSettings;
 using PowerUser.Views.Library.Maps;
 using PowerUser.Views.TaskPane;
 using CalreNix.Model.UserSettings;
