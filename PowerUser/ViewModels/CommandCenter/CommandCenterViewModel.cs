@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Text.RegularExpressions;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Core;
 using PowerUser.Model.Actions;
@@ -49,7 +50,7 @@ namespace PowerUser.ViewModels.CommandCenter
                                          IUserSettingsManagerPu userSettingsPu, ISharedLibrariesService sharedLibrariesService)
         {
             ServiceProvider = serviceProvider;
-            _msoCommandsSearch = new MsoCommandsSearch(commandBars);
+            _msoCommandsSearch = new MsoCommandsSearch();
             _allCommands = GetPowerUserCommands(customUiControls, actionRegister);
             try
             {
@@ -177,13 +178,13 @@ namespace PowerUser.ViewModels.CommandCenter
         }
 
         /// <summary>
-        /// Gets the label of an Office command.
+        /// Gets the label of an Office command: its id in words (FontSizeIncrease gives "Font Size Increase").
         /// </summary>
         /// <param name="idMso">The id of the Office command.</param>
-        /// <returns>The label; null if Office does not know the command.</returns>
+        /// <returns>The label; null for no id.</returns>
         protected virtual string GetMsoShortDescription(string idMso)
         {
-            return _msoCommandsSearch.GetLabel(idMso);
+            return string.IsNullOrEmpty(idMso) ? null : Regex.Replace(idMso, "(?<=[a-z0-9])(?=[A-Z])", " ");
         }
 
         private List<CommandActionViewModel> GetPowerUserCommands(ICustomUiControls customUiControls, IPuActionRegister actionRegister)
