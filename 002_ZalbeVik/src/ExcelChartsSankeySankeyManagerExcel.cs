@@ -4,7 +4,6 @@ using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
 using PowerUser.Model;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.DynamicShapes;
 using PowerUser.Model.Excel;
 using PowerUser.Model.ExcelCharts;
 using PowerUser.Model.ExcelCharts.Sankey;
@@ -12,7 +11,6 @@ using PowerUser.Model.FeatureUsages;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Serialization.Charts;
 using PowerUser.Model.TaskPane;
-using PowerUser.ViewModels.Charts.Files;
 using PowerUser.ViewModels.Colors;
 using PowerUser.ViewModels.Library.Charts.Contextual;
 using ZalbeVik.Model.COM;
@@ -151,7 +149,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                     NotificationType.Information,
                     () =>
                     {
-                        Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater, _installationService,
+                        PowerUser.Model.Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater, _installationService,
                             VersionManager, _notificationManager, _emailService, _emailActions);
                     }, NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME));
             }
