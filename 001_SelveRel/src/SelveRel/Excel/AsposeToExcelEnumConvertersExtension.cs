@@ -45,6 +45,29 @@ namespace SelveRel.Excel
         }
 
         /// <summary>
+        /// The Excel weight of a cell border, as Excel's XlBorderWeight value (xlHairline 1, xlThin 2, xlMedium -4138, xlThick 4).
+        /// </summary>
+        public static int ToExcelBorderWeightEnum(this CellBorderType borderType)
+        {
+            switch (borderType)
+            {
+                case CellBorderType.Hair:
+                    return 1; // xlHairline
+                case CellBorderType.Medium:
+                case CellBorderType.MediumDashed:
+                case CellBorderType.MediumDashDot:
+                case CellBorderType.MediumDashDotDot:
+                case CellBorderType.SlantedDashDot:
+                    return -4138; // xlMedium
+                case CellBorderType.Thick:
+                case CellBorderType.Double:
+                    return 4; // xlThick
+                default:
+                    return 2; // xlThin
+            }
+        }
+
+        /// <summary>
         /// The Excel horizontal alignment of a cell.
         /// </summary>
         public static Interop.XlHAlign ToExcelXlHAlignEnum(this TextAlignmentType alignment)

@@ -1,11 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.Installer;
 using PowerUser.Model.License;
 using PowerUser.Model.Office;
 using PowerUser.Model.TaskPane;
@@ -92,6 +92,16 @@ namespace PowerUser.Model.Library.Maps
             {
                 NotificationManager.AddErrorNotification(exception, true);
             }
+        }
+
+        /// <summary>
+        /// Gets the areas of a map, by name in lower case.
+        /// </summary>
+        /// <param name="mapsGroupShape">The map.</param>
+        /// <returns>The areas.</returns>
+        protected Dictionary<string, PuMapArea> GetAreaDictionary(IOfficeShape mapsGroupShape)
+        {
+            return GetPuMapAreasFromGroupShape(mapsGroupShape, false, false);
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using System.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PuCommon.Model.Coloring;
-using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Office;
@@ -908,13 +907,13 @@ namespace CalreNix.Model.COM
     public void ConnectorFormatBeginConnect(IOfficeShape connectedShape, int connectionSite)
     {
       UndoService.SaveState();
-      _shape.ConnectorFormat.BeginConnect(out var _, connectionSite);
+      _shape.ConnectorFormat.BeginConnect((Shape)connectedShape.Shape, connectionSite);
     }
 
     public void ConnectorFormatEndConnect(IOfficeShape connectedShape, int connectionSite)
     {
       UndoService.SaveState();
-      _shape.ConnectorFormat.EndConnect(out var _, connectionSite);
+      _shape.ConnectorFormat.EndConnect((Shape)connectedShape.Shape, connectionSite);
     }
 
     void IOfficeShape.RemoveShapeEffects()

@@ -1,10 +1,7 @@
 using Microsoft.Office.Interop.Word;
-using PowerUser.Model;
 using PowerUser.Model.AddIn;
 using PowerUser.Model.FeatureUsages;
-using PowerUser.Model.FileServers;
 using PowerUser.Model.FileTemplates;
-using PowerUser.Model.Helpers;
 using PowerUser.Model.Office;
 using PowerUser.Model.OpenXml.Packages;
 using PowerUser.Model.PuRegistry;
@@ -21,7 +18,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using PowerUser.Model.Services;
 
 namespace CalreNix.Model.FileTemplates
 {

@@ -5,15 +5,10 @@ using System.Linq;
 using System.Reflection;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
-using PowerUser.Model.Actions;
 using PowerUser.Model.FeatureUsages;
-using PowerUser.Model.Images;
-using PowerUser.Model.Inserter;
 using PowerUser.Model.Library;
-using PowerUser.Model.Library.Maps;
 using PowerUser.Model.Office;
-using PowerUser.Model.PuRegistry;
-using PowerUser.Model.Resources;
+using PowerUser.Model.Library.Maps;
 using PowerUser.Model.Services;
 using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
@@ -35,6 +30,7 @@ using PuCommon.Model.Progress;
 using PuCommon.Model.Resources;
 using PuCommon.Model.Sizes;
 using PuCommon.Model.Versions.Office.PU;
+using SelveRel;
 using SelveRel.Office;
 using SelveRel.Office.Factories;
 using SelveRel.Ppt;
@@ -277,7 +273,7 @@ namespace CalreNix.Model.Inserter
                     puLibraryItemResource.Description),
                 Translations
                     .NOTIFICATION_TITLE_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT,
-                NotificationType.MESSAGE), true);
+                NotificationType.Information), true);
 
             ApplicationPaths.CleanTempFolder();
             FeatureUsageHelper.Update("WORD.LIBRARY.MAPS.INSERT");
@@ -413,7 +409,7 @@ namespace CalreNix.Model.Inserter
             _notificationManager.AddNotification(new Notification(
                 Translations.NOTIFICATION_TEXT_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION,
                 Translations.NOTIFICATION_TITLE_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION,
-                NotificationType.ERROR));
+                NotificationType.Error));
 
             return null;
         }

@@ -1,11 +1,5 @@
 using PowerUser.Model.Inserter;
-using PowerUser.ViewModels.Library.Pictures.Pexels;
-using PowerUser.ViewModels.Library.Pictures.Unsplash;
-using PowerUser.ViewModels.Library;
 using System.Diagnostics.CodeAnalysis;
-using PowerUser.Model.Library;
-using PowerUser.Model.Resources;
-using PowerUser.Model.ExtensionLibrary.Managment;
 
 namespace CalreNix.Model.Inserter
 {
