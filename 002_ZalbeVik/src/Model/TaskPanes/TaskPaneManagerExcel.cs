@@ -47,6 +47,15 @@ namespace ZalbeVik.Model.TaskPanes
 
         #endregion
 
+        #region Properties
+
+        /// <summary>
+        /// The task panes of each open workbook.
+        /// </summary>
+        private Dictionary<SelveRel.Excel.IExcelWorkbook, Dictionary<TaskPaneEnum, TaskPaneObjectExcel>> TaskPaneStorage { get; }
+
+        #endregion
+
         #region Constructors
 
         public TaskPaneManagerExcel(IPuServiceProvider serviceProviderExcel, PowerUser.Model.CustomUI.Interfaces.ICustomUiUpdater customUiUpdater) : base(customUiUpdater)

@@ -36,6 +36,7 @@ namespace ZalbeVik.Model.Inserter
     internal partial class PuExcelInserter : OfficeInserter, IExcelInserter
     {
         private const string PICTURE_INSERT_FROM_FILE = "PictureInsertFromFile";
+        private const string MAP_TITLE_SHAPE_NAME = "POWER_USER_DATA_MAP_TITLE";
         private readonly IExcelExtensionChartInserter _chartInserter;
         private readonly IOfficeColorManager _colorManager;
         private readonly IPuServiceProvider _serviceProvider;
@@ -268,6 +269,26 @@ namespace ZalbeVik.Model.Inserter
         private void UpdateWorksheetNameDuringMapInsertion(Worksheet worksheet, string mapNameTranslated)
         {
             PuWorkbookManager.SetSheetName(ConstantsExcel.Instance.Application, worksheet, mapNameTranslated);
+        }
+
+        private void InitializeMapShapeTitleDuringMapInsertion(Worksheet worksheet, string mapNameTranslated)
+        {
+            try
+            {
+                var mapShape = _serviceProvider.GetService<IMapHelper>().GetMapShape(worksheet);
+                foreach (Shape shape in mapShape.GroupItems)
+                {
+                    if (shape.Name == MAP_TITLE_SHAPE_NAME)
+                    {
+                        shape.TextFrame2.TextRange.Text = mapNameTranslated;
+                        return;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Error(ex);
+            }
         }
 
         private void UpdateRangeName(IExcelWorkbook workbook, Worksheet worksheet)
