@@ -218,7 +218,7 @@ namespace ZalbeVik.Model.AddIn
             {
                 switch (checkUsersettingsXml.Error)
                 {
-                    case { ErrorType: ErrorType.InvalidUserSettingsFileException }:
+                    case { ErrorType: ErrorType.UserSettingsXmlInvalid }:
                         NotifyInvalidUserSettingsFile(Path.GetFileName(OfficeGlobals.Instance.UserSettingsFile), 
 							Path.GetFileName(UserSettingsManager.LastBackupFilePath), notificationManager);
                         break;
