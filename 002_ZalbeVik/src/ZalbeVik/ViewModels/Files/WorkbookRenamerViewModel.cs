@@ -1,9 +1,6 @@
-using GalaSoft.MvvmLight.CommandWpf;
-using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Helpers;
 using PowerUser.Model.Excel;
 using PowerUser.Model.FeatureUsages;
-using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.ViewModels.Common;
 using System.IO;

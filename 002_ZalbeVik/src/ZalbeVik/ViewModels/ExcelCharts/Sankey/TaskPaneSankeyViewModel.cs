@@ -1,11 +1,9 @@
 using System;
 using System.Collections.ObjectModel;
-using GalaSoft.MvvmLight.Command;
 using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Excel;
 using PowerUser.Model.ExcelCharts;
-using PowerUser.Model.ExcelCharts.Sankey;
 using PowerUser.Model.Office;
 using PowerUser.Model.Serialization.Charts;
 using PowerUser.Model.Services;
@@ -15,7 +13,6 @@ using ZalbeVik.Model.ExcelCharts;
 using ZalbeVik.Model.ExcelCharts.Sankey;
 using ZalbeVik.Model.Helpers;
 
-using Shape = SelveRel.Office.IOfficeShape;
 using ColorsManager = SelveRel.Office.IOfficeColorManager;
 using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
 using PuCommon.Model.Coloring;

@@ -1,6 +1,5 @@
 using PowerUser.Model.Actions;
 using PowerUser.Model.Actions.Keyboard;
-using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Dialog;
 using PowerUser.Model.Library;
