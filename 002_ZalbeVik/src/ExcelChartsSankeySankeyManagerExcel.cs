@@ -4,7 +4,6 @@ using Microsoft.Office.Interop.Excel;
 using Newtonsoft.Json;
 using PowerUser.Model;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.DynamicShapes;
 using PowerUser.Model.Excel;
 using PowerUser.Model.ExcelCharts;
 using PowerUser.Model.ExcelCharts.Sankey;
@@ -12,7 +11,6 @@ using PowerUser.Model.FeatureUsages;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Serialization.Charts;
 using PowerUser.Model.TaskPane;
-using PowerUser.ViewModels.Charts.Files;
 using PowerUser.ViewModels.Colors;
 using PowerUser.ViewModels.Library.Charts.Contextual;
 using ZalbeVik.Model.COM;
@@ -83,7 +81,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
 
         public override ChartType ChartType => ChartType.SANKEY;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.SANKEY_CHART;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.SankeyChart;
 
         public override string ChartShapeName => "POWER_USER_SANKEY_CHART";
 
@@ -148,15 +146,15 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                 _notificationManager.AddNotification(new LeftPositionNotification(
                     Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER,
                     Translations.NOTIFICATION_TITLE_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER,
-                    NotificationType.INFORMATION,
+                    NotificationType.Information,
                     () =>
                     {
-                        Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater, _installationService,
+                        PowerUser.Model.Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater, _installationService,
                             VersionManager, _notificationManager, _emailService, _emailActions);
                     }, NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME));
             }
 
-            var range = chartShapeGroup.RangeName.GetRange(out var relatedWorksheetName);
+            var range = ChartHelper.GetRange(chartShapeGroup.RangeName, out var relatedWorksheetName);
             customizationData.RangeAddress = "'" + relatedWorksheetName + "'!" + range.Address;
 
             InitializeSeries(customizationData, shape);
@@ -184,7 +182,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
 
         public bool CreateChart(SankeyChartSettings sankeyChartSettings, string dataSheetName, string chartSheetName, PuRange userRange)
         {
-            return CreateChart<SankeyChartSettings>(userRange, dataSheetName, chartSheetName, sankeyChartSettings);
+            return CreateChart<SankeyChartSettings>(sankeyChartSettings, dataSheetName, chartSheetName, userRange);
         }
 
         public override PuSeriesSettings GetSeriesInfos(ChartSettings chartSettings, int selectedIndex)
@@ -285,7 +283,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                 _notificationManager.AddNotification(new LeftPositionNotification(
                     Translations.NOTIFICATION_TEXT_THE_DATA_AREA_IS_NOT_VALID,
                     Translations.NOTIFICATION_TITLE_THE_DATA_AREA_IS_NOT_VALID,
-                    NotificationType.INFORMATION,
+                    NotificationType.Information,
                     NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME));
                 return false;
             }
@@ -315,7 +313,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                 _notificationManager.AddNotification(new LeftPositionNotification(
                     Translations.NOTIFICATION_TEXT_SANKEY_SHEET_CAN_T_HAVE_NULL_OR_NEGATIVE_VALUES,
                     Translations.NOTIFICATION_TITLE_SANKEY_SHEET_CAN_T_HAVE_NULL_OR_NEGATIVE_VALUES,
-                    NotificationType.INFORMATION,
+                    NotificationType.Information,
                     NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME));
                 return false;
             }
@@ -360,7 +358,7 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                 _notificationManager.AddNotification(new LeftPositionNotification(
                     Translations.NOTIFICATION_TEXT_A_SANKEY_CHART_WAS_CREATED_RIGHT_CLICK_IT_AND_SELECT_EDIT_SANKEY_CHART_TO_CUSTOMIZE_IT,
                     Translations.NOTIFICATION_TITLE_A_SANKEY_CHART_WAS_CREATED_RIGHT_CLICK_IT_AND_SELECT_EDIT_SANKEY_CHART_TO_CUSTOMIZE_IT,
-                    NotificationType.HOW_TO,
+                    NotificationType.Information,
                     NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME));
             }
 
@@ -826,10 +824,10 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                 var excelVmId = excelSeriesVm.ExcelChartSeries.Id;
                 var serieVmId = serieVm.ExcelChartSeries.Id;
                 if (excelVmId == serieVmId)
-                    return new PuColorViewModel(chartSerieShape.FillForeColor, ThemeColorType.UNDEFINED);
+                    return new PuColorViewModel(chartSerieShape.FillForeColor, ThemeColorType.None);
             }
 
-            return new PuColorViewModel(ColorHelper.WhiteColor, ThemeColorType.UNDEFINED);
+            return new PuColorViewModel(ColorHelper.WhiteColor, ThemeColorType.None);
         }
 
         private static PuColorViewModel GetSeriesLabelColor(IOfficeShape shape, PuExcelSeriesViewModel excelSeriesVm)
@@ -852,12 +850,12 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
                         var excelVmId = excelSeriesVm.ExcelChartSeries.Id;
                         var serieVmId = serieVm.ExcelChartSeries.Id;
                         if (excelVmId == serieVmId)
-                            return new PuColorViewModel(chartSerieShape.FontFillForeColor, ThemeColorType.UNDEFINED);
+                            return new PuColorViewModel(chartSerieShape.FontFillForeColor, ThemeColorType.None);
                         break;
                 }
             }
 
-            return new PuColorViewModel(ColorHelper.BlackColor, ThemeColorType.UNDEFINED);
+            return new PuColorViewModel(ColorHelper.BlackColor, ThemeColorType.None);
         }
 
         private void InitializeChart(SankeyChartSettings sankeyChartSettings, IOfficeShape shape)

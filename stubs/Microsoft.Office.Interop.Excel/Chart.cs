@@ -10,10 +10,12 @@ namespace Microsoft.Office.Interop.Excel
     /// <summary>
     /// A chart: its series, axes and shapes. The stand-in draws nothing.
     /// </summary>
-    public class Chart
+    public class Chart : ChartEvents_Event
     {
         private readonly Dictionary<(XlAxisType Type, XlAxisGroup Group), Axis> _axes =
             new Dictionary<(XlAxisType Type, XlAxisGroup Group), Axis>();
+
+        private ChartEvents_SelectEventHandler _select;
 
         /// <summary>
         /// Creates a clustered column chart with a primary category and value axis and no series.
@@ -36,6 +38,42 @@ namespace Microsoft.Office.Interop.Excel
         /// The shapes drawn on the chart.
         /// </summary>
         public Shapes Shapes { get; }
+
+        /// <summary>
+        /// The name of the chart.
+        /// </summary>
+        public string Name { get; set; } = "Chart 1";
+
+        /// <summary>
+        /// The chart object (the shape on a sheet) that holds the chart, or null.
+        /// </summary>
+        public dynamic Parent => Holder == null ? null : new ChartObject(Holder);
+
+        internal Shape Holder { get; set; }
+
+        event ChartEvents_SelectEventHandler ChartEvents_Event.Select
+        {
+            add => _select += value;
+            remove => _select -= value;
+        }
+
+        /// <summary>
+        /// Tells the chart's Select listeners that the whole chart area was selected.
+        /// </summary>
+        internal void OnSelected()
+        {
+            _select?.Invoke((int)XlChartItem.xlChartArea, 0, 0);
+        }
+
+        /// <summary>
+        /// The whole area of the chart.
+        /// </summary>
+        public ChartArea ChartArea { get; } = new ChartArea();
+
+        /// <summary>
+        /// The plot area of the chart.
+        /// </summary>
+        public PlotArea PlotArea { get; } = new PlotArea();
 
         /// <summary>
         /// Whether the chart has the axis of a type and group (HasAxis[type, group]).

@@ -12,14 +12,16 @@ namespace Microsoft.Office.Interop.Word
     {
         private string _fullName;
         private string _text = string.Empty;
+        private readonly Font _font = new Font();
+        private readonly ParagraphFormat _paragraphFormat = new ParagraphFormat();
 
         internal Document(Application application, string fullName)
         {
             Application = application;
             _fullName = fullName;
-            Shapes = new Shapes();
+            Shapes = new Shapes(this);
             Windows = new Windows();
-            Windows.Add(new Window());
+            Windows.Add(new Window(this));
             Background = new Shape(null, "Background", MsoShapeType.msoAutoShape, 0, 0, 0, 0);
         }
 
@@ -81,12 +83,12 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Gets the range of the whole text of the document.
         /// </summary>
-        public Range Content => new Range(ReadText, WriteText, 0, _text.Length);
+        public Range Content => new Range(ReadText, WriteText, 0, _text.Length, _font, this, _paragraphFormat);
 
         /// <summary>
-        /// Gets or sets the built-in document properties.
+        /// Gets the built-in document properties.
         /// </summary>
-        public object BuiltInDocumentProperties { get; set; }
+        public dynamic BuiltInDocumentProperties { get; } = new DocumentProperties();
 
         /// <summary>
         /// Gets or sets whether the document has no unsaved changes.
@@ -118,7 +120,7 @@ namespace Microsoft.Office.Interop.Word
         {
             int start = IsMissing(Start) ? 0 : (int)Start;
             int end = IsMissing(End) ? _text.Length : (int)End;
-            return new Range(ReadText, WriteText, start, end);
+            return new Range(ReadText, WriteText, start, end, _font, this, _paragraphFormat);
         }
 
         /// <summary>

@@ -17,5 +17,16 @@ namespace PuCommon.Model.Helpers
         {
             return pixels * POINTS_PER_INCH / PIXELS_PER_INCH;
         }
+
+        /// <summary>
+        /// Converts points to pixels.
+        /// </summary>
+        /// <param name="points">The length in points.</param>
+        /// <param name="pixelsPerInch">The resolution, in pixels per inch; the standard 96 when not given.</param>
+        /// <returns>The length in pixels.</returns>
+        public static double PointsToPixel(this double points, double pixelsPerInch = PIXELS_PER_INCH)
+        {
+            return points * pixelsPerInch / POINTS_PER_INCH;
+        }
     }
 }

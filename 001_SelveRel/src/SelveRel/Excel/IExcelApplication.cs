@@ -49,6 +49,11 @@ namespace SelveRel.Excel
         string Version { get; }
 
         /// <summary>
+        /// Gets the build number.
+        /// </summary>
+        int Build { get; }
+
+        /// <summary>
         /// Gets the product code.
         /// </summary>
         string ProductCode { get; }
@@ -357,6 +362,31 @@ namespace SelveRel.Excel
         /// Occurs on protected view window resize.
         /// </summary>
         event AppEvents_ProtectedViewWindowResizeEventHandler ProtectedViewWindowResize;
+
+        /// <summary>
+        /// Occurs when a workbook is opened in a protected view window.
+        /// </summary>
+        event AppEvents_ProtectedViewWindowOpenEventHandler ProtectedViewWindowOpen;
+
+        /// <summary>
+        /// Occurs before editing is enabled on the workbook of a protected view window.
+        /// </summary>
+        event AppEvents_ProtectedViewWindowBeforeEditEventHandler ProtectedViewWindowBeforeEdit;
+
+        /// <summary>
+        /// Occurs before a protected view window (or its workbook) is closed.
+        /// </summary>
+        event AppEvents_ProtectedViewWindowBeforeCloseEventHandler ProtectedViewWindowBeforeClose;
+
+        /// <summary>
+        /// Occurs when a protected view window is activated.
+        /// </summary>
+        event AppEvents_ProtectedViewWindowActivateEventHandler ProtectedViewWindowActivate;
+
+        /// <summary>
+        /// Occurs when a protected view window is deactivated.
+        /// </summary>
+        event AppEvents_ProtectedViewWindowDeactivateEventHandler ProtectedViewWindowDeactivate;
 
         /// <summary>
         /// Occurs on workbook after save.

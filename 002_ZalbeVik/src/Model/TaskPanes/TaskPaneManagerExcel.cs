@@ -4,52 +4,31 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Windows.Forms;
-using System.Windows.Forms.Integration;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Core;
-using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Tools;
-using PowerUser.Model.Charts.Default;
-using PowerUser.Model.ExportImport;
-using PowerUser.Model.Helpers;
 using PowerUser.Model.Library.Maps;
-using PowerUser.Model.LibraryDocuments;
 using PowerUser.Model.Messages;
 using PowerUser.Model.Office;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
-using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.TaskPane;
 using PowerUser.Views.Library.Maps;
 using PowerUser.Views.TaskPane;
-using ZalbeVik.Controller;
-using ZalbeVik.Controller.ExportImport;
-using ZalbeVik.Model.Command;
 using ZalbeVik.Model.ExcelCharts.Mekko;
 using ZalbeVik.Model.ExcelCharts.Sankey;
-using ZalbeVik.Model.ExcelCharts.Sparkle;
 using ZalbeVik.Model.ExcelCharts.Tornado;
 using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.UserSettings;
-using ZalbeVik.Properties;
-using ZalbeVik.ViewModels.ExcelCharts.CaptionEditor;
 using ZalbeVik.ViewModels.TaskPane;
 using ZalbeVik.Views.ExcelCharts.Mekko;
 using ZalbeVik.Views.ExcelCharts.Sankey;
 using ZalbeVik.Views.ExcelCharts.Tornado;
 using ZalbeVik.Views.ExcelCharts.Waterfall;
-using ZalbeVik.Views.ExcelRibbon;
 using ZalbeVik.Views.TaskPane;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Mvvm.View.Enum;
-using PuCommon.Model.UserSettings;
-using PuCommon.Model.UserSettings.Manager;
-using PuCommon.ViewModels.Dialogs;
-using PuCommon.Views.Dialogs;
-using PuCommon.Views.Helpers;
 
 namespace ZalbeVik.Model.TaskPanes
 {
@@ -60,6 +39,15 @@ namespace ZalbeVik.Model.TaskPanes
         private readonly IMessenger _messenger;
         private readonly IPuServiceProvider _serviceProviderExcel;
         private readonly IUserSettingsManagerExcel _userSettingsExcel;
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The task panes of each open workbook.
+        /// </summary>
+        private Dictionary<SelveRel.Excel.IExcelWorkbook, Dictionary<TaskPaneEnum, TaskPaneObjectExcel>> TaskPaneStorage { get; }
 
         #endregion
 

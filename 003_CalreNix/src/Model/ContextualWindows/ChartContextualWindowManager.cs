@@ -9,7 +9,6 @@ using CalreNix.Model.Library.Charts.Contextual;
 using CalreNix.ViewModels.Contextual.Chart;
 using CalreNix.Views.Contextual.Charts;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Extensions;
 using PuCommon.Model.Library.Charts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -28,6 +27,8 @@ namespace CalreNix.Model.ContextualWindows
         private readonly IOfficeUndoService _officeUndoService;
         private readonly INotificationManager _notificationManager;
         private readonly IMessenger _messenger;
+        private readonly IWordApplication _wordApplication;
+        private GanttContextualView _ganttView;
         private int _currentChartHashCode;
         private bool _initializing;
 

@@ -2,7 +2,6 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.Excel;
 using PowerUser.Model.FeatureUsages;
-using PowerUser.Model.Helpers;
 using ZalbeVik.Model.Formulas;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.COM.Extensions;
@@ -284,7 +283,7 @@ namespace ZalbeVik.Model.COM
 
         public void CopyPasteVisibleCells(Range rangeCopy, Range rangeDestination)
         {
-            using (Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(Application))
             {
                 CopyPasteVisibleCellsImplementation(rangeCopy, rangeDestination);
             }
@@ -459,7 +458,7 @@ namespace ZalbeVik.Model.COM
                 XlReferenceStyle.xlA1];
             var addressEndRange = endRange.Address[System.Reflection.Missing.Value, System.Reflection.Missing.Value, XlReferenceStyle.xlA1];
 
-            using (Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(Application))
             {
                 // Cut the begin range
                 beginRange.Cut(ActiveSheet.Range[addressTempRange]);
@@ -515,7 +514,7 @@ namespace ZalbeVik.Model.COM
 
         public void CopyRange(Range range, Range destinationRange)
         {
-            using (Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(Application))
             {
                 Application.CutCopyMode = 0;
                 Application.ActiveWorkbook.GetWorksheet(range.Worksheet.Name as string).Select();
@@ -969,7 +968,7 @@ namespace ZalbeVik.Model.COM
             {
                 Application.Calculation = XlCalculation.xlCalculationManual;
 
-                using (Application.FreezeScreen())
+                using (ScreenFreezer.FreezeScreen(Application))
                 {
                     action();
                 }
@@ -1223,7 +1222,7 @@ namespace ZalbeVik.Model.COM
 
         private void FlipVertically(PuRange puRange)
         {
-            using (Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(Application))
             {
                 var fullAddress = puRange.FullAddress;
 
@@ -1261,7 +1260,7 @@ namespace ZalbeVik.Model.COM
 
         private void FlipHorizontally(PuRange puRange)
         {
-            using (Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(Application))
             {
                 var fullAddress = puRange.FullAddress;
 

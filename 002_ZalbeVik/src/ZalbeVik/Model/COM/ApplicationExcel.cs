@@ -1,5 +1,4 @@
 using Microsoft.Office.Core;
-using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.AddIn;
 using PowerUser.Model.FeatureUsages;
 using PowerUser.Model.Office;
@@ -7,7 +6,6 @@ using PowerUser.Model.Services;
 using ZalbeVik.Model.FeatureUsages;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.ThreadInvoking;
 using SelveRel.Excel;
 using SelveRel.Office;
 using System;
@@ -16,6 +14,9 @@ namespace ZalbeVik.Model.COM
 {
     partial class ApplicationExcel : PuOfficeApplication, IDisposable, IExcelApplicationProvider
     {
+        private readonly EventsExcel _eventsExcel;
+        private bool _disposedValue;
+
         public ApplicationExcel(IPuServiceProvider serviceProvider, IExcelApplication excelApplication, PowerUser.Model.CustomUI.Interfaces.ICustomUiUpdater customUiUpdater, IOfficeSynchronization officeSynchronization)
             : base(serviceProvider, customUiUpdater)
         {
@@ -23,6 +24,11 @@ namespace ZalbeVik.Model.COM
             Application_Excel = excelApplication;
             _eventsExcel = new EventsExcel(this, customUiUpdater, officeSynchronization, serviceProvider);
         }
+
+        /// <summary>
+        /// The Excel application that the add-in runs in.
+        /// </summary>
+        public IExcelApplication Application_Excel { get; }
 
         public override bool HasActiveOfficeObject
         {
@@ -48,6 +54,8 @@ namespace ZalbeVik.Model.COM
 
         public override IFeatureUsageKeys FeatureUsageKeys => new FeatureUsageKeysExcel();
         public override string Name => "Excel";
+
+        public override string Version => Application_Excel.Version + "." + Application_Excel.Build;
 
         public override double Width => Application_Excel.Width;
 

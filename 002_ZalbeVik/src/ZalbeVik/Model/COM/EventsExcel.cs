@@ -8,12 +8,9 @@ using PowerUser.Model.Office;
 using PowerUser.Model.Services;
 using ZalbeVik.Model.Autofit;
 using ZalbeVik.Model.ContextualWindows;
-using ZalbeVik.Model.Restore;
-using ZalbeVik.Model.StyleFactory;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Pointer;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using SelveRel;
 using SelveRel.Excel;
@@ -231,7 +228,7 @@ namespace ZalbeVik.Model.COM
                     }
                 }
 
-                _puServiceProvider.GetService<IPointerHelper>().TryShowHide();
+                _puServiceProvider.GetService<IPointerHelper>().TryShowHide(false);
 
                 ComHelpers.ReleaseComObject(wb);
             }
@@ -577,7 +574,7 @@ namespace ZalbeVik.Model.COM
                     FeatureUsageHelper.Update("EXCEL.WORKBOOK.OPEN", 1);
                 }
 
-                _puServiceProvider.GetService<IPointerHelper>().TryShowHide();
+                _puServiceProvider.GetService<IPointerHelper>().TryShowHide(false);
 
                 SubscribeChartsToSelectEvent(wb.ActiveSheet);
 

@@ -2,7 +2,6 @@ using System;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.ContextualWindows;
-using PowerUser.Model.Library.Scripts;
 using PowerUser.Model.Office;
 using ZalbeVik.Model.COM.Extensions;
 using ZalbeVik.Model.UserSettings;
@@ -85,7 +84,7 @@ namespace ZalbeVik.Model.ContextualWindows
 
                         return null;
                     }
-                case ContextualRangeType.AutomationPanel:
+                case ContextualRangeType.CalendarContextMenu:
                     {
                         return new ExcelCellCalendarContextualView(range, true, _messenger, _officeColorProvider, _screenService);
                     }

@@ -1,11 +1,7 @@
 using PowerUser.Model.CustomUI;
-using PowerUser.Model.CustomUI.Artifacts;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.FileTemplates;
-using PowerUser.Model.Logging;
 using PowerUser.Model.Office;
-using PowerUser.Model.Spellcheck;
-using PowerUser.Model.Spellcheck.Hunspell;
 using PowerUser.Model.Versions.Office;
 using ZalbeVik.Model.CustomUI.Backstage;
 using ZalbeVik.Model.CustomUI.ContextMenus;

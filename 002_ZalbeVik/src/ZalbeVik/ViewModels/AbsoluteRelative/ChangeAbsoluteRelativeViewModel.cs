@@ -4,7 +4,6 @@ using ZalbeVik.Model.AbsoluteRelative;
 using ZalbeVik.Model.COM.Extensions;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels;
 using PuCommon.ViewModels.Common;
 using System;
 using System.ComponentModel;
@@ -48,7 +47,7 @@ namespace ZalbeVik.ViewModels.AbsoluteRelative
       {
         _notificationManager.AddNotification(new Notification(Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
           Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
-          NotificationType.error));
+          NotificationType.Error));
 
         return;
       }

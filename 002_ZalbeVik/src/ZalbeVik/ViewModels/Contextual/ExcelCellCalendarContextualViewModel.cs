@@ -5,7 +5,6 @@ using PowerUser.Model.Office;
 using ZalbeVik.Model.COM.Extensions;
 using ZalbeVik.Themes;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels;
 using PuCommon.Views.Resources;
 
 namespace ZalbeVik.ViewModels.Contextual
@@ -15,6 +14,7 @@ namespace ZalbeVik.ViewModels.Contextual
         public Color ExcelBackgroundColor { get; } = ExcelThemeResources.ExcelBackgroundColor;
         public ImageSource CalendarImage { get; } = ResourcesManagerWpf.GetImageSource("calendar_41x42.png");
         private string _dateCell;
+        private bool _canClose = true;
         public string DateCell
         {
             get => _dateCell;

@@ -8,7 +8,6 @@ using PowerUser.Model.SharedLibraries.Services;
 using PowerUser.Model.TaskPane;
 using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
-using PowerUser.ViewModels.TaskPane;
 using PowerUser.Views.Library.Maps;
 using PowerUser.Views.TaskPane;
 using ZalbeVik.Model.Inserter;
@@ -23,7 +22,6 @@ using PuCommon.Model.Notifications;
 using SelveRel.Office;
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Forms;
@@ -125,22 +123,22 @@ namespace ZalbeVik.Views.TaskPane
                     WpfHost.Child = TaskPaneTabExplorer;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.Mekko:
+                case TaskPaneEnum.MekkoChart:
                     TaskPaneMekkoChart = new TaskPaneMekkoView(_serviceProvider, _customUiUpdater);
                     WpfHost.Child = TaskPaneMekkoChart;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.Sankey:
+                case TaskPaneEnum.SankeyChart:
                     TaskPaneSankeyChart = new TaskPaneSankeyView(_serviceProvider, _customUiUpdater);
                     WpfHost.Child = TaskPaneSankeyChart;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.Tornado:
+                case TaskPaneEnum.TornadoChart:
                     TaskPaneTornadoChart = new TaskPaneTornadoView(_serviceProvider, _customUiUpdater);
                     WpfHost.Child = TaskPaneTornadoChart;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);
                     break;
-                case TaskPaneEnum.Waterfall:
+                case TaskPaneEnum.WaterfallChart:
                     TaskPaneWaterfallChart = new TaskPaneWaterfallView(_serviceProvider, _customUiUpdater);
                     WpfHost.Child = TaskPaneWaterfallChart;
                     WpfHost.Child.AddHandler(UIElement.PreviewMouseDownEvent, new RoutedEventHandler(PreviewMouseDown_Event), true);

@@ -4,22 +4,20 @@ using PowerUser.Model.AddIn;
 using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Artifacts.Backstage;
-using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Download;
-using PowerUser.Model.Email;
 using PowerUser.Model.Extensions.Services;
 using PowerUser.Model.FileTemplates;
 using PowerUser.Model.License;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Office;
 using PowerUser.Model.Office.Theme;
-using PowerUser.Model.Progress;
 using PowerUser.Model.PuRegistry;
 using PowerUser.Model.Server;
 using PowerUser.Model.Services;
 using PowerUser.Model.SharedLibraries.Services;
 using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
+using CalreNix.Model.Actions;
 using CalreNix.Model.COM;
 using Microsoft.Office.Interop.Word;
 using CalreNix.Model.CustomUI;
@@ -33,7 +31,6 @@ using CalreNix.Model.UserSettings;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Applications;
 using PuCommon.Model.Email;
-using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -58,6 +55,7 @@ namespace CalreNix.Model.AddIn
         private WordServicesProviderManager _serviceProvider;
         private WordOfficeActionManager _wordOfficeActionManager;
         private IDisposable _unsubscriber;
+        private ApplicationWord _puWordApplication;
 
         public PuWordAddIn() : base("Word", new AddInInitializationSetting(ThirdPartyElements.None, ThirdPartyInitializationMode.AfterUiAvailable))
         {
@@ -90,7 +88,7 @@ namespace CalreNix.Model.AddIn
 
             if (puWordApplication is null)
             {
-                throw new Exception("The Zaltavan application is not a Word Application");
+                throw new Exception("The Power-user application is not a Word Application");
             }
 
             RelayCommandFactory.Default = new RelayCommandFactory(_serviceProvider.GetService<INotificationManager>());

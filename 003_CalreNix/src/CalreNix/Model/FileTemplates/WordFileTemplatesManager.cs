@@ -1,12 +1,7 @@
-using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Interop.Word;
-using PowerUser.Model;
 using PowerUser.Model.AddIn;
-using PowerUser.Model.Contracts;
 using PowerUser.Model.FeatureUsages;
-using PowerUser.Model.FileServers;
 using PowerUser.Model.FileTemplates;
-using PowerUser.Model.Helpers;
 using PowerUser.Model.Office;
 using PowerUser.Model.OpenXml.Packages;
 using PowerUser.Model.PuRegistry;
@@ -15,7 +10,6 @@ using CalreNix.Model.Helpers;
 using PuCommon.Model.Contracts;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
-using PuCommon.Model.Messaging;
 using PuCommon.Model.Notifications;
 using SelveRel.Office;
 using SelveRel.Word;
@@ -24,15 +18,21 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using CalreNix.Resources;
-using PowerUser.Model.Services;
-using CalreNix.Model.Services;
-using PuCommon.Model.Services;
 
 namespace CalreNix.Model.FileTemplates
 {
     internal partial class WordFileTemplatesManager : PuFileTemplatesManager
     {
+        private const string NORMAL_DOTM = "Normal.dotm";
+
+        private static readonly string DefaultTemplateLocation;
+
+        private readonly IDocumentExportHelper _documentExportHelper;
+        private readonly IWordApplication _wordApplication;
+        private readonly INotificationManager _notificationManager;
+        private readonly IFileTemplatesSettings _fileTemplatesSettings;
+        private string _tempDefaultTemplatePath;
+
         public WordFileTemplatesManager(
             IFileTemplatesDirectories fileTemplatesDirectories,
             IWordApplication wordApplication,
@@ -79,12 +79,12 @@ namespace CalreNix.Model.FileTemplates
 
         protected override bool CreateThumbnail(string fileTemplatePath, string thumbnailPath)
         {
-            var workingDocument = _wordApplication.OpenDocument(fileTemplatePath, readOnly: false, createNew: false);
+            var workingDocument = _wordApplication.OpenDocument(fileTemplatePath, isReadOnly: false);
             try
             {
                 if (DocumentCanBeExportedToImage(workingDocument))
                 {
-                    _documentExportHelper.ExportToPNG(workingDocument, thumbnailPath);
+                    _documentExportHelper.ExportToPNG(workingDocument, thumbnailPath, GetThumbnailHeight());
                 }
                 else
                 {
@@ -169,7 +169,7 @@ namespace CalreNix.Model.FileTemplates
                     File.Delete(_tempDefaultTemplatePath);
                 }
 
-                workingDocument = _wordApplication.OpenDocument(fileTemplatePath, readOnly: true, createNew: false);
+                workingDocument = _wordApplication.OpenDocument(fileTemplatePath, isReadOnly: true);
                 workingDocument.SaveAs(_tempDefaultTemplatePath, WdSaveFormat.wdFormatXMLTemplateMacroEnabled);
                 _fileTemplatesSettings.DefaultFileTemplatePath = fileTemplatePath;
 

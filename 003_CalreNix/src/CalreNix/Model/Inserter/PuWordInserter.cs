@@ -5,15 +5,10 @@ using System.Linq;
 using System.Reflection;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
-using PowerUser.Model.Actions;
 using PowerUser.Model.FeatureUsages;
-using PowerUser.Model.Images;
-using PowerUser.Model.Inserter;
 using PowerUser.Model.Library;
-using PowerUser.Model.Library.Maps;
 using PowerUser.Model.Office;
-using PowerUser.Model.PuRegistry;
-using PowerUser.Model.Resources;
+using PowerUser.Model.Library.Maps;
 using PowerUser.Model.Services;
 using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
@@ -23,10 +18,7 @@ using PowerUser.ViewModels.Library.Pictures.Unsplash;
 using PowerUser.Views.Library;
 using CalreNix.Model.Actions;
 using CalreNix.Model.COM;
-using CalreNix.Model.ExtensionLibrary.Insert;
-using CalreNix.Model.Helpers;
 using CalreNix.Model.Library;
-using CalreNix.Model.Library.Charts;
 using CalreNix.Model.Library.Charts.Contextual;
 using CalreNix.Model.Library.Maps;
 using CalreNix.Views.Library.Templates;
@@ -38,6 +30,7 @@ using PuCommon.Model.Progress;
 using PuCommon.Model.Resources;
 using PuCommon.Model.Sizes;
 using PuCommon.Model.Versions.Office.PU;
+using SelveRel;
 using SelveRel.Office;
 using SelveRel.Office.Factories;
 using SelveRel.Ppt;
@@ -58,6 +51,7 @@ namespace CalreNix.Model.Inserter
         private readonly INotificationManager _notificationManager;
         private readonly IPuServiceProvider _serviceProvider;
         private readonly IVersionManager _versionManager;
+        private readonly IWordApplication _wordApplication;
 
         public PuWordInserter(IPuServiceProvider serviceProvider) :
             base(serviceProvider.GetService<IOfficeColorManager>(), serviceProvider.GetService<IUserSettingsManagerPu>(),
@@ -76,7 +70,7 @@ namespace CalreNix.Model.Inserter
 
         public override bool IsPowerPoint => false;
 
-        public override LibraryType DefaultLibrary => LibraryType.WORD;
+        public override LibraryType DefaultLibrary => LibraryType.Maps;
 
         public override bool CanInsertExcelTemplates => false;
 
@@ -279,7 +273,7 @@ namespace CalreNix.Model.Inserter
                     puLibraryItemResource.Description),
                 Translations
                     .NOTIFICATION_TITLE_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT,
-                NotificationType.MESSAGE), true);
+                NotificationType.Information), true);
 
             ApplicationPaths.CleanTempFolder();
             FeatureUsageHelper.Update("WORD.LIBRARY.MAPS.INSERT");
@@ -301,7 +295,7 @@ namespace CalreNix.Model.Inserter
             titleShape.TextFrame.TextRange.Font.Bold = -1;
             titleShape.TextFrame.TextRange.Text = mapDescription;
             titleShape.TextFrame.TextRange.Font.Color = WdColor.wdColorBlack;
-            titleShape.Name = $"ZALTAVAN_DATA_MAP_TITLE";
+            titleShape.Name = $"POWER_USER_DATA_MAP_TITLE";
 
             mapShape.Left = left;
             mapShape.Top = top + 50;
@@ -322,7 +316,7 @@ namespace CalreNix.Model.Inserter
                 };
 
             mapGroupShape = _wordApplication.ActiveWindow.Selection.ShapeRange.Group();
-            mapGroupShape.Name = $"ZALTAVAN_DATA_MAP";
+            mapGroupShape.Name = $"POWER_USER_DATA_MAP";
 
             selected = true;
             mapGroupShape.Select(ref selected);
@@ -334,7 +328,7 @@ namespace CalreNix.Model.Inserter
         {
             var storageShape = _documentHelper.AddShape(MsoAutoShapeType.msoShapeRectangle,
                 mapShape.Left, mapShape.Top, 0, 0);
-            storageShape.Name = "ZALTAVAN_DATA_MAP_STORAGE";
+            storageShape.Name = "POWER_USER_DATA_MAP_STORAGE";
 
             var selected = (object)false;
             storageShape.Select(ref selected);
@@ -415,7 +409,7 @@ namespace CalreNix.Model.Inserter
             _notificationManager.AddNotification(new Notification(
                 Translations.NOTIFICATION_TEXT_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION,
                 Translations.NOTIFICATION_TITLE_COULDN_T_FIND_THE_CHOSEN_ELEMENT_FOR_INSERTION,
-                NotificationType.ERROR));
+                NotificationType.Error));
 
             return null;
         }
@@ -448,7 +442,7 @@ namespace CalreNix.Model.Inserter
 
                 inlinedIcon.Width = (trueIconSize.Width * insertFactor);
                 inlinedIcon.Height = (trueIconSize.Height * insertFactor);
-                inlinedIcon.SetAlternativeTextKeyValue("ZALTAVAN_SHAPE_ICON", "ZALTAVAN_SHAPE_ICON_STYLE_1");
+                inlinedIcon.SetAlternativeTextKeyValue("POWER_USER_SHAPE_ICON", "POWER_USER_SHAPE_ICON_STYLE_1");
                 inlinedIcon.LockAspectRatio = MsoTriState.msoTrue;
 
                 var selected = (object) true;

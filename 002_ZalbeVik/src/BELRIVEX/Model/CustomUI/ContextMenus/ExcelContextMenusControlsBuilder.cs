@@ -1,11 +1,9 @@
 using System;
 using PuCommon.Model.Logging;
 using PowerUser.Model.License;
-using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
 using ZalbeVik.Model.Helpers;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using ZalbeVik.Model.ExcelCharts.Sankey;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
@@ -49,7 +47,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
             {
                 if (LicenseManager.Instance.IsValidLicense)
                 {
-                    _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.Sankey);
+                    _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.SankeyChart);
                 }
                 else
                 {

@@ -1,9 +1,6 @@
 using System;
 
-using PowerUser.Model.Core.Services;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using PowerUser.Model.Services;
-using ZalbeVik.Model.ExcelCharts.Mekko;
 using ZalbeVik.Model.Helpers;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
@@ -41,7 +38,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
             {
                 if (PowerUser.Model.License.LicenseManager.Instance.IsValidLicense)
                     _serviceProvider.GetService<PowerUser.Model.TaskPane.ITaskPaneManagerService>()
-                        .ShowTaskPane(PowerUser.Model.TaskPane.TaskPaneEnum.MekkoManager);
+                        .ShowTaskPane(PowerUser.Model.TaskPane.TaskPaneEnum.MekkoChart);
                 else
                     PuCommon.Model.Logging.LogHelper.Warning("This feature is only available in Premium version");
             }

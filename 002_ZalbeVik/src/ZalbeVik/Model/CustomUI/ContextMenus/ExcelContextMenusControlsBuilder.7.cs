@@ -1,12 +1,9 @@
 using System;
 using PowerUser.Model.TaskPane;
-using PowerUser.Model.CustomUI.Controls;
 using PuCommon.Model.Logging;
 using ElroFen.Properties;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using ZalbeVik.Model.ExcelCharts.Sankey;
-using PowerUser.Model.Services;
 using PowerUser.Model.License;
 using ZalbeVik.Model.Helpers;
 
@@ -65,7 +62,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                         try
                         {
                             if(LicenseManager.Instance.IsValidLicense)
-                                _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.TripleSankey);
+                                _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.SankeyChart);
                             else
                                 LogHelper.Warning("This feature is only available in Premium version");
                         }

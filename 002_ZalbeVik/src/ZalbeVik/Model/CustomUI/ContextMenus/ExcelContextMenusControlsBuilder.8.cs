@@ -1,22 +1,9 @@
 #region
 
 using System;
-using System.Diagnostics.CodeAnalysis;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using PowerUser.Model.CustomUI.Artifacts.Ribbon.Functions;
-using PowerUser.Model.CustomUI.Controls;
-using PowerUser.Model.CustomUI.Helpers;
-using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.License;
-using ZalbeVik.Model.Charts.Waterfall;
-using ZalbeVik.Model.ExcelCharts.BulletChart;
-using ZalbeVik.Model.ExcelCharts.ChartLabel;
-using ZalbeVik.Model.ExcelCharts.KpiChart;
-using ZalbeVik.Model.ExcelCharts.Ribbon.Functions;
-using ZalbeVik.Model.ExcelCharts.Ribbon.Statistics;
-using ZalbeVik.Model.ExcelCharts.SpreadBar;
-using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;
 using ElroFen.Properties;

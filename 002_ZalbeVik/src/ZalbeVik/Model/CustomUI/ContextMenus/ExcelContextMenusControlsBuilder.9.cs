@@ -1,18 +1,10 @@
 using System;
-using System.Windows.Controls;
 using PowerUser.Model.License;
-using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
-using ZalbeVik.Contract;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ElroFen.Properties;
-using Button = PowerUser.Model.CustomUI.Controls.Button;
-using ContextMenu = PowerUser.Model.CustomUI.Artifacts.ContextMenus.ContextMenu;
 using PuCommon.Model.Logging;
-using PuOfficeCommon.Utils;
-using office = Microsoft.Office.Core;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
@@ -55,7 +47,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                 {
                     if (LicenseManager.Instance.IsValidLicense)
                     {
-                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.WaterfallTaskPane);
+                        _serviceProvider.GetService<ITaskPaneManagerService>().ShowTaskPane(TaskPaneEnum.WaterfallChart);
                     }
                     else
                     {

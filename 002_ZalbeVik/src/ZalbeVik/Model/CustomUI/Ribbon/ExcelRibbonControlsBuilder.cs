@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Artifacts.Ribbon;
 using PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls;
@@ -11,7 +10,6 @@ using ZalbeVik.Model.COM;
 using ZalbeVik.Model.CustomUI.Ribbon.Properties;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Actions;
-using PuCommon.Model.Providers.Common;
 using SelveRel.Office;
 
 namespace ZalbeVik.Model.CustomUI.Ribbon
@@ -407,7 +405,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                 return new RibbonSplitButtonInGroup
                 {
                     Id = "splitButtonCharts",
-                    GetSize = () => PuRibbonControlSize.PuRibbonControlSizeLarge,
+                    GetSize = () => PuRibbonControlSize.RibbonControlSizeLarge,
                     Keytip = "CI",
                 };
             }

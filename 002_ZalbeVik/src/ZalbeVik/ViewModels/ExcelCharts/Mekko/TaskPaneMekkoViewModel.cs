@@ -1,10 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
-using GalaSoft.MvvmLight.CommandWpf;
-using Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Tools;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.ExcelCharts.Mekko;
 using PowerUser.Model.Excel;
 using PowerUser.Model.Office;
 using PowerUser.Model.Serialization.Charts;
@@ -12,7 +8,6 @@ using PowerUser.ViewModels.Library.Charts.Contextual;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.ExcelCharts.Mekko;
 using ZalbeVik.Model.Helpers;
-using ZalbeVik.ViewModels.Helpers;
 using PuCommon.Model.Coloring;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

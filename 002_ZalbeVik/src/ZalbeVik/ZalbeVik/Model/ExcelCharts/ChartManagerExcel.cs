@@ -4,13 +4,13 @@ using PowerUser.Model.Serialization.Charts;
 using PowerUser.Model.TaskPane;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.Helpers;
+using PuCommon.Model.Coloring;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
 using PuCommon.Model.Serialization;
 using PuCommon.Model.Versions.Office.PU;
-using PuExcel;
 using SelveRel.Office;
 using ElroFen.Properties;
 using System;
@@ -125,7 +125,7 @@ namespace ZalbeVik.Model.ExcelCharts
             {
                 notificationManager.AddNotification(new LeftPositionNotification(
                     Translations
-                        .NOTIFICATION_TEXT_THIS_CHART_WAS_CREATED_WITH_AN_OLDER_VERSION_OF_POWER_USER_AND_CANNOT_BE_DYNAMICALLY_REFRESHED_RE_CREATE_IT_WITH_YOUR_CURRENT_VERSION_TO_ENABLE_THE_REFRESH,
+                        .NOTIFICATION_TEXT_THIS_CHART_WAS_CREATED_WITH_AN_OLDER_VERSION_OF_ZALTAVAN_AND_CANNOT_BE_DYNAMICALLY_REFRESHED_RE_CREATE_IT_WITH_YOUR_CURRENT_VERSION_TO_ENABLE_THE_REFRESH,
                     Translations
                         .NOTIFICATION_TITLE_THIS_CHART_WAS_CREATED_WITH_AN_OLDER_VERSION_OF_POWER_USER_AND_CANNOT_BE_DYNAMICALLY_REFRESHED_RE_CREATE_IT_WITH_YOUR_CURRENT_VERSION_TO_ENABLE_THE_REFRESH));
                 dataSheetName = string.Empty;

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PowerUser.Model.CustomUI;
-using PowerUser.Model.CustomUI.Artifacts;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using PowerUser.Model.CustomUI.Artifacts.ReportComponents;
-using PuCommon.Model.Actions;
 using PuCommon.Model.Localization;
 using PuCommon.Model.Logging;
 using SelveRel.Word;
@@ -45,6 +42,7 @@ namespace CalreNix.Model.CustomUI.ContextMenus
         private readonly Dictionary<string, ControlBase> _dictContextMenusShape;
         private readonly ISelectionHelper _selectionHelper;
         private readonly IPuServiceProvider _serviceProvider;
+        private readonly IWordApplication _wordApplication;
 
         public WordContextMenusControlsBuilder(IPuServiceProvider serviceProvider)
         {

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
 using PowerUser.Model.Library.Maps;
-using PowerUser.Model.Notifications;
 using PowerUser.Model.Office;
 using PowerUser.Model.TaskPane;
 using PuCommon.Model.Versions.Office.PU;
 using PowerUser.ViewModels.Library.Maps;
 using CalreNix.Model.COM;
-using PuCommon.Model.Actions;
 using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -25,6 +23,7 @@ namespace CalreNix.Model.Library.Maps
 
         private readonly IOfficeColorManagerWord _officeColorManagerWord;
         private readonly IOfficeUndoService _undoService;
+        private readonly IWordApplication _wordApplication;
         private Dictionary<string, PuMapArea> _currentMapAreas;
         private MapsGroup _currentMapsGroup;
         private IOfficeShape _currentMapsGroupShape;

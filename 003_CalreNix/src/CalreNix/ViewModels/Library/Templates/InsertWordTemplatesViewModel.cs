@@ -1,10 +1,6 @@
-using GalaSoft.MvvmLight.Command;
 using PowerUser.Model.Download;
-using PowerUser.Model.Images;
-using PowerUser.Model.Inserter;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Templates;
-using PowerUser.Model.Logic.Template;
 using PowerUser.Model.Office;
 using PowerUser.Model.SharedLibraries;
 using PowerUser.Model.SharedLibraries.Services;
@@ -15,12 +11,10 @@ using PowerUser.ViewModels.Library.Templates;
 using CalreNix.Model.Helpers;
 using CalreNix.Model.Inserter;
 using CalreNix.Model.UserSettings;
-using PuCommon.Model.Extension;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
-using PuCommon.Model.Resources;
 using PuCommon.ViewModels.Common;
 using SelveRel.Word;
 using System;
@@ -43,6 +37,7 @@ namespace CalreNix.ViewModels.Library.Templates
         private readonly IUserSettingsManagerPu  _userSettingsManagerPu;
 		private readonly IUserSettingsManagerWord  _userSettingsWord;
         private readonly IDownloadFilesService _downloadFilesService;
+        private readonly IWordApplication _wordApplication;
         private Dictionary<string, InsertWordTemplatesImpl> _publishedTemplatesInsertion;
         private const string POWER_USER_TEMPLATES_KEY = "Power-user templates";
         private const string CONFIGURED_TEMPLATE_CATEGORY_ID = "Configured templates";
@@ -129,6 +124,7 @@ namespace CalreNix.ViewModels.Library.Templates
             _wordApplication,
             _notificationManager,
             _documentExportHelper);
+        public InsertConfiguredTemplate ConfiguredTemplates { get; }
         public InsertWordCompanyTemplates CompanyTemplates => PublishedTemplatesInsertion[COMPANY_TEMPLATES_KEY] as InsertWordCompanyTemplates;
 
         #endregion
@@ -527,7 +523,7 @@ namespace CalreNix.ViewModels.Library.Templates
                 {
                     LogHelper.Information("Configured template added");
                     PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(ConfiguredTemplatesLibraries);
-                    ConfiguredTemplateUpdate(ConfiguredLibraryUpdateMode.New, templateViewModel);
+                    ConfiguredTemplateUpdate(ConfiguredLibraryUpdateMode.Add, templateViewModel);
                 }
             });
 
@@ -539,7 +535,7 @@ namespace CalreNix.ViewModels.Library.Templates
                 PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(ConfiguredTemplatesLibraries);
                 switch (mode)
                 {
-                    case ConfiguredLibraryUpdateMode.New:
+                    case ConfiguredLibraryUpdateMode.Add:
                         if (HorizontalCategories.All(h => h.Id != CONFIGURED_TEMPLATE_CATEGORY_ID))
                         {
                             var horizontalCategory =
@@ -551,7 +547,7 @@ namespace CalreNix.ViewModels.Library.Templates
                             new SharedTemplate(e.ConfiguredTemplates), _notificationManager);
                         ConfiguredTemplates.Images.Add(configuredTemplateViewModel);
                         break;
-                    case ConfiguredLibraryUpdateMode.Remove:
+                    case ConfiguredLibraryUpdateMode.Delete:
                         var item =
                             ConfiguredTemplates.Images.FirstOrDefault(h => Path.Combine(h.PuLibraryItemResource.FolderPath, h.PuLibraryItemResource.FileNameWithoutExtension + h.PuLibraryItemResource.ContentExtension) ==
                                                                            e.ConfiguredTemplates.FilePath);
@@ -566,7 +562,7 @@ namespace CalreNix.ViewModels.Library.Templates
                             }
                         }
                         break;
-                    case ConfiguredLibraryUpdateMode.Update:
+                    case ConfiguredLibraryUpdateMode.Rename:
                         var configuredTemplateToUpdate =
                             ConfiguredTemplates.Images.FirstOrDefault(h => Path.Combine(h.PuLibraryItemResource.FolderPath, h.PuLibraryItemResource.FileNameWithoutExtension + h.PuLibraryItemResource.ContentExtension) ==
                                                                            e.ConfiguredTemplates.FilePath);

@@ -23,13 +23,12 @@ using PuCommon.Model.Notifications;
 using SelveRel;
 
 using ElroFen;
-using PowerUser.Model.Notifications.OfficeActions;
+using PowerUser.Model.Notifications;
 using PowerUser.Model.Excel;
 using PowerUser.Model.Serialization.Charts;
 using PowerUser.Model.TaskPane;
 using PowerUser.ViewModels.Library.Charts;
 
-using PowerUser.Model.DynamicShapes;
 using PowerUser.Model.ExcelCharts;
 using PowerUser.ViewModels.Colors;
 using PowerUser.Model.ExcelCharts.Waterfall;
@@ -41,7 +40,6 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.COM;
 using PowerUser.Model.FeatureUsages;
 
-using SerializationExtension = PuCommon.Model.Serialization.SerializationExtension;
 
 using PowerUser.Model.CustomUI.Interfaces;
 using PuCommon.Model.Logging;
@@ -83,7 +81,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
 
         public override ChartType ChartType => ChartType.WaterfallChart;
 
-        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.WaterfallChartOptions;
+        protected override TaskPaneEnum ChartTaskPaneEnum => TaskPaneEnum.WaterfallChart;
 
         private static float DataHeightMax
         {
@@ -310,7 +308,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
 
         public void RefreshCharts(ICustomUiUpdater customUiUpdater)
         {
-            using (ConstantsExcel.Instance.Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 RefreshChartsImplementation(customUiUpdater);
             }
@@ -345,7 +343,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
 
         protected override bool CreateChart<T>(PuAddress puAddressData, string dataSheetName, string chartSheetName, T excelChartSettings)
         {
-            using (ConstantsExcel.Instance.Application.FreezeScreen())
+            using (ScreenFreezer.FreezeScreen(ConstantsExcel.Instance.Application))
             {
                 return CreateChartImplementation(puAddressData, dataSheetName, chartSheetName, excelChartSettings);
             }

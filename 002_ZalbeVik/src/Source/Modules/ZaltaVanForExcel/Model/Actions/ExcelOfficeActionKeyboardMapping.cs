@@ -1,11 +1,9 @@
 using PowerUser.Model.Actions;
 using PowerUser.Model.Actions.Keyboard;
-using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Dialog;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Charts.Contextual;
-using PowerUser.Model.LibraryInDevelopment;
 using PowerUser.Model.License;
 using PowerUser.Model.Office;
 using PowerUser.Model.Services;
@@ -19,7 +17,6 @@ using ZalbeVik.Model.ExcelCharts.Tornado;
 using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ZalbeVik.Model.Format;
 using ZalbeVik.Model.Inserter;
-using ZalbeVik.Model.Library;
 using ZalbeVik.Model.Pointer;
 using ZalbeVik.Model.Select;
 using ZalbeVik.Model.UserSettings;
@@ -445,7 +442,7 @@ namespace ZalbeVik.Model.Actions
 
         protected override void ToggleTabExplorer(bool mustOpen)
         {
-            ServiceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.Explorer, mustOpen);
+            ServiceProvider.GetService<ITaskPaneManagerService>().ToggleTaskPaneVisibility(TaskPaneEnum.TabExplorer, mustOpen);
         }
 
         protected override IPuAction GetFindCommandsAction()

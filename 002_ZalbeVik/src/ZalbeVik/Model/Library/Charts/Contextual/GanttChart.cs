@@ -1,24 +1,25 @@
-using PowerUser.Model.BusinessLogic;
 using PowerUser.Model.Library.Charts.Contextual;
-using PowerUser.Model.Library.Charts.TaskPane;
-using PowerUser.Model.License;
-using PowerUser.Model.TaskPane;
 
-using ZalbeVik.Model.COM;
-using ZalbeVik.Model.Colors;
-using ZalbeVik.Model.Helpers;
-using ZalbeVik.Model.ImportData;
-using ZalbeVik.Model.Library.Charts;
-using ZalbeVik.Model.ShapeMacroExecution;
 
+using PuCommon.Model.Notifications;
 using SelveRel.Excel;
+using SelveRel.Office;
 
-using Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Model.Library.Charts.Contextual
 {
     internal sealed class ExcelGanttChart : BaseGanttChart
     {
+        private readonly string _dataSheetName;
+
+        /// <summary>
+        /// Follows a Gantt chart of the library inserted into Excel.
+        /// </summary>
+        public ExcelGanttChart(Microsoft.Office.Interop.Excel.Chart ganttChart, IOfficeColorManager officeColorManager, INotificationManager notificationManager, IExcelApplication excelApplication)
+        {
+            _dataSheetName = GetDataSheetName(ganttChart);
+        }
+
         private static string GetDataSheetName(Microsoft.Office.Interop.Excel.Chart ganttChart)
         {
             return new PowerUser.Model.Formulas.SeriesFormulaParser((string)ganttChart.SeriesCollection(1).Formula).SeriesNameWorksheet ?? string.Empty;
