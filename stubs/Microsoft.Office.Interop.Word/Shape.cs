@@ -59,11 +59,6 @@ namespace Microsoft.Office.Interop.Word
         public float Height { get; set; }
 
         /// <summary>
-        /// Gets or sets whether the shape is visible.
-        /// </summary>
-        public MsoTriState Visible { get; set; } = MsoTriState.msoTrue;
-
-        /// <summary>
         /// Gets or sets the alternative text of the shape.
         /// </summary>
         public string AlternativeText { get; set; } = string.Empty;

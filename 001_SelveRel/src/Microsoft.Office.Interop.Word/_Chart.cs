@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Interop.Word
 {
 	[Guid("6FFA84BB-A350-4442-BB53-A43653459A84")]
-	[TypeIdentifier]
 	[ComImport]
 	public interface Chart
 	{
