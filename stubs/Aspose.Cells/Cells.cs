@@ -12,18 +12,43 @@ namespace Aspose.Cells
     /// </summary>
     public class Cells
     {
+        /// <summary>
+        /// The width of a digit of the default font (Calibri 11), in pixels: Excel's unit of column widths.
+        /// </summary>
+        private const double MaxDigitWidth = 7;
+
         private readonly Dictionary<(int Row, int Column), (object Value, uint Style)> _cells =
             new Dictionary<(int Row, int Column), (object Value, uint Style)>();
+
+        private readonly Dictionary<int, double> _rowHeights = new Dictionary<int, double>();
+        private readonly List<X.Column> _columns = new List<X.Column>();
+        private readonly double _defaultRowHeight = 15;
+        private readonly double _defaultColumnWidthPixels = 64;
 
         internal Cells(Worksheet worksheet, X.Worksheet sheetXml)
         {
             Worksheet = worksheet;
             var sharedStrings = worksheet.Workbook.Document.WorkbookPart.SharedStringTablePart?.SharedStringTable?
                 .Elements<X.SharedStringItem>().Select(item => item.InnerText).ToList() ?? new List<string>();
+            var format = sheetXml?.GetFirstChild<X.SheetFormatProperties>();
+            if (format != null)
+            {
+                _defaultRowHeight = format.DefaultRowHeight?.Value ?? _defaultRowHeight;
+                _defaultColumnWidthPixels = format.DefaultColumnWidth != null
+                    ? WidthToPixels(format.DefaultColumnWidth.Value)
+                    : Math.Ceiling(((format.BaseColumnWidth?.Value ?? 8) * MaxDigitWidth + 5) / 8) * 8;
+            }
+
+            _columns.AddRange(sheetXml?.Elements<X.Columns>().SelectMany(columns => columns.Elements<X.Column>()) ?? Enumerable.Empty<X.Column>());
             var data = sheetXml?.GetFirstChild<X.SheetData>();
             if (data == null)
             {
                 return;
+            }
+
+            foreach (var row in data.Elements<X.Row>().Where(row => row.RowIndex != null && (row.Height != null || (row.Hidden?.Value ?? false))))
+            {
+                _rowHeights[(int)row.RowIndex.Value - 1] = (row.Hidden?.Value ?? false) ? 0 : row.Height.Value;
             }
 
             foreach (var cell in data.Descendants<X.Cell>())
@@ -78,9 +103,57 @@ namespace Aspose.Cells
 
         internal Worksheet Worksheet { get; }
 
+        /// <summary>
+        /// The range with an address ("A1:C5", "$A$1:$C$5" or "B3").
+        /// </summary>
+        public Range CreateRange(string address)
+        {
+            var corners = (address ?? string.Empty).Split(':');
+            if (corners.Length > 2
+                || !CellReference.TryParse(corners[0], out var row1, out var column1)
+                || !CellReference.TryParse(corners[corners.Length - 1], out var row2, out var column2))
+            {
+                throw new ArgumentException($"'{address}' is not a range address.", nameof(address));
+            }
+
+            return new Range(this, Math.Min(row1, row2), Math.Min(column1, column2),
+                Math.Abs(row2 - row1) + 1, Math.Abs(column2 - column1) + 1);
+        }
+
+        /// <summary>
+        /// The height of a row (0-based), in inches: its own height, or the sheet's default; 0 when hidden.
+        /// </summary>
+        public double GetRowHeightInch(int row)
+        {
+            return (_rowHeights.TryGetValue(row, out var points) ? points : _defaultRowHeight) / 72;
+        }
+
+        /// <summary>
+        /// The width of a column (0-based), in inches (at 96 pixels per inch): its own width, or the sheet's default;
+        /// 0 when hidden.
+        /// </summary>
+        public double GetColumnWidthInch(int column)
+        {
+            var number = (uint)column + 1;
+            var definition = _columns.LastOrDefault(item => item.Min?.Value <= number && number <= item.Max?.Value);
+            var pixels = definition == null ? _defaultColumnWidthPixels
+                : (definition.Hidden?.Value ?? false) ? 0
+                : definition.Width != null ? WidthToPixels(definition.Width.Value)
+                : _defaultColumnWidthPixels;
+            return pixels / 96;
+        }
+
         internal (object Value, uint Style) Read(int row, int column)
         {
             return _cells.TryGetValue((row, column), out var cell) ? cell : (null, 0u);
+        }
+
+        /// <summary>
+        /// The pixels of a column width as the file holds it (characters of the default font, padding included).
+        /// </summary>
+        private static double WidthToPixels(double width)
+        {
+            return Math.Truncate((256 * width + Math.Truncate(128 / MaxDigitWidth)) / 256 * MaxDigitWidth);
         }
 
         private static object ReadValue(X.Cell cell, List<string> sharedStrings)
