@@ -9,10 +9,13 @@ namespace PowerUser.Model.Notifications
     /// </summary>
     public abstract class FreeLicenseMarketingNotificationsProvider : MarketingNotificationsProvider
     {
-        /// <inheritdoc />
-        protected override List<NotificationImpl> GetCommonNotifications()
+        /// <summary>
+        /// Gets the notifications common to all applications for the free version.
+        /// </summary>
+        /// <returns>A new list of the common notifications.</returns>
+        protected new static List<NotificationImpl> GetCommonNotifications()
         {
-            List<NotificationImpl> notifications = base.GetCommonNotifications();
+            List<NotificationImpl> notifications = MarketingNotificationsProvider.GetCommonNotifications();
             notifications.Add(new HintNotification(Translations.HINT_NOTIFICATION_HOW_MUCH_TIME_DO_YOU_WASTE_EVERY_YEAR_IN_FORMATTING_GET_A_PREMIUM_LICENSE_AND_START_SAVING_HOURS_EVERY_WEEK, string.Empty, OfficeActions.GoToWebSite));
             return notifications;
         }

@@ -33,7 +33,7 @@ namespace PowerUser.Model.Notifications
         /// Gets the notifications common to all applications.
         /// </summary>
         /// <returns>A new list of the common notifications.</returns>
-        protected virtual List<NotificationImpl> GetCommonNotifications()
+        protected static List<NotificationImpl> GetCommonNotifications()
         {
             return new List<NotificationImpl>
             {

@@ -19,6 +19,14 @@ namespace PowerUser.Model.Shortcuts
         }
 
         /// <summary>
+        /// Initializes a new instance of the <see cref="ShortcutGroup"/> class with no shortcut yet.
+        /// </summary>
+        /// <param name="name">The name of the group.</param>
+        public ShortcutGroup(string name) : this(name, new List<Shortcut>())
+        {
+        }
+
+        /// <summary>
         /// Gets the name of the group.
         /// </summary>
         public string Name { get; }

@@ -42,5 +42,16 @@ namespace PuCommon.Model.IO
         {
             return Delete(filePath);
         }
+
+        /// <summary>
+        /// Copies a file to another path.
+        /// </summary>
+        /// <param name="filePath">The path of the file.</param>
+        /// <param name="destinationFilePath">The path of the copy.</param>
+        /// <param name="overwrite">Whether an existing file at the destination is replaced.</param>
+        public static void Copy(this string filePath, string destinationFilePath, bool overwrite)
+        {
+            File.Copy(filePath, destinationFilePath, overwrite);
+        }
     }
 }

@@ -6,6 +6,11 @@ namespace PuCommon.Model.Scientific
     public enum BaseIndex
     {
         /// <summary>
+        /// The first item is 0 (Aspose's columns and rows).
+        /// </summary>
+        Zero = 0,
+
+        /// <summary>
         /// The first item is 1 (Excel's columns and rows).
         /// </summary>
         One = 1

@@ -12,6 +12,7 @@ using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
+using PuCommon.Model.Scientific;
 using PuCommon.Model.Sizes;
 using ElroFen.Properties;
 using Font = Aspose.Cells.Font;
@@ -133,7 +134,7 @@ namespace ZalbeVik.Model.Format {
                 var maxDataRow = workbook.GetMaxDataRow(TABLE_STYLES_SHEET_NAME);
                 var stylesRange = workbook.GetRange(TABLE_STYLES_SHEET_NAME, ExcelCellAddressHelpers.GetRangeAddress(
                     RANGE_COLUMN_START, RANGE_ROW_START,
-                    RANGE_COLUMN_END, maxDataRow));
+                    RANGE_COLUMN_END, maxDataRow, BaseIndex.Zero));
                 
                 var previewsFolder = Path.Combine(_officeGlobals.ExcelStylesFolderPath, PREVIEWS_FOLDER);
                 Directory.CreateDirectory(previewsFolder);
@@ -158,7 +159,7 @@ namespace ZalbeVik.Model.Format {
             for (int i = 0; i < stylesRange.RowCount; i++) {
                 var rangeAddress = ExcelCellAddressHelpers.GetRangeAddress(
                     stylesRange.FirstColumn, stylesRange.FirstRow + i,
-                    stylesRange.FirstColumn + stylesRange.ColumnCount - 1, stylesRange.FirstRow + i);
+                    stylesRange.FirstColumn + stylesRange.ColumnCount - 1, stylesRange.FirstRow + i, BaseIndex.Zero);
                 var imageSize = imageExporter.GetRangeSize(stylesRange.Worksheet.Name, rangeAddress);
                 if (imageSize.Height > maxRangeHeight) {
                     maxRangeHeight = imageSize.Height;
@@ -212,7 +213,7 @@ namespace ZalbeVik.Model.Format {
                 if (!File.Exists(style.ImageFilePath)) {
                     var rangeAddress = ExcelCellAddressHelpers.GetRangeAddress(
                         stylesRange.FirstColumn, stylesRange.FirstRow + i,
-                        stylesRange.FirstColumn + stylesRange.ColumnCount - 1, stylesRange.FirstRow + i);
+                        stylesRange.FirstColumn + stylesRange.ColumnCount - 1, stylesRange.FirstRow + i, BaseIndex.Zero);
 
                     imageExporter.ExportRange(style.ImageFilePath, stylesRange.Worksheet.Name, rangeAddress,
                         maxRangeHeight.PointsToPixel(96) * stylesRange.RowCount);

@@ -394,7 +394,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Waterfall
                             shape.Visible = MsoTriState.msoFalse;
                             continue;
                         }
-                        shape.AutoSize = MsoAutoSize.msoAutoSizeTextToFit;
+                        shape.AutoSize = MsoAutoSize.msoAutoSizeTextToFitShape;
                         break;
 
                     case "POWER_USER_WATER_FALL_CHART_DATA_LABEL_SHAPE":
