@@ -1,0 +1,27 @@
+using System;
+using Microsoft.Office.Core;
+
+namespace ExcelHost
+{
+    /// <summary>
+    /// The ribbon Excel hands to the add-in's onLoad callback. The host draws no ribbon: it tells what it is asked.
+    /// </summary>
+    internal class RibbonUi : IRibbonUI
+    {
+        /// <inheritdoc />
+        public void Invalidate()
+        {
+        }
+
+        /// <inheritdoc />
+        public void InvalidateControl(string ControlID)
+        {
+        }
+
+        /// <inheritdoc />
+        public void ActivateTab(string ControlID)
+        {
+            Console.WriteLine($"tab {ControlID} activated");
+        }
+    }
+}

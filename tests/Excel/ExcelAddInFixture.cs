@@ -1,0 +1,193 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Xml.Linq;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using PowerUser.Model.CustomUI;
+using PowerUser.Model.Office;
+using PowerUser.Model.Services;
+using PuCommon.Model.Notifications;
+using Xunit;
+using ZalbeVik;
+
+namespace Tests.ExcelAddIn
+{
+    /// <summary>
+    /// The Excel add-in started once the way Excel starts it (ThisAddIn loaded into a stand-in Excel, its ribbon asked for
+    /// and loaded); each test gets a new workbook whose cells it fills, and clicks the controls through the ribbon callbacks.
+    /// </summary>
+    public sealed class ExcelAddInFixture : IDisposable
+    {
+        private int _seenNotifications;
+
+        /// <summary>
+        /// Starts the add-in in a stand-in Excel with one workbook.
+        /// </summary>
+        public ExcelAddInFixture()
+        {
+            Excel = new Application();
+            Excel.Workbooks.Add();
+            AddIn = new ThisAddIn();
+            AddIn.Load(Excel);
+            Ribbon = (CustomUi)AddIn.RequestService(typeof(IRibbonExtensibility).GUID);
+            Xml = XElement.Parse(Ribbon.GetCustomUI("Microsoft.Excel.Workbook"));
+            Ribbon.OnRibbonLoad(new RibbonUi());
+        }
+
+        /// <summary>
+        /// The stand-in Excel.
+        /// </summary>
+        public Application Excel { get; }
+
+        /// <summary>
+        /// The add-in as Excel loaded it.
+        /// </summary>
+        public ThisAddIn AddIn { get; }
+
+        /// <summary>
+        /// The add-in's ribbon object.
+        /// </summary>
+        public CustomUi Ribbon { get; }
+
+        /// <summary>
+        /// The ribbon XML the add-in gave.
+        /// </summary>
+        public XElement Xml { get; }
+
+        /// <summary>
+        /// The notifications shown since the last <see cref="Sheet"/>.
+        /// </summary>
+        public IReadOnlyList<NotificationImpl> Notifications => Notification().Notifications.Skip(_seenNotifications).ToList();
+
+        /// <summary>
+        /// A service of the add-in, in the scope of the active workbook.
+        /// </summary>
+        public T Service<T>() where T : class
+        {
+            return ((PuOfficeApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider.GetService<T>();
+        }
+
+        /// <summary>
+        /// Opens a new workbook whose first sheet holds the rows (comma-separated; numbers are numbers, "=..." formulas)
+        /// and selects a range of it.
+        /// </summary>
+        public Worksheet Sheet(string selection, params string[] rows)
+        {
+            var sheet = (Worksheet)Excel.Workbooks.Add().Worksheets[1];
+            for (var row = 0; row < rows.Length; row++)
+            {
+                var values = rows[row].Split(',');
+                for (var column = 0; column < values.Length; column++)
+                {
+                    var isNumber = double.TryParse(values[column], NumberStyles.Float, CultureInfo.InvariantCulture, out var number);
+                    if (values[column].Length > 0)
+                    {
+                        sheet.Cells[row + 1, column + 1].Formula = isNumber ? number : (object)values[column];
+                    }
+                }
+            }
+
+            sheet.Range[selection].Select();
+            _seenNotifications = Notification().Notifications.Count;
+            return sheet;
+        }
+
+        /// <summary>
+        /// The rows of a range as Excel shows them (formulas for the cells that have one), comma-separated.
+        /// </summary>
+        public static string[] Rows(Worksheet sheet, string address)
+        {
+            return sheet.Range[address].Rows.Cast<Range>()
+                .Select(row => string.Join(",", row.Cells.Cast<Range>().Select(cell => ((string)cell.Formula).StartsWith("=") ? (string)cell.Formula : (string)cell.Text)))
+                .ToArray();
+        }
+
+        /// <summary>
+        /// Clicks a control as Excel does: the callback the ribbon XML names for it (a toggle button is pressed, a gallery's
+        /// first item is chosen).
+        /// </summary>
+        public void Click(string id)
+        {
+            var element = Xml.Descendants().First(e => (string)e.Attribute("id") == id);
+            var control = new RibbonControl(id, Excel.ActiveWindow);
+            var onAction = typeof(CustomUi).GetMethod((string)element.Attribute("onAction"));
+            switch (element.Name.LocalName)
+            {
+                case "toggleButton":
+                    onAction.Invoke(Ribbon, new object[] { control, true });
+                    break;
+                case "gallery":
+                    onAction.Invoke(Ribbon, new object[] { control, (string)element.Elements().FirstOrDefault()?.Attribute("id") ?? string.Empty, 0 });
+                    break;
+                default:
+                    onAction.Invoke(Ribbon, new object[] { control });
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Whether the ribbon shows a control (its getVisible callback).
+        /// </summary>
+        public bool IsVisible(string id)
+        {
+            return Ribbon.GetVisible(new RibbonControl(id, Excel.ActiveWindow));
+        }
+
+        /// <summary>
+        /// Unloads the add-in.
+        /// </summary>
+        public void Dispose()
+        {
+            AddIn.Unload();
+        }
+
+        private NotificationManager Notification()
+        {
+            return (NotificationManager)Service<INotificationManager>();
+        }
+
+        private sealed class RibbonControl : IRibbonControl
+        {
+            public RibbonControl(string id, object context)
+            {
+                Id = id;
+                Context = context;
+            }
+
+            public string Id { get; }
+
+            public object Context { get; }
+
+            public string Tag => string.Empty;
+        }
+
+        private sealed class RibbonUi : IRibbonUI
+        {
+            public void Invalidate()
+            {
+            }
+
+            public void InvalidateControl(string ControlID)
+            {
+            }
+
+            public void ActivateTab(string ControlID)
+            {
+            }
+        }
+    }
+
+    /// <summary>
+    /// The tests that share the started add-in (one at a time: the add-in keeps its state in singletons).
+    /// </summary>
+    [CollectionDefinition(Name)]
+    public sealed class ExcelAddInCollection : ICollectionFixture<ExcelAddInFixture>
+    {
+        /// <summary>
+        /// The name of the collection.
+        /// </summary>
+        public const string Name = "Excel add-in";
+    }
+}
