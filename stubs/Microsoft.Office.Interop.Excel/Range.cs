@@ -270,10 +270,10 @@ namespace Microsoft.Office.Interop.Excel
             CellAreas.Select(area => new CellArea(area.Top, 1, area.Bottom, Worksheet.ColumnCount)), RangeItemKind.Cells);
 
         /// <summary>
-        /// The whole columns of the range.
+        /// The whole columns of the range, taken column by column (Count counts columns).
         /// </summary>
         public Range EntireColumn => new Range(Worksheet,
-            CellAreas.Select(area => new CellArea(1, area.Left, Worksheet.RowCount, area.Right)), RangeItemKind.Cells);
+            CellAreas.Select(area => new CellArea(1, area.Left, Worksheet.RowCount, area.Right)), RangeItemKind.Columns);
 
         /// <summary>
         /// The distance in points from the left edge of the sheet to the range.
@@ -291,14 +291,14 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Width => Worksheet.ColumnsWidth(FirstArea.Left, FirstArea.Right);
 
         /// <summary>
-        /// Whether the rows (a range of whole rows) or columns (whole columns) are hidden; null when some are.
+        /// Whether the rows (a range of whole rows) or columns (whole columns, or the whole sheet taken by columns) are hidden; null when some are.
         /// Setting it hides or shows them.
         /// </summary>
         public dynamic Hidden
         {
             get
             {
-                var states = CellAreas.SelectMany(area => Worksheet.HiddenStates(area)).Distinct().ToList();
+                var states = CellAreas.SelectMany(area => Worksheet.HiddenStates(area, _itemKind == RangeItemKind.Columns)).Distinct().ToList();
                 return states.Count == 1 ? (object)states[0] : null;
             }
 
@@ -307,7 +307,7 @@ namespace Microsoft.Office.Interop.Excel
                 var hidden = Convert.ToBoolean((object)value, CultureInfo.InvariantCulture);
                 foreach (var area in CellAreas)
                 {
-                    Worksheet.SetHidden(area, hidden);
+                    Worksheet.SetHidden(area, hidden, _itemKind == RangeItemKind.Columns);
                 }
             }
         }
@@ -681,6 +681,15 @@ namespace Microsoft.Office.Interop.Excel
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Merges each area of the range into one cell (the merged areas it overlaps are taken into it), as the user does in Excel.
+        /// </summary>
+        public void Merge()
+        {
+            UnMerge();
+            Worksheet.MergeAreas.AddRange(CellAreas);
         }
 
         /// <summary>

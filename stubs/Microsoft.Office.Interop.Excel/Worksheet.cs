@@ -342,9 +342,9 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// Whether each row (an area of whole rows) or column (whole columns) is hidden.
         /// </summary>
-        internal IEnumerable<bool> HiddenStates(CellArea area)
+        internal IEnumerable<bool> HiddenStates(CellArea area, bool byColumns)
         {
-            if (area.SpansAllColumns)
+            if (area.SpansAllColumns && !(byColumns && area.SpansAllRows))
             {
                 return Enumerable.Range(area.Top, area.RowCount).Select(row => _hiddenRows.Contains(row));
             }
@@ -357,16 +357,17 @@ namespace Microsoft.Office.Interop.Excel
             throw new COMException("Only whole rows or columns are hidden.");
         }
 
-        internal void SetHidden(CellArea area, bool hidden)
+        internal void SetHidden(CellArea area, bool hidden, bool byColumns)
         {
             if (!area.SpansAllColumns && !area.SpansAllRows)
             {
                 throw new COMException("Only whole rows or columns are hidden.");
             }
 
-            var set = area.SpansAllColumns ? _hiddenRows : _hiddenColumns;
-            var first = area.SpansAllColumns ? area.Top : area.Left;
-            var last = area.SpansAllColumns ? area.Bottom : area.Right;
+            var rows = area.SpansAllColumns && !(byColumns && area.SpansAllRows);
+            var set = rows ? _hiddenRows : _hiddenColumns;
+            var first = rows ? area.Top : area.Left;
+            var last = rows ? area.Bottom : area.Right;
             if (hidden)
             {
                 set.UnionWith(Enumerable.Range(first, last - first + 1));
