@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
@@ -66,7 +67,20 @@ namespace Tests.ExcelAddIn
         /// </summary>
         public T Service<T>() where T : class
         {
-            return ((PuOfficeApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider.GetService<T>();
+            return Services.GetService<T>();
+        }
+
+        /// <summary>
+        /// The services of the add-in.
+        /// </summary>
+        public IPuServiceProvider Services => ((PuOfficeApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
+
+        /// <summary>
+        /// A part of the add-in that only its ribbon object holds (its controls, its action manager).
+        /// </summary>
+        public T RibbonPart<T>(string field)
+        {
+            return (T)typeof(CustomUi).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Ribbon);
         }
 
         /// <summary>

@@ -59,7 +59,7 @@ namespace PowerUser.Model.Actions
         public abstract bool GetVisible(string controlId);
 
         /// <summary>
-        /// Runs the buttons common to all applications: help pages, licence and settings.
+        /// Runs the buttons common to all applications: help pages, licence, settings and Tab Explorer.
         /// </summary>
         /// <param name="controlId">The control identifier (without the free version prefix).</param>
         /// <returns>True if the button was one of them.</returns>
@@ -83,6 +83,7 @@ namespace PowerUser.Model.Actions
                     OfficeActions.GoToWebSite();
                     return true;
                 case "btnInsertLicenseKey":
+                case "btnDefaultInformation":
                 case "btnAboutYourPowerUserLicense":
                     OfficeActions.OpenAboutYourLicenseView(CustomUiUpdater,
                                                            ServiceProvider.GetService<IInstallationService>(),
@@ -93,6 +94,9 @@ namespace PowerUser.Model.Actions
                     return true;
                 case "BtnSettings":
                     OfficeActions.OpenUserSettings(ServiceProvider, CustomUiUpdater);
+                    return true;
+                case "btnTabExplorer":
+                    ServiceProvider.GetService<IPuActionRegister>().GetAction("explorer.open").Execute(null);
                     return true;
                 default:
                     return false;

@@ -190,15 +190,9 @@ namespace PowerUser.ViewModels.CommandCenter
         private List<CommandActionViewModel> GetPowerUserCommands(ICustomUiControls customUiControls, IPuActionRegister actionRegister)
         {
             var commands = new List<CommandActionViewModel>();
-            foreach (var action in actionRegister.GetActions())
+            foreach (var control in customUiControls.RibbonConstants.Controls)
             {
-                if (!FilterButton(action.Name))
-                {
-                    continue;
-                }
-
-                var control = customUiControls.GetCustomUiControl(action.Name);
-                if (control == null || IsADuplicate(control))
+                if (!(control is IControlAction { PuAction: { } action }) || !FilterButton(control.Id) || IsADuplicate(control))
                 {
                     continue;
                 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace PowerUser.Model.CustomUI.Artifacts
 {
@@ -42,19 +43,18 @@ namespace PowerUser.Model.CustomUI.Artifacts
         }
 
         /// <summary>
+        /// Gets every control of the custom UI part.
+        /// </summary>
+        internal IEnumerable<ControlBase> Controls => GetDictionaries().SelectMany(dictionary => dictionary.Values);
+
+        /// <summary>
         /// Finds a control by its id.
         /// </summary>
         /// <param name="id">The control id.</param>
         /// <returns>The control, or null when no dictionary has the id.</returns>
         internal ControlBase FindControl(string id)
         {
-            if (!_isInitialized)
-            {
-                _isInitialized = true;
-                InitializeDictionaries();
-            }
-
-            foreach (var dictionary in Dictionaries)
+            foreach (var dictionary in GetDictionaries())
             {
                 if (dictionary.TryGetValue(id, out var control))
                 {
@@ -63,6 +63,21 @@ namespace PowerUser.Model.CustomUI.Artifacts
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// Gets the dictionaries, filled the first time they are asked for.
+        /// </summary>
+        /// <returns>The dictionaries.</returns>
+        private List<Dictionary<string, ControlBase>> GetDictionaries()
+        {
+            if (!_isInitialized)
+            {
+                _isInitialized = true;
+                InitializeDictionaries();
+            }
+
+            return Dictionaries;
         }
 
         /// <summary>
