@@ -1,0 +1,122 @@
+using System;
+using System.Linq;
+using Microsoft.Office.Interop.Excel;
+using Xunit;
+using ZalbeVik.Model.ExcelCharts.Mekko;
+using ZalbeVik.Model.ExcelCharts.Sankey;
+using ZalbeVik.Model.ExcelCharts.Tornado;
+using ZalbeVik.Model.ExcelCharts.Waterfall;
+
+namespace Tests.ExcelAddIn
+{
+    /// <summary>
+    /// The premium chart jobs (Mekko, Sankey, waterfall and tornado charts drawn with shapes, and their context-menu entries),
+    /// run by their own code behind the licence check.
+    /// </summary>
+    [Collection(ExcelAddInCollection.Name)]
+    public class ChartJobsTests
+    {
+        private readonly ExcelAddInFixture _excel;
+
+        public ChartJobsTests(ExcelAddInFixture excel)
+        {
+            _excel = excel;
+        }
+
+        [Theory]
+        [InlineData("btnCreateMekkoChart", "POWER_USER_MEKKO_CHART")]
+        [InlineData("btnCreateSankeyChart", "POWER_USER_SANKEY_CHART")]
+        [InlineData("btnCreateWaterfallChart", "POWER_USER_WATER_FALL_CHART")]
+        [InlineData("btnCreateTornadoChart", "POWER_USER_TORNADO_CHART")]
+        public void ACreateChartJobDrawsTheSelectedTableWithShapes(string job, string chartName)
+        {
+            var sheet = _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
+
+            Create(job);
+
+            var shapes = sheet.Shapes.Cast<Shape>().SelectMany(shape => new[] { shape }.Concat(shape.GroupItems.Cast<Shape>())).ToList();
+            Assert.Single(shapes, shape => shape.Name == chartName);
+            Assert.True(shapes.Count(shape => shape.Name.StartsWith(chartName + "_")) > 6);
+            Assert.Contains(_excel.Notifications, notification => notification.Text.Contains("chart was created"));
+        }
+
+        [Theory]
+        [InlineData("CONTEXT_MENU_BTN_MEKKO_CHARTS_SELECT_CHART_SHAPES_DATA", "POWER_USER_MEKKO_CHART_DATA_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_MEKKO_CHARTS_SELECT_CHART_SHAPES_DATA_LABELS", "POWER_USER_MEKKO_CHART_DATA_LABELS_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_MEKKO_CHARTS_SELECT_CHART_SHAPES_CATEGORIES", "POWER_USER_MEKKO_CHART_MARKET_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_MEKKO_CHARTS_SELECT_CHART_SHAPES_LEGEND", "POWER_USER_MEKKO_CHART_SERIE_COLOR_SHAPE|POWER_USER_MEKKO_CHART_SERIE_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_SANKEY_CHARTS_SELECT_CHART_SHAPES_DATA", "POWER_USER_SANKEY_CHART_CONNECTOR_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_SANKEY_CHARTS_SELECT_CHART_SHAPES_DATA_LABELS", "POWER_USER_SANKEY_CHART_SUB_SERIE_SHAPE|POWER_USER_SANKEY_CHART_SUB_CATEGORY_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_SANKEY_CHARTS_SELECT_CHART_SHAPES_SERIES", "POWER_USER_SANKEY_CHART_SERIE_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_SANKEY_CHARTS_SELECT_CHART_SHAPES_CATEGORIES", "POWER_USER_SANKEY_CHART_CATEGORY_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_DATA", "POWER_USER_TORNADO_CHART_DATA_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_DATA_LABELS", "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_SERIES", "POWER_USER_TORNADO_CHART_SERIE_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_CATEGORIES", "POWER_USER_TORNADO_CHART_CATEGORY_LABEL_SHAPE")]
+        public void ASelectEntrySelectsThatPartOfTheSelectedChart(string entry, string part)
+        {
+            _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
+            var kind = entry.Split('_')[3];
+            Create(kind == "MEKKO" ? "btnCreateMekkoChart" : kind == "SANKEY" ? "btnCreateSankeyChart" : "btnCreateTornadoChart");
+            dynamic manager = kind == "MEKKO" ? (object)_excel.Service<IMekkoManagerExcel>() : kind == "SANKEY" ? (object)_excel.Service<ISankeyManagerExcel>() : _excel.Service<ITornadoManagerExcel>();
+            var select = entry.Substring(entry.IndexOf("SHAPES_") + 7).Replace("_", string.Empty).Replace("DATALABELS", "DataLabels");
+
+            var method = ((object)manager).GetType().GetInterfaces().SelectMany(i => i.GetMethods()).First(m => string.Equals(m.Name, "Select" + select, StringComparison.OrdinalIgnoreCase));
+            method.Invoke(manager, null);
+
+            var selected = ((ShapeRange)((dynamic)_excel.Excel.Selection).ShapeRange).Cast<Shape>().Select(shape => shape.Name).Distinct();
+            Assert.Equal(part.Split('|'), selected);
+        }
+
+        [Theory]
+        [InlineData("CONTEXT_MENU_BTN_REFRESH_MEKKO_CHARTS")]
+        [InlineData("CONTEXT_MENU_BTN_REFRESH_SANKEY_CHARTS")]
+        [InlineData("CONTEXT_MENU_BTN_REFRESH_WATERFALLS_CHARTS")]
+        [InlineData("CONTEXT_MENU_BTN_REFRESH_TORNADO_CHARTS")]
+        public void ARefreshEntryRedrawsTheChartsFromTheirChangedData(string entry)
+        {
+            var sheet = _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
+            var kind = entry.Split('_')[4];
+            Create(kind == "MEKKO" ? "btnCreateMekkoChart" : kind == "SANKEY" ? "btnCreateSankeyChart" : kind == "TORNADO" ? "btnCreateTornadoChart" : "btnCreateWaterfallChart");
+            sheet.Range["B2"].Value2 = 1234.0;
+
+            switch (kind)
+            {
+                case "MEKKO":
+                    _excel.Service<IMekkoManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
+                    break;
+                case "SANKEY":
+                    _excel.Service<ISankeyManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
+                    break;
+                case "TORNADO":
+                    _excel.Service<ITornadoManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
+                    break;
+                default:
+                    _excel.Service<IWaterfallManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
+                    break;
+            }
+
+            var shapes = sheet.Shapes.Cast<Shape>().SelectMany(shape => new[] { shape }.Concat(shape.GroupItems.Cast<Shape>())).ToList();
+            Assert.Contains(shapes, shape => shape.AlternativeText.Contains("1234"));
+        }
+
+        private void Create(string job)
+        {
+            switch (job)
+            {
+                case "btnCreateMekkoChart":
+                    _excel.Service<IMekkoManagerExcel>().CreateChart();
+                    break;
+                case "btnCreateSankeyChart":
+                    _excel.Service<ISankeyManagerExcel>().CreateChart();
+                    break;
+                case "btnCreateWaterfallChart":
+                    _excel.Service<IWaterfallManagerExcel>().CreateChart();
+                    break;
+                default:
+                    _excel.Service<ITornadoManagerExcel>().CreateChart();
+                    break;
+            }
+        }
+    }
+}
