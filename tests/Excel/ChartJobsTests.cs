@@ -6,6 +6,10 @@ using ZalbeVik.Model.ExcelCharts.Mekko;
 using ZalbeVik.Model.ExcelCharts.Sankey;
 using ZalbeVik.Model.ExcelCharts.Tornado;
 using ZalbeVik.Model.ExcelCharts.Waterfall;
+using ZalbeVik.ViewModels.ExcelCharts.Mekko;
+using ZalbeVik.ViewModels.ExcelCharts.Sankey;
+using ZalbeVik.ViewModels.ExcelCharts.Tornado;
+using ZalbeVik.ViewModels.ExcelCharts.Waterfall;
 
 namespace Tests.ExcelAddIn
 {
@@ -98,6 +102,28 @@ namespace Tests.ExcelAddIn
 
             var shapes = sheet.Shapes.Cast<Shape>().SelectMany(shape => new[] { shape }.Concat(shape.GroupItems.Cast<Shape>())).ToList();
             Assert.Contains(shapes, shape => shape.AlternativeText.Contains("1234"));
+        }
+
+        [Theory]
+        [InlineData("CONTEXT_MENU_BTN_EDIT_MEKKO_CHART", "POWER_USER_MEKKO_CHART_DATA_LABELS_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_EDIT_SANKEY_CHART", "POWER_USER_SANKEY_CHART_SERIE_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_EDIT_TORNADO_CHART", "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE")]
+        public void AnEditEntrysPaneSetsTheLabelsOfTheChosenSeriesInBold(string entry, string labels)
+        {
+            var sheet = _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
+            var kind = entry.Split('_')[4];
+            Create(kind == "MEKKO" ? "btnCreateMekkoChart" : kind == "SANKEY" ? "btnCreateSankeyChart" : kind == "TORNADO" ? "btnCreateTornadoChart" : "btnCreateWaterfallChart");
+            dynamic pane = kind == "MEKKO" ? new TaskPaneMekkoViewModel(_excel.Services, _excel.Ribbon.CustomUiUpdater)
+                : kind == "SANKEY" ? new TaskPaneSankeyViewModel(_excel.Services, _excel.Ribbon.CustomUiUpdater)
+                : kind == "TORNADO" ? new TaskPaneTornadoViewModel(_excel.Services, _excel.Ribbon.CustomUiUpdater)
+                : (object)new TaskPaneWaterfallViewModel(_excel.Services, _excel.Ribbon.CustomUiUpdater);
+            pane.Initialize();
+
+            pane.IsBold = true;
+
+            var shapes = sheet.Shapes.Cast<Shape>().SelectMany(shape => new[] { shape }.Concat(shape.GroupItems.Cast<Shape>())).Where(shape => shape.Name == labels).ToList();
+            Assert.Contains(shapes, shape => shape.TextFrame2.TextRange.Font.Bold == Microsoft.Office.Core.MsoTriState.msoTrue);
+            Assert.Contains(shapes, shape => shape.TextFrame2.TextRange.Font.Bold != Microsoft.Office.Core.MsoTriState.msoTrue);
         }
 
         private void Create(string job)

@@ -34,7 +34,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
 						{
 							return false;
 						}
-						if (selection.ShapeRange.Name != "ZALTAVAN_DATA_MAP")
+						if (selection.ShapeRange.Name != "POWER_USER_DATA_MAP")
 						{
 							return false;
 						}

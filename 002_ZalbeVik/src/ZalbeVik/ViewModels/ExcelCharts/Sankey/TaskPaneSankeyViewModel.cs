@@ -165,7 +165,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
                 TryUpdateShapes(cs, updateTotals);
                 switch (cs.Name)
                 {
-                    case "ZALTAVAN_SANKEY_CHART_SERIE_SHAPE":
+                    case "POWER_USER_SANKEY_CHART_SERIE_SHAPE":
                         if (!updateSeries)
                             continue;
                         var series = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
@@ -179,7 +179,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
                             _excelChartsNumberFormatsDecimalsPercentage,
                             _excelChartsNumberFormatsThousandsSeparatorIsChecked);
                         continue;
-                    case "ZALTAVAN_SANKEY_CHART_CATEGORY_SHAPE":
+                    case "POWER_USER_SANKEY_CHART_CATEGORY_SHAPE":
                         if (!updateMarkets)
                             continue;
                         var category = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
@@ -193,8 +193,8 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
                             _excelChartsNumberFormatsDecimalsPercentage,
                             _excelChartsNumberFormatsThousandsSeparatorIsChecked);
                         continue;
-                    case "ZALTAVAN_SANKEY_CHART_SUB_SERIE_SHAPE":
-                    case "ZALTAVAN_SANKEY_CHART_SUB_CATEGORY_SHAPE":
+                    case "POWER_USER_SANKEY_CHART_SUB_SERIE_SHAPE":
+                    case "POWER_USER_SANKEY_CHART_SUB_CATEGORY_SHAPE":
                         if (updateLabels)
                         {
                             var serie = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
@@ -241,9 +241,9 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
                 var alternativeText = cs.AlternativeText;
                 switch (cs.Name)
                 {
-                    case "ZALTAVAN_SANKEY_CHART_SERIE_SHAPE":
-                    case "ZALTAVAN_SANKEY_CHART_SUB_SERIE_SHAPE":
-                    case "ZALTAVAN_SANKEY_CHART_SUB_CATEGORY_SHAPE":
+                    case "POWER_USER_SANKEY_CHART_SERIE_SHAPE":
+                    case "POWER_USER_SANKEY_CHART_SUB_SERIE_SHAPE":
+                    case "POWER_USER_SANKEY_CHART_SUB_CATEGORY_SHAPE":
                         var sankeySerie = new PuExcelSeriesViewModel
                         {
                             ExcelChartSeries = alternativeText.Deserialize<PuExcelChartSeries>()
@@ -262,7 +262,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
                             continue;
                         cs.FontSize = labelSize;
                         continue;
-                    case "ZALTAVAN_SANKEY_CHART_CONNECTOR_SHAPE":
+                    case "POWER_USER_SANKEY_CHART_CONNECTOR_SHAPE":
                         var connectorSerie = new PuExcelSeriesViewModel
                         {
                             ExcelChartSeries = alternativeText.Deserialize<PuExcelChartSeries>()

@@ -145,7 +145,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
                     TryUpdateShapes(cs, updateTotals);
                     switch (cs.Name)
                     {
-                        case "ZALTAVAN_TORNADO_CHART_SERIE_SHAPE":
+                        case "POWER_USER_TORNADO_CHART_SERIE_SHAPE":
                             if (!updateSeries)
                                 break;
                             var series = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
@@ -158,7 +158,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
                                 _excelChartsNumberFormatsDecimalsPercentage,
                                 _excelChartsNumberFormatsThousandsSeparatorIsChecked);
                             break;
-                        case "ZALTAVAN_TORNADO_CHART_CATEGORY_LABEL_SHAPE":
+                        case "POWER_USER_TORNADO_CHART_CATEGORY_LABEL_SHAPE":
                             if (!updateMarkets)
                                 break;
                             cs.Visible = Microsoft.Office.Core.MsoTriState.msoTrue;
@@ -173,7 +173,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
                                 _excelChartsNumberFormatsDecimalsPercentage,
                                 _excelChartsNumberFormatsThousandsSeparatorIsChecked);
                             break;
-                        case "ZALTAVAN_TORNADO_CHART_DATA_LABEL_SHAPE":
+                        case "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE":
                             if (updateLabels)
                             {
                                 var serie = cs.AlternativeText.Deserialize<PuSeries>().DataExcelChartSeries;
@@ -229,7 +229,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
                 var alternativeText = cs.AlternativeText;
                 switch (cs.Name)
                 {
-                    case "ZALTAVAN_TORNADO_CHART_DATA_SHAPE":
+                    case "POWER_USER_TORNADO_CHART_DATA_SHAPE":
                         var tornadoSerie = new PuExcelSeriesViewModel
                         {
                             ExcelChartSeries =
@@ -239,7 +239,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
                             break;
                         cs.FillForeColor = fillColor;
                         break;
-                    case "ZALTAVAN_TORNADO_CHART_DATA_LABEL_SHAPE":
+                    case "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE":
                         var tornadoLabelSerie = new PuExcelSeriesViewModel
                         {
                             ExcelChartSeries =

@@ -64,7 +64,7 @@ namespace ZalbeVik.Model.Library.Charts.Contextual
                 LogHelper.Debug("Adding extension chart features shape in chart.");
                 Aspose.Cells.Drawing.Shape chartTypeShape = asposeWorksheet.Charts[0].Shapes.AddShape(MsoDrawingType.Rectangle, 0, 0, 0, 0, 0, 0);
                 chartTypeShape.AlternativeText = new ExtensionChartInformation(extensionChartFeatures).Serialize();
-                chartTypeShape.Name = "ZALTAVAN_CONTEXTUAL_SHAPES_TAG_CHART";
+                chartTypeShape.Name = "POWER_USER_CONTEXTUAL_SHAPES_TAG_CHART";
                 sourceWorkbook.Save(workbookFilePath);
             }
             catch (Exception ex)
