@@ -1,5 +1,7 @@
 // Stand-in helper for Office's Microsoft.Office.Interop.Excel.Range (Office can't run here): one rectangle of cells.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -49,6 +51,26 @@ namespace Microsoft.Office.Interop.Excel
             var bottom = Math.Min(Bottom, other.Bottom);
             var right = Math.Min(Right, other.Right);
             return top <= bottom && left <= right ? new CellArea(top, left, bottom, right) : null;
+        }
+
+        /// <summary>
+        /// The cells of the area that the other area does not have, as areas.
+        /// </summary>
+        public IEnumerable<CellArea> Minus(CellArea other)
+        {
+            var common = Intersect(other);
+            if (common == null)
+            {
+                return new[] { this };
+            }
+
+            return new[]
+            {
+                common.Top > Top ? new CellArea(Top, Left, common.Top - 1, Right) : null,
+                common.Bottom < Bottom ? new CellArea(common.Bottom + 1, Left, Bottom, Right) : null,
+                common.Left > Left ? new CellArea(common.Top, Left, common.Bottom, common.Left - 1) : null,
+                common.Right < Right ? new CellArea(common.Top, common.Right + 1, common.Bottom, Right) : null
+            }.Where(part => part != null);
         }
     }
 }

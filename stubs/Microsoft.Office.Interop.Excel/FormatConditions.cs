@@ -28,12 +28,13 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Enumerates the conditions that apply to cells of the range.
+        /// Enumerates the conditions that apply to cells of the range, as seen from the range.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
             return _range.Worksheet.FormatConditionList
                 .Where(condition => condition.AppliesTo.Any(area => _range.CellAreas.Any(part => part.Intersect(area) != null)))
+                .Select(condition => new FormatCondition(condition, _range.CellAreas))
                 .ToList()
                 .GetEnumerator();
         }

@@ -1,0 +1,73 @@
+using System.Linq;
+using Microsoft.Office.Interop.Excel;
+using PuCommon.Model.Notifications;
+using Xunit;
+using ZalbeVik.Model.Actions;
+using ZalbeVik.Model.Autofit;
+using ZalbeVik.Model.Pointer;
+using ZalbeVik.Model.UserSettings;
+
+namespace Tests.ExcelAddIn
+{
+    /// <summary>
+    /// The premium on/off jobs, run by their own code behind the licence check. What they do when the user selects or
+    /// changes cells is run as the add-in's Excel event handlers run it (the stand-in raises no sheet events).
+    /// </summary>
+    [Collection(ExcelAddInCollection.Name)]
+    public class ToggleJobsTests
+    {
+        private readonly ExcelAddInFixture _excel;
+
+        public ToggleJobsTests(ExcelAddInFixture excel)
+        {
+            _excel = excel;
+        }
+
+        [Fact]
+        public void ThePointerHighlightsTheRowAndColumnOfTheSelectionUntilItIsTurnedOff()
+        {
+            var sheet = _excel.Sheet("B2", "a,b,c", "d,e,f");
+            var pointer = _excel.Service<IPointerHelper>();
+
+            ExcelActions.TogglePointerVisibility(true, pointer);
+            pointer.TryShowHide(false, sheet.Range["B2"]);
+            var highlighted = sheet.Range["B2"].EntireRow.FormatConditions.Cast<FormatCondition>().Count();
+            ExcelActions.TogglePointerVisibility(false, pointer);
+            pointer.TryShowHide(true);
+
+            Assert.Equal(NotificationType.Information, _excel.Notifications.Single().Type);
+            Assert.Equal(1, highlighted);
+            Assert.Empty(sheet.Cells.FormatConditions.Cast<FormatCondition>());
+        }
+
+        [Fact]
+        public void AutoFitFitsTheColumnsOfTheChangedCellsWhileItIsOn()
+        {
+            var sheet = _excel.Sheet("A1", "x");
+            var autoFit = _excel.Service<IAutoFitHelper>();
+            var narrow = (double)sheet.Range["A1"].Width;
+
+            ExcelActions.ToggleAutoFitActivation(true, autoFit);
+            sheet.Range["A1"].Value2 = "a much longer text than the column holds";
+            autoFit.TryAutoFit(sheet.Range["A1"]);
+            ExcelActions.ToggleAutoFitActivation(false, autoFit);
+
+            Assert.True((double)sheet.Range["A1"].Width > narrow);
+            Assert.Equal(NotificationType.Warning, _excel.Notifications.Single().Type);
+        }
+
+        [Fact]
+        public void TheCalendarSwitchIsKeptInTheUserSettings()
+        {
+            _excel.Sheet("A1");
+            var settings = _excel.Service<IUserSettingsManagerExcel>();
+
+            _excel.Service<ZalbeVik.Model.Calendar.ICalendarHelper>().ToggleCalendarActivation(true);
+            var on = settings.IsCalendarActive;
+            _excel.Service<ZalbeVik.Model.Calendar.ICalendarHelper>().ToggleCalendarActivation(false);
+
+            Assert.True(on);
+            Assert.False(settings.IsCalendarActive);
+        }
+    }
+}
