@@ -24,6 +24,16 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
+        /// Selects the series, as the user clicks it: it becomes the selection of the workbook of its chart's sheet.
+        /// </summary>
+        public void Select()
+        {
+            var sheet = (object)_chart.Holder?.Parent as Worksheet ?? throw new COMException("Only a series of a chart on a worksheet can be selected.");
+            sheet.Workbook.Activate(sheet);
+            sheet.Workbook.Selection = this;
+        }
+
+        /// <summary>
         /// The name of the series.
         /// </summary>
         public string Name { get; set; }

@@ -108,6 +108,23 @@ namespace Microsoft.Office.Interop.Excel
             return Add(MsoShapeType.msoPicture, "Picture", Left, Top, Width, Height);
         }
 
+        /// <summary>
+        /// Adds a chart with no series (a clustered column chart unless a type is given) in front of the others, as the
+        /// user inserts one (the style is not kept).
+        /// </summary>
+        public Shape AddChart2(object Style = null, object XlChartType = null, object Left = null, object Top = null,
+            object Width = null, object Height = null)
+        {
+            var shape = Add(MsoShapeType.msoChart, "Chart", Points(Left, 0), Points(Top, 0), Points(Width, 360), Points(Height, 216));
+            shape.Chart = new Chart();
+            if (OptionalArgument.IsGiven(XlChartType))
+            {
+                shape.Chart.ChartType = (XlChartType)Convert.ToInt32(XlChartType, CultureInfo.InvariantCulture);
+            }
+
+            return shape;
+        }
+
         public IEnumerator GetEnumerator()
         {
             return _shapes.GetEnumerator();
@@ -175,6 +192,11 @@ namespace Microsoft.Office.Interop.Excel
         {
             _shapes.Remove(shape);
             _shapes.Insert(Math.Max(0, Math.Min(index, _shapes.Count)), shape);
+        }
+
+        private static float Points(object value, float missing)
+        {
+            return OptionalArgument.IsGiven(value) ? Convert.ToSingle(value, CultureInfo.InvariantCulture) : missing;
         }
 
         private Shape Add(MsoShapeType type, string kind, float left, float top, float width, float height)

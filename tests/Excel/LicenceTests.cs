@@ -56,6 +56,7 @@ namespace Tests.ExcelAddIn
 
         [Theory]
         [InlineData("btnAboutYourPowerUserLicense")]
+        [InlineData("btnDefaultInformation")]
         [InlineData("FREE_VERSION_btnInsertLicenseKey")]
         public void TheLicenceButtonsTellTheLicenceIsToBeActivated(string id)
         {

@@ -6,7 +6,7 @@ namespace ZalbeVik.Themes
 {
   internal class ExcelThemeResources
   {
-    public static readonly Color ExcelBackgroundColor = (Color)ColorConverter.ConvertFromString("#33C481");
+    public static readonly Color ExcelBackgroundColor = new Color { A = 0xFF, R = 0x33, G = 0xC4, B = 0x81 };
 
     public static ResourceDictionary GetExcelThemeResourceDictionary()
     {

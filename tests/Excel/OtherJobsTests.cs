@@ -1,0 +1,260 @@
+using System;
+using System.IO;
+using System.Linq;
+using Microsoft.Office.Interop.Excel;
+using Microsoft.Win32;
+using PowerUser.Model.FileTemplates;
+using PowerUser.Model.Library;
+using PowerUser.Model.Library.Charts.Contextual;
+using PowerUser.Model.Library.Icons;
+using PowerUser.Model.Office;
+using PowerUser.Model.Server;
+using PowerUser.ViewModels.TaskPane;
+using PuCommon.Model.IO;
+using SelveRel.Excel;
+using Xunit;
+using ZalbeVik.Model.Actions;
+using ZalbeVik.Model.COM;
+using ZalbeVik.Model.Format;
+using ZalbeVik.Model.Inserter;
+using ZalbeVik.Model.Library.Icons;
+using ZalbeVik.Model.UDF;
+using ZalbeVik.Model.UserSettings;
+using ZalbeVik.ViewModels.Contextual;
+
+namespace Tests.ExcelAddIn
+{
+    /// <summary>
+    /// The other jobs: row styles, icon styles, chart trend arrows and dimensions, the calendar, the library pane, the UDF
+    /// add-in, the backstage file templates and the jobs that hand on to Excel's own commands.
+    /// </summary>
+    [Collection(ExcelAddInCollection.Name)]
+    public class OtherJobsTests
+    {
+        private readonly ExcelAddInFixture _excel;
+
+        public OtherJobsTests(ExcelAddInFixture excel)
+        {
+            _excel = excel;
+        }
+
+        [Fact]
+        public void ARowStyleOfTheGalleryFormatsTheSelectedRows()
+        {
+            var sheet = _excel.Sheet("A1:C1", "Title,1,2");
+            var styles = _excel.Service<IRowStylesManager>();
+
+            _excel.Service<ICellFormatReplicator>().ApplyStyle(styles.GetRowStyle(0));
+
+            Assert.Equal("Title", styles.GetRowStyle(0).Name);
+            Assert.True((bool)sheet.Range["A1:C1"].Font.Bold);
+            Assert.Equal((int)XlLineStyle.xlContinuous, (int)sheet.Range["A1:C1"].Borders[XlBordersIndex.xlEdgeBottom].LineStyle);
+            Assert.False((bool)sheet.Range["A2"].Font.Bold);
+        }
+
+        [Fact]
+        public void SelectRowStylesLibraryLoadsTheStylesOfTheChosenWorkbook()
+        {
+            _excel.Sheet("A1");
+            var styles = _excel.Service<IRowStylesManager>();
+            var workbook = Path.Combine(OfficeGlobals.Instance.ExcelStylesFolderPath, "Excel styles.xlsx");
+
+            Assert.True(styles.CreateRowStyles(workbook, out var kept));
+            Assert.Equal(6, styles.Count);
+            Assert.True(File.Exists(kept));
+        }
+
+        [Theory]
+        [InlineData("CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_1", "FillBackgroundNoOutline")]
+        [InlineData("CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_2", "NoFillOutlineBackground")]
+        [InlineData("CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_3", "FillAndOutlineBackground")]
+        public void AnIconStyleGivesTheSelectedLibraryIconABackground(string item, string style)
+        {
+            var sheet = _excel.Sheet("A1");
+            var icon = sheet.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeOval, 10, 10, 30, 30);
+            icon.AlternativeText = "{\"Key\":\"POWER_USER_SHAPE_ICON\",\"Value\":\"star\"}";
+            icon.Select();
+
+            new ShapeIconsManager(_excel.Service<IWorksheetHelper>()).UpdateStyle((ShapeIconStyle)Enum.Parse(typeof(ShapeIconStyle), style));
+
+            var group = sheet.Shapes.Cast<Shape>().Single();
+            Assert.Equal(Microsoft.Office.Core.MsoShapeType.msoGroup, group.Type);
+            Assert.Contains(group.GroupItems.Cast<Shape>(), shape => shape.Name == "POWER_USER_SHAPE_ICON_BACKGROUND");
+            Assert.EndsWith(item.Last() + "\"}", group.AlternativeText);
+        }
+
+        [Theory]
+        [InlineData("CONTEXT_MENU_BTN_CHART_SERIES_TREND_ARROW", "+50.0%")]
+        [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_VALUE", "+50")]
+        [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_CAGR", "+22.5%")]
+        [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_PERCENT", "+50.0%")]
+        [InlineData("CONTEXT_MENU_BTN_REFRESH_CHART_SERIES_TREND_ARROW", "+80.0%")]
+        [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_RANGE", "+80.0%")]
+        [InlineData("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_VALUE", "+50")]
+        [InlineData("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_CAGR", "+22.5%")]
+        [InlineData("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_PERCENT", "+50.0%")]
+        [InlineData("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_RANGE", "+80.0%")]
+        public void ATrendArrowEntryDrawsOrRelabelsTheArrowOverTheSelectedSeries(string entry, string label)
+        {
+            var sheet = _excel.Sheet("A1");
+            var chart = sheet.Shapes.AddChart2().Chart;
+            var series = (Series)chart.SeriesCollection().NewSeries();
+            series.Name = "Sales";
+            series.Values = new[] { 100.0, 120.0, 150.0 };
+            series.Select();
+            ExcelActions.AddChartSeriesTrendArrow(_excel.Services);
+            var arrow = new SelveRel.Excel.ExcelShape(chart.Shapes.Item("trendArrowLabelSales"), null);
+            var adorner = _excel.Service<IChartSeriesTrendAdornerFactory>().CreateFromTrendLine(arrow, new ChartSeriesLineOptions());
+
+            switch (entry.Split('_').Last())
+            {
+                case "VALUE":
+                case "CAGR":
+                case "PERCENT":
+                    adorner.ChangeLabel((ChartSeriesTrendLabelType)Enum.Parse(typeof(ChartSeriesTrendLabelType), entry.Split('_').Last(), true));
+                    break;
+                case "ARROW" when entry.Contains("REFRESH"):
+                    series.Values = new[] { 100.0, 120.0, 180.0 };
+                    adorner.Refresh();
+                    break;
+                case "RANGE":
+                    series.Values = new[] { 100.0, 120.0, 180.0 };
+                    adorner.ChangeRange();
+                    break;
+            }
+
+            Assert.Equal(label, chart.Shapes.Item("trendArrowLabelSales").TextFrame2.TextRange.Text);
+            Assert.Equal(2, chart.Shapes.Count);
+        }
+
+        [Fact]
+        public void CopyAndPasteChartDimensionsGiveTheSecondChartTheSizesOfTheFirst()
+        {
+            var sheet = _excel.Sheet("A1");
+            var first = sheet.Shapes.AddChart2();
+            var second = sheet.Shapes.AddChart2(Left: 400);
+            first.Chart.ChartArea.Width = 500;
+            first.Chart.PlotArea.Top = 33;
+
+            first.Select();
+            _excel.Service<IWorkbookManager>().CopyChartDimensions();
+            second.Select();
+            _excel.Service<IWorkbookManager>().PasteChartDimensions();
+
+            Assert.Equal(500, second.Chart.ChartArea.Width);
+            Assert.Equal(33, second.Chart.PlotArea.Top);
+        }
+
+        [Fact]
+        public void TheCalendarWritesTheChosenDateInTheCell()
+        {
+            var sheet = _excel.Sheet("A1");
+            var calendar = new ExcelCellCalendarContextualViewModel(_excel.Service<IOfficeColorProvider>());
+            calendar.Initialize(sheet.Range["A1"]);
+
+            calendar.DateCell = "2024-02-10";
+
+            Assert.Equal("2024-02-10", (string)sheet.Range["A1"].Formula);
+        }
+
+        [Theory]
+        [InlineData("btnInsertIcons", LibraryType.Icons)]
+        [InlineData("btnInsertPictures", LibraryType.Pictures)]
+        [InlineData("btnInsertCharts", LibraryType.Charts)]
+        [InlineData("btnInsertMaps", LibraryType.Maps)]
+        [InlineData("btnDefaultLibrary", LibraryType.Maps)]
+        [InlineData("btnInsertExcelTemplates", LibraryType.Templates)]
+        public void ALibraryButtonOpensTheLibraryPaneOnItsLibrary(string button, LibraryType library)
+        {
+            _excel.Sheet("A1");
+            var inserter = _excel.Service<IExcelInserterService>().OfficeInserter;
+
+            _excel.Click(button);
+            var pane = new TaskPaneLibraryViewModel(inserter, _excel.Service<IExtensionsLoaderService>());
+            pane.Initialize();
+
+            Assert.Equal(library, pane.CurrentLibrary);
+            Assert.Contains(LibraryType.Templates, pane.Libraries);
+        }
+
+        [Fact]
+        public void TheUdfAddInIsRegisteredWithExcelWhenItsXllIsThere()
+        {
+            _excel.Sheet("A1");
+            var excel = _excel.Service<IExcelApplicationProvider>().Application_Excel;
+            var xll = Path.Combine(Path.GetDirectoryName(typeof(UdfHelper).Assembly.Location), UdfHelper.GetUdfXllName(excel));
+            Registry.CurrentUser.CreateSubKey($@"SOFTWARE\Microsoft\Office\{excel.Version}\Excel\Options").Dispose();
+            File.WriteAllText(xll, "the UDF add-in");
+            try
+            {
+                UdfHelper.InstallUdf(excel);
+
+                Assert.True(UdfHelper.IsUdfAddInInstalled(excel));
+            }
+            finally
+            {
+                UdfHelper.RemoveUdfAddInFromRegistry(excel, xll);
+                File.Delete(xll);
+            }
+
+            Assert.False(UdfHelper.IsUdfAddInInstalled(excel));
+        }
+
+        [Fact]
+        public void AFileTemplateOfTheBackstageOpensANewWorkbookFromIt()
+        {
+            _excel.Sheet("A1");
+            var folder = FileTemplateDirectoriesFactory.CreateFileTemplatesDirectories(ApplicationPaths.TechnicalDocumentsFolderPath,
+                ApplicationPaths.PersonalDocumentsFolderPath, string.Empty).PersonalDirectory;
+            var template = Path.Combine(Directory.CreateDirectory(folder).FullName, "Budget.xlsx");
+            File.Copy(Path.Combine(OfficeGlobals.Instance.ExcelStylesFolderPath, "Excel styles.xlsx"), template, true);
+            try
+            {
+                var templates = ServerManager.Instance.GetFileTemplatesManager();
+
+                templates.SelectFileTemplate(templates.GetFileTemplates(false).Single(t => t.FileTemplatePath == template));
+            }
+            finally
+            {
+                File.Delete(template);
+            }
+
+            Assert.Equal("Budget1", _excel.Excel.ActiveWorkbook.Name);
+        }
+
+        [Theory]
+        [InlineData("btnCalculateSelection")]
+        [InlineData("btnCreateLinkedPicture")]
+        [InlineData("btnAdvancedFunctions")]
+        [InlineData("btnFileSendAsAttachment")]
+        [InlineData("btnFileSaveWorkbook")]
+        public void AJobThatHandsOnToExcelsOwnCommandRunsWithoutAnError(string job)
+        {
+            var sheet = _excel.Sheet("A1:B1", "1,=A1*2");
+            var cells = _excel.Service<IWorksheetHelper>();
+
+            switch (job)
+            {
+                case "btnCalculateSelection":
+                    ExcelActions.CalculateSelection(cells);
+                    break;
+                case "btnCreateLinkedPicture":
+                    cells.CreateLinkedPicture();
+                    break;
+                case "btnAdvancedFunctions":
+                    _excel.Click(job);
+                    break;
+                case "btnFileSendAsAttachment":
+                    ExcelActions.SendAsAttachment(_excel.Service<IWorkbookManager>());
+                    break;
+                default:
+                    ExcelActions.SaveWorkbook();
+                    Assert.True(_excel.Excel.ActiveWorkbook.Saved);
+                    break;
+            }
+
+            Assert.Empty(_excel.Notifications);
+            Assert.Equal(new[] { "1,=A1*2" }, ExcelAddInFixture.Rows(sheet, "A1:B1"));
+        }
+    }
+}
