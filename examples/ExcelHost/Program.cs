@@ -14,7 +14,8 @@ namespace ExcelHost
     /// <summary>
     /// Does Excel's part for the Excel add-in: a stand-in Excel with a workbook whose first sheet holds the cells of a CSV
     /// file and a selection, the add-in loaded into it, and the given controls clicked through the callbacks the ribbon XML
-    /// names; the sheet's cells and the new notifications are printed after each click.
+    /// names; the sheet's cells (as Excel shows them, formulas for the cells that have one) and the new notifications are
+    /// printed after each click.
     /// Usage: ExcelHost.exe cells.csv selection [controlId ...]
     /// </summary>
     internal static class Program
@@ -66,7 +67,7 @@ namespace ExcelHost
                 Console.WriteLine($"--- {id}{(hidden ? " (hidden by the add-in's getVisible)" : string.Empty)}: cells of {sheet.Name}");
                 foreach (Range row in sheet.UsedRange.Rows)
                 {
-                    Console.WriteLine(string.Join(",", row.Cells.Cast<Range>().Select(cell => (string)cell.Formula)));
+                    Console.WriteLine(string.Join(",", row.Cells.Cast<Range>().Select(cell => ((string)cell.Formula).StartsWith("=") ? (string)cell.Formula : (string)cell.Text)));
                 }
 
                 foreach (var notification in notifications.Notifications.Skip(shown))
