@@ -210,7 +210,7 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Moves the shape to the front, or one step back, of the shapes on its sheet or chart.
+        /// Moves the shape to the front, to the back, or one step back, of the shapes on its sheet or chart.
         /// </summary>
         public void ZOrder(MsoZOrderCmd ZOrderCmd)
         {
@@ -219,11 +219,14 @@ namespace Microsoft.Office.Interop.Excel
                 case MsoZOrderCmd.msoBringToFront:
                     _owner.Move(this, _owner.Count - 1);
                     break;
+                case MsoZOrderCmd.msoSendToBack:
+                    _owner.Move(this, 0);
+                    break;
                 case MsoZOrderCmd.msoSendBackward:
                     _owner.Move(this, _owner.IndexOf(this) - 1);
                     break;
                 default:
-                    throw new ArgumentOutOfRangeException(nameof(ZOrderCmd), ZOrderCmd, "The stand-in moves shapes to the front or one step back.");
+                    throw new ArgumentOutOfRangeException(nameof(ZOrderCmd), ZOrderCmd, "The stand-in moves shapes to the front, to the back or one step back.");
             }
         }
 

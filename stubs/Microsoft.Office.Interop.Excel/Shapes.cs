@@ -173,7 +173,12 @@ namespace Microsoft.Office.Interop.Excel
 
         internal void Move(Shape shape, int index)
         {
-            _shapes.Remove(shape);
+            if (!_shapes.Remove(shape))
+            {
+                // A shape in a group: it stays in the group, where the stand-in keeps no order.
+                return;
+            }
+
             _shapes.Insert(Math.Max(0, Math.Min(index, _shapes.Count)), shape);
         }
 

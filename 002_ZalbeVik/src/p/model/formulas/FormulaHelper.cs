@@ -1,6 +1,7 @@
 using Microsoft.Office.Interop.Excel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 
 namespace ZalbeVik.Model.Formulas
 {
@@ -46,7 +47,8 @@ namespace ZalbeVik.Model.Formulas
             string? formula = range.FormulaLocal as string;
             if (formula is not null && formula.StartsWith("="))
             {
-                var cleanedFormula = formula.Replace(sheetNameFormula, string.Empty);
+                // Not inside a longer sheet name ("OldData!" keeps its name when "Data!" is cleaned).
+                var cleanedFormula = Regex.Replace(formula, @"(?<![\w.])" + Regex.Escape(sheetNameFormula), string.Empty);
                 if (cleanedFormula != formula)
                 {
                     range.FormulaLocal = cleanedFormula;

@@ -644,7 +644,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
                     IOfficeShape curveForm = WorksheetHelper.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, curveLeftCoordinateCalculate, currentCurveTop, dataWidth, Math.Abs(currentCurveSize));
 
                     officeShapes[y + "-" + j] = curveForm;
-                    curveForm.Select();
+                    curveForm.Select(false);
                     curveForm.VerticalAnchor2 = MsoVerticalAnchor.msoAnchorMiddle;
                     curveForm.HorizontalAnchor2 = MsoHorizontalAnchor.msoAnchorCenter;
                     curveForm.LineWeight = 0.25f;
@@ -665,7 +665,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
                     curveLabelForm.VerticalAnchor2 = MsoVerticalAnchor.msoAnchorMiddle;
                     curveLabelForm.HorizontalAnchor2 = MsoHorizontalAnchor.msoAnchorCenter;
                     curveLabelForm.LineVisible = MsoTriState.msoFalse;
-                    curveLabelForm.Select();
+                    curveLabelForm.Select(false);
                     curveLabelForm.Name = "POWER_USER_WATER_FALL_CHART_DATA_LABEL_SHAPE";
 
                     //Il faut spécifier ici tous les membres de la serie source
@@ -732,7 +732,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
                         localCategoryLabelForm.LineVisible = MsoTriState.msoFalse;
                         localCategoryLabelForm.FillForeColor = ColorHelper.WhiteColor;
                         localCategoryLabelForm.FontFillForeColor = ColorHelper.BlackColor;
-                        localCategoryLabelForm.Select();
+                        localCategoryLabelForm.Select(false);
                         localCategoryLabelForm.Name = "POWER_USER_WATER_FALL_CHART_CATEGORY_LABEL_SHAPE";
 
                         localCategoryLabelForm.AlternativeText = marketSeries.Serialize();
@@ -768,7 +768,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
 
                     IOfficeShape categoryForm = WorksheetHelper.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, peekForm.Left - dataSpace / 2, y + 5,
                         dataWidth + dataSpace, CATEGORY_HEIGHT);
-                    categoryForm.Select();
+                    categoryForm.Select(false);
                     categoryForm.VerticalAnchor2 = MsoVerticalAnchor.msoAnchorTop;
                     categoryForm.WordWrap = MsoTriState.msoTrue;
                     categoryForm.FontFillForeColor = ColorHelper.BlackColor;
@@ -812,7 +812,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
             }
 
             IOfficeShape axeYForm = WorksheetHelper.CreateConnector(chartWorksheet, MsoConnectorType.msoConnectorStraight, firstXCurveForm.Left, lastXCurveFormTopCoordinate, lastXCurveForm.Left + lastXCurveForm.Width, lastXCurveFormTopCoordinate);
-            axeYForm.Select();
+            axeYForm.Select(false);
             axeYForm.LineVisible = MsoTriState.msoTrue;
             axeYForm.LineForeColor = ColorHelper.BlackColor;
             axeYForm.LineWeight = 2;
@@ -925,7 +925,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
             {
                 // Dessin du trait
                 IOfficeShape connectorForm = WorksheetHelper.CreateConnector(chartWorksheet, MsoConnectorType.msoConnectorStraight, previousLeft, top, newLeft, top);
-                connectorForm.Select();
+                connectorForm.Select(false);
                 connectorForm.LineForeColor = ColorHelper.BlackColor;
                 connectorForm.LineWeight = 0.25f;
                 connectorForm.LineDashStyle = MsoLineDashStyle.msoLineDash;
@@ -1026,7 +1026,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
 
                     serieColorForm.Name = "POWER_USER_WATER_FALL_CHART_SERIE_COLOR_SHAPE";
                     serieColorForm.AlternativeText = excelChartSeries.Serialize();
-                    serieColorForm.Select();
+                    serieColorForm.Select(false);
 
                     //SerieLabel
 
@@ -1035,7 +1035,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
                     ShapeManager.SetDefaultValues(serieLabelForm);
                     serieLabelForm.Name = "POWER_USER_WATER_FALL_CHART_SERIE_SHAPE";
                     serieLabelForm.AlternativeText = excelChartSeries.Serialize();
-                    serieLabelForm.Select();
+                    serieLabelForm.Select(false);
 
                     //Legend
                     //Il faut spécifier ici tous les membres de la serie source
@@ -1090,7 +1090,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
             totalForm.LineVisible = MsoTriState.msoFalse;
             totalForm.FillVisible = MsoTriState.msoFalse;
 
-            totalForm.Select();
+            totalForm.Select(false);
         }
 
         private void CreateBackgroundShape(WaterfallChartSettings waterfallChartSettings, Worksheet chartWorksheet)
@@ -1103,7 +1103,7 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
             backgroundForm.FillForeColor = ColorHelper.WhiteColor;
             backgroundForm.LineVisible = MsoTriState.msoFalse;
 
-            backgroundForm.Select();
+            backgroundForm.Select(false);
         }
 
         private static IOfficeShape GetShape(Dictionary<string, IOfficeShape> puShapes, int i, int j)

@@ -1,0 +1,17 @@
+using Xunit;
+
+namespace Tests.ExcelRules
+{
+    /// <summary>
+    /// The tests that set the add-ins' process-wide state (the Office application that OfficeGlobals and ConstantsExcel
+    /// hand out, the user settings file): they run one at a time, after the tests that run in parallel.
+    /// </summary>
+    [CollectionDefinition(Name, DisableParallelization = true)]
+    public class OfficeGlobalsCollection
+    {
+        /// <summary>
+        /// The name of the collection.
+        /// </summary>
+        public const string Name = "Office globals";
+    }
+}
