@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using PowerUser.ViewModels.Library.Charts.Contextual;
@@ -51,7 +52,7 @@ namespace Tests.ExcelRules
             }
 
             Assert.Equal(expectedSeries, string.Join("|", series.Select(s => s.ExcelChartSeries)
-                .Select(s => $"{s.Name} {s.Value} {s.Percentage.ToString("P1", System.Globalization.CultureInfo.InvariantCulture).Replace(" ", string.Empty)}")));
+                .Select(s => FormattableString.Invariant($"{s.Name} {s.Value} {s.Percentage * 100:0.0}%"))));
         }
 
         private static ExcelShape ChartShape(ExcelRulesHost host, string name)

@@ -18,21 +18,19 @@ namespace Tests.ExcelRules
     {
         public ExcelRulesHost()
         {
-            Application = new Application();
-            Sheet = (Worksheet)Application.Workbooks.Add().ActiveSheet;
+            var application = new Application();
+            Sheet = (Worksheet)application.Workbooks.Add().ActiveSheet;
             UiUpdater = new CustomUi().CustomUiUpdater;
             Services = new ExcelServicesProviderManager(new ScopeIdentifierByActiveWorkbookFullName(),
-                OfficeApplicationHandlerFactory.CreateApplicationExcel(Application), UiUpdater, new OfficeSynchronization());
+                OfficeApplicationHandlerFactory.CreateApplicationExcel(application), UiUpdater, new OfficeSynchronization());
             OfficeGlobals.Instance.PuOfficeApplication = Get<IPuOfficeApplication>();
         }
-
-        public Application Application { get; }
 
         public Worksheet Sheet { get; }
 
         public ICustomUiUpdater UiUpdater { get; }
 
-        public IPuServiceProvider Services { get; }
+        private IPuServiceProvider Services { get; }
 
         /// <summary>
         /// The texts of the notifications shown so far.

@@ -1,3 +1,4 @@
+using ElroFen.Properties;
 using Microsoft.Office.Core;
 using Xunit;
 using ZalbeVik.Model.COM;
@@ -7,8 +8,6 @@ namespace Tests.ExcelRules
     [Collection(OfficeGlobalsCollection.Name)]
     public class RangeSelectionTests
     {
-        private const string NoData = "The selected range doesn't contain any data.";
-
         [Theory]
         [InlineData("shape", null, 0)]
         [InlineData("E5:F6", null, 1)]
@@ -29,7 +28,7 @@ namespace Tests.ExcelRules
             var range = host.Get<IWorksheetHelper>().SelectRange("Select a range", "Range", inUsedRange: true);
 
             Assert.Equal(expected, range?.Address);
-            Assert.Equal(noDataNotices, System.Array.FindAll(host.Notifications, text => text == NoData).Length);
+            Assert.Equal(noDataNotices, System.Array.FindAll(host.Notifications, text => text == Translations.NOTIFICATION_TEXT_THE_SELECTED_RANGE_DOES_NOT_CONTAIN_ANY_DATA).Length);
         }
     }
 }
