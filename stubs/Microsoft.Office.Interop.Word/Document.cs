@@ -14,6 +14,7 @@ namespace Microsoft.Office.Interop.Word
         private string _text = string.Empty;
         private readonly Font _font = new Font();
         private readonly ParagraphFormat _paragraphFormat = new ParagraphFormat();
+        private readonly System.Collections.Generic.List<InlineShape> _inlineShapes = new System.Collections.Generic.List<InlineShape>();
 
         internal Document(Application application, string fullName)
         {
@@ -69,6 +70,11 @@ namespace Microsoft.Office.Interop.Word
         /// Gets the floating shapes of the document.
         /// </summary>
         public Shapes Shapes { get; }
+
+        /// <summary>
+        /// Gets the shapes in the text of the document (pictures and charts that flow with the text).
+        /// </summary>
+        public InlineShapes InlineShapes => new InlineShapes(_inlineShapes, this);
 
         /// <summary>
         /// Gets the page setup of the document.
@@ -170,6 +176,15 @@ namespace Microsoft.Office.Interop.Word
             }
 
             Application.OnDocumentClosed(this);
+        }
+
+        /// <summary>
+        /// Adds a shape to the text of the document.
+        /// </summary>
+        internal void AddInlineShape(InlineShape shape)
+        {
+            _inlineShapes.Add(shape);
+            Saved = false;
         }
 
         private static bool IsMissing(object value)

@@ -8,9 +8,12 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     public class InlineShape
     {
-        internal InlineShape(int anchorId)
+        private readonly Document _document;
+
+        internal InlineShape(int anchorId, Document document = null)
         {
             AnchorID = anchorId;
+            _document = document;
         }
 
         /// <summary>
@@ -37,5 +40,14 @@ namespace Microsoft.Office.Interop.Word
         /// Whether the shape holds a chart.
         /// </summary>
         public MsoTriState HasChart => Chart != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+
+        /// <summary>
+        /// Selects the shape in its document's window, in place of what was selected.
+        /// </summary>
+        public void Select()
+        {
+            var document = _document ?? throw new System.Runtime.InteropServices.COMException("The shape is not in a document.");
+            document.Windows[1].Selection.SelectInlineShape(this);
+        }
     }
 }

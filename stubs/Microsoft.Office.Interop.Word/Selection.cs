@@ -74,6 +74,16 @@ namespace Microsoft.Office.Interop.Word
             });
         }
 
+        internal void SelectInlineShape(InlineShape shape)
+        {
+            Change(() =>
+            {
+                _shapes.Clear();
+                _inlineShapes.Clear();
+                _inlineShapes.Add(shape);
+            });
+        }
+
         private void Change(System.Action change)
         {
             change();

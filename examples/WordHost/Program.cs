@@ -1,0 +1,182 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using CalreNix;
+using Microsoft.Office.Core;
+using PowerUser.Model.Office;
+using PuCommon.Model.Notifications;
+using Word = Microsoft.Office.Interop.Word;
+
+namespace WordHost
+{
+    /// <summary>
+    /// Does Word's part and no more: makes a stand-in Word with the document its input describes, starts the add-in's
+    /// ThisAddIn, prints the ribbon XML, clicks the given controls through the callbacks the XML names, and prints the
+    /// document and the notifications after each click.
+    /// Usage: WordHost.exe input.txt [controlId ...]
+    /// </summary>
+    internal static class Program
+    {
+        private static int _shownNotifications;
+
+        private static void Main(string[] args)
+        {
+            var word = new Word.Application { Build = "16.0.17928.20114" };
+            var document = word.Documents.Add();
+            Fill(document, File.ReadAllLines(args[0]));
+
+            var addIn = new ThisAddIn();
+            addIn.Load(word);
+            var ribbon = (IRibbonExtensibility)addIn.RequestService(typeof(IRibbonExtensibility).GUID);
+            var xml = XElement.Parse(ribbon.GetCustomUI("Microsoft.Word.Document"));
+            Console.WriteLine(xml);
+            Call(ribbon, (string)xml.Attribute("onLoad"), new HostRibbonUi());
+            Print(document);
+
+            foreach (var id in args.Skip(1))
+            {
+                Console.WriteLine($"== {id}");
+                var element = xml.Descendants().FirstOrDefault(e => (string)e.Attribute("id") == id);
+                var control = new HostRibbonControl(id, word.ActiveWindow);
+                switch (element?.Name.LocalName)
+                {
+                    case "button":
+                        Call(ribbon, (string)element.Attribute("onAction"), control);
+                        break;
+                    case "toggleButton":
+                        Call(ribbon, (string)element.Attribute("onAction"), control, true);
+                        break;
+                    case "gallery":
+                        var item = element.Elements().FirstOrDefault(e => e.Name.LocalName == "item");
+                        Call(ribbon, (string)element.Attribute("onAction"), control, (string)item?.Attribute("id") ?? string.Empty, 0);
+                        break;
+                    default:
+                        Console.WriteLine($"No button, toggle button or gallery '{id}' in the ribbon XML.");
+                        break;
+                }
+
+                Print(document);
+            }
+
+            addIn.Unload();
+        }
+
+        /// <summary>
+        /// Puts the items of the input into the document, one a line; '#' starts a comment.
+        /// </summary>
+        private static void Fill(Word.Document document, IEnumerable<string> lines)
+        {
+            var paragraphs = new List<string>();
+            foreach (var line in lines.Where(l => l.Trim().Length > 0 && !l.StartsWith("#")))
+            {
+                var parts = line.Split(new[] { ' ' }, 7);
+                switch (parts[0])
+                {
+                    case "paragraph":
+                        paragraphs.Add(line.Substring("paragraph ".Length));
+                        break;
+                    case "shape":
+                        var shape = document.Shapes.AddShape((int)MsoAutoShapeType.msoShapeRectangle, float.Parse(parts[2]), float.Parse(parts[3]), float.Parse(parts[4]), float.Parse(parts[5]));
+                        shape.Name = parts[1];
+                        shape.TextFrame.TextRange.Text = parts.Length > 6 ? parts[6] : string.Empty;
+                        break;
+                    case "chart":
+                        var chart = document.InlineShapes.AddChart2(-1, Enum.Parse(typeof(XlChartType), parts[1])).Chart;
+                        var series = chart.SeriesCollection().NewSeries();
+                        series.Name = parts[2];
+                        series.Values = parts[3].Split(',').Select(double.Parse).ToArray();
+                        break;
+                    case "select":
+                        if (parts[1] == "chart")
+                        {
+                            document.InlineShapes[document.InlineShapes.Count].Select();
+                        }
+                        else
+                        {
+                            document.Shapes[parts[1]].Select();
+                        }
+
+                        break;
+                }
+            }
+
+            document.Content.Text = string.Join("\r", paragraphs);
+        }
+
+        /// <summary>
+        /// Calls a callback of the ribbon object by the name the XML gives it.
+        /// </summary>
+        private static void Call(object ribbon, string callback, params object[] arguments)
+        {
+            ribbon.GetType().GetMethod(callback).Invoke(ribbon, arguments);
+        }
+
+        /// <summary>
+        /// Prints the paragraphs and shapes of the document, then the notifications shown since the last print.
+        /// </summary>
+        private static void Print(Word.Document document)
+        {
+            foreach (var paragraph in document.Content.Text.Split('\r'))
+            {
+                Console.WriteLine($"  paragraph: {paragraph}");
+            }
+
+            foreach (Word.Shape shape in document.Shapes)
+            {
+                Console.WriteLine($"  shape: {shape.Name} ({shape.Type}) at ({shape.Left}, {shape.Top}), {shape.Width} x {shape.Height}, fill {shape.Fill.ForeColor.RGB:X6}, text \"{shape.TextFrame.TextRange.Text}\"");
+            }
+
+            foreach (Word.InlineShape inlineShape in document.InlineShapes)
+            {
+                Console.WriteLine($"  inline shape {inlineShape.AnchorID}: {inlineShape.Width} x {inlineShape.Height}{(inlineShape.Chart != null ? $", chart {inlineShape.Chart.ChartType}" : string.Empty)}");
+            }
+
+            var notifications = ((NotificationManager)((PuOfficeApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider.GetService<INotificationManager>()).Notifications;
+            foreach (var notification in notifications.Skip(_shownNotifications))
+            {
+                Console.WriteLine($"  notification: {notification}");
+            }
+
+            _shownNotifications = notifications.Count;
+        }
+
+        /// <summary>
+        /// The loaded ribbon that Word hands to the onLoad callback.
+        /// </summary>
+        private sealed class HostRibbonUi : IRibbonUI
+        {
+            public void Invalidate()
+            {
+            }
+
+            public void InvalidateControl(string ControlID)
+            {
+            }
+
+            public void ActivateTab(string ControlID)
+            {
+                Console.WriteLine($"(ribbon: tab {ControlID} activated)");
+            }
+        }
+
+        /// <summary>
+        /// The control that Word passes to a callback.
+        /// </summary>
+        private sealed class HostRibbonControl : IRibbonControl
+        {
+            public HostRibbonControl(string id, object context)
+            {
+                Id = id;
+                Context = context;
+            }
+
+            public string Id { get; }
+
+            public object Context { get; }
+
+            public string Tag => string.Empty;
+        }
+    }
+}
