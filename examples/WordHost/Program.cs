@@ -7,6 +7,7 @@ using CalreNix;
 using Microsoft.Office.Core;
 using PowerUser.Model.Office;
 using PuCommon.Model.Notifications;
+using SelveRel.Word.Extensions;
 using Word = Microsoft.Office.Interop.Word;
 
 namespace WordHost
@@ -23,7 +24,7 @@ namespace WordHost
 
         private static void Main(string[] args)
         {
-            var word = new Word.Application { Build = "16.0.17928.20114" };
+            var word = new Word.Application { Build = "16.0.17928.20114", CommandBars = new CommandBars(), LanguageSettings = new LanguageSettings() };
             var document = word.Documents.Add();
             Fill(document, File.ReadAllLines(args[0]));
 
@@ -33,6 +34,7 @@ namespace WordHost
             var xml = XElement.Parse(ribbon.GetCustomUI("Microsoft.Word.Document"));
             Console.WriteLine(xml);
             Call(ribbon, (string)xml.Attribute("onLoad"), new HostRibbonUi());
+            word.ActiveWindow.Activate();
             Print(document);
 
             foreach (var id in args.Skip(1))
@@ -78,9 +80,15 @@ namespace WordHost
                         paragraphs.Add(line.Substring("paragraph ".Length));
                         break;
                     case "shape":
+                    case "icon":
                         var shape = document.Shapes.AddShape((int)MsoAutoShapeType.msoShapeRectangle, float.Parse(parts[2]), float.Parse(parts[3]), float.Parse(parts[4]), float.Parse(parts[5]));
                         shape.Name = parts[1];
                         shape.TextFrame.TextRange.Text = parts.Length > 6 ? parts[6] : string.Empty;
+                        if (parts[0] == "icon")
+                        {
+                            shape.SetAlternativeTextKeyValue("POWER_USER_SHAPE_ICON", "POWER_USER_SHAPE_ICON_STYLE_1");
+                        }
+
                         break;
                     case "chart":
                         var chart = document.InlineShapes.AddChart2(-1, Enum.Parse(typeof(XlChartType), parts[1])).Chart;

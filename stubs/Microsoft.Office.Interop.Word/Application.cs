@@ -167,6 +167,14 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
+        /// Raises WindowActivate.
+        /// </summary>
+        internal void OnWindowActivate(Document document, Window window)
+        {
+            WindowActivate?.Invoke(document, window);
+        }
+
+        /// <summary>
         /// Raises WindowSelectionChange when the selection of the active document's window changed.
         /// </summary>
         internal void OnWindowSelectionChange(Document document, Selection selection)

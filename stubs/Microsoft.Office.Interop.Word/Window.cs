@@ -39,6 +39,15 @@ namespace Microsoft.Office.Interop.Word
         public Selection Selection { get; }
 
         /// <summary>
+        /// Activates the window: its document becomes the active document and Word raises WindowActivate.
+        /// </summary>
+        public void Activate()
+        {
+            Document.Activate();
+            Document.Application.OnWindowActivate(Document, this);
+        }
+
+        /// <summary>
         /// The screen rectangle, in pixels, of a floating shape or an inline shape (which sits where the text
         /// starts: the stand-in lays out no text).
         /// </summary>

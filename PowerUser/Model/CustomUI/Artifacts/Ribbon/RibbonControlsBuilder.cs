@@ -213,6 +213,7 @@ namespace PowerUser.Model.CustomUI.Artifacts.Ribbon
             GetSize = () => PuRibbonControlSize.RibbonControlSizeLarge,
             Keytip = "TE",
             IsFreeVersionCompatible = true,
+            ExecuteAction = () => ActionRegister.GetAction("explorer.open").Execute(null),
         };
 
         /// <summary>
