@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using PowerUser.Model.Library;
+using PowerUser.Model.Office;
 using PowerUser.Model.Server;
 using PowerUser.ViewModels.TaskPane;
 using PuCommon.Model.Notifications;
@@ -32,6 +33,7 @@ namespace Tests.WordAddIn
         }
 
         [Theory]
+        [InlineData("btnDefaultInformation")]
         [InlineData("btnAboutYourPowerUserLicense")]
         [InlineData("btnInsertLicenseKey")]
         [InlineData("FREE_VERSION_btnInsertLicenseKey")]
@@ -44,6 +46,28 @@ namespace Tests.WordAddIn
             var notification = Assert.Single(word.Notifications);
             Assert.Equal(NotificationType.Warning, notification.Type);
             Assert.Equal(ElroFen.Properties.Translations.FREE_VERSION_NOTIFICATION_TITLE_YOUR_POWER_USER_LICENSE_NEEDS_TO_BE_ACTIVATED_OR_RENEWED, notification.Title);
+        }
+
+        [Fact]
+        public void SettingsButtonOpensTheSettingsFileWhichNoEditorShowsHere()
+        {
+            using var word = new WordAddInFixture();
+
+            word.Click("BtnSettings");
+
+            Assert.True(File.Exists(OfficeGlobals.Instance.UserSettingsFile));
+            Assert.All(word.Notifications, n => Assert.Equal("Win32Exception", n.Title));
+        }
+
+        [Fact]
+        public void TabExplorerButtonOpensItsPaneAsFarAsItsWpfHost()
+        {
+            using var word = new WordAddInFixture();
+
+            word.Click("btnTabExplorer");
+
+            Assert.Contains("WordMainTaskPaneUserControl", Assert.Single(word.Notifications).Text);
+            Assert.Equal(ElroFen.Properties.Translations.TAB_EXPLORER, TaskPaneTabExplorerViewModel.TaskPaneTitle);
         }
 
         [Fact]

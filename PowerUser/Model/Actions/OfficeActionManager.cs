@@ -83,6 +83,7 @@ namespace PowerUser.Model.Actions
                     OfficeActions.GoToWebSite();
                     return true;
                 case "btnInsertLicenseKey":
+                case "btnDefaultInformation":
                 case "btnAboutYourPowerUserLicense":
                     OfficeActions.OpenAboutYourLicenseView(CustomUiUpdater,
                                                            ServiceProvider.GetService<IInstallationService>(),
