@@ -35,7 +35,6 @@ namespace Microsoft.Office.Core
             _isWholeText = isWholeText;
             _countsCharacters = countsCharacters;
             Runs = new IndexedProperty<int, int, TextRange2>(get_Runs);
-            Characters = new IndexedProperty<int, int, TextRange2>(get_Characters);
         }
 
         /// <summary>
@@ -75,9 +74,15 @@ namespace Microsoft.Office.Core
         public IndexedProperty<int, int, TextRange2> Runs { get; }
 
         /// <summary>
-        /// The characters of the range, read as Characters[start, length] (see get_Characters).
+        /// The characters of the range: read without arguments (as late-bound callers read Office's indexed property),
+        /// all of them; read as Characters[start, length], those of get_Characters.
         /// </summary>
-        public IndexedProperty<int, int, TextRange2> Characters { get; }
+        public TextRange2 Characters => get_Characters();
+
+        /// <summary>
+        /// The characters from the 1-based character Start, Length characters: what Characters[start, length] reads.
+        /// </summary>
+        public TextRange2 this[int Start, int Length = -1] => get_Characters(Start, Length);
 
         /// <summary>
         /// The runs of the range from the 1-based run Start, Length runs (-1: all runs).

@@ -58,8 +58,25 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
-        /// Returns an enumerator over the shapes.
+        /// Adds an AutoShape given as an MsoAutoShapeType, as late-bound callers give it (COM passes the enum as its int).
         /// </summary>
+        public Shape AddShape(MsoAutoShapeType Type, float Left, float Top, float Width, float Height, object Anchor = null)
+        {
+            return AddShape((int)Type, Left, Top, Width, Height, Anchor);
+        }
+
+        /// <summary>
+        /// Adds a line from (BeginX, BeginY) to (EndX, EndY) and returns it; its box spans the two points.
+        /// </summary>
+        public Shape AddLine(float BeginX, float BeginY, float EndX, float EndY, object Anchor = null)
+        {
+            _addedCount++;
+            var shape = new Shape(this, "Straight Connector " + _addedCount, MsoShapeType.msoLine, Math.Min(BeginX, EndX), Math.Min(BeginY, EndY),
+                Math.Abs(EndX - BeginX), Math.Abs(EndY - BeginY));
+            _shapes.Add(shape);
+            return shape;
+        }
+
         /// <summary>
         /// Adds a picture from an image file; a width or height that is missing or -1 takes the image's own size
         /// (in points at 96 dpi). Word's error when the file can't be read as an image.
@@ -92,6 +109,9 @@ namespace Microsoft.Office.Interop.Word
             return shape;
         }
 
+        /// <summary>
+        /// Returns an enumerator over the shapes.
+        /// </summary>
         public IEnumerator<Shape> GetEnumerator()
         {
             return _shapes.GetEnumerator();
