@@ -29,6 +29,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Gets a shape by its 1-based index or by its name.
         /// </summary>
+        [System.Runtime.CompilerServices.IndexerName("Shape")]
         public Shape this[object Index]
         {
             get
@@ -41,6 +42,14 @@ namespace Microsoft.Office.Interop.Word
 
                 return _shapes[Convert.ToInt32(Index) - 1];
             }
+        }
+
+        /// <summary>
+        /// Gets a shape by its 1-based index or by its name (Word's Item method, which late-bound callers call).
+        /// </summary>
+        public Shape Item(object Index)
+        {
+            return this[Index];
         }
 
         /// <summary>

@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using System.Linq;
+using CalreNix.Model.Library.Charts.Contextual;
+using CalreNix.ViewModels.Contextual.Chart;
+using Microsoft.Office.Core;
+using PowerUser.Model.Office;
+using PuCommon.Model.Library.Charts;
+using PuCommon.Model.Notifications;
+using PuCommon.Model.Serialization;
+using SelveRel.Office;
+using Xunit;
+using Word = Microsoft.Office.Interop.Word;
+
+namespace Tests.WordAddIn
+{
+    [Collection("Word add-in")]
+    public class GanttChartTests
+    {
+        [Fact]
+        public void SelectedGanttChartOpensItsDatesWindowWhoseViewModelSetsTheDates()
+        {
+            using var word = new WordAddInFixture(AddGanttChart);
+            var log = Path.Combine(Path.GetTempPath(), "PowerUser", "PowerUser.log");
+            var before = File.ReadAllLines(log).Length;
+            var chartShape = word.Document.InlineShapes[1];
+
+            // Selecting the chart reaches the dates window, a WPF window (Mono has none: its Close can't be bound).
+            Assert.Contains("System.Windows.Window.Close", Assert.IsType<MissingMethodException>(Record.Exception(() => chartShape.Select())).Message);
+            // Its view model, made as the window's manager makes it, sets the dates.
+            var gantt = new WordGanttChart(chartShape.Chart, chartShape.AnchorID, word.Get<IOfficeColorManager>(), word.Get<IOfficeUndoService>(), word.Get<INotificationManager>());
+            var window = new GanttContextualWindowViewModel(gantt, word.Get<IOfficeColorProvider>());
+            window.DateFromStr = DateTime.Today.AddDays(-7).ToString();
+            window.DateToStr = DateTime.Today.AddDays(7).ToString();
+            window.IsShowToday = true;
+            window.BeforeClose();
+
+            var logged = File.ReadAllLines(log).Skip(before).ToList();
+            Assert.Equal((DateTime.Today.AddDays(-7), DateTime.Today.AddDays(7), true), (gantt.DateFrom, gantt.DateTo, window.IsShowToday));
+            Assert.False(window.MustClose(word.Word.Selection));
+            Assert.Contains(logged, line => line.Contains("Gantt chart of 'Sheet1' updated"));
+        }
+
+        private static void AddGanttChart(Word.Document document)
+        {
+            var chart = document.InlineShapes.AddChart2(-1, XlChartType.xlColumnStacked).Chart;
+            var tag = ((Word.Shapes)chart.Shapes).AddShape(MsoAutoShapeType.msoShapeRectangle, 0, 0, 0, 0);
+            tag.Name = "POWER_USER_CONTEXTUAL_SHAPES_TAG_CHART";
+            tag.AlternativeText = new ExtensionChartInformation(new[] { PuExtensionChartFeature.Gantt }).Serialize();
+        }
+    }
+}
