@@ -1,0 +1,149 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using CalreNix.Model.Helpers;
+using CalreNix.Model.Inserter;
+using CalreNix.Model.UserSettings;
+using CalreNix.ViewModels.Library.Templates;
+using PowerUser.Model.Download;
+using PowerUser.Model.Library.Templates;
+using PowerUser.Model.SharedLibraries.Services;
+using PowerUser.Model.UserSettings;
+using PuCommon.Model.Notifications;
+using SelveRel.Word;
+using Microsoft.Office.Core;
+using PowerUser.Model.Inserter;
+using PowerUser.Model.Library;
+using SelveRel.Word.Extensions;
+using Xunit;
+using Word = Microsoft.Office.Interop.Word;
+
+namespace Tests.WordAddIn
+{
+    /// <summary>
+    /// The library pane's items (whose views are WPF) are inserted by the Word inserter, made as the add-in's inserter
+    /// service makes it.
+    /// </summary>
+    [Collection("Word add-in")]
+    public class LibraryInsertionTests
+    {
+        [Theory]
+        [InlineData("configured icon")]
+        [InlineData("shared folder icon")]
+        [InlineData("extension icon")]
+        [InlineData("local picture")]
+        [InlineData("extension picture")]
+        public void LibraryItemIsInsertedAsASelectedPicture(string item)
+        {
+            using var word = new WordAddInFixture();
+            var inserter = new PuWordInserter(word.Services);
+            var resource = Resource(CreatePicture(200, 100));
+
+            Assert.True(item switch
+            {
+                "configured icon" => inserter.InsertLocalConfiguredIcon(resource, true, 1f),
+                "shared folder icon" => inserter.InsertLocalSharedFolderIcon(resource, true, 1f),
+                "extension icon" => inserter.InsertExtensionIcon(resource, true, 1f),
+                "local picture" => inserter.InsertLocalPicture(resource, 1f),
+                _ => inserter.InsertPicture(resource, 0.5f),
+            });
+
+            var picture = Assert.Single(word.Document.Shapes.Cast<Word.Shape>());
+            Assert.Equal(MsoShapeType.msoPicture, picture.Type);
+            Assert.Same(picture, word.Word.Selection.ShapeRange.Cast<Word.Shape>().Single());
+            if (item.EndsWith("icon"))
+            {
+                Assert.Equal((60f, 30f), (picture.Width, picture.Height));
+                Assert.Equal("POWER_USER_SHAPE_ICON_STYLE_1", picture.GetAlternativeTextValue("POWER_USER_SHAPE_ICON"));
+            }
+            else
+            {
+                var factor = item == "local picture" ? 1f : 0.5f;
+                Assert.Equal((540f * factor, 270f * factor), (picture.Width, picture.Height));
+            }
+        }
+
+        [Theory]
+        [InlineData("computer", "PictureInsertFromFile")]
+        [InlineData("Bing", "ClipArtInsertDialog")]
+        public void PictureFromElsewhereAsksWordForItsDialog(string source, string idMso)
+        {
+            using var word = new WordAddInFixture();
+            var inserter = new PuWordInserter(word.Services);
+
+            if (source == "computer")
+            {
+                inserter.InsertPictureFromComputer();
+            }
+            else
+            {
+                inserter.InsertPictureFromBing();
+            }
+
+            Assert.Equal(new[] { idMso }, word.Word.CommandBars.ExecutedMso);
+        }
+
+        [Fact]
+        public void ConfiguredTemplateChosenInTheTemplatesLibraryOpensAsANewDocument()
+        {
+            using var word = new WordAddInFixture();
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".docx");
+            File.WriteAllBytes(path, new byte[] { (byte)'P', (byte)'K', 3, 4 });
+            var settings = word.Get<IUserSettingsManagerWord>();
+            var configured = settings.ConfiguredTemplatesLibraries;
+            settings.ConfiguredTemplatesLibraries = configured.Concat(new[] { new CategorizedTemplates(path, DateTime.Now) }).ToList();
+            try
+            {
+                // The templates library is a WPF view: its view model, made as the view makes it, opens the chosen template.
+                var library = new InsertWordTemplatesViewModel(settings, word.Get<IWordInserterService>(), word.Get<IUserSettingsManagerPu>(),
+                    word.Get<IDownloadFilesService>(), word.Get<ISharedLibrariesService>(), word.Get<IWordApplicationProvider>().Application_Word,
+                    word.Get<INotificationManager>(), word.Get<IDocumentExportHelper>());
+                library.Initialize();
+
+                library.SelectTileCommand.Execute(library.PuImagesInCategory.Single(i => i.PuLibraryItemResource.FilePath == path));
+
+                Assert.Equal((2, path), (word.Word.Documents.Count, word.Word.ActiveDocument.FullName));
+            }
+            finally
+            {
+                settings.ConfiguredTemplatesLibraries = configured;
+                File.Delete(path);
+            }
+        }
+
+        [Theory]
+        [InlineData("chart")]
+        [InlineData("map")]
+        public void ChartsAndMapsCanNotBeTakenFromPowerPointHere(string item)
+        {
+            using var word = new WordAddInFixture();
+            var inserter = new PuWordInserter(word.Services);
+            var resource = new PuLibraryItemResource("Tests", "Library.", string.Empty, "Bar.pptx", string.Empty, "Bar", null, null, null, null, null, null, ".pptx");
+
+            // The library's charts and maps are shapes of a PowerPoint file that the inserter opens in PowerPoint, started by COM.
+            var error = Record.Exception(() => _ = item == "chart" ? inserter.InsertChart(resource, GetType().Assembly) : inserter.InsertMap(resource, GetType().Assembly));
+
+            Assert.Contains("Unmanaged activation", Assert.IsType<NotImplementedException>(error).Message);
+            Assert.Equal(0, word.Document.Shapes.Count);
+        }
+
+        private static string CreatePicture(int width, int height)
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
+            using (var bitmap = new Bitmap(width, height))
+            {
+                bitmap.Save(path, ImageFormat.Png);
+            }
+
+            return path;
+        }
+
+        private static PuLibraryItemResource Resource(string path)
+        {
+            return new PuLibraryItemResource(string.Empty, string.Empty, string.Empty, path, path, Path.GetFileNameWithoutExtension(path),
+                null, null, null, null, null, null, null);
+        }
+    }
+}
