@@ -60,7 +60,7 @@ namespace PowerUser.Model.Library.Maps
             }
             else
             {
-                LogHelper.Warning("This feature is only available in Premium version");
+                NotificationManager.AddNotification(new FreeVersionNotification(ElroFen.Properties.Translations.UPGRADE_TO_PREMIUM_TO_UNLOCK_THIS_FEATURE), true);
             }
         }
 
