@@ -21,6 +21,7 @@ namespace WordHost
     internal static class Program
     {
         private static int _shownNotifications;
+        private static int _shownCommands;
 
         private static void Main(string[] args)
         {
@@ -35,7 +36,7 @@ namespace WordHost
             Console.WriteLine(xml);
             Call(ribbon, (string)xml.Attribute("onLoad"), new HostRibbonUi());
             word.ActiveWindow.Activate();
-            Print(document);
+            Print(word);
 
             foreach (var id in args.Skip(1))
             {
@@ -59,7 +60,7 @@ namespace WordHost
                         break;
                 }
 
-                Print(document);
+                Print(word);
             }
 
             addIn.Unload();
@@ -122,10 +123,11 @@ namespace WordHost
         }
 
         /// <summary>
-        /// Prints the paragraphs and shapes of the document, then the notifications shown since the last print.
+        /// Prints the paragraphs and shapes of the document, then the Word commands run and the notifications shown since the last print.
         /// </summary>
-        private static void Print(Word.Document document)
+        private static void Print(Word.Application word)
         {
+            var document = word.ActiveDocument;
             foreach (var paragraph in document.Content.Text.Split('\r'))
             {
                 Console.WriteLine($"  paragraph: {paragraph}");
@@ -141,6 +143,12 @@ namespace WordHost
                 Console.WriteLine($"  inline shape {inlineShape.AnchorID}: {inlineShape.Width} x {inlineShape.Height}{(inlineShape.Chart != null ? $", chart {inlineShape.Chart.ChartType}" : string.Empty)}");
             }
 
+            foreach (var idMso in word.CommandBars.ExecutedMso.Skip(_shownCommands))
+            {
+                Console.WriteLine($"  Word command: {idMso}");
+            }
+
+            _shownCommands = word.CommandBars.ExecutedMso.Count;
             var notifications = ((NotificationManager)((PuOfficeApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider.GetService<INotificationManager>()).Notifications;
             foreach (var notification in notifications.Skip(_shownNotifications))
             {
