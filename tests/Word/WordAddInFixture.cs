@@ -122,4 +122,13 @@ namespace Tests.WordAddIn
             public string Tag => string.Empty;
         }
     }
+
+    /// <summary>
+    /// The tests that start the Word add-in: one at a time and apart from the other tests, since the add-ins keep their
+    /// state in singletons (the Office application, the licence, the server).
+    /// </summary>
+    [CollectionDefinition("Word add-in", DisableParallelization = true)]
+    public sealed class WordAddInCollection
+    {
+    }
 }
