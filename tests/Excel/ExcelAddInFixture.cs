@@ -194,9 +194,10 @@ namespace Tests.ExcelAddIn
     }
 
     /// <summary>
-    /// The tests that share the started add-in (one at a time: the add-in keeps its state in singletons).
+    /// The tests that share the started add-in: one at a time and apart from the other tests, since the add-ins keep their
+    /// state in singletons (the Office application, the licence, the server).
     /// </summary>
-    [CollectionDefinition(Name)]
+    [CollectionDefinition(Name, DisableParallelization = true)]
     public sealed class ExcelAddInCollection : ICollectionFixture<ExcelAddInFixture>
     {
         /// <summary>

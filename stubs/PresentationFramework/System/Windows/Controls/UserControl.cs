@@ -2,7 +2,7 @@
 namespace System.Windows.Controls
 {
     /// <summary>
-    /// A user control (the name only: no control is shown here).
+    /// A user control (the name only: nothing is shown here).
     /// </summary>
     public class UserControl
     {
