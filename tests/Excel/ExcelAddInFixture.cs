@@ -9,6 +9,7 @@ using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.CustomUI;
 using PowerUser.Model.Office;
 using PowerUser.Model.Services;
+using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using Xunit;
 using ZalbeVik;
@@ -150,11 +151,14 @@ namespace Tests.ExcelAddIn
         }
 
         /// <summary>
-        /// Unloads the add-in.
+        /// Unloads the add-in and lets go the process-wide state it set, as Excel's process ending would: its application
+        /// and the UI thread dispatcher bound to this thread (the tests that follow start their own).
         /// </summary>
         public void Dispose()
         {
             AddIn.Unload();
+            OfficeGlobals.Instance.PuOfficeApplication = null;
+            typeof(DispatcherContext).GetField("_dispatcher", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         private NotificationManager Notification()
