@@ -53,6 +53,10 @@ namespace Tests.ExcelAddIn
         [InlineData("CONTEXT_MENU_BTN_SANKEY_CHARTS_SELECT_CHART_SHAPES_DATA_LABELS", "POWER_USER_SANKEY_CHART_SUB_SERIE_SHAPE|POWER_USER_SANKEY_CHART_SUB_CATEGORY_SHAPE")]
         [InlineData("CONTEXT_MENU_BTN_SANKEY_CHARTS_SELECT_CHART_SHAPES_SERIES", "POWER_USER_SANKEY_CHART_SERIE_SHAPE")]
         [InlineData("CONTEXT_MENU_BTN_SANKEY_CHARTS_SELECT_CHART_SHAPES_CATEGORIES", "POWER_USER_SANKEY_CHART_CATEGORY_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_WATERFALL_CHARTS_SELECT_CHART_SHAPES_DATA", "POWER_USER_WATER_FALL_CHART_DATA_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_WATERFALL_CHARTS_SELECT_CHART_SHAPES_DATA_LABELS", "POWER_USER_WATER_FALL_CHART_DATA_LABEL_SHAPE|POWER_USER_WATER_FALL_CHART_CATEGORY_LABEL_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_WATERFALL_CHARTS_SELECT_CHART_SHAPES_LEGEND", "POWER_USER_WATER_FALL_CHART_SERIE_COLOR_SHAPE|POWER_USER_WATER_FALL_CHART_SERIE_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_WATERFALL_CHARTS_SELECT_CHART_SHAPES_CATEGORIES", "POWER_USER_WATER_FALL_CHART_CATEGORY_SHAPE")]
         [InlineData("CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_DATA", "POWER_USER_TORNADO_CHART_DATA_SHAPE")]
         [InlineData("CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_DATA_LABELS", "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE")]
         [InlineData("CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_SERIES", "POWER_USER_TORNADO_CHART_SERIE_SHAPE")]
@@ -61,8 +65,9 @@ namespace Tests.ExcelAddIn
         {
             _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
             var kind = entry.Split('_')[3];
-            Create(kind == "MEKKO" ? "btnCreateMekkoChart" : kind == "SANKEY" ? "btnCreateSankeyChart" : "btnCreateTornadoChart");
-            dynamic manager = kind == "MEKKO" ? (object)_excel.Service<IMekkoManagerExcel>() : kind == "SANKEY" ? (object)_excel.Service<ISankeyManagerExcel>() : _excel.Service<ITornadoManagerExcel>();
+            Create(kind == "MEKKO" ? "btnCreateMekkoChart" : kind == "SANKEY" ? "btnCreateSankeyChart" : kind == "WATERFALL" ? "btnCreateWaterfallChart" : "btnCreateTornadoChart");
+            dynamic manager = kind == "MEKKO" ? (object)_excel.Service<IMekkoManagerExcel>() : kind == "SANKEY" ? (object)_excel.Service<ISankeyManagerExcel>()
+                : kind == "WATERFALL" ? (object)_excel.Service<IWaterfallManagerExcel>() : _excel.Service<ITornadoManagerExcel>();
             var select = entry.Substring(entry.IndexOf("SHAPES_") + 7).Replace("_", string.Empty).Replace("DATALABELS", "DataLabels");
 
             var method = ((object)manager).GetType().GetInterfaces().SelectMany(i => i.GetMethods()).First(m => string.Equals(m.Name, "Select" + select, StringComparison.OrdinalIgnoreCase));
@@ -107,6 +112,7 @@ namespace Tests.ExcelAddIn
         [Theory]
         [InlineData("CONTEXT_MENU_BTN_EDIT_MEKKO_CHART", "POWER_USER_MEKKO_CHART_DATA_LABELS_SHAPE")]
         [InlineData("CONTEXT_MENU_BTN_EDIT_SANKEY_CHART", "POWER_USER_SANKEY_CHART_SERIE_SHAPE")]
+        [InlineData("CONTEXT_MENU_BTN_EDIT_WATERFALL_CHART", "POWER_USER_WATER_FALL_CHART_DATA_LABEL_SHAPE")]
         [InlineData("CONTEXT_MENU_BTN_EDIT_TORNADO_CHART", "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE")]
         public void AnEditEntrysPaneSetsTheLabelsOfTheChosenSeriesInBold(string entry, string labels)
         {
