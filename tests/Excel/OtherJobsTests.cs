@@ -223,15 +223,16 @@ namespace Tests.ExcelAddIn
         }
 
         [Theory]
-        [InlineData("btnCalculateSelection")]
-        [InlineData("btnCreateLinkedPicture")]
-        [InlineData("btnAdvancedFunctions")]
-        [InlineData("btnFileSendAsAttachment")]
-        [InlineData("btnFileSaveWorkbook")]
-        public void AJobThatHandsOnToExcelsOwnCommandRunsWithoutAnError(string job)
+        [InlineData("btnCalculateSelection", null)]
+        [InlineData("btnCreateLinkedPicture", "Camera")]
+        [InlineData("btnAdvancedFunctions", "AutoSumMoreFunctions")]
+        [InlineData("btnFileSendAsAttachment", "FileSendAsAttachment")]
+        [InlineData("btnFileSaveWorkbook", null)]
+        public void AJobThatHandsOnToExcelsOwnCommandAsksExcelForIt(string job, string command)
         {
             var sheet = _excel.Sheet("A1:B1", "1,=A1*2");
             var cells = _excel.Service<IWorksheetHelper>();
+            var commandsRun = _excel.Excel.CommandBars.ExecutedMso.Count;
 
             switch (job)
             {
@@ -253,6 +254,7 @@ namespace Tests.ExcelAddIn
                     break;
             }
 
+            Assert.Equal(command == null ? new string[0] : new[] { command }, _excel.Excel.CommandBars.ExecutedMso.Skip(commandsRun));
             Assert.Empty(_excel.Notifications);
             Assert.Equal(new[] { "1,=A1*2" }, ExcelAddInFixture.Rows(sheet, "A1:B1"));
         }
