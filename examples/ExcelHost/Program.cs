@@ -51,8 +51,10 @@ namespace ExcelHost
                 var getVisible = (string)element.Attribute("getVisible");
                 var hidden = getVisible != null && !(bool)Call(ribbon, getVisible, control);
                 var onAction = (string)element.Attribute("onAction");
-                switch (element.Name.LocalName)
+                switch (hidden ? "hidden" : element.Name.LocalName)
                 {
+                    case "hidden":
+                        break;
                     case "toggleButton":
                         Call(ribbon, onAction, control, true);
                         break;
@@ -64,7 +66,7 @@ namespace ExcelHost
                         break;
                 }
 
-                Console.WriteLine($"--- {id}{(hidden ? " (hidden by the add-in's getVisible)" : string.Empty)}: cells of {sheet.Name}");
+                Console.WriteLine($"--- {id}{(hidden ? " (hidden by the add-in's getVisible: Excel gives no click)" : string.Empty)}: cells of {sheet.Name}");
                 foreach (Range row in sheet.UsedRange.Rows)
                 {
                     Console.WriteLine(string.Join(",", row.Cells.Cast<Range>().Select(cell => ((string)cell.Formula).StartsWith("=") ? (string)cell.Formula : (string)cell.Text)));

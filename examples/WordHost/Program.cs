@@ -43,8 +43,13 @@ namespace WordHost
                 Console.WriteLine($"== {id}");
                 var element = xml.Descendants().FirstOrDefault(e => (string)e.Attribute("id") == id);
                 var control = new HostRibbonControl(id, word.ActiveWindow);
-                switch (element?.Name.LocalName)
+                var getVisible = (string)element?.Attribute("getVisible");
+                var hidden = getVisible != null && !(bool)Call(ribbon, getVisible, control);
+                switch (hidden ? "hidden" : element?.Name.LocalName)
                 {
+                    case "hidden":
+                        Console.WriteLine("Hidden by the add-in's getVisible: Word gives no click.");
+                        break;
                     case "button":
                         Call(ribbon, (string)element.Attribute("onAction"), control);
                         break;
@@ -117,9 +122,9 @@ namespace WordHost
         /// <summary>
         /// Calls a callback of the ribbon object by the name the XML gives it.
         /// </summary>
-        private static void Call(object ribbon, string callback, params object[] arguments)
+        private static object Call(object ribbon, string callback, params object[] arguments)
         {
-            ribbon.GetType().GetMethod(callback).Invoke(ribbon, arguments);
+            return ribbon.GetType().GetMethod(callback).Invoke(ribbon, arguments);
         }
 
         /// <summary>
