@@ -1,8 +1,7 @@
 namespace PowerUser.Model.Library.Icons
 {
     /// <summary>
-    /// The styles of the library icons. Some callers name the styles by their rank (Type1 to Type7): those names are members
-    /// with the same value.
+    /// The styles of the library icons.
     /// </summary>
     public enum ShapeIconStyle
     {
@@ -39,41 +38,6 @@ namespace PowerUser.Model.Library.Icons
         /// <summary>
         /// The icon alone, in the colour.
         /// </summary>
-        SingleColor,
-
-        /// <summary>
-        /// The FillBackgroundNoOutline style, by its rank.
-        /// </summary>
-        Type1 = FillBackgroundNoOutline,
-
-        /// <summary>
-        /// The NoFillOutlineBackground style, by its rank.
-        /// </summary>
-        Type2 = NoFillOutlineBackground,
-
-        /// <summary>
-        /// The FillAndOutlineBackground style, by its rank.
-        /// </summary>
-        Type3 = FillAndOutlineBackground,
-
-        /// <summary>
-        /// The FillNoOutlineOrBackground style, by its rank.
-        /// </summary>
-        Type4 = FillNoOutlineOrBackground,
-
-        /// <summary>
-        /// The FillOutlineNoBackground style, by its rank.
-        /// </summary>
-        Type5 = FillOutlineNoBackground,
-
-        /// <summary>
-        /// The FilledOutlineBlackOrWhite style, by its rank.
-        /// </summary>
-        Type6 = FilledOutlineBlackOrWhite,
-
-        /// <summary>
-        /// The SingleColor style, by its rank.
-        /// </summary>
-        Type7 = SingleColor
+        SingleColor
     }
 }

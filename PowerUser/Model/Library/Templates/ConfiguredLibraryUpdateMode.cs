@@ -1,8 +1,7 @@
 namespace PowerUser.Model.Library.Templates
 {
     /// <summary>
-    /// How a library configured by the user changed. Some callers name the changes differently: those names are members with the
-    /// same value.
+    /// How a library configured by the user changed.
     /// </summary>
     public enum ConfiguredLibraryUpdateMode
     {
@@ -19,21 +18,6 @@ namespace PowerUser.Model.Library.Templates
         /// <summary>
         /// The library was renamed.
         /// </summary>
-        Rename,
-
-        /// <summary>
-        /// The library was added, under another name.
-        /// </summary>
-        New = Add,
-
-        /// <summary>
-        /// The library was removed, under another name.
-        /// </summary>
-        Remove = Delete,
-
-        /// <summary>
-        /// The library was renamed, under another name.
-        /// </summary>
-        Update = Rename
+        Rename
     }
 }

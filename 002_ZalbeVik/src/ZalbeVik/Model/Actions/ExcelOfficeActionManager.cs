@@ -177,37 +177,37 @@ namespace ZalbeVik.Model.Actions
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_1":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_1":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_1":
-                        shapeIconsManager.UpdateStyle(ShapeIconStyle.Type1);
+                        shapeIconsManager.UpdateStyle(ShapeIconStyle.FillBackgroundNoOutline);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_2":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_2":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_2":
-                        shapeIconsManager.UpdateStyle(ShapeIconStyle.Type2);
+                        shapeIconsManager.UpdateStyle(ShapeIconStyle.NoFillOutlineBackground);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_3":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_3":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_3":
-                        shapeIconsManager.UpdateStyle(ShapeIconStyle.Type3);
+                        shapeIconsManager.UpdateStyle(ShapeIconStyle.FillAndOutlineBackground);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_4":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_4":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_4":
-                        shapeIconsManager.UpdateStyle(ShapeIconStyle.Type4);
+                        shapeIconsManager.UpdateStyle(ShapeIconStyle.FillNoOutlineOrBackground);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_5":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_5":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_5":
-                        shapeIconsManager.UpdateStyle(ShapeIconStyle.Type5);
+                        shapeIconsManager.UpdateStyle(ShapeIconStyle.FillOutlineNoBackground);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_6":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_6":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_6":
-                        shapeIconsManager.UpdateStyle(ShapeIconStyle.Type6);
+                        shapeIconsManager.UpdateStyle(ShapeIconStyle.FilledOutlineBlackOrWhite);
                         break;
                     case "CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_7":
                     case "CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_7":
                     case "CONTEXT_MENU_FREE_FORM_ICON_STYLE_ITEM_7":
-                        shapeIconsManager.UpdateStyle(ShapeIconStyle.Type7);
+                        shapeIconsManager.UpdateStyle(ShapeIconStyle.SingleColor);
                         break;
                     case "menuRowStyles":
                         ((IControlAction)controlBase).PuAction.Execute(selectedIndex);
@@ -269,19 +269,19 @@ namespace ZalbeVik.Model.Actions
                         ExcelActions.OpenShortCuts();
                         break;
                     case "btnInsertExcelTemplates":
-                        ExcelActions.ToggleLibraryPane(true, LibraryType.FileTemplate, ServiceProvider);
+                        ExcelActions.ToggleLibraryPane(true, LibraryType.Templates, ServiceProvider);
                         break;
                     case "btnInsertIcons":
-                        ExcelActions.ToggleLibraryPane(true, LibraryType.Icon, ServiceProvider);
+                        ExcelActions.ToggleLibraryPane(true, LibraryType.Icons, ServiceProvider);
                         break;
                     case "btnInsertPictures":
-                        ExcelActions.ToggleLibraryPane(true, LibraryType.Picture, ServiceProvider);
+                        ExcelActions.ToggleLibraryPane(true, LibraryType.Pictures, ServiceProvider);
                         break;
                     case "btnInsertCharts":
-                        ExcelActions.ToggleLibraryPane(true, LibraryType.Chart, ServiceProvider);
+                        ExcelActions.ToggleLibraryPane(true, LibraryType.Charts, ServiceProvider);
                         break;
                     case "btnInsertMaps":
-                        ExcelActions.ToggleLibraryPane(true, LibraryType.Map, ServiceProvider);
+                        ExcelActions.ToggleLibraryPane(true, LibraryType.Maps, ServiceProvider);
                         break;
                     case "btnCopyChartDimensionsExcel":
                         _workbookManager.CopyChartDimensions();
@@ -534,7 +534,7 @@ namespace ZalbeVik.Model.Actions
                     OnButtonClick(controlId);
                     break;
                 case "btnDefaultLibrary":
-                    ExcelActions.ToggleLibraryPane(isPressed, LibraryType.Map, ServiceProvider);
+                    ExcelActions.ToggleLibraryPane(isPressed, LibraryType.Maps, ServiceProvider);
                     break;
                 case "btnPointerOnOff":
                     ExcelActions.TogglePointerVisibility(isPressed, _pointerHelper);

@@ -55,7 +55,7 @@ namespace ZalbeVik.Model.Inserter
 
         public override bool IsPowerPoint => false;
 
-        public override LibraryType DefaultLibrary => LibraryType.ExcelMaps;
+        public override LibraryType DefaultLibrary => LibraryType.Maps;
 
         public override bool CanInsertExcelTemplates => true;
 

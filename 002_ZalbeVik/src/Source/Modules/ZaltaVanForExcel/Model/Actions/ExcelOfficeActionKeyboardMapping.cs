@@ -437,7 +437,7 @@ namespace ZalbeVik.Model.Actions
 
         protected override void ToggleLibraryTemplatesPane(bool mustOpen)
         {
-            ToggleLibraryPane(mustOpen, LibraryType.Template);
+            ToggleLibraryPane(mustOpen, LibraryType.Templates);
         }
 
         protected override void ToggleTabExplorer(bool mustOpen)
