@@ -78,11 +78,6 @@ namespace Aspose.Cells
         public int MaxDataRow => _cells.Where(cell => cell.Value.Value != null).Select(cell => cell.Key.Row).DefaultIfEmpty(-1).Max();
 
         /// <summary>
-        /// The last column (0-based) that holds a value, or -1.
-        /// </summary>
-        public int MaxDataColumn => _cells.Where(cell => cell.Value.Value != null).Select(cell => cell.Key.Column).DefaultIfEmpty(-1).Max();
-
-        /// <summary>
         /// The range from the first to the last cell the file holds (with a value or a format); A1 on an empty sheet.
         /// </summary>
         public Range MaxDisplayRange

@@ -44,13 +44,5 @@ namespace GalaSoft.MvvmLight.Command
                 _execute();
             }
         }
-
-        /// <summary>
-        /// Tells the listeners that the condition may have changed.
-        /// </summary>
-        public void RaiseCanExecuteChanged()
-        {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 }

@@ -45,14 +45,6 @@ namespace GalaSoft.MvvmLight.Command
             }
         }
 
-        /// <summary>
-        /// Tells the listeners that the condition may have changed.
-        /// </summary>
-        public void RaiseCanExecuteChanged()
-        {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
-        }
-
         private static T Cast(object parameter)
         {
             if (parameter == null)

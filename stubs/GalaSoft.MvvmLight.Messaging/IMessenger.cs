@@ -22,10 +22,5 @@ namespace GalaSoft.MvvmLight.Messaging
         /// Removes every registration of a recipient.
         /// </summary>
         void Unregister(object recipient);
-
-        /// <summary>
-        /// Removes a recipient's registrations for the messages of a type.
-        /// </summary>
-        void Unregister<TMessage>(object recipient);
     }
 }

@@ -67,17 +67,5 @@ namespace GalaSoft.MvvmLight.Messaging
                 _registrations.RemoveAll(registration => ReferenceEquals(registration.Recipient, recipient));
             }
         }
-
-        /// <summary>
-        /// Removes a recipient's registrations for the messages of a type.
-        /// </summary>
-        public void Unregister<TMessage>(object recipient)
-        {
-            lock (_lock)
-            {
-                _registrations.RemoveAll(registration => ReferenceEquals(registration.Recipient, recipient)
-                                                         && registration.MessageType == typeof(TMessage));
-            }
-        }
     }
 }

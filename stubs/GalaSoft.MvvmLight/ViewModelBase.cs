@@ -6,9 +6,5 @@ namespace GalaSoft.MvvmLight
     /// </summary>
     public abstract class ViewModelBase : ObservableObject
     {
-        /// <summary>
-        /// Whether the view model runs inside a designer (Windows Forms' design-time flag) rather than in the application.
-        /// </summary>
-        public bool IsInDesignMode => System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime;
     }
 }

@@ -13,15 +13,5 @@ namespace Microsoft.Office.Core
         /// The id of the control in the ribbon XML.
         /// </summary>
         string Id { get; }
-
-        /// <summary>
-        /// The window the control belongs to.
-        /// </summary>
-        object Context { get; }
-
-        /// <summary>
-        /// The tag of the control in the ribbon XML.
-        /// </summary>
-        string Tag { get; }
     }
 }

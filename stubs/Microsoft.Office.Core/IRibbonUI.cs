@@ -16,11 +16,6 @@ namespace Microsoft.Office.Core
         void Invalidate();
 
         /// <summary>
-        /// Asks Office to call again the callbacks of one control.
-        /// </summary>
-        void InvalidateControl(string ControlID);
-
-        /// <summary>
         /// Asks Office to show a tab of the add-in.
         /// </summary>
         void ActivateTab(string ControlID);

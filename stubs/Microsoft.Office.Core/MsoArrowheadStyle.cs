@@ -9,11 +9,5 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// No arrowhead.
         /// </summary>
-        msoArrowheadNone = 1,
-
-        /// <summary>
-        /// A triangle.
-        /// </summary>
-        msoArrowheadTriangle = 2
-    }
+        msoArrowheadNone = 1    }
 }

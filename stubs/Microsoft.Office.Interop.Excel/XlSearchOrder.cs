@@ -6,10 +6,6 @@ namespace Microsoft.Office.Interop.Excel
     /// </summary>
     public enum XlSearchOrder
     {
-        /// <summary>
-        /// Row by row.
-        /// </summary>
-        xlByRows = 1,
 
         /// <summary>
         /// Column by column.

@@ -15,11 +15,6 @@ namespace PowerUser.Model.FileTemplates
         string DefaultFileTemplatePath { get; }
 
         /// <summary>
-        /// Gets the height of the thumbnails of the file templates, in pixels.
-        /// </summary>
-        int ThumbnailHeight { get; }
-
-        /// <summary>
         /// Gets the tiles of the user's file templates (with the tile that adds one) or of the company's.
         /// </summary>
         /// <param name="isCompany">True for the company's file templates.</param>
@@ -32,30 +27,6 @@ namespace PowerUser.Model.FileTemplates
         /// </summary>
         /// <param name="fileTemplate">The tile.</param>
         void SelectFileTemplate(IFileTemplate fileTemplate);
-
-        /// <summary>
-        /// Tells whether a file can be a file template of the add-in.
-        /// </summary>
-        /// <param name="fileTemplatePath">The file.</param>
-        /// <returns>True if it can.</returns>
-        bool IsSupportedFile(string fileTemplatePath);
-
-        /// <summary>
-        /// Makes a file template the default one.
-        /// </summary>
-        /// <param name="fileTemplatePath">The file template.</param>
-        /// <param name="modificationDate">The date of the file template.</param>
-        /// <param name="fromServer">True when the server sets it.</param>
-        void ChangeDefaultFileTemplate(string fileTemplatePath, DateTime modificationDate, bool fromServer);
-
-        /// <summary>
-        /// Tells whether a file template can be made the default one.
-        /// </summary>
-        /// <param name="fileTemplatePath">The file template.</param>
-        /// <param name="modificationDate">The date of the file template.</param>
-        /// <param name="fromServer">True when the server sets it.</param>
-        /// <returns>True if it can.</returns>
-        bool CanChangeDefaultFileTemplate(string fileTemplatePath, DateTime modificationDate, bool fromServer);
 
         /// <summary>
         /// Checks that the default file template is still there; forgets it otherwise.

@@ -53,9 +53,6 @@ namespace PowerUser.Model.FileTemplates
         public string DefaultFileTemplatePath => GetDefaultFileTemplatePath() ?? string.Empty;
 
         /// <inheritdoc />
-        public int ThumbnailHeight => GetThumbnailHeight();
-
-        /// <inheritdoc />
         public IReadOnlyList<IFileTemplate> GetFileTemplates(bool isCompany)
         {
             var fileTemplates = new List<IFileTemplate>();

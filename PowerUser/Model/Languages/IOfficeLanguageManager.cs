@@ -5,10 +5,5 @@ namespace PowerUser.Model.Languages
     /// </summary>
     public interface IOfficeLanguageManager
     {
-        /// <summary>
-        /// Changes the language of Power-user: texts, settings and ribbon.
-        /// </summary>
-        /// <param name="languageCode">The language (e.g. fr-fr).</param>
-        void ChangeLanguage(string languageCode);
     }
 }

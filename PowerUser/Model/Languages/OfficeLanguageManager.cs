@@ -28,18 +28,6 @@ namespace PowerUser.Model.Languages
             _customUiUpdater = customUiUpdater;
         }
 
-        /// <inheritdoc />
-        public void ChangeLanguage(string languageCode)
-        {
-            CultureInfo culture = new CultureInfo(languageCode);
-            Translations.Culture = culture;
-            Thread.CurrentThread.CurrentUICulture = culture;
-            LogHelper.Information($"Language changed to {languageCode}");
-            TriggerLanguageCodeChange(languageCode);
-            _customUiUpdater.InvalidateRibbon();
-            _messenger.Send(new LanguageChangedMessage(languageCode));
-        }
-
         /// <summary>
         /// What the application does when the language changed (its settings depend on the language).
         /// </summary>

@@ -16,11 +16,6 @@ namespace PowerUser.Model.Office
         Office2010 = 14,
 
         /// <summary>
-        /// Office 2013 (15.0).
-        /// </summary>
-        Office2013 = 15,
-
-        /// <summary>
         /// Office 2016 and later (16.0: 2016, 2019, 2021, 365).
         /// </summary>
         Office2016 = 16

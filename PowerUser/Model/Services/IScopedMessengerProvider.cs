@@ -7,10 +7,5 @@ namespace PowerUser.Model.Services
     /// </summary>
     public interface IScopedMessengerProvider
     {
-        /// <summary>
-        /// Gets the messenger of the active document.
-        /// </summary>
-        /// <returns>The messenger.</returns>
-        IMessenger GetMessenger();
     }
 }

@@ -17,11 +17,5 @@ namespace PowerUser.Model.Services
         {
             _serviceProvider = serviceProvider;
         }
-
-        /// <inheritdoc />
-        public IMessenger GetMessenger()
-        {
-            return _serviceProvider.GetService<IMessenger>();
-        }
     }
 }

@@ -20,15 +20,5 @@ namespace PowerUser.Model.SharedLibraries
         /// Gets a value indicating whether a library is shared with the user.
         /// </summary>
         public bool HasSharedLibraries => _sharedLibraries.Any();
-
-        /// <summary>
-        /// Replaces the shared libraries with those the server tells.
-        /// </summary>
-        /// <param name="sharedLibraries">The shared libraries.</param>
-        public void SetSharedLibraries(IEnumerable<T> sharedLibraries)
-        {
-            _sharedLibraries.Clear();
-            _sharedLibraries.AddRange(sharedLibraries);
-        }
     }
 }

@@ -33,11 +33,6 @@ namespace PowerUser.ViewModels.CommandCenter
         public string Label { get; }
 
         /// <summary>
-        /// Gets the keyboard shortcut of the command.
-        /// </summary>
-        public string KeyboardShortcut => Action.GetKeyboardShortcut();
-
-        /// <summary>
         /// Gets the command that runs the action.
         /// </summary>
         public ICommand ExecuteCommand => _executeCommand ?? (_executeCommand = RelayCommandFactory.CreateRelayCommand(() => Action.Execute(null)));

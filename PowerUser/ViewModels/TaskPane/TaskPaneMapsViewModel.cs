@@ -122,31 +122,9 @@ namespace PowerUser.ViewModels.TaskPane
         }
 
         /// <summary>
-        /// Gets the command that adds a range of values.
-        /// </summary>
-        public ICommand AddRangeCommand => _addRangeCommand ?? (_addRangeCommand = RelayCommandFactory.CreateRelayCommand(AddRange, () => _officeShape != null));
-
-        /// <summary>
-        /// Gets the command that removes the last range of values.
-        /// </summary>
-        public ICommand RemoveRangeCommand => _removeRangeCommand ?? (_removeRangeCommand = RelayCommandFactory.CreateRelayCommand(RemoveRange, () => RangesSettings.Count > 1));
-
-        /// <summary>
-        /// Gets the command that lets the user pick the colour of the map.
-        /// </summary>
-        public ICommand PickColorCommand => _pickColorCommand ?? (_pickColorCommand = RelayCommandFactory.CreateRelayCommand(PickColor));
-
-        /// <summary>
         /// Gets the command that applies the changes to the map.
         /// </summary>
         public ICommand ApplyCommand => _applyCommand ?? (_applyCommand = RelayCommandFactory.CreateRelayCommand(Apply, () => _officeShape != null));
-
-        /// <summary>
-        /// Gets the command that edits the map's data.
-        /// </summary>
-        public ICommand EditMapDataCommand => _editMapDataCommand ??
-                                              (_editMapDataCommand = RelayCommandFactory.CreateRelayCommand(() => EditMapData(_officeShape, GetMapSettings()),
-                                                  () => CanEditMapData && _officeShape != null));
 
         /// <summary>
         /// Reads the look of the selected map.

@@ -64,14 +64,6 @@ namespace PuCommon.Model.Actions
             }
         }
 
-        /// <summary>
-        /// Tells the views that whether the command can run may have changed.
-        /// </summary>
-        public void RaiseCanExecuteChanged()
-        {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
-        }
-
         private static T ConvertParameter(object parameter)
         {
             switch (parameter)

@@ -5,10 +5,6 @@ namespace PuCommon.Model.Notifications
     /// </summary>
     public enum NotificationFeature
     {
-        /// <summary>
-        /// No feature in particular.
-        /// </summary>
-        None,
 
         /// <summary>
         /// The styles (row styles, table styles).

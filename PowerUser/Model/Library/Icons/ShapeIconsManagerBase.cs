@@ -36,15 +36,6 @@ namespace PowerUser.Model.Library.Icons
         }
 
         /// <summary>
-        /// Tells whether a library icon is selected.
-        /// </summary>
-        /// <returns>True if one is.</returns>
-        public bool HasAnyShapeIconSelected()
-        {
-            return GetSelectedShapeIcons().Count > 0;
-        }
-
-        /// <summary>
         /// Gives a style to the selected library icons and counts it.
         /// </summary>
         /// <param name="shapeIconStyle">The style.</param>

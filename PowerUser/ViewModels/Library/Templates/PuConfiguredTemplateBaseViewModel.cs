@@ -68,15 +68,6 @@ namespace PowerUser.ViewModels.Library.Templates
         }
 
         /// <summary>
-        /// Gets the command that removes the library.
-        /// </summary>
-        public ICommand DeleteCommand => _deleteCommand ?? (_deleteCommand = RelayCommandFactory.CreateRelayCommand(() =>
-        {
-            Update(libraries => libraries.RemoveAll(l => l.FilePath == ConfiguredTemplates.FilePath));
-            _onConfiguredTemplatesUpdate?.Invoke(ConfiguredLibraryUpdateMode.Delete, this);
-        }));
-
-        /// <summary>
         /// Gets or sets the configured libraries kept in the user settings.
         /// </summary>
         protected abstract List<CategorizedTemplates> ConfiguredTemplatesLibraries { get; set; }
