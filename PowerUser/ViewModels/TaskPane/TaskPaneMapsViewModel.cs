@@ -27,11 +27,7 @@ namespace PowerUser.ViewModels.TaskPane
         private string _hexaColor;
         private bool _showValues;
         private bool _hasLegend;
-        private ICommand _addRangeCommand;
-        private ICommand _removeRangeCommand;
-        private ICommand _pickColorCommand;
         private ICommand _applyCommand;
-        private ICommand _editMapDataCommand;
 
         /// <summary>
         /// Creates the view model.
@@ -245,36 +241,6 @@ namespace PowerUser.ViewModels.TaskPane
         private void OnRangeSettingsChanged(object sender, RangeSettingsViewModel rangeSettings)
         {
             OnChanged();
-        }
-
-        private void AddRange()
-        {
-            var rangeSettings = CreateRangeSettings(_officeShape, _mapsGroup, RangesSettings.Count == 0);
-            _mapsGroup.Ranges.Add(rangeSettings);
-            RangesSettings.Add(new RangeSettingsViewModel(rangeSettings, OnRangeSettingsChanged));
-            OnChanged();
-        }
-
-        private void RemoveRange()
-        {
-            var last = RangesSettings.LastOrDefault();
-            if (last == null)
-            {
-                return;
-            }
-
-            RangesSettings.Remove(last);
-            _mapsGroup.Ranges.Remove(last.RangeSettings);
-            OnChanged();
-        }
-
-        private void PickColor()
-        {
-            var color = _colorProvider.SelectColor(true, ColorBackgroundStyle.BackgroundWhite);
-            if (color != null)
-            {
-                HexaColor = color.ToString();
-            }
         }
 
         private void OnChanged()

@@ -21,7 +21,6 @@ namespace PowerUser.ViewModels.Library.Templates
 
         private readonly EventHandler<PuConfiguredTemplateBaseViewModel> _onConfiguredTemplatesUpdate;
         private readonly INotificationManager _notificationManager;
-        private ICommand _deleteCommand;
 
         /// <summary>
         /// Creates the tile of a configured library.
