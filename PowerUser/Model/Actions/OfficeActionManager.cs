@@ -24,7 +24,6 @@ namespace PowerUser.Model.Actions
         protected OfficeActionManager(IPuServiceProvider serviceProvider, IFileTemplatesManager fileTemplatesManager, ICustomUiUpdater customUiUpdater)
         {
             ServiceProvider = serviceProvider;
-            FileTemplatesManager = fileTemplatesManager;
             CustomUiUpdater = customUiUpdater;
         }
 
@@ -37,11 +36,6 @@ namespace PowerUser.Model.Actions
         /// Gets the updater of the custom UI.
         /// </summary>
         protected ICustomUiUpdater CustomUiUpdater { get; }
-
-        /// <summary>
-        /// Gets the file templates manager.
-        /// </summary>
-        protected IFileTemplatesManager FileTemplatesManager { get; }
 
         /// <inheritdoc />
         public abstract void OnButtonClick(string controlId);

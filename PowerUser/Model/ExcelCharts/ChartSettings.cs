@@ -8,7 +8,7 @@ namespace PowerUser.Model.ExcelCharts
     /// <summary>
     /// The settings a Power-user Excel chart is made with, read back from an existing chart when it is edited or refreshed.
     /// </summary>
-    public abstract class ChartSettings : IChartSettings
+    public abstract class ChartSettings
     {
         /// <summary>
         /// Gets or sets a value indicating whether the chart is being created (not refreshed).

@@ -17,12 +17,8 @@ namespace PowerUser.Model.FileTemplates
         /// <param name="imageName">The name of the image resource of the tile.</param>
         protected AddMyFileTemplate(string id, string imageName)
         {
-            Id = id;
             ImagePath = imageName;
         }
-
-        /// <inheritdoc />
-        public string Id { get; }
 
         /// <inheritdoc />
         public string Name => "Add my " + GetApplicationName() + " file";

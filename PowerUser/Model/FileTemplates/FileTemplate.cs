@@ -8,22 +8,17 @@ namespace PowerUser.Model.FileTemplates
         /// <summary>
         /// Creates a file template.
         /// </summary>
-        /// <param name="id">The id of the tile.</param>
         /// <param name="name">The name shown on the tile.</param>
         /// <param name="fileTemplatePath">The template file.</param>
         /// <param name="imagePath">The thumbnail file.</param>
         /// <param name="isCompany">True for a template of the company's.</param>
-        public FileTemplate(string id, string name, string fileTemplatePath, string imagePath, bool isCompany)
+        public FileTemplate(string name, string fileTemplatePath, string imagePath, bool isCompany)
         {
-            Id = id;
             Name = name;
             FileTemplatePath = fileTemplatePath;
             ImagePath = imagePath;
             IsCompany = isCompany;
         }
-
-        /// <inheritdoc />
-        public string Id { get; }
 
         /// <inheritdoc />
         public string Name { get; }

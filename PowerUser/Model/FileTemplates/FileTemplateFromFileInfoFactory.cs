@@ -11,7 +11,7 @@ namespace PowerUser.Model.FileTemplates
         /// <inheritdoc />
         public IFileTemplate Create(FileInfo file, string thumbnailPath, bool isCompany)
         {
-            return new FileTemplate(file.FullName, Path.GetFileNameWithoutExtension(file.Name), file.FullName, thumbnailPath, isCompany);
+            return new FileTemplate(Path.GetFileNameWithoutExtension(file.Name), file.FullName, thumbnailPath, isCompany);
         }
 
         /// <inheritdoc />

@@ -6,11 +6,6 @@ namespace PowerUser.Model.FileTemplates
     public interface IFileTemplate
     {
         /// <summary>
-        /// Gets the id of the tile.
-        /// </summary>
-        string Id { get; }
-
-        /// <summary>
         /// Gets the name shown on the tile.
         /// </summary>
         string Name { get; }

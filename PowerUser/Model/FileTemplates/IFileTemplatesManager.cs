@@ -10,11 +10,6 @@ namespace PowerUser.Model.FileTemplates
     public interface IFileTemplatesManager
     {
         /// <summary>
-        /// Gets the default file template (empty if none is set).
-        /// </summary>
-        string DefaultFileTemplatePath { get; }
-
-        /// <summary>
         /// Gets the tiles of the user's file templates (with the tile that adds one) or of the company's.
         /// </summary>
         /// <param name="isCompany">True for the company's file templates.</param>

@@ -50,9 +50,6 @@ namespace PowerUser.Model.FileTemplates
         }
 
         /// <inheritdoc />
-        public string DefaultFileTemplatePath => GetDefaultFileTemplatePath() ?? string.Empty;
-
-        /// <inheritdoc />
         public IReadOnlyList<IFileTemplate> GetFileTemplates(bool isCompany)
         {
             var fileTemplates = new List<IFileTemplate>();

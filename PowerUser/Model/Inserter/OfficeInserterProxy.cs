@@ -18,7 +18,6 @@ namespace PowerUser.Model.Inserter
         protected OfficeInserterProxy(IOfficeInserter inserter, LibraryInserterIpCheck ipCheck)
         {
             _inserter = inserter;
-            IpCheck = ipCheck;
         }
 
         /// <inheritdoc />
@@ -45,10 +44,5 @@ namespace PowerUser.Model.Inserter
 
         /// <inheritdoc />
         public LibraryUserControl TemplatesLibraryUserControl => _inserter.TemplatesLibraryUserControl;
-
-        /// <summary>
-        /// Gets the guard of the library's content.
-        /// </summary>
-        protected LibraryInserterIpCheck IpCheck { get; }
     }
 }

@@ -1,22 +1,13 @@
-using System.Globalization;
-using System.Threading;
-using ElroFen.Properties;
 using GalaSoft.MvvmLight.Messaging;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.Messages;
-using PuCommon.Model.Logging;
 
 namespace PowerUser.Model.Languages
 {
     /// <summary>
-    /// The base of the language managers of the add-ins: sets the culture of the texts, lets the application update its
-    /// settings, refreshes the ribbon and tells the views.
+    /// The base of the language managers of the add-ins: the application updates its settings when the language changed.
     /// </summary>
     public abstract class OfficeLanguageManager : IOfficeLanguageManager
     {
-        private readonly IMessenger _messenger;
-        private readonly ICustomUiUpdater _customUiUpdater;
-
         /// <summary>
         /// Initializes a new instance of the <see cref="OfficeLanguageManager"/> class.
         /// </summary>
@@ -24,8 +15,6 @@ namespace PowerUser.Model.Languages
         /// <param name="customUiUpdater">The updater of the custom UI.</param>
         protected OfficeLanguageManager(IMessenger messenger, ICustomUiUpdater customUiUpdater)
         {
-            _messenger = messenger;
-            _customUiUpdater = customUiUpdater;
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace PowerUser.Model.Library
 {
     /// <summary>
@@ -7,10 +5,5 @@ namespace PowerUser.Model.Library
     /// </summary>
     public interface IExtensionsLoaderService
     {
-        /// <summary>
-        /// Gets the installed extensions of the library, loaded once.
-        /// </summary>
-        /// <returns>The extensions.</returns>
-        IReadOnlyList<IPuLibraryExtension> GetLibraryExtensions();
     }
 }

@@ -8,11 +8,6 @@ namespace PowerUser.Model.Library
     public interface IPuLibraryExtension
     {
         /// <summary>
-        /// Gets the name of the extension.
-        /// </summary>
-        string Name { get; }
-
-        /// <summary>
         /// Gets the assembly that holds the items of the extension.
         /// </summary>
         Assembly Assembly { get; }

@@ -12,7 +12,8 @@ namespace PowerUser.Model.Server
 {
     /// <summary>
     /// Holds what the exchanges with the Power-user servers need: the address of the servers (a user setting) and the
-    /// services whose files come from them (file templates, shortcuts, shared libraries, extensions).
+    /// file templates manager. The add-ins hand it their other services too, which no exchange here uses (the servers
+    /// can't be had).
     /// </summary>
     public sealed class ServerManager
     {
@@ -23,12 +24,6 @@ namespace PowerUser.Model.Server
 
         private IUserSettingsManagerPu _userSettings;
         private IFileTemplatesManager _fileTemplatesManager;
-        private IPuOfficeApplication _application;
-        private IExtensionsLoaderService _extensionsLoaderService;
-        private IExtensionsService _extensionsService;
-        private ISharedLibrariesService _sharedLibrariesService;
-        private IShortcutSettingsRegister _shortcutsRegister;
-        private IVersionManager _versionManager;
 
         private ServerManager()
         {
@@ -56,12 +51,6 @@ namespace PowerUser.Model.Server
             }
         }
 
-
-
-
-
-
-
         /// <summary>
         /// Sets the Power-user user settings (they hold the server address).
         /// </summary>
@@ -72,12 +61,11 @@ namespace PowerUser.Model.Server
         }
 
         /// <summary>
-        /// Sets the Power-user version manager.
+        /// Takes the Power-user version manager (unused here).
         /// </summary>
         /// <param name="versionManager">The version manager.</param>
         public void SetVersionManager(IVersionManager versionManager)
         {
-            _versionManager = versionManager;
         }
 
         /// <summary>
@@ -99,41 +87,36 @@ namespace PowerUser.Model.Server
         }
 
         /// <summary>
-        /// Sets the keyboard shortcuts register.
+        /// Takes the keyboard shortcuts register (unused here).
         /// </summary>
         /// <param name="shortcutsRegister">The register.</param>
         public void SetShortcutsRegister(IShortcutSettingsRegister shortcutsRegister)
         {
-            _shortcutsRegister = shortcutsRegister;
         }
 
         /// <summary>
-        /// Sets the application.
+        /// Takes the application (unused here).
         /// </summary>
         /// <param name="application">The application.</param>
         public void SetApplication(IPuOfficeApplication application)
         {
-            _application = application;
         }
 
         /// <summary>
-        /// Sets the shared libraries service.
+        /// Takes the shared libraries service (unused here).
         /// </summary>
         /// <param name="sharedLibrariesService">The service.</param>
         public void SetSharedLibrariesService(ISharedLibrariesService sharedLibrariesService)
         {
-            _sharedLibrariesService = sharedLibrariesService;
         }
 
         /// <summary>
-        /// Sets the extensions services.
+        /// Takes the extensions services (unused here).
         /// </summary>
         /// <param name="extensionsService">The extensions service.</param>
         /// <param name="extensionsLoaderService">The extensions loader service.</param>
         public void SetExtensionsService(IExtensionsService extensionsService, IExtensionsLoaderService extensionsLoaderService)
         {
-            _extensionsService = extensionsService;
-            _extensionsLoaderService = extensionsLoaderService;
         }
     }
 }

@@ -1,5 +1,3 @@
-using GalaSoft.MvvmLight.Messaging;
-
 namespace PowerUser.Model.Services
 {
     /// <summary>

@@ -1,5 +1,3 @@
-using GalaSoft.MvvmLight.Messaging;
-
 namespace PowerUser.Model.Services
 {
     /// <summary>
@@ -7,15 +5,12 @@ namespace PowerUser.Model.Services
     /// </summary>
     public sealed class ScopedMessengerProvider : IScopedMessengerProvider
     {
-        private readonly IPuServiceProvider _serviceProvider;
-
         /// <summary>
         /// Initializes a new instance of the <see cref="ScopedMessengerProvider"/> class.
         /// </summary>
         /// <param name="serviceProvider">The services of the add-in (one messenger per document).</param>
         public ScopedMessengerProvider(IPuServiceProvider serviceProvider)
         {
-            _serviceProvider = serviceProvider;
         }
     }
 }

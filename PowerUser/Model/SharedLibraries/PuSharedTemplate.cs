@@ -24,7 +24,6 @@ namespace PowerUser.Model.SharedLibraries
             CompanyName = companyName;
             TeamName = teamName;
             Name = Path.GetFileNameWithoutExtension(fileName);
-            Extension = Path.GetExtension(fileName);
             LocalPath = Path.Combine(templatesFolder, companyName, teamName, fileName);
             PreviewLocalPath = Path.Combine(templatesFolder, companyName, teamName, Name + ".png");
             Url = url;
@@ -42,11 +41,6 @@ namespace PowerUser.Model.SharedLibraries
 
         /// <inheritdoc />
         public string Name { get; }
-
-        /// <summary>
-        /// Gets the extension of the template file, with its dot.
-        /// </summary>
-        public string Extension { get; }
 
         /// <inheritdoc />
         public string LocalPath { get; }

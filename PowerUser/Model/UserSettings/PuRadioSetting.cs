@@ -15,15 +15,9 @@ namespace PowerUser.Model.UserSettings
         /// <param name="id">The identifier of the radio setting.</param>
         public PuRadioSetting(List<PuUserSetting<PuBooleanSetting>> options, string id)
         {
-            Id = id;
             Options = options.Select(o => new PuUserSetting<PuBooleanSetting>(o.Id, new PuBooleanSetting(o.Value.Value), new PuBooleanSetting(o.DefaultValue.Value),
                                                                               o.Category, o.Description, o.Type, o.IsBasicUserSetting, o.IsVisible)).ToList();
         }
-
-        /// <summary>
-        /// Gets the identifier of the radio setting.
-        /// </summary>
-        public string Id { get; }
 
         /// <summary>
         /// Gets the options.

@@ -5,7 +5,7 @@ using SelveRel.Office;
 namespace PowerUser.ViewModels.Colors
 {
     /// <summary>
-    /// A colour shown in a view, with the theme colour it stands for.
+    /// A colour shown in a view.
     /// </summary>
     public class PuColorViewModel : ViewModelBase
     {
@@ -17,17 +17,11 @@ namespace PowerUser.ViewModels.Colors
         public PuColorViewModel(PuColor puColor, ThemeColorType themeColorType = ThemeColorType.None)
         {
             PuColor = puColor;
-            ThemeColorType = themeColorType;
         }
 
         /// <summary>
         /// Gets the colour.
         /// </summary>
         public PuColor PuColor { get; }
-
-        /// <summary>
-        /// Gets the theme colour it stands for (None for a plain colour).
-        /// </summary>
-        public ThemeColorType ThemeColorType { get; }
     }
 }

@@ -16,7 +16,6 @@ namespace PowerUser.ViewModels.Contextual
         /// <param name="colorProvider">The colour picker of the application.</param>
         protected BaseWindowContextualViewModel(IOfficeColorProvider colorProvider)
         {
-            ColorProvider = colorProvider;
         }
 
         /// <summary>
@@ -28,11 +27,6 @@ namespace PowerUser.ViewModels.Contextual
         /// Gets or sets a value indicating whether the window can be closed now.
         /// </summary>
         public bool CanClose { get; set; }
-
-        /// <summary>
-        /// Gets the colour picker of the application.
-        /// </summary>
-        protected IOfficeColorProvider ColorProvider { get; }
 
         /// <summary>
         /// Called once the window is shown: takes the colours of the document.

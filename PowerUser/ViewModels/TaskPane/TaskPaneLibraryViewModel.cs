@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using ElroFen.Properties;
@@ -9,25 +8,21 @@ using PuCommon.ViewModels.Common;
 namespace PowerUser.ViewModels.TaskPane
 {
     /// <summary>
-    /// The library task pane: the libraries the application can take from, the one shown, and the installed extensions
-    /// whose items fill the libraries.
+    /// The library task pane: the libraries the application can take from and the one shown.
     /// </summary>
     public class TaskPaneLibraryViewModel : MainViewModel
     {
         private readonly IOfficeInserter _officeInserter;
-        private readonly IExtensionsLoaderService _extensionsLoaderService;
         private LibraryType _currentLibrary;
-        private IReadOnlyList<IPuLibraryExtension> _extensions = new List<IPuLibraryExtension>();
 
         /// <summary>
         /// Creates the view model.
         /// </summary>
         /// <param name="officeInserter">The inserter of the application.</param>
-        /// <param name="extensionsLoaderService">The loader of the library's extensions.</param>
+        /// <param name="extensionsLoaderService">The loader of the library's extensions (unused here).</param>
         public TaskPaneLibraryViewModel(IOfficeInserter officeInserter, IExtensionsLoaderService extensionsLoaderService)
         {
             _officeInserter = officeInserter;
-            _extensionsLoaderService = extensionsLoaderService;
         }
 
         /// <summary>
@@ -50,16 +45,7 @@ namespace PowerUser.ViewModels.TaskPane
         }
 
         /// <summary>
-        /// Gets the installed extensions of the library.
-        /// </summary>
-        public IReadOnlyList<IPuLibraryExtension> Extensions
-        {
-            get => _extensions;
-            private set => SetProperty(ref _extensions, value);
-        }
-
-        /// <summary>
-        /// Lists the libraries, loads the extensions and shows the library asked for (else the application's default one).
+        /// Lists the libraries and shows the library asked for (else the application's default one).
         /// </summary>
         public void Initialize()
         {
@@ -81,7 +67,6 @@ namespace PowerUser.ViewModels.TaskPane
             var library = _officeInserter.StartupLibrary ?? _officeInserter.DefaultLibrary;
             _officeInserter.StartupLibrary = null;
             CurrentLibrary = Libraries.Contains(library) ? library : Libraries.First();
-            Extensions = _extensionsLoaderService?.GetLibraryExtensions() ?? new List<IPuLibraryExtension>();
         }
     }
 }

@@ -19,14 +19,12 @@ namespace PowerUser.ViewModels.TaskPane
     /// </summary>
     public abstract class TaskPaneMapsViewModel : MainViewModel
     {
-        private readonly IOfficeColorProvider _colorProvider;
         private readonly INotificationManager _notificationManager;
         private IOfficeShape _officeShape;
         private MapsGroup _mapsGroup;
         private ObservableCollection<RangeSettingsViewModel> _rangesSettings = new ObservableCollection<RangeSettingsViewModel>();
         private string _hexaColor;
         private bool _showValues;
-        private bool _hasLegend;
         private ICommand _applyCommand;
 
         /// <summary>
@@ -42,10 +40,6 @@ namespace PowerUser.ViewModels.TaskPane
                                         IOfficeColorProvider colorProvider, INotificationManager notificationManager)
         {
             SmoothUpdate = smoothUpdate;
-            CanEditMapData = canEditMapData;
-            IsDataInSheet = isDataInSheet;
-            CanShowValues = canShowValues;
-            _colorProvider = colorProvider;
             _notificationManager = notificationManager;
         }
 
@@ -53,21 +47,6 @@ namespace PowerUser.ViewModels.TaskPane
         /// Gets a value indicating whether the map is updated at each change.
         /// </summary>
         public bool SmoothUpdate { get; }
-
-        /// <summary>
-        /// Gets a value indicating whether the map's data is edited from the task pane.
-        /// </summary>
-        public bool CanEditMapData { get; }
-
-        /// <summary>
-        /// Gets a value indicating whether the map's data is in a sheet of the workbook.
-        /// </summary>
-        public bool IsDataInSheet { get; }
-
-        /// <summary>
-        /// Gets a value indicating whether the map can show its values.
-        /// </summary>
-        public bool CanShowValues { get; }
 
         /// <summary>
         /// Gets or sets the ranges of values of the map.
@@ -109,15 +88,6 @@ namespace PowerUser.ViewModels.TaskPane
         }
 
         /// <summary>
-        /// Gets a value indicating whether the map has legends.
-        /// </summary>
-        public bool HasLegend
-        {
-            get => _hasLegend;
-            private set => SetProperty(ref _hasLegend, value);
-        }
-
-        /// <summary>
         /// Gets the command that applies the changes to the map.
         /// </summary>
         public ICommand ApplyCommand => _applyCommand ?? (_applyCommand = RelayCommandFactory.CreateRelayCommand(Apply, () => _officeShape != null));
@@ -150,7 +120,6 @@ namespace PowerUser.ViewModels.TaskPane
                 RangesSettings = new ObservableCollection<RangeSettingsViewModel>(GetRangesSettings(officeShape, _mapsGroup, OnRangeSettingsChanged));
                 _hexaColor = string.IsNullOrEmpty(_mapsGroup.HexaColor) ? defaultHexaColor : _mapsGroup.HexaColor;
                 _showValues = GetShowValues(officeShape);
-                HasLegend = HasLegendShapes();
                 RaisePropertyChangedMvvmLight(nameof(HexaColor));
                 RaisePropertyChangedMvvmLight(nameof(ShowValues));
             }

@@ -5,9 +5,5 @@ namespace PowerUser.Views.TaskPane
     /// </summary>
     public interface ITaskPane
     {
-        /// <summary>
-        /// Initializes the view from the document's current state.
-        /// </summary>
-        void Initialize();
     }
 }

@@ -16,7 +16,7 @@ namespace PowerUser.Views.TaskPane
     /// <summary>
     /// The library task pane: shows the library chosen (the application's template libraries for the templates).
     /// </summary>
-    public class TaskPaneLibraryView : UserControl, ITaskPane
+    public class TaskPaneLibraryView : UserControl
     {
         private readonly IOfficeInserter _officeInserter;
         private readonly TaskPaneLibraryViewModel _viewModel;
@@ -46,7 +46,9 @@ namespace PowerUser.Views.TaskPane
             DataContext = _viewModel;
         }
 
-        /// <inheritdoc />
+        /// <summary>
+        /// Initializes the view from the document's current state, each time the task pane is shown.
+        /// </summary>
         public void Initialize()
         {
             _viewModel.Initialize();

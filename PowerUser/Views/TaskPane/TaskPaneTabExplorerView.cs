@@ -8,7 +8,7 @@ namespace PowerUser.Views.TaskPane
     /// <summary>
     /// The tab explorer task pane.
     /// </summary>
-    public class TaskPaneTabExplorerView : UserControl, ITaskPane
+    public class TaskPaneTabExplorerView : UserControl
     {
         /// <summary>
         /// Creates the view.
@@ -20,7 +20,9 @@ namespace PowerUser.Views.TaskPane
             DataContext = new TaskPaneTabExplorerViewModel();
         }
 
-        /// <inheritdoc />
+        /// <summary>
+        /// Initializes the view from the document's current state, each time the task pane is shown.
+        /// </summary>
         public void Initialize()
         {
             Content = new TextBlock { Text = TaskPaneTabExplorerViewModel.TaskPaneTitle };

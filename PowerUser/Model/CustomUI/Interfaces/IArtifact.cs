@@ -5,10 +5,5 @@ namespace PowerUser.Model.CustomUI.Interfaces
     /// </summary>
     public interface IArtifact
     {
-        /// <summary>
-        /// Builds the part with its controls.
-        /// </summary>
-        /// <returns>The root container of the part.</returns>
-        IControlContainer GetArtifact();
     }
 }

@@ -28,11 +28,6 @@ namespace PowerUser.Model.Library.Maps
     /// </summary>
     public abstract class PuMapHelper
     {
-        /// <summary>
-        /// The name of the group of shapes of a map.
-        /// </summary>
-        protected const string MAP_SHAPE_NAME = "POWER_USER_DATA_MAP";
-
         private const string TITLE_SHAPE_PREFIX = "POWER_USER_DATA_MAP_TITLE";
         private const string STORAGE_SHAPE_PREFIX = "POWER_USER_DATA_MAP_STORAGE";
         private const string LEGEND_SHAPE_PREFIX = "POWER_USER_DATA_MAP_LEGEND";
@@ -66,7 +61,6 @@ namespace PowerUser.Model.Library.Maps
                               INotificationManager notificationManager, IEmailService emailService, IEmailActions emailActions)
         {
             _customUiUpdater = customUiUpdater;
-            ColorProvider = colorProvider;
             ColorManager = colorManager;
             _installationService = installationService;
             VersionManager = versionManager;
@@ -84,11 +78,6 @@ namespace PowerUser.Model.Library.Maps
         /// Gets the title of the maps task pane.
         /// </summary>
         public static string TaskPaneTitle => Translations.MAPS;
-
-        /// <summary>
-        /// Gets the colour picker of the application.
-        /// </summary>
-        protected IOfficeColorProvider ColorProvider { get; }
 
         /// <summary>
         /// Gets the colour manager of the application.

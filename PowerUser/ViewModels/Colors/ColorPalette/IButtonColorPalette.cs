@@ -1,5 +1,3 @@
-using System.Windows.Input;
-
 namespace PowerUser.ViewModels.Colors.ColorPalette
 {
     /// <summary>
@@ -7,14 +5,5 @@ namespace PowerUser.ViewModels.Colors.ColorPalette
     /// </summary>
     public interface IButtonColorPalette
     {
-        /// <summary>
-        /// Gets or sets the colour picked (HTML notation).
-        /// </summary>
-        string NewHexaColor { get; set; }
-
-        /// <summary>
-        /// Gets the command that lets the user pick a colour.
-        /// </summary>
-        ICommand NewColorCommand { get; }
     }
 }

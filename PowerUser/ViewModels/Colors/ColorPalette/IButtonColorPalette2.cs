@@ -1,5 +1,3 @@
-using System.Windows.Input;
-
 namespace PowerUser.ViewModels.Colors.ColorPalette
 {
     /// <summary>
@@ -7,14 +5,5 @@ namespace PowerUser.ViewModels.Colors.ColorPalette
     /// </summary>
     public interface IButtonColorPalette2
     {
-        /// <summary>
-        /// Gets or sets the colour picked with the second button (HTML notation).
-        /// </summary>
-        string NewHexaColor2 { get; set; }
-
-        /// <summary>
-        /// Gets the command that lets the user pick the second colour.
-        /// </summary>
-        ICommand NewColorCommand2 { get; }
     }
 }

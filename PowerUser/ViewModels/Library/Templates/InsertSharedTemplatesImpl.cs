@@ -33,25 +33,13 @@ namespace PowerUser.ViewModels.Library.Templates
                                             IDownloadFilesService downloadFilesService,
                                             INotificationManager notificationManager)
         {
-            UserSettingsManagerPu = userSettingsManagerPu;
             _downloadFilesService = downloadFilesService;
-            NotificationManager = notificationManager;
         }
 
         /// <summary>
         /// Gets or sets the tiles of the templates.
         /// </summary>
         public abstract List<PuImageBaseViewModel> Images { get; set; }
-
-        /// <summary>
-        /// Gets the user settings of Power-user.
-        /// </summary>
-        protected IUserSettingsManagerPu UserSettingsManagerPu { get; }
-
-        /// <summary>
-        /// Gets the notification manager.
-        /// </summary>
-        protected INotificationManager NotificationManager { get; }
 
         /// <summary>
         /// Gets the image resource shown for a template without preview.

@@ -1,14 +1,13 @@
 using System.Windows.Controls;
 using System.Windows.Data;
 using PowerUser.ViewModels.TaskPane;
-using PowerUser.Views.TaskPane;
 
 namespace PowerUser.Views.Library.Maps
 {
     /// <summary>
     /// The maps task pane: the ranges of values of the selected map.
     /// </summary>
-    public class TaskPaneMapsView : UserControl, ITaskPane
+    public class TaskPaneMapsView : UserControl
     {
         private readonly TaskPaneMapsViewModel _viewModel;
 
@@ -25,7 +24,9 @@ namespace PowerUser.Views.Library.Maps
             Content = ranges;
         }
 
-        /// <inheritdoc />
+        /// <summary>
+        /// Initializes the view from the document's current state, each time the task pane is shown.
+        /// </summary>
         public void Initialize()
         {
             _viewModel.Initialize();

@@ -22,7 +22,6 @@ namespace PowerUser.Model.Library.Charts.Contextual
 
         private readonly IOfficeSeries _series;
         private readonly INotificationManager _notificationManager;
-        private readonly IOfficeUndoService _undoService;
 
         /// <summary>
         /// Creates the trend adorner of a series.
@@ -36,7 +35,6 @@ namespace PowerUser.Model.Library.Charts.Contextual
         {
             _series = series;
             _notificationManager = notificationManager;
-            _undoService = undoService;
         }
 
         /// <summary>
