@@ -27,7 +27,7 @@ namespace PowerUser.Model.ExcelCharts
         /// <summary>
         /// Gets the prompt of the box in which the user selects the data of a chart.
         /// </summary>
-        public static string SelectDataSourcePrompt => Translations.ResourceManager.GetString("SELECT_DATA_SOURCE") ?? Translations.DATA_SOURCE;
+        public static string SelectDataSourcePrompt => Translations.SELECT_DATA_SOURCE;
 
         /// <summary>
         /// Gets the kind of chart.

@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.Linq;
-using ElroFen.Properties;
 using PowerUser.Model.Inserter;
 using PowerUser.Model.Library;
 using PuCommon.ViewModels.Common;
@@ -26,9 +25,9 @@ namespace PowerUser.ViewModels.TaskPane
         }
 
         /// <summary>
-        /// Gets the title of the library task pane.
+        /// Gets the title of the library task pane (the translations have none of their own).
         /// </summary>
-        public static string TaskPaneTitle => Translations.ResourceManager.GetString("LIBRARY") ?? "Library";
+        public static string TaskPaneTitle => "Library";
 
         /// <summary>
         /// Gets the libraries the application can take from.

@@ -413,7 +413,7 @@ namespace PowerUser.Model.Library.Maps
         protected void SetMapDataColumnTitles(ExcelInterop.Worksheet worksheet)
         {
             ((ExcelInterop.Range)worksheet.Cells[1, 1]).Value2 = Translations.AREA;
-            ((ExcelInterop.Range)worksheet.Cells[1, 2]).Value2 = Translations.ResourceManager.GetString("VALUE") ?? "Value";
+            ((ExcelInterop.Range)worksheet.Cells[1, 2]).Value2 = "Value";
         }
 
         /// <summary>
