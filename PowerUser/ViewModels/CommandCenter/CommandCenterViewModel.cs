@@ -25,7 +25,6 @@ namespace PowerUser.ViewModels.CommandCenter
     public abstract class CommandCenterViewModel : MainViewModel, IDisposable
     {
         private readonly List<CommandActionViewModel> _allCommands;
-        private readonly MsoCommandsSearch _msoCommandsSearch;
         private ObservableCollection<CommandActionViewModel> _commands;
         private string _searchText = string.Empty;
 
@@ -50,11 +49,10 @@ namespace PowerUser.ViewModels.CommandCenter
                                          IUserSettingsManagerPu userSettingsPu, ISharedLibrariesService sharedLibrariesService)
         {
             ServiceProvider = serviceProvider;
-            _msoCommandsSearch = new MsoCommandsSearch();
-            _allCommands = GetPowerUserCommands(customUiControls, actionRegister);
+            _allCommands = GetPowerUserCommands(customUiControls);
             try
             {
-                AddAdditionalMsoCommands(_allCommands, _msoCommandsSearch, shortcutSettingsRegister, messenger);
+                AddAdditionalMsoCommands(_allCommands, new MsoCommandsSearch(), shortcutSettingsRegister, messenger);
             }
             catch (Exception exception)
             {
@@ -187,7 +185,7 @@ namespace PowerUser.ViewModels.CommandCenter
             return string.IsNullOrEmpty(idMso) ? null : Regex.Replace(idMso, "(?<=[a-z0-9])(?=[A-Z])", " ");
         }
 
-        private List<CommandActionViewModel> GetPowerUserCommands(ICustomUiControls customUiControls, IPuActionRegister actionRegister)
+        private List<CommandActionViewModel> GetPowerUserCommands(ICustomUiControls customUiControls)
         {
             var commands = new List<CommandActionViewModel>();
             foreach (var control in customUiControls.RibbonConstants.Controls)

@@ -13,21 +13,14 @@ namespace PowerUser.Views.Contextual
     /// </summary>
     public abstract class BaseWindowContextual : BaseWindow
     {
-        private readonly IMessenger _messenger;
-
         /// <summary>
         /// Creates the window.
         /// </summary>
-        /// <param name="messenger">The messenger of the document.</param>
+        /// <param name="messenger">The messenger of the document (the request to close comes on the default messenger).</param>
         protected BaseWindowContextual(IMessenger messenger)
             : base(new BaseWindowOptions(false, true, false, false))
         {
-            _messenger = messenger;
-            _messenger?.Register<CloseContextualWindowsMessage>(this, _ => CloseIfAllowed());
-            if (!ReferenceEquals(_messenger, Messenger.Default))
-            {
-                Messenger.Default.Register<CloseContextualWindowsMessage>(this, _ => CloseIfAllowed());
-            }
+            Messenger.Default.Register<CloseContextualWindowsMessage>(this, _ => CloseIfAllowed());
 
             Closed += OnClosed;
         }
@@ -83,7 +76,6 @@ namespace PowerUser.Views.Contextual
         private void OnClosed(object sender, EventArgs e)
         {
             ViewModel?.BeforeClose();
-            _messenger?.Unregister(this);
             Messenger.Default.Unregister(this);
         }
     }
