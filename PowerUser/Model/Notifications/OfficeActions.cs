@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using ElroFen.Properties;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.Installer;
 using PowerUser.Model.License;
 using PowerUser.Model.Office;
 using PowerUser.Model.Server;
@@ -65,16 +64,6 @@ namespace PowerUser.Model.Notifications
         public static void OpenAboutYourLicenseView(ICustomUiUpdater customUiUpdater, IInstallationService installationService, IVersionManager versionManager,
                                                     INotificationManager notificationManager, IEmailService emailService, IEmailActions emailActions)
         {
-            Version latestVersion = (installationService as InstallationService)?.GetLatestVersion();
-            if (latestVersion != null && Version.TryParse(versionManager.CurrentVersion?.ToString(), out Version currentVersion) && latestVersion > currentVersion)
-            {
-                notificationManager.AddNotification(new LeftPositionNotification(
-                    Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER,
-                    $"Power-user {latestVersion}",
-                    NotificationType.Information,
-                    GoToWebSite));
-            }
-
             if (LicenseManager.Instance.IsValidLicense)
             {
                 notificationManager.AddNotification(new Notification(
