@@ -20,7 +20,6 @@ namespace PowerUser.Model.Office
 
         private readonly string _addInKeyName;
         private readonly object _loadBehavior;
-        private bool _isDisposed;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="OfficeWithNoAddInManager"/> class: the add-in won't load until disposal.
@@ -51,12 +50,6 @@ namespace PowerUser.Model.Office
         /// </summary>
         public void Dispose()
         {
-            if (_isDisposed)
-            {
-                return;
-            }
-
-            _isDisposed = true;
             if (_loadBehavior == null)
             {
                 return;
