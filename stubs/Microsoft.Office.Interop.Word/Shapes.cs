@@ -144,11 +144,6 @@ namespace Microsoft.Office.Interop.Word
             return ++_lastId;
         }
 
-        internal void Add(Shape shape)
-        {
-            _shapes.Add(shape);
-        }
-
         internal void Move(Shape shape, MsoZOrderCmd command)
         {
             var index = _shapes.IndexOf(shape);
