@@ -5,8 +5,9 @@ namespace Microsoft.Office.Interop.Excel
 {
     /// <summary>
     /// Tells whether an optional argument was given: callers leave it out, pass null or pass Type.Missing.
+    /// Public: the Word stand-ins, compiled into SelveRel, read their optional arguments with it too.
     /// </summary>
-    internal static class OptionalArgument
+    public static class OptionalArgument
     {
         public static bool IsGiven(object argument)
         {

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Core;
@@ -112,7 +111,7 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         public dynamic SeriesCollection(object Index = null)
         {
-            return IsMissing(Index) ? (object)_seriesCollection : _seriesCollection[Index];
+            return Excel.OptionalArgument.IsGiven(Index) ? _seriesCollection[Index] : (object)_seriesCollection;
         }
 
         /// <summary>
@@ -120,7 +119,7 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         public dynamic Axes(object Type = null, XlAxisGroup AxisGroup = XlAxisGroup.xlPrimary)
         {
-            if (IsMissing(Type))
+            if (!Excel.OptionalArgument.IsGiven(Type))
             {
                 return new Axes(_axes.Where(a => a.Key.Item2 == AxisGroup).Select(a => a.Value));
             }
@@ -157,13 +156,8 @@ namespace Microsoft.Office.Interop.Word
 
         private static (XlAxisType, XlAxisGroup) AxisKey(object type, object group)
         {
-            var axisGroup = IsMissing(group) ? XlAxisGroup.xlPrimary : (XlAxisGroup)Convert.ToInt32(group);
+            var axisGroup = Excel.OptionalArgument.IsGiven(group) ? (XlAxisGroup)Convert.ToInt32(group) : XlAxisGroup.xlPrimary;
             return ((XlAxisType)Convert.ToInt32(type), axisGroup);
-        }
-
-        private static bool IsMissing(object value)
-        {
-            return value == null || value is Missing;
         }
     }
 }

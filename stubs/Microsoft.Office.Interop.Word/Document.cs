@@ -1,5 +1,4 @@
 // Stand-in for Office's Microsoft.Office.Interop.Word.Document (Office can't run here).
-using System.Reflection;
 using Microsoft.Office.Core;
 
 namespace Microsoft.Office.Interop.Word
@@ -124,8 +123,8 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         public Range Range(ref object Start, ref object End)
         {
-            int start = IsMissing(Start) ? 0 : (int)Start;
-            int end = IsMissing(End) ? _text.Length : (int)End;
+            int start = Excel.OptionalArgument.IsGiven(Start) ? (int)Start : 0;
+            int end = Excel.OptionalArgument.IsGiven(End) ? (int)End : _text.Length;
             return new Range(ReadText, WriteText, start, end, _font, this, _paragraphFormat);
         }
 
@@ -156,7 +155,7 @@ namespace Microsoft.Office.Interop.Word
                 return;
             }
 
-            if (!IsMissing(FileName))
+            if (Excel.OptionalArgument.IsGiven(FileName))
             {
                 _fullName = (string)FileName;
             }
@@ -185,11 +184,6 @@ namespace Microsoft.Office.Interop.Word
         {
             _inlineShapes.Add(shape);
             Saved = false;
-        }
-
-        private static bool IsMissing(object value)
-        {
-            return value == null || value is Missing;
         }
 
         private string ReadText()

@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Core;
 
@@ -109,7 +108,7 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         public dynamic DataLabels(object Index = null)
         {
-            return IsMissing(Index) ? (object)_dataLabels : _dataLabels[Convert.ToInt32(Index)];
+            return Excel.OptionalArgument.IsGiven(Index) ? _dataLabels[Convert.ToInt32(Index)] : (object)_dataLabels;
         }
 
         /// <summary>
@@ -118,7 +117,7 @@ namespace Microsoft.Office.Interop.Word
         public dynamic Points(object Index = null)
         {
             var points = new Points(_points);
-            return IsMissing(Index) ? (object)points : points[Convert.ToInt32(Index)];
+            return Excel.OptionalArgument.IsGiven(Index) ? points[Convert.ToInt32(Index)] : (object)points;
         }
 
         /// <summary>
@@ -137,11 +136,6 @@ namespace Microsoft.Office.Interop.Word
         public void Delete()
         {
             _collection.Remove(this);
-        }
-
-        private static bool IsMissing(object value)
-        {
-            return value == null || value is Missing;
         }
     }
 }
