@@ -1,11 +1,12 @@
 // Stand-in helper for Aspose's Aspose.Cells cell names (Aspose.Cells is paid and not used here).
 using System.Globalization;
 using System.Text.RegularExpressions;
+using Microsoft.Office.Interop.Excel;
 
 namespace Aspose.Cells
 {
     /// <summary>
-    /// Converts between cell names ("B3") and 0-based row and column indexes.
+    /// Converts between cell names ("B3") and 0-based row and column indexes (the letters as Excel's A1 references write them).
     /// </summary>
     internal static class CellReference
     {
@@ -20,26 +21,14 @@ namespace Aspose.Cells
                 return false;
             }
 
-            column = 0;
-            foreach (var letter in match.Groups["c"].Value.ToUpperInvariant())
-            {
-                column = column * 26 + letter - 'A' + 1;
-            }
-
-            column--;
+            column = A1Reference.ColumnNumber(match.Groups["c"].Value) - 1;
             row = int.Parse(match.Groups["r"].Value, CultureInfo.InvariantCulture) - 1;
-            return row >= 0;
+            return row >= 0 && column >= 0;
         }
 
         public static string Name(int row, int column)
         {
-            var letters = string.Empty;
-            for (var number = column + 1; number > 0; number = (number - 1) / 26)
-            {
-                letters = (char)('A' + (number - 1) % 26) + letters;
-            }
-
-            return letters + (row + 1).ToString(CultureInfo.InvariantCulture);
+            return A1Reference.CellName(row + 1, column + 1, false, false);
         }
     }
 }
