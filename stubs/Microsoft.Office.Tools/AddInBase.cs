@@ -34,7 +34,7 @@ namespace Microsoft.Office.Tools
         /// </summary>
         public void Load(object application)
         {
-            _application = application ?? throw new ArgumentNullException(nameof(application));
+            _application = application;
             Initialize();
             Startup?.Invoke(this, EventArgs.Empty);
         }
