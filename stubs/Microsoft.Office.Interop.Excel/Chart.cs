@@ -40,9 +40,9 @@ namespace Microsoft.Office.Interop.Excel
         public Shapes Shapes { get; }
 
         /// <summary>
-        /// The name of the chart.
+        /// The name of the chart: as Excel names a chart on a sheet, the sheet's name and the chart object's ("Sheet1 Chart 1").
         /// </summary>
-        public string Name { get; set; } = "Chart 1";
+        public string Name => Holder?.Parent is Worksheet sheet ? sheet.Name + " " + Holder.Name : Holder?.Name;
 
         /// <summary>
         /// The chart object (the shape on a sheet) that holds the chart, or null.
