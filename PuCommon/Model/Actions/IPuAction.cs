@@ -13,16 +13,6 @@ namespace PuCommon.Model.Actions
         string Name { get; }
 
         /// <summary>
-        /// True when the user can change the keyboard shortcut of the action.
-        /// </summary>
-        bool IsKeysEditable { get; }
-
-        /// <summary>
-        /// True when the default keyboard shortcut comes back by itself after the user removed it.
-        /// </summary>
-        bool IsDefaultKeysAutoRestored { get; }
-
-        /// <summary>
         /// Tells whether a key pressed with modifiers is the keyboard shortcut of the action.
         /// </summary>
         /// <param name="keyModifier">The modifiers pressed.</param>
@@ -41,18 +31,6 @@ namespace PuCommon.Model.Actions
         /// </summary>
         /// <returns>The shortcut; empty for none.</returns>
         string GetKeyboardShortcut();
-
-        /// <summary>
-        /// The keyboard shortcut of the action, in the invariant form <see cref="PuKeysFactory"/> reads.
-        /// </summary>
-        /// <returns>The shortcut; empty for none.</returns>
-        string GetKeyboardShortcutInvariant();
-
-        /// <summary>
-        /// The address of the help page of the action.
-        /// </summary>
-        /// <returns>The address; null or empty for none.</returns>
-        string GetHelpLink();
 
         /// <summary>
         /// Gives the action another keyboard shortcut.

@@ -17,25 +17,5 @@ namespace PuCommon.Model.Applications
         /// The state of the main window.
         /// </summary>
         WindowState WindowState { get; }
-
-        /// <summary>
-        /// The position of the left edge of the main window, in points.
-        /// </summary>
-        double Left { get; }
-
-        /// <summary>
-        /// The position of the top edge of the main window, in points.
-        /// </summary>
-        double Top { get; }
-
-        /// <summary>
-        /// The width of the main window, in points.
-        /// </summary>
-        double Width { get; }
-
-        /// <summary>
-        /// The height of the main window, in points.
-        /// </summary>
-        double Height { get; }
     }
 }

@@ -1,5 +1,3 @@
-using System.Windows.Input;
-
 namespace PuCommon.ViewModels.Common
 {
     /// <summary>
@@ -7,9 +5,5 @@ namespace PuCommon.ViewModels.Common
     /// </summary>
     public interface IOkCommand
     {
-        /// <summary>
-        /// Validates the view: does the work and closes it.
-        /// </summary>
-        ICommand OkCommand { get; }
     }
 }
