@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Input;
+using GalaSoft.MvvmLight.Command;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 
@@ -36,12 +37,7 @@ namespace PuCommon.Model.Actions
         /// <returns>The command.</returns>
         public ICommand CreateRelayCommand(Action execute, Func<bool> canExecute = null)
         {
-            if (execute == null)
-            {
-                throw new ArgumentNullException(nameof(execute));
-            }
-
-            return new RelayCommand<object>(_ => execute(), canExecute == null ? (Func<object, bool>)null : _ => canExecute(), HandleException);
+            return new RelayCommand(() => Run(execute), canExecute);
         }
 
         /// <summary>
@@ -53,18 +49,25 @@ namespace PuCommon.Model.Actions
         /// <returns>The command.</returns>
         public ICommand CreateRelayCommand<T>(Action<T> execute, Func<T, bool> canExecute = null)
         {
-            return new RelayCommand<T>(execute, canExecute, HandleException);
+            return new RelayCommand<T>(parameter => Run(() => execute(parameter)), canExecute);
         }
 
-        private void HandleException(Exception exception)
+        private void Run(Action execute)
         {
-            if (_notificationManager == null)
+            try
             {
-                LogHelper.Error(exception);
-                throw new InvalidOperationException("A command failed: " + exception.Message, exception);
+                execute();
             }
+            catch (Exception exception)
+            {
+                if (_notificationManager == null)
+                {
+                    LogHelper.Error(exception);
+                    throw new InvalidOperationException("A command failed: " + exception.Message, exception);
+                }
 
-            _notificationManager.AddErrorNotification(exception, true);
+                _notificationManager.AddErrorNotification(exception, true);
+            }
         }
     }
 }
