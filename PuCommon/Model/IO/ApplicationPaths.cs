@@ -26,23 +26,17 @@ namespace PuCommon.Model.IO
         public static string TempFolderPath { get; private set; } = Path.Combine(Path.GetTempPath(), "PowerUser");
 
         /// <summary>
-        /// The name of the log file of the add-in, without extension.
-        /// </summary>
-        public static string LogFileName { get; private set; }
-
-        /// <summary>
         /// Sets the folders of the add-in and creates the temporary folder.
         /// </summary>
         /// <param name="technicalDocumentsFolderPath">The folder of the technical documents.</param>
         /// <param name="personalDocumentsFolderPath">The folder of the personal documents.</param>
         /// <param name="tempFolderPath">The temporary folder.</param>
-        /// <param name="logFileName">The name of the log file, without extension.</param>
+        /// <param name="logFileName">The name of the log file, without extension (not used: the log is <see cref="LogHelper"/>'s file).</param>
         public static void Initialize(string technicalDocumentsFolderPath, string personalDocumentsFolderPath, string tempFolderPath, string logFileName)
         {
             TechnicalDocumentsFolderPath = technicalDocumentsFolderPath;
             PersonalDocumentsFolderPath = personalDocumentsFolderPath;
             TempFolderPath = tempFolderPath;
-            LogFileName = logFileName;
             Directory.CreateDirectory(tempFolderPath);
         }
 
