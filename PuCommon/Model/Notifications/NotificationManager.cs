@@ -30,11 +30,6 @@ namespace PuCommon.Model.Notifications
             }
         }
 
-        /// <summary>
-        /// The application window beside which the notifications are shown; null until it is set.
-        /// </summary>
-        public IApplicationWindowState ApplicationWindowState { get; private set; }
-
         /// <inheritdoc />
         public void AddNotification(NotificationImpl notification, bool logNotification = false)
         {
@@ -95,7 +90,6 @@ namespace PuCommon.Model.Notifications
         /// <inheritdoc />
         public void SetApplicationWindowState(IApplicationWindowState applicationWindowState)
         {
-            ApplicationWindowState = applicationWindowState;
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Windows;
 using PuCommon.Model.Applications;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Screens;
@@ -7,49 +6,12 @@ using PuCommon.Model.Screens;
 namespace PuCommon.Model.Progress
 {
     /// <summary>
-    /// Follows the progress of a long operation: whether a progress is shown, its title and its message, and where
-    /// the progress stands against the application window (in front of it or behind, minimized or not).
+    /// The progress of a long operation. No progress window is shown here: the messages go to the log, and the
+    /// moves of the application window (activated, minimized, ...) leave nothing to do.
     /// Operations run on the caller's thread, which is Office's.
     /// </summary>
     public static class ProgressManager
     {
-        private static readonly object _lock = new object();
-
-        /// <summary>
-        /// True while a progress is shown.
-        /// </summary>
-        public static bool IsShown { get; private set; }
-
-        /// <summary>
-        /// The title of the progress shown; null when none is shown or it has none.
-        /// </summary>
-        public static string Title { get; private set; }
-
-        /// <summary>
-        /// The message of the progress shown; null when none is shown.
-        /// </summary>
-        public static string Message { get; private set; }
-
-        /// <summary>
-        /// True when the progress is in front of the application window, false when it is sent behind it.
-        /// </summary>
-        public static bool IsInFront { get; private set; } = true;
-
-        /// <summary>
-        /// True when the progress is minimized with the application window.
-        /// </summary>
-        public static bool IsMinimized { get; private set; }
-
-        /// <summary>
-        /// The application window the progress is shown over; null until it is set.
-        /// </summary>
-        public static IApplicationWindowState ApplicationWindowState { get; private set; }
-
-        /// <summary>
-        /// The screens the progress can be shown on; null until they are set.
-        /// </summary>
-        public static IScreenService ScreenService { get; private set; }
-
         /// <summary>
         /// Shows a progress, runs an operation and closes the progress when the operation ends, whether it succeeds or not.
         /// </summary>
@@ -58,16 +20,6 @@ namespace PuCommon.Model.Progress
         /// <param name="message">The message of the progress; the title when not given.</param>
         public static void Start(string title, Action operation, string message = null)
         {
-            if (operation == null)
-            {
-                throw new ArgumentNullException(nameof(operation));
-            }
-
-            lock (_lock)
-            {
-                Title = title;
-            }
-
             Show(message ?? title);
             try
             {
@@ -85,12 +37,6 @@ namespace PuCommon.Model.Progress
         /// <param name="message">The message.</param>
         public static void Show(string message)
         {
-            lock (_lock)
-            {
-                IsShown = true;
-                Message = message;
-            }
-
             LogHelper.Trace("Progress: " + message);
         }
 
@@ -108,12 +54,6 @@ namespace PuCommon.Model.Progress
         /// </summary>
         public static void Close()
         {
-            lock (_lock)
-            {
-                IsShown = false;
-                Title = null;
-                Message = null;
-            }
         }
 
         /// <summary>
@@ -121,7 +61,6 @@ namespace PuCommon.Model.Progress
         /// </summary>
         public static void BringToFront()
         {
-            IsInFront = true;
         }
 
         /// <summary>
@@ -129,7 +68,6 @@ namespace PuCommon.Model.Progress
         /// </summary>
         public static void SendToBack()
         {
-            IsInFront = false;
         }
 
         /// <summary>
@@ -137,7 +75,6 @@ namespace PuCommon.Model.Progress
         /// </summary>
         public static void Minimize()
         {
-            IsMinimized = true;
         }
 
         /// <summary>
@@ -145,17 +82,14 @@ namespace PuCommon.Model.Progress
         /// </summary>
         public static void Restore()
         {
-            IsMinimized = false;
         }
 
         /// <summary>
-        /// Gives the application window the progress is shown over; a minimized window minimizes the progress.
+        /// Gives the application window the progress is shown over.
         /// </summary>
         /// <param name="applicationWindowState">The application window.</param>
         public static void SetApplicationWindowState(IApplicationWindowState applicationWindowState)
         {
-            ApplicationWindowState = applicationWindowState;
-            IsMinimized = applicationWindowState?.WindowState == WindowState.Minimized;
         }
 
         /// <summary>
@@ -164,7 +98,6 @@ namespace PuCommon.Model.Progress
         /// <param name="screenService">The screens.</param>
         public static void SetScreenService(IScreenService screenService)
         {
-            ScreenService = screenService;
         }
     }
 }

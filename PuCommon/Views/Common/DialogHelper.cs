@@ -26,11 +26,6 @@ namespace PuCommon.Views.Common
         public IApplicationWindowState ApplicationWindowState { get; private set; }
 
         /// <summary>
-        /// The screens the dialogs are shown on; null until they are set.
-        /// </summary>
-        public IScreenService ScreenService { get; private set; }
-
-        /// <summary>
         /// Gives the main window of the Office application.
         /// </summary>
         /// <param name="applicationWindowState">The main window.</param>
@@ -45,7 +40,6 @@ namespace PuCommon.Views.Common
         /// <param name="screenService">The screens.</param>
         public void SetScreensService(IScreenService screenService)
         {
-            ScreenService = screenService;
         }
 
         /// <summary>
