@@ -22,7 +22,7 @@ namespace PuCommon.Model.Notifications
         /// <param name="text">The text.</param>
         /// <param name="onClick">What a click on the notification does; null for nothing.</param>
         public FreeVersionNotification(string text, Action onClick)
-            : base(text, string.Empty, NotificationType.Information, onClick, null)
+            : base(text, string.Empty, NotificationType.Information)
         {
         }
     }

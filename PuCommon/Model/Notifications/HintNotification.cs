@@ -23,14 +23,8 @@ namespace PuCommon.Model.Notifications
         /// <param name="imageName">The name of the image of the control; null for none.</param>
         /// <param name="onClick">What a click on the hint does (usually the control's action); null for nothing.</param>
         public HintNotification(string text, string imageName, Action onClick)
-            : base(text, string.Empty, NotificationType.Information, onClick, null)
+            : base(text, string.Empty, NotificationType.Information)
         {
-            ImageName = imageName;
         }
-
-        /// <summary>
-        /// The name of the image of the control the hint talks about; null for none.
-        /// </summary>
-        public string ImageName { get; }
     }
 }

@@ -24,7 +24,7 @@ namespace PuCommon.Model.Notifications
         /// <param name="title">The title.</param>
         /// <param name="type">The kind of notification.</param>
         public LeftPositionNotification(string text, string title, NotificationType type)
-            : base(text, title, type, null, null)
+            : base(text, title, type)
         {
         }
 
@@ -36,7 +36,7 @@ namespace PuCommon.Model.Notifications
         /// <param name="type">The kind of notification.</param>
         /// <param name="expirationSeconds">The time, in seconds, the notification stays shown.</param>
         public LeftPositionNotification(string text, string title, NotificationType type, int expirationSeconds)
-            : base(text, title, type, null, expirationSeconds)
+            : base(text, title, type)
         {
         }
 
@@ -48,7 +48,7 @@ namespace PuCommon.Model.Notifications
         /// <param name="type">The kind of notification.</param>
         /// <param name="onClick">What a click on the notification does.</param>
         public LeftPositionNotification(string text, string title, NotificationType type, Action onClick)
-            : base(text, title, type, onClick, null)
+            : base(text, title, type)
         {
         }
 
@@ -61,7 +61,7 @@ namespace PuCommon.Model.Notifications
         /// <param name="onClick">What a click on the notification does.</param>
         /// <param name="expirationSeconds">The time, in seconds, the notification stays shown.</param>
         public LeftPositionNotification(string text, string title, NotificationType type, Action onClick, int expirationSeconds)
-            : base(text, title, type, onClick, expirationSeconds)
+            : base(text, title, type)
         {
         }
     }

@@ -22,7 +22,7 @@ namespace PuCommon.Model.Notifications
         /// <param name="title">The title.</param>
         /// <param name="type">The kind of notification.</param>
         public Notification(string text, string title, NotificationType type)
-            : base(text, title, type, null, null)
+            : base(text, title, type)
         {
         }
 
@@ -34,7 +34,7 @@ namespace PuCommon.Model.Notifications
         /// <param name="type">The kind of notification.</param>
         /// <param name="expirationSeconds">The time, in seconds, the notification stays shown.</param>
         public Notification(string text, string title, NotificationType type, int expirationSeconds)
-            : base(text, title, type, null, expirationSeconds)
+            : base(text, title, type)
         {
         }
 
@@ -46,14 +46,8 @@ namespace PuCommon.Model.Notifications
         /// <param name="type">The kind of notification.</param>
         /// <param name="feature">The feature the notification is about.</param>
         public Notification(string text, string title, NotificationType type, NotificationFeature feature)
-            : base(text, title, type, null, null)
+            : base(text, title, type)
         {
-            Feature = feature;
         }
-
-        /// <summary>
-        /// The feature the notification is about.
-        /// </summary>
-        public NotificationFeature Feature { get; }
     }
 }
