@@ -23,12 +23,6 @@ namespace PuCommon.Model.Pattern
         }
 
         /// <summary>
-        /// The value of a success.
-        /// </summary>
-        /// <exception cref="InvalidOperationException">The outcome is a failure.</exception>
-        public T Value => IsSuccess ? _value : throw new InvalidOperationException("A failed result has no value: " + Error.Message);
-
-        /// <summary>
         /// Gives the value of a success, or a fallback for a failure.
         /// </summary>
         /// <param name="fallback">The value given for a failure.</param>
