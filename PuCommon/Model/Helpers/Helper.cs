@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Scientific;
+using PuCommon.Model.Screens;
 using PuCommon.Model.Versions.Office.PU;
 
 namespace PuCommon.Model.Helpers
@@ -44,7 +45,6 @@ namespace PuCommon.Model.Helpers
         {
             return string.IsNullOrEmpty(value);
         }
-    
 
         /// <summary>
         /// Counts the runs of two or more spaces (or tabs) in a text.
@@ -114,10 +114,7 @@ namespace PuCommon.Model.Helpers
         /// <returns>The length in logical units.</returns>
         public static double ScaleToPrimaryScreen(double pixels)
         {
-            using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
-            {
-                return graphics.DpiX > 0 ? pixels * 96.0 / graphics.DpiX : pixels;
-            }
+            return pixels / ScreenService.GetDesktopScale();
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace PuCommon.Model.Screens
             return _screens ?? GetAllScreensInfo(0);
         }
 
-        private static double GetDesktopScale()
+        internal static double GetDesktopScale()
         {
             using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero))
             {
