@@ -33,11 +33,6 @@ namespace PuCommon.Model.Notifications
         /// <inheritdoc />
         public void AddNotification(NotificationImpl notification, bool logNotification = false)
         {
-            if (notification == null)
-            {
-                throw new ArgumentNullException(nameof(notification));
-            }
-
             if (logNotification)
             {
                 LogHelper.Information("Notification: " + notification);
@@ -58,11 +53,6 @@ namespace PuCommon.Model.Notifications
         /// <inheritdoc />
         public void AddErrorNotification(Exception exception, bool logError = false)
         {
-            if (exception == null)
-            {
-                throw new ArgumentNullException(nameof(exception));
-            }
-
             if (logError)
             {
                 LogHelper.Error(exception);

@@ -68,7 +68,7 @@ namespace PuCommon.Model.Pattern
         /// <returns>The outcome.</returns>
         public static Result Failure(Error error)
         {
-            return new Result(error ?? throw new ArgumentNullException(nameof(error)));
+            return new Result(error);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Reflection;
 using PuCommon.Model.IO;
@@ -21,11 +20,6 @@ namespace PuCommon.Model.Resources
         /// <exception cref="FileNotFoundException">The assembly embeds no such resource.</exception>
         public static string UnStreamAsFile(Assembly assembly, string resourceName, string folderPath = "")
         {
-            if (assembly == null)
-            {
-                throw new ArgumentNullException(nameof(assembly));
-            }
-
             string folder = string.IsNullOrEmpty(folderPath) ? ApplicationPaths.TempFolderPath : folderPath;
             Directory.CreateDirectory(folder);
             string filePath = Path.Combine(folder, GetFileName(resourceName));

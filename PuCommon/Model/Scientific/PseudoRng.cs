@@ -7,7 +7,6 @@ namespace PuCommon.Model.Scientific
     /// </summary>
     public static class PseudoRng
     {
-        private static readonly object _lock = new object();
         private static readonly Random _random = new Random();
 
         /// <summary>
@@ -17,15 +16,7 @@ namespace PuCommon.Model.Scientific
         /// <returns>True once in <paramref name="count"/> draws, on average.</returns>
         public static bool IsRandomOneOf(int count)
         {
-            if (count < 1)
-            {
-                throw new ArgumentOutOfRangeException(nameof(count), count, "The number of outcomes must be at least 1.");
-            }
-
-            lock (_lock)
-            {
-                return _random.Next(count) == 0;
-            }
+            return _random.Next(count) == 0;
         }
     }
 }

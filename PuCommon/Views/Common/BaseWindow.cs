@@ -27,11 +27,6 @@ namespace PuCommon.Views.Common
         /// <param name="options">How the window behaves.</param>
         public BaseWindow(BaseWindowOptions options)
         {
-            if (options == null)
-            {
-                throw new ArgumentNullException(nameof(options));
-            }
-
             ResizeMode = options.CanResize ? ResizeMode.CanResize : options.CanMinimize ? ResizeMode.CanMinimize : ResizeMode.NoResize;
             SizeToContent = options.CanResize ? SizeToContent.Manual : SizeToContent.WidthAndHeight;
             Topmost = options.IsTopmost;
