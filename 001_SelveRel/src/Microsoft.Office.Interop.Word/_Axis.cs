@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Interop.Word
 {
 	[Guid("7EBC66BD-F788-42C3-91F4-E8C841A69005")]
+	[TypeIdentifier]
 	[ComImport]
 	public interface Axis
 	{

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Interop.Word
 {
 	[Guid("C75AD98A-74E9-49FE-8BF1-544839CC08A5")]
+	[TypeIdentifier]
 	[ComImport]
 	public interface ChartArea
 	{		

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Interop.Word
 {
 	[Guid("F152D349-7D20-4C01-A42B-2D6DE4F3891C")]
+	[TypeIdentifier]
 	[ComImport]
 	public interface ChartFillFormat
 	{
