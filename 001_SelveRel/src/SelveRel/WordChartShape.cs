@@ -1,4 +1,3 @@
-using PuCommon;
 using PuCommon.Model.Scientific.Geometry;
 using System;
 using Microsoft.Office.Interop.Word;

@@ -5,15 +5,7 @@ namespace SelveRel.Office
         Unknown,
         Dark,
         Light,
-
-        /// <summary>
-        /// No background: theme colours are kept as they are (not mapped to the background).
-        /// </summary>
         None,
-
-        /// <summary>
-        /// A white background.
-        /// </summary>
         BackgroundWhite
     }
 }

@@ -1,6 +1,5 @@
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using PuCommon;
 using PuCommon.Model.Pattern;
 using SelveRel.Office;
 
