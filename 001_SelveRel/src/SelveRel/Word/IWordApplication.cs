@@ -76,9 +76,9 @@ namespace SelveRel.Word
         double Left { get; }
 
         /// <summary>
-        /// Gets or sets whether the application window is visible.
+        /// Gets whether the application window is visible.
         /// </summary>
-        bool Visible { get; set; }
+        bool Visible { get; }
 
         /// <summary>
         /// Gets the state of the main window.
