@@ -5,7 +5,6 @@ namespace PuCommon.Model.Notifications
     /// </summary>
     public enum NotificationFeature
     {
-
         /// <summary>
         /// The styles (row styles, table styles).
         /// </summary>

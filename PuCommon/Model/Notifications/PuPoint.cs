@@ -24,7 +24,7 @@ namespace PuCommon.Model.Notifications
         /// <summary>
         /// The distance from the top edge of the screen.
         /// </summary>
-        public double Top { get; set; }
+        public double Top { get; }
 
         /// <summary>
         /// The point as "(left, top)".
