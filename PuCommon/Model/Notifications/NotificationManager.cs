@@ -30,19 +30,9 @@ namespace PuCommon.Model.Notifications
             }
         }
 
-        /// <summary>
-        /// The application window beside which the notifications are shown; null until it is set.
-        /// </summary>
-        public IApplicationWindowState ApplicationWindowState { get; private set; }
-
         /// <inheritdoc />
         public void AddNotification(NotificationImpl notification, bool logNotification = false)
         {
-            if (notification == null)
-            {
-                throw new ArgumentNullException(nameof(notification));
-            }
-
             if (logNotification)
             {
                 LogHelper.Information("Notification: " + notification);
@@ -63,11 +53,6 @@ namespace PuCommon.Model.Notifications
         /// <inheritdoc />
         public void AddErrorNotification(Exception exception, bool logError = false)
         {
-            if (exception == null)
-            {
-                throw new ArgumentNullException(nameof(exception));
-            }
-
             if (logError)
             {
                 LogHelper.Error(exception);
@@ -95,7 +80,6 @@ namespace PuCommon.Model.Notifications
         /// <inheritdoc />
         public void SetApplicationWindowState(IApplicationWindowState applicationWindowState)
         {
-            ApplicationWindowState = applicationWindowState;
         }
     }
 }
