@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Input;
-using GalaSoft.MvvmLight.Command;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 
@@ -37,7 +36,12 @@ namespace PuCommon.Model.Actions
         /// <returns>The command.</returns>
         public ICommand CreateRelayCommand(Action execute, Func<bool> canExecute = null)
         {
-            return new RelayCommand(() => Run(execute), canExecute);
+            if (execute == null)
+            {
+                throw new ArgumentNullException(nameof(execute));
+            }
+
+            return new RelayCommand<object>(_ => execute(), canExecute == null ? (Func<object, bool>)null : _ => canExecute(), HandleException);
         }
 
         /// <summary>
@@ -49,25 +53,18 @@ namespace PuCommon.Model.Actions
         /// <returns>The command.</returns>
         public ICommand CreateRelayCommand<T>(Action<T> execute, Func<T, bool> canExecute = null)
         {
-            return new RelayCommand<T>(parameter => Run(() => execute(parameter)), canExecute);
+            return new RelayCommand<T>(execute, canExecute, HandleException);
         }
 
-        private void Run(Action execute)
+        private void HandleException(Exception exception)
         {
-            try
+            if (_notificationManager == null)
             {
-                execute();
+                LogHelper.Error(exception);
+                throw new InvalidOperationException("A command failed: " + exception.Message, exception);
             }
-            catch (Exception exception)
-            {
-                if (_notificationManager == null)
-                {
-                    LogHelper.Error(exception);
-                    throw new InvalidOperationException("A command failed: " + exception.Message, exception);
-                }
 
-                _notificationManager.AddErrorNotification(exception, true);
-            }
+            _notificationManager.AddErrorNotification(exception, true);
         }
     }
 }
