@@ -1,5 +1,6 @@
 using PowerUser.Model.Actions.Keyboard;
 using PowerUser.Model.Services;
+using ZalbeVik.Model.Actions.Keyboard;
 using PuCommon.Model.Actions;
 
 namespace ZalbeVik.Model.Actions

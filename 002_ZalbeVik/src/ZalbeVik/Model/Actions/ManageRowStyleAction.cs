@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Input;
+using PowerUser.Model.Actions;
 using PowerUser.Model.License;
 using ZalbeVik.Model.Format;
 using PuCommon.Model.Actions;

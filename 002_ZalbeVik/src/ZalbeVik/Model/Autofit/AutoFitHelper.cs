@@ -1,6 +1,7 @@
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Notifications;
+using System;
 
 namespace ZalbeVik.Model.Autofit
 {

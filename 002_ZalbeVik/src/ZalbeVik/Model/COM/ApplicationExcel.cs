@@ -1,4 +1,5 @@
 using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.AddIn;
 using PowerUser.Model.FeatureUsages;
 using PowerUser.Model.Office;

@@ -1,3 +1,7 @@
+using System.Drawing;
+using System.Windows.Media.Media3D;
+using Aspose.Cells;
+using Color = System.Drawing.Color;
 
 namespace ZalbeVik.Model.Format
 {

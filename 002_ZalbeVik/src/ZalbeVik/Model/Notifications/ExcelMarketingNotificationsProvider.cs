@@ -1,4 +1,5 @@
 using PowerUser.Model.Actions;
+using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Services;

@@ -1,3 +1,4 @@
+using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.COM;
 using SelveRel.Excel;
 using Range = Microsoft.Office.Interop.Excel.Range;

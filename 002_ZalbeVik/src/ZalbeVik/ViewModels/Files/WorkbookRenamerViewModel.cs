@@ -1,4 +1,7 @@
+using GalaSoft.MvvmLight.CommandWpf;
+using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Helpers;
+using PuCommon.Model.Logging;
 using PowerUser.Model.Excel;
 using PowerUser.Model.FeatureUsages;
 using PuCommon.Model.Notifications;

@@ -1,3 +1,7 @@
+using System;
+using Microsoft.Office.Interop.Excel;
+using Application = Microsoft.Office.Interop.Excel.Application;
+using Range = Microsoft.Office.Interop.Excel.Range;
 
 namespace ZalbeVik.Model.Formulas
 {

@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PowerUser.Model.AddIn;

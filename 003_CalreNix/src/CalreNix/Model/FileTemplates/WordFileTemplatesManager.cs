@@ -1,3 +1,4 @@
+using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Interop.Word;
 using PowerUser.Model.AddIn;
 using PowerUser.Model.FeatureUsages;
@@ -18,6 +19,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using CalreNix.Resources;
+using CalreNix.Model.Services;
 
 namespace CalreNix.Model.FileTemplates
 {

@@ -1,3 +1,4 @@
+using SelveRel.Word;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;

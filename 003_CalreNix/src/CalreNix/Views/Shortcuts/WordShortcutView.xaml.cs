@@ -1,3 +1,4 @@
+using PowerUser.Model.Shortcuts;
 using CalreNix.ViewModels.Shortcuts;
 using PuCommon.Views.Common;
 using PuCommon.Views.Resources;

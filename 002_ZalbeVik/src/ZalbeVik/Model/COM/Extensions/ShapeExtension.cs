@@ -1,3 +1,4 @@
+using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Screens;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Screens;

@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Extensions.DependencyInjection;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using ZalbeVik.Model.ContextualWindows;

@@ -1,6 +1,7 @@
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using PowerUser.Model.License;
+using ZalbeVik.Model.ExcelCharts.Sankey;
 using ZalbeVik.Model.Helpers;
 using System;
 using PuCommon.Model.Logging;

@@ -1,3 +1,4 @@
+using ZalbeVik.Model.COM;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Model.COM

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using PuCommon.Model;
 using PuCommon.Model.Localization;
 using ElroFen.Properties;
 

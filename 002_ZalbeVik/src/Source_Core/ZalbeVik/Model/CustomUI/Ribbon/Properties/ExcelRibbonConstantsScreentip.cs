@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using ZalbeVik.Properties;
 using ElroFen.Properties;
 using PuCommon.Model.Localization;
 
