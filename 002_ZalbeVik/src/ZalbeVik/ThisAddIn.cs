@@ -13,18 +13,13 @@ namespace ZalbeVik
         private PuExcelAddin _addIn;
 
         /// <summary>
-        /// Gets the Excel application the add-in is loaded into.
-        /// </summary>
-        internal Application Application { get; private set; }
-
-        /// <summary>
         /// Reads the Excel application and starts the Power-user add-in in it; the add-in follows Office's startup and shutdown.
         /// </summary>
         protected override void Initialize()
         {
-            Application = GetHostItem<Application>(typeof(Application), "Application");
+            var application = GetHostItem<Application>(typeof(Application), "Application");
             _addIn = new PuExcelAddin();
-            _addIn.BeginInit(Application);
+            _addIn.BeginInit(application);
             Startup += (sender, e) => _addIn.AddInStartup(CustomTaskPanes);
             Shutdown += (sender, e) => _addIn.Dispose();
         }

@@ -13,19 +13,14 @@ namespace CalreNix
         private PuWordAddIn _addIn;
 
         /// <summary>
-        /// Gets the Word application the add-in is loaded into.
-        /// </summary>
-        internal Application Application { get; private set; }
-
-        /// <summary>
         /// Reads the Word application and starts the Power-user add-in in it; the add-in follows Office's startup and shutdown.
         /// </summary>
         protected override void Initialize()
         {
-            Application = GetHostItem<Application>(typeof(Application), "Application");
+            var application = GetHostItem<Application>(typeof(Application), "Application");
             _addIn = new PuWordAddIn();
-            _addIn.BeginInit(Application);
-            Startup += (sender, e) => _addIn.AddInStartup(CustomTaskPanes, Application);
+            _addIn.BeginInit(application);
+            Startup += (sender, e) => _addIn.AddInStartup(CustomTaskPanes, application);
             Shutdown += (sender, e) => _addIn.Dispose();
         }
 
