@@ -165,36 +165,6 @@ namespace Tests.ExcelAddIn
         {
             return (NotificationManager)Service<INotificationManager>();
         }
-
-        private sealed class RibbonControl : IRibbonControl
-        {
-            public RibbonControl(string id, object context)
-            {
-                Id = id;
-                Context = context;
-            }
-
-            public string Id { get; }
-
-            public object Context { get; }
-
-            public string Tag => string.Empty;
-        }
-
-        private sealed class RibbonUi : IRibbonUI
-        {
-            public void Invalidate()
-            {
-            }
-
-            public void InvalidateControl(string ControlID)
-            {
-            }
-
-            public void ActivateTab(string ControlID)
-            {
-            }
-        }
     }
 
     /// <summary>

@@ -91,36 +91,6 @@ namespace Tests.WordAddIn
         {
             _ribbon.GetType().GetMethod(callback).Invoke(_ribbon, arguments);
         }
-
-        private sealed class RibbonUi : IRibbonUI
-        {
-            public void Invalidate()
-            {
-            }
-
-            public void InvalidateControl(string ControlID)
-            {
-            }
-
-            public void ActivateTab(string ControlID)
-            {
-            }
-        }
-
-        private sealed class RibbonControl : IRibbonControl
-        {
-            public RibbonControl(string id, object context)
-            {
-                Id = id;
-                Context = context;
-            }
-
-            public string Id { get; }
-
-            public object Context { get; }
-
-            public string Tag => string.Empty;
-        }
     }
 
     /// <summary>
