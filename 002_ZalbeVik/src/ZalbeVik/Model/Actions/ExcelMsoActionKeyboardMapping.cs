@@ -1,6 +1,5 @@
 using PowerUser.Model.Actions.Keyboard;
 using PowerUser.Model.Services;
-using ZalbeVik.Model.Actions.Keyboard;
 using PuCommon.Model.Actions;
 
 namespace ZalbeVik.Model.Actions

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Input;
-using PowerUser.Model.Actions;
 using PowerUser.Model.License;
 using ZalbeVik.Model.Format;
 using PuCommon.Model.Actions;

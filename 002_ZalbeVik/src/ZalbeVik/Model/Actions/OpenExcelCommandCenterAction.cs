@@ -1,5 +1,4 @@
 using PowerUser.Model.Actions;
-using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Services;
 

@@ -1,7 +1,6 @@
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.UserSettings;
 using PuCommon.Model.Notifications;
-using System;
 
 namespace ZalbeVik.Model.Autofit
 {

@@ -1,5 +1,4 @@
 using Microsoft.Office.Core;
-using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.AddIn;
 using PowerUser.Model.FeatureUsages;
 using PowerUser.Model.Office;

@@ -11,7 +11,6 @@ using ZalbeVik.Model.ContextualWindows;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Pointer;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using SelveRel;
 using SelveRel.Excel;

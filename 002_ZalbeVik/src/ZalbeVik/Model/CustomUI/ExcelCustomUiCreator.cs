@@ -1,5 +1,4 @@
 using PowerUser.Model.CustomUI;
-using PowerUser.Model.CustomUI.Artifacts;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.FileTemplates;
 using PowerUser.Model.Office;

@@ -1,7 +1,3 @@
-using System.Drawing;
-using System.Windows.Media.Media3D;
-using Aspose.Cells;
-using Color = System.Drawing.Color;
 
 namespace ZalbeVik.Model.Format
 {

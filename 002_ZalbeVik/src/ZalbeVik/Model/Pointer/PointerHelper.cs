@@ -1,7 +1,6 @@
 using System;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.Office;
-using PowerUser.Model.UserSettings;
 using PowerUser.Model.Versions.Office;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.UserSettings;

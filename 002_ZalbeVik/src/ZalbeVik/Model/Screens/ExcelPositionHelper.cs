@@ -3,7 +3,6 @@ using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.PuRegistry;
 using PowerUser.Model.Office;
 using ZalbeVik.Model.Helpers;
-using PuCommon.Model.Helpers;
 using static PuCommon.Model.Screens.PuPointExtension;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Scientific;

@@ -1,4 +1,3 @@
-using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.COM;
 using SelveRel.Excel;
 using Range = Microsoft.Office.Interop.Excel.Range;

@@ -4,7 +4,6 @@ using ZalbeVik.Model.AbsoluteRelative;
 using ZalbeVik.Model.COM.Extensions;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels;
 using PuCommon.ViewModels.Common;
 using System;
 using System.ComponentModel;

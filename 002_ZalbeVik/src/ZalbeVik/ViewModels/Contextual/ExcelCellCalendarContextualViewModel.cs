@@ -5,7 +5,6 @@ using PowerUser.Model.Office;
 using ZalbeVik.Model.COM.Extensions;
 using ZalbeVik.Themes;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels;
 using PuCommon.Views.Resources;
 
 namespace ZalbeVik.ViewModels.Contextual

@@ -1,15 +1,11 @@
 using System;
 using System.ComponentModel;
-using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.CommandWpf;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.FeatureUsages;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.DeleteEmptyCells;
-using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
-using PuCommon.ViewModels;
 using PuCommon.ViewModels.Common;
 using ElroFen.Properties;
 

@@ -1,11 +1,8 @@
-using Microsoft.Extensions.DependencyInjection;
-using Newtonsoft.Json;
 using PowerUser.Model.ExcelCharts;
 using PowerUser.Model.Serialization.Charts;
 using PowerUser.ViewModels.Colors;
 using PowerUser.ViewModels.Colors.ColorPalette;
 using PowerUser.ViewModels.Library.Charts.Contextual;
-using ZalbeVik.Model.COM;
 using ZalbeVik.Model.ExcelCharts;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Coloring;

@@ -1,7 +1,4 @@
-using GalaSoft.MvvmLight.CommandWpf;
-using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Helpers;
-using PuCommon.Model.Logging;
 using PowerUser.Model.Excel;
 using PowerUser.Model.FeatureUsages;
 using PuCommon.Model.Notifications;

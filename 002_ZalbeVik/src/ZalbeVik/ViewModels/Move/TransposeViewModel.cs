@@ -7,12 +7,10 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Views.Move;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using PuCommon.ViewModels;
 using PuCommon.ViewModels.Common;
 using PuCommon.Views.Resources;
 using ElroFen.Properties;
 using System;
-using System.Windows;
 using System.Windows.Input;
 using System.Windows.Media;
 

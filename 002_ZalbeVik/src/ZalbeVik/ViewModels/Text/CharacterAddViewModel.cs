@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Input;
 using System.Windows.Media;
 using PowerUser.Model.Excel;
@@ -10,7 +9,6 @@ using ZalbeVik.Model.Formulas;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Views.Text;
 using PuCommon.Model.Logging;
-using PuCommon.ViewModels;
 using PuCommon.ViewModels.Common;
 using PuCommon.Views.Resources;
 using ElroFen.Properties;

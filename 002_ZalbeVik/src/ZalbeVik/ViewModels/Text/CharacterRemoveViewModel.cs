@@ -1,8 +1,6 @@
 using System;
-using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Input;
-using GalaSoft.MvvmLight;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.Excel;
 using PowerUser.Model.FeatureUsages;
@@ -13,7 +11,6 @@ using ZalbeVik.Views.Text;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Scientific;
-using PuCommon.ViewModels;
 using PuCommon.ViewModels.Common;
 using PuCommon.Views.Resources;
 using ElroFen.Properties;

@@ -1,7 +1,3 @@
-using System;
-using Microsoft.Office.Interop.Excel;
-using Application = Microsoft.Office.Interop.Excel.Application;
-using Range = Microsoft.Office.Interop.Excel.Range;
 
 namespace ZalbeVik.Model.Formulas
 {

@@ -1,4 +1,3 @@
-using Microsoft.Office.Interop.Excel;
 using System.Collections.Generic;
 using XlFileFormat = Microsoft.Office.Interop.Excel.XlFileFormat;
 using MsoLanguageID = Microsoft.Office.Core.MsoLanguageID;

@@ -31,7 +31,6 @@ using CalreNix.Model.UserSettings;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Applications;
 using PuCommon.Model.Email;
-using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;

@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PowerUser.Model.AddIn;

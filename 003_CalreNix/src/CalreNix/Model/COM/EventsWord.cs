@@ -11,7 +11,6 @@ using CalreNix.Model.ContextualWindows;
 using CalreNix.Model.Helpers.Extensions;
 using CalreNix.Model.Library.Maps;
 using PuCommon.Model.Contracts;
-using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Screens;
 using SelveRel.Word;

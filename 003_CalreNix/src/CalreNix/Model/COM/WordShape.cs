@@ -5,7 +5,6 @@ using System.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using PuCommon.Model.Coloring;
-using PuCommon.Model.Contracts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Scientific.Geometry;
 using SelveRel.Office;

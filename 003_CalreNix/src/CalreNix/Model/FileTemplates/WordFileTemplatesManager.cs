@@ -1,4 +1,3 @@
-using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Office.Interop.Word;
 using PowerUser.Model.AddIn;
 using PowerUser.Model.FeatureUsages;
@@ -19,8 +18,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using CalreNix.Resources;
-using CalreNix.Model.Services;
 
 namespace CalreNix.Model.FileTemplates
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using PowerUser.Model.Actions;
-using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Notifications;
 using PowerUser.Model.Services;

@@ -1,4 +1,3 @@
-using SelveRel.Word;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;

@@ -5,14 +5,12 @@ using System.Xml;
 using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.Library.Pictures.Pexels;
 using PowerUser.ViewModels.Library.Pictures.Unsplash;
-using PuCommon.Model.Actions;
 using PuCommon.Model.DateAndTime;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Localization;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Versions.Office.PU;
 using PowerUser.Model.Library.Pictures.Freepik.Parameters;
-using PowerUser.Model.Library.Templates;
 
 namespace CalreNix.Model.UserSettings
 {

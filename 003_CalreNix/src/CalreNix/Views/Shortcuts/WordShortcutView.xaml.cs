@@ -1,4 +1,3 @@
-using PowerUser.Model.Shortcuts;
 using CalreNix.ViewModels.Shortcuts;
 using PuCommon.Views.Common;
 using PuCommon.Views.Resources;

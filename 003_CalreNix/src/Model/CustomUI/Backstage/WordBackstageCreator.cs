@@ -1,4 +1,3 @@
-using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Artifacts;
 using PowerUser.Model.CustomUI.Artifacts.Backstage;
 using PowerUser.Model.CustomUI.Artifacts.Backstage.Controls;

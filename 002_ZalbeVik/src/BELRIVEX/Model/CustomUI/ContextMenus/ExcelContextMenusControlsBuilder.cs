@@ -1,11 +1,9 @@
 using System;
 using PuCommon.Model.Logging;
 using PowerUser.Model.License;
-using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
 using ZalbeVik.Model.Helpers;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using ZalbeVik.Model.ExcelCharts.Sankey;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -1,10 +1,8 @@
-using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Screens;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Screens;
 using System;
 using System.Globalization;
-using System.Windows;
 
 namespace ZalbeVik.Model.COM.Extensions
 {

@@ -1,4 +1,3 @@
-using Microsoft.Office.Interop.Excel;
 using ZalbeVik.Model.Screens;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Screens;

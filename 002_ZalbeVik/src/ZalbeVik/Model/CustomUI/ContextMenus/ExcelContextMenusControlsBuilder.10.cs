@@ -1,15 +1,9 @@
 using System;
-using PowerUser.Model.CustomUI.Artifacts;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using PowerUser.Model.CustomUI.Controls;
-using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.License;
 using PuCommon.Model.Logging;
-using SelveRel.Excel;
-using ZalbeVik.Model.ExcelCharts.Tornado;
 using ZalbeVik.Model.Helpers;
-using Microsoft.Extensions.DependencyInjection;
 using ElroFen.Properties;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus

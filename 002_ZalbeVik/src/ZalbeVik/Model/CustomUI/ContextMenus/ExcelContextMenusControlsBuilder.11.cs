@@ -1,16 +1,6 @@
-using Microsoft.Office.Interop.Excel;
-using PowerUser;
-using PowerUser.Model.CustomUI.Controls;
-using PowerUser.Model.CustomUI.Interfaces;
-using ZalbeVik.Model;
 using System;
-using System.Windows;
-using ZalbeVik.Model.ExcelCharts.Tornado;
-using PuCommon;
-using PowerUser.Model;
 using PowerUser.Model.License;
 using PuCommon.Model.Logging;
-using Application = Microsoft.Office.Interop.Excel.Application;
 using ContextMenusControlsBuilder = PowerUser.Model.CustomUI.Artifacts.ContextMenus.ContextMenusControlsBuilder;
 using ContextMenuButton = PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls.ContextMenuButton;
 using ZalbeVik.Model.Helpers;

@@ -1,21 +1,10 @@
-using Microsoft.Office.Interop.Excel;
-using Newtonsoft.Json;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using ZalbeVik.Model.Helpers;
 using System;
-using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
-using PowerUser.Model.Actions;
 using PuCommon.Model.Logging;
 using ElroFen.Properties;
 using PowerUser.Model.License;
-using PowerUser.Model.Extensions;
-using System.Windows.Forms;
-using Microsoft.Extensions.DependencyInjection;
-using ZalbeVik.Model.Actions;
-using ZalbeVik.Model.ExcelCharts.Tornado;
-using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using System.Drawing.Text;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -1,10 +1,7 @@
 using System;
-using Microsoft.Extensions.DependencyInjection;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using PowerUser.Model.CustomUI.Controls;
 using PowerUser.Model.License;
-using PowerUser.Model.Services;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Library.Maps;
 using PuCommon.Model.Logging;

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.Extensions.DependencyInjection;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using ZalbeVik.Model.ContextualWindows;

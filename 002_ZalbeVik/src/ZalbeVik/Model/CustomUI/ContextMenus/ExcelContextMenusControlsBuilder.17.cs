@@ -1,8 +1,6 @@
 #nullable enable
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.License;
-using ZalbeVik.Model.ExcelCharts.Mekko;
 using ZalbeVik.Model.Helpers;
 using System;
 

@@ -1,8 +1,6 @@
 using System;
 
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using PowerUser.Model.Services;
-using ZalbeVik.Model.ExcelCharts.Mekko;
 using ZalbeVik.Model.Helpers;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus

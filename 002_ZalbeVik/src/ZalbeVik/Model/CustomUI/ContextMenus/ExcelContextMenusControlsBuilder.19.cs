@@ -3,11 +3,7 @@ using System;
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
     using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-    using PowerUser.Model.CustomUI.Interfaces;
-    using ZalbeVik.Model.ExcelCharts.Sankey;
     using ZalbeVik.Model.Helpers;
-    using System.Linq.Expressions;
-    using ZalbeVik.Model.ExcelCharts;
 
     using PowerUser.Model.License;
     using PuCommon.Model.Logging;

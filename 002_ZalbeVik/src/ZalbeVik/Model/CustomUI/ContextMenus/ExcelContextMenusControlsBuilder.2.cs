@@ -1,17 +1,10 @@
 using System;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using ZalbeVik.Model.ExcelCharts.Mekko;
-using MenuSeparator = PowerUser.Model.CustomUI.Controls.MenuSeparator;
 using Dict = ElroFen.Properties.Translations;
 using ZalbeVik.Model.Helpers;
-using PowerUser.Model.CustomUI;
 using PowerUser.Model.License;
-using PowerUser.Model;
-using PowerUser.Model.CustomUI.Controls;
 using PuCommon.Model.Logging;
-using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

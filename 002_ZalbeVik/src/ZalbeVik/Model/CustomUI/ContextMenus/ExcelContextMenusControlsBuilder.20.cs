@@ -1,7 +1,5 @@
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.License;
-using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;
 

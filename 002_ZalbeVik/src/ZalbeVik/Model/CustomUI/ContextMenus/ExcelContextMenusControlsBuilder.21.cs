@@ -1,17 +1,9 @@
-using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.License;
-using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
-using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ZalbeVik.Model.Helpers;
-using ZalbeVik.Model.Services;
 using PuCommon.Model.Logging;
 using System;
-using System.Windows;
-using System.Windows.Controls;
-using DataTable = System.Data.DataTable;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

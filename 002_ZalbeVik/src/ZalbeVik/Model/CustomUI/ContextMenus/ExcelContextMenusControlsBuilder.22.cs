@@ -1,8 +1,6 @@
 using System;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.License;
-using ZalbeVik.Model.ExcelCharts.Tornado;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;
 

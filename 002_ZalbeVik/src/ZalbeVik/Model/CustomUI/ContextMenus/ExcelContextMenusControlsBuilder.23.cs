@@ -1,15 +1,11 @@
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
     using System;
-    using System.Runtime.CompilerServices;
 
 
     using PowerUser.Model.TaskPane;
-    using PowerUser.Model.Services;
-    using PowerUser.Model.CustomUI.Artifacts.Ribbon;
 
     
-    using ZalbeVik.Model.ExcelCharts.Tornado;
     using PuCommon.Model.Logging;
 	  using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 

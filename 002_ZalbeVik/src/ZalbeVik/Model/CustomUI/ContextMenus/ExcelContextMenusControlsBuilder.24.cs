@@ -1,6 +1,5 @@
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.License;
-using PowerUser.Model.Services;
 using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Library.Maps;
 using PuCommon.Model.Logging;

@@ -1,6 +1,3 @@
-using ZalbeVik.Model.CustomUI;
-using Microsoft.Office.Core;
-using PowerUser.Model;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -1,7 +1,6 @@
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using PowerUser.Model.License;
-using ZalbeVik.Model.ExcelCharts.Sankey;
 using ZalbeVik.Model.Helpers;
 using System;
 using PuCommon.Model.Logging;

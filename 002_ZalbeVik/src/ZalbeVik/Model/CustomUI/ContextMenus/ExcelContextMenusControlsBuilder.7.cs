@@ -1,12 +1,9 @@
 using System;
 using PowerUser.Model.TaskPane;
-using PowerUser.Model.CustomUI.Controls;
 using PuCommon.Model.Logging;
 using ElroFen.Properties;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
-using ZalbeVik.Model.ExcelCharts.Sankey;
-using PowerUser.Model.Services;
 using PowerUser.Model.License;
 using ZalbeVik.Model.Helpers;
 

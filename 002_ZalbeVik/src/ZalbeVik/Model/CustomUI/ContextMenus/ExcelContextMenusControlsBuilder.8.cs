@@ -1,13 +1,9 @@
 #region
 
 using System;
-using System.Diagnostics.CodeAnalysis;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using PowerUser.Model.CustomUI.Controls;
-using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.License;
-using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;
 using ElroFen.Properties;

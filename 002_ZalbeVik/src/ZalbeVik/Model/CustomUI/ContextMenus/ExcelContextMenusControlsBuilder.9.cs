@@ -1,14 +1,10 @@
 using System;
-using System.Windows.Controls;
 using PowerUser.Model.License;
-using PowerUser.Model.Services;
 using PowerUser.Model.TaskPane;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus;
 using PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls;
-using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ElroFen.Properties;
 using PuCommon.Model.Logging;
-using office = Microsoft.Office.Core;
 
 namespace ZalbeVik.Model.CustomUI.ContextMenus
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI;
 using PowerUser.Model.CustomUI.Artifacts.Ribbon;
 using PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls;

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using GalaSoft.MvvmLight.CommandWpf;
-using Microsoft.Office.Interop.Excel;
-using Microsoft.Office.Tools;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Excel;
 using PowerUser.Model.Office;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using GalaSoft.MvvmLight.Command;
 using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.ExcelCharts;
@@ -12,7 +11,6 @@ using ZalbeVik.Model.COM;
 using ZalbeVik.Model.ExcelCharts;
 using ZalbeVik.Model.ExcelCharts.Tornado;
 using ZalbeVik.Model.Helpers;
-using Shape = SelveRel.Office.IOfficeShape;
 using ColorsManager = SelveRel.Office.IOfficeColorManager;
 using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
 using PuCommon.Model.Coloring;

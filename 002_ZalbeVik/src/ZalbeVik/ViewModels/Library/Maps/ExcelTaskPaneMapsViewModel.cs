@@ -8,7 +8,6 @@ using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Library.Maps;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
-using SelveRel;
 using SelveRel.Excel;
 using SelveRel.Office;
 using System;

@@ -1,9 +1,5 @@
-using GalaSoft.MvvmLight.CommandWpf;
-using ZalbeVik.Model.Helpers;
-using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
-using SelveRel;
 using PowerUser.Model.Download;
 using PowerUser.Model.Library;
 using PowerUser.Model.SharedLibraries;
@@ -11,7 +7,6 @@ using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.Images;
 using System.Collections.Generic;
 using System.Linq;
-using Office = Microsoft.Office.Core;
 
 namespace ZalbeVik.ViewModels.Library.Templates
 {

@@ -1,4 +1,3 @@
-using ZalbeVik.Model.COM;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Model.COM

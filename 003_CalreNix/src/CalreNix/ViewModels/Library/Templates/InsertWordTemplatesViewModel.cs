@@ -1,6 +1,4 @@
-using GalaSoft.MvvmLight.Command;
 using PowerUser.Model.Download;
-using PowerUser.Model.Inserter;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Templates;
 using PowerUser.Model.Office;
@@ -17,7 +15,6 @@ using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
-using PuCommon.Model.Resources;
 using PuCommon.ViewModels.Common;
 using SelveRel.Word;
 using System;

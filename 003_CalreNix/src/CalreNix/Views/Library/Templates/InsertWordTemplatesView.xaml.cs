@@ -7,7 +7,6 @@ using PowerUser.Model.Messages;
 using PowerUser.Model.Services;
 using PowerUser.Model.SharedLibraries.Services;
 using PowerUser.Model.UserSettings;
-using PowerUser.ViewModels.Library.Templates;
 using PowerUser.Views.Library;
 using CalreNix.Model.Helpers;
 using CalreNix.Model.Inserter;
@@ -16,7 +15,6 @@ using CalreNix.ViewModels.Library.Templates;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Views.Converters;
-using PuCommon.Views.Resources;
 using SelveRel.Word;
 using ElroFen.Properties;
 

@@ -1,6 +1,5 @@
 using PowerUser.Model.Actions.Keyboard;
 using PowerUser.Model.Services;
-using CalreNix.Model.Actions.Keyboard;
 using PuCommon.Model.Actions;
 
 namespace CalreNix.Model.Actions

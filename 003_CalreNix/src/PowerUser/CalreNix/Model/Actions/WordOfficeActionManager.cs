@@ -8,7 +8,6 @@ using PowerUser.Model.Library;
 using PowerUser.Model.Library.Icons;
 using PowerUser.Model.Office;
 using PowerUser.Model.Services;
-using PuCommon.Model.Actions;
 using PuCommon.Model.Notifications;
 
 namespace CalreNix.Model.Actions

@@ -29,7 +29,6 @@ using PuCommon.Model.Sizes;
 using SelveRel.Excel;
 using SelveRel.Excel.Extensions;
 using SelveRel.Office;
-using ElroFen.Properties;
 
 namespace ZalbeVik.Model.Inserter
 {

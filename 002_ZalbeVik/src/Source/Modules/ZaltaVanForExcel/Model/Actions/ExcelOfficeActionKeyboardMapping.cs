@@ -17,7 +17,6 @@ using ZalbeVik.Model.ExcelCharts.Tornado;
 using ZalbeVik.Model.ExcelCharts.Waterfall;
 using ZalbeVik.Model.Format;
 using ZalbeVik.Model.Inserter;
-using ZalbeVik.Model.Library;
 using ZalbeVik.Model.Pointer;
 using ZalbeVik.Model.Select;
 using ZalbeVik.Model.UserSettings;

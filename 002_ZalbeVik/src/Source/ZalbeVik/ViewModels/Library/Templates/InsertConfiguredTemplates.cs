@@ -9,7 +9,6 @@ using PowerUser.ViewModels.Images;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
-using PuCommon.Model.Resources;
 using PuCommon.Model.Scientific;
 using PuCommon.Model.Sizes;
 using PuCommon.ViewModels.Common;

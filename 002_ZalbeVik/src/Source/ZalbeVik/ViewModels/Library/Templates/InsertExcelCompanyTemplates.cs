@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using PuCommon.Model.Logging;
 using PowerUser.Model.Download;
 using PowerUser.Model.Library;
 using PowerUser.Model.SharedLibraries;

@@ -1,5 +1,4 @@
 using System;
-using System.Security;
 using System.IO;
 using PowerUser.Model.Library;
 using PowerUser.Model.SharedLibraries;
@@ -10,11 +9,9 @@ using ZalbeVik.Model.Helpers;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Progress;
-using PuCommon.Model.Resources;
 using Microsoft.Office.Interop.Excel;
 using SelveRel.Office.Factories;
 using Convert = System.Convert;
-using System.Windows;
 using PowerUser.Model.Excel;
 using PowerUser.Model.FeatureUsages;
 using SelveRel.Excel;

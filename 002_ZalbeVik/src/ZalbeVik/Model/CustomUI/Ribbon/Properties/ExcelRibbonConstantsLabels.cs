@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using PuCommon.Model;
 using PuCommon.Model.Localization;
 using ElroFen.Properties;
 

@@ -1,16 +1,10 @@
 using PowerUser.Model.Library.Charts.Contextual;
-using PowerUser.Model.License;
-using PowerUser.Model.TaskPane;
 
-using ZalbeVik.Model.COM;
-using ZalbeVik.Model.Helpers;
-using ZalbeVik.Model.Library.Charts;
 
 using PuCommon.Model.Notifications;
 using SelveRel.Excel;
 using SelveRel.Office;
 
-using Microsoft.Office.Interop.Excel;
 
 namespace ZalbeVik.Model.Library.Charts.Contextual
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
 using PowerUser.Model.Library.Charts;
-using PowerUser.Model.Library.Charts.Contextual;
 using PuCommon.Model.Library.Charts;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Serialization;

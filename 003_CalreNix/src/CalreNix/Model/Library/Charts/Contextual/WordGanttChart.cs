@@ -3,7 +3,6 @@ using Microsoft.Office.Interop.Word;
 using PowerUser.Model.Library.Charts.Contextual;
 using PuCommon.Model.Notifications;
 using SelveRel.Office;
-using SelveRel.Word;
 using Application = Microsoft.Office.Interop.Excel.Application;
 
 namespace CalreNix.Model.Library.Charts.Contextual

@@ -1,11 +1,9 @@
 using PowerUser.Model.CustomUI;
-using PowerUser.Model.CustomUI.Artifacts;
 using PowerUser.Model.CustomUI.Artifacts.Ribbon;
 using PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls;
 using PowerUser.Model.Services;
 using PowerUser.Model.UserSettings;
 using CalreNix.Model.CustomUI.Ribbon.Properties;
-using ElroFen.Properties;
 using System.Collections.Generic;
 
 namespace CalreNix.Model.CustomUI.Ribbon

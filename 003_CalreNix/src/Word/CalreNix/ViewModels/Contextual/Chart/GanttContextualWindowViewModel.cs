@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Globalization;
-using GalaSoft.MvvmLight;
 using PowerUser.Model.Library.Charts.Contextual;
 using PowerUser.Model.Office;
 using PowerUser.ViewModels.Contextual;

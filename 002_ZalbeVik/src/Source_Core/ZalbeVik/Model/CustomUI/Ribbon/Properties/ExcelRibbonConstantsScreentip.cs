@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using ZalbeVik.Properties;
 using ElroFen.Properties;
 using PuCommon.Model.Localization;
 
