@@ -17,10 +17,5 @@ namespace GalaSoft.MvvmLight.Messaging
         /// Delivers a message to every action registered for its type.
         /// </summary>
         void Send<TMessage>(TMessage message);
-
-        /// <summary>
-        /// Removes every registration of a recipient.
-        /// </summary>
-        void Unregister(object recipient);
     }
 }

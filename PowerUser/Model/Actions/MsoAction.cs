@@ -35,11 +35,6 @@ namespace PowerUser.Model.Actions
         public bool IsKeysEditable { get; }
 
         /// <summary>
-        /// Gets a value indicating whether the keys Office gives the command still work when the user removes their keys: they do.
-        /// </summary>
-        public bool IsDefaultKeysAutoRestored => true;
-
-        /// <summary>
         /// Gets or sets what saves the keys the user gives the command (set by the keyboard mapping that made the action).
         /// </summary>
         internal Action<string, PuKeys> KeysChanged { get; set; }
@@ -69,21 +64,6 @@ namespace PowerUser.Model.Actions
         public string GetKeyboardShortcut()
         {
             return _keys?.ToString() ?? string.Empty;
-        }
-
-        /// <inheritdoc />
-        public string GetKeyboardShortcutInvariant()
-        {
-            return _keys?.ToString() ?? string.Empty;
-        }
-
-        /// <summary>
-        /// Gets the help link: Office commands have no Power-user help.
-        /// </summary>
-        /// <returns>An empty text.</returns>
-        public string GetHelpLink()
-        {
-            return string.Empty;
         }
 
         /// <inheritdoc />

@@ -28,12 +28,6 @@ namespace PowerUser.Model.Actions
         public string Name => ACTION_ID;
 
         /// <inheritdoc />
-        public bool IsKeysEditable => true;
-
-        /// <inheritdoc />
-        public bool IsDefaultKeysAutoRestored => false;
-
-        /// <inheritdoc />
         public bool AcceptKeys(ModifierKeys keyModifier, Key key)
         {
             return new PuKeys(keyModifier, key).Equals(_keys);
@@ -49,18 +43,6 @@ namespace PowerUser.Model.Actions
         public string GetKeyboardShortcut()
         {
             return _keys?.ToString() ?? string.Empty;
-        }
-
-        /// <inheritdoc />
-        public string GetKeyboardShortcutInvariant()
-        {
-            return _keys?.ToString() ?? string.Empty;
-        }
-
-        /// <inheritdoc />
-        public string GetHelpLink()
-        {
-            return HelpLinksHelper.GetCompleteHelpLink("command-center");
         }
 
         /// <inheritdoc />

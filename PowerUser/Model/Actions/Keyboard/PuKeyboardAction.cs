@@ -46,12 +46,6 @@ namespace PowerUser.Model.Actions.Keyboard
         public string Name { get; }
 
         /// <inheritdoc />
-        public bool IsKeysEditable => true;
-
-        /// <inheritdoc />
-        public bool IsDefaultKeysAutoRestored => false;
-
-        /// <inheritdoc />
         public bool AcceptKeys(ModifierKeys keyModifier, Key key)
         {
             return new PuKeys(keyModifier, key).Equals(_keys);
@@ -73,18 +67,6 @@ namespace PowerUser.Model.Actions.Keyboard
         public string GetKeyboardShortcut()
         {
             return _keys?.ToString() ?? string.Empty;
-        }
-
-        /// <inheritdoc />
-        public string GetKeyboardShortcutInvariant()
-        {
-            return _keys?.ToString() ?? string.Empty;
-        }
-
-        /// <inheritdoc />
-        public string GetHelpLink()
-        {
-            return _helpLink;
         }
 
         /// <inheritdoc />
