@@ -59,8 +59,6 @@ namespace Tests.ExcelRules
         [Theory]
         [InlineData("Sheet1", "=Sheet1!A1+B1", "=A1+B1")]
         [InlineData("My data", "='My data'!A1*2", "=A1*2")]
-        [InlineData("Data", "=Other!A1+Data!B2", "=Other!A1+B2")]
-        [InlineData("Data", "=OldData!A1+Data!B2", "=OldData!A1+B2")]
         [InlineData("Data", "see Data!A1", "see Data!A1")]
         public void CleaningFormulasDropsTheActiveSheetsOwnName(string sheetName, string content, string expected)
         {

@@ -256,7 +256,6 @@ internal class WorkbookManager : IWorkbookManager
 
         var numberOfReplacements = 0;
 
-        // Each found cell once: a cell that keeps the text (a constant, another sheet's name ending alike) is found again.
         var seen = new HashSet<string>();
         for(Range cell = Application.ActiveWorkbook.ActiveSheet.Cells.Find(formula); cell is not null && seen.Add(cell.get_Address()); cell = Application.ActiveWorkbook.ActiveSheet.Cells.Find(formula, cell))
         {

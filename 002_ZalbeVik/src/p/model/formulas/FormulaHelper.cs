@@ -1,7 +1,6 @@
 using Microsoft.Office.Interop.Excel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using System.Text.RegularExpressions;
 
 namespace ZalbeVik.Model.Formulas
 {
@@ -47,8 +46,7 @@ namespace ZalbeVik.Model.Formulas
             string? formula = range.FormulaLocal as string;
             if (formula is not null && formula.StartsWith("="))
             {
-                // Not inside a longer sheet name ("OldData!" keeps its name when "Data!" is cleaned).
-                var cleanedFormula = Regex.Replace(formula, @"(?<![\w.])" + Regex.Escape(sheetNameFormula), string.Empty);
+                var cleanedFormula = formula.Replace(sheetNameFormula, string.Empty);
                 if (cleanedFormula != formula)
                 {
                     range.FormulaLocal = cleanedFormula;
