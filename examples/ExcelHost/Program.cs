@@ -14,8 +14,8 @@ namespace ExcelHost
     /// <summary>
     /// Does Excel's part for the Excel add-in: a stand-in Excel with a workbook whose first sheet holds the cells of a CSV
     /// file and a selection, the add-in loaded into it, and the given controls clicked through the callbacks the ribbon XML
-    /// names; the sheet's cells (as Excel shows them, formulas for the cells that have one) and the new notifications are
-    /// printed after each click.
+    /// names (a control gets no click unless it and every element holding it are visible); the sheet's cells (as Excel
+    /// shows them, formulas for the cells that have one) and the new notifications are printed after each click.
     /// Usage: ExcelHost.exe cells.csv selection [controlId ...]
     /// </summary>
     internal static class Program
@@ -48,8 +48,8 @@ namespace ExcelHost
             {
                 var element = xml.Descendants().First(e => (string)e.Attribute("id") == id);
                 var control = new RibbonControl(id, excel.ActiveWindow);
-                var getVisible = (string)element.Attribute("getVisible");
-                var hidden = getVisible != null && !(bool)Call(ribbon, getVisible, control);
+                var hidden = element.AncestorsAndSelf().Any(e => e.Attribute("getVisible") != null
+                    && !(bool)Call(ribbon, (string)e.Attribute("getVisible"), new RibbonControl((string)e.Attribute("id"), excel.ActiveWindow)));
                 var onAction = (string)element.Attribute("onAction");
                 switch (hidden ? "hidden" : element.Name.LocalName)
                 {
@@ -66,7 +66,7 @@ namespace ExcelHost
                         break;
                 }
 
-                Console.WriteLine($"--- {id}{(hidden ? " (hidden by the add-in's getVisible: Excel gives no click)" : string.Empty)}: cells of {sheet.Name}");
+                Console.WriteLine($"--- {id}{(hidden ? " (it or an element holding it hidden by the add-in's getVisible: Excel gives no click)" : string.Empty)}: cells of {sheet.Name}");
                 foreach (Range row in sheet.UsedRange.Rows)
                 {
                     Console.WriteLine(string.Join(",", row.Cells.Cast<Range>().Select(cell => ((string)cell.Formula).StartsWith("=") ? (string)cell.Formula : (string)cell.Text)));

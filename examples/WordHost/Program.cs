@@ -14,8 +14,9 @@ namespace WordHost
 {
     /// <summary>
     /// Does Word's part and no more: makes a stand-in Word with the document its input describes, starts the add-in's
-    /// ThisAddIn, prints the ribbon XML, clicks the given controls through the callbacks the XML names, and prints the
-    /// document and the notifications after each click.
+    /// ThisAddIn, prints the ribbon XML, clicks the given controls through the callbacks the XML names (a control gets no
+    /// click unless it and every element holding it are visible), and prints the document and the notifications after
+    /// each click.
     /// Usage: WordHost.exe input.txt [controlId ...]
     /// </summary>
     internal static class Program
@@ -43,12 +44,12 @@ namespace WordHost
                 Console.WriteLine($"== {id}");
                 var element = xml.Descendants().FirstOrDefault(e => (string)e.Attribute("id") == id);
                 var control = new HostRibbonControl(id, word.ActiveWindow);
-                var getVisible = (string)element?.Attribute("getVisible");
-                var hidden = getVisible != null && !(bool)Call(ribbon, getVisible, control);
+                var hidden = element != null && element.AncestorsAndSelf().Any(e => e.Attribute("getVisible") != null
+                    && !(bool)Call(ribbon, (string)e.Attribute("getVisible"), new HostRibbonControl((string)e.Attribute("id"), word.ActiveWindow)));
                 switch (hidden ? "hidden" : element?.Name.LocalName)
                 {
                     case "hidden":
-                        Console.WriteLine("Hidden by the add-in's getVisible: Word gives no click.");
+                        Console.WriteLine("It or an element holding it is hidden by the add-in's getVisible: Word gives no click.");
                         break;
                     case "button":
                         Call(ribbon, (string)element.Attribute("onAction"), control);

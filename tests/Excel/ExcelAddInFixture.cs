@@ -121,10 +121,15 @@ namespace Tests.ExcelAddIn
 
         /// <summary>
         /// Clicks a control as Excel does: the callback the ribbon XML names for it (a toggle button is pressed, a gallery's
-        /// first item is chosen).
+        /// first item is chosen); a control that Excel does not show gets no click.
         /// </summary>
         public void Click(string id)
         {
+            if (!IsVisible(id))
+            {
+                return;
+            }
+
             var element = Xml.Descendants().First(e => (string)e.Attribute("id") == id);
             var control = new RibbonControl(id, Excel.ActiveWindow);
             var onAction = typeof(CustomUi).GetMethod((string)element.Attribute("onAction"));
@@ -143,11 +148,12 @@ namespace Tests.ExcelAddIn
         }
 
         /// <summary>
-        /// Whether the ribbon shows a control (its getVisible callback).
+        /// Whether Excel shows a control: it and every element that holds it are visible through their getVisible callback.
         /// </summary>
         public bool IsVisible(string id)
         {
-            return Ribbon.GetVisible(new RibbonControl(id, Excel.ActiveWindow));
+            return Xml.Descendants().First(e => (string)e.Attribute("id") == id).AncestorsAndSelf()
+                .All(e => e.Attribute("getVisible") == null || Ribbon.GetVisible(new RibbonControl((string)e.Attribute("id"), Excel.ActiveWindow)));
         }
 
         /// <summary>

@@ -1,6 +1,10 @@
 using System.Linq;
 using ElroFen.Properties;
+using PowerUser.Model.License;
+using PowerUser.Model.UserSettings;
+using PowerUser.ViewModels.License;
 using PuCommon.Model.Notifications;
+using PuCommon.Model.Versions.Office.PU;
 using Xunit;
 
 namespace Tests.ExcelAddIn
@@ -36,37 +40,40 @@ namespace Tests.ExcelAddIn
             Assert.Equal(visible, _excel.IsVisible(id));
         }
 
-        [Theory]
-        [InlineData("btnTranspose")]
-        [InlineData("btnDefaultSwap")]
-        [InlineData("btnVerticalBorders")]
-        [InlineData("btnCreateMekkoChart")]
-        [InlineData("btnPointerOnOff")]
-        [InlineData("menuRowStyles")]
-        [InlineData("CONTEXT_MENU_GROUP_UPDATE_ICON_STYLE")]
-        public void APremiumJobClickedUnlicensedAsksForTheUpgrade(string id)
+        [Fact]
+        public void UnlicensedTheLicenceButtonsOpenTheLicenceViewAndAPremiumButtonIsHidden()
         {
             var sheet = _excel.Sheet("A1:B2", "a,1", "b,2");
 
-            _excel.Click(id);
+            _excel.Click("btnAboutYourPowerUserLicense");
+            _excel.Click("FREE_VERSION_btnInsertLicenseKey");
+            _excel.Click("btnTranspose");
 
+            // The About-your-licence view is WPF, which does not run here: each click gets as far as showing it.
+            Assert.Equal(2, _excel.Notifications.Count);
+            Assert.All(_excel.Notifications, n => Assert.Contains("PresentationFramework", n.Text));
             Assert.Equal(new[] { "a,1", "b,2" }, ExcelAddInFixture.Rows(sheet, "A1:B2"));
-            Assert.Equal(Translations.UPGRADE_TO_PREMIUM_TO_UNLOCK_THIS_FEATURE, _excel.Notifications.Single().Text);
         }
 
-        [Theory]
-        [InlineData("btnAboutYourPowerUserLicense")]
-        [InlineData("btnDefaultInformation")]
-        [InlineData("FREE_VERSION_btnInsertLicenseKey")]
-        public void TheLicenceButtonsTellTheLicenceIsToBeActivated(string id)
+        [Fact]
+        public void TheLicenceViewStoresTheKeyAndTellsTheServerRefusedIt()
         {
             _excel.Sheet("A1");
+            var userSettings = _excel.Service<IUserSettingsManagerPu>();
+            var licence = new AboutYourLicenseViewModel(_excel.Service<IVersionManager>(), _excel.Service<INotificationManager>());
+            try
+            {
+                licence.LicenseKey = "PU-1234-5678";
+                licence.ActivateCommand.Execute(null);
 
-            _excel.Click(id);
-
-            var notification = _excel.Notifications.Single();
-            Assert.Equal(NotificationType.Warning, notification.Type);
-            Assert.Equal(Translations.FREE_VERSION_NOTIFICATION_TITLE_YOUR_POWER_USER_LICENSE_NEEDS_TO_BE_ACTIVATED_OR_RENEWED, notification.Title);
+                Assert.Equal("PU-1234-5678", userSettings.LicenseKey);
+                Assert.False(LicenseManager.Instance.IsValidLicense);
+                Assert.Equal(Translations.NOTIFICATION_TITLE_THIS_IS_NOT_A_VALID_LICENSE_KEY, _excel.Notifications.Single().Title);
+            }
+            finally
+            {
+                userSettings.LicenseKey = string.Empty;
+            }
         }
     }
 }

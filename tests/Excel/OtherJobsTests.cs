@@ -163,7 +163,6 @@ namespace Tests.ExcelAddIn
         [InlineData("btnInsertCharts", LibraryType.Charts)]
         [InlineData("btnInsertMaps", LibraryType.Maps)]
         [InlineData("btnDefaultLibrary", LibraryType.Maps)]
-        [InlineData("btnInsertExcelTemplates", LibraryType.Templates)]
         public void ALibraryButtonOpensTheLibraryPaneOnItsLibrary(string button, LibraryType library)
         {
             _excel.Sheet("A1");

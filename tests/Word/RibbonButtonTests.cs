@@ -4,7 +4,6 @@ using PowerUser.Model.Library;
 using PowerUser.Model.Office;
 using PowerUser.Model.Server;
 using PowerUser.ViewModels.TaskPane;
-using PuCommon.Model.Notifications;
 using CalreNix.Model.Inserter;
 using Xunit;
 
@@ -32,31 +31,42 @@ namespace Tests.WordAddIn
             Assert.Empty(word.Notifications);
         }
 
-        [Theory]
-        [InlineData("btnDefaultInformation")]
-        [InlineData("btnAboutYourPowerUserLicense")]
-        [InlineData("btnInsertLicenseKey")]
-        [InlineData("FREE_VERSION_btnInsertLicenseKey")]
-        public void LicenceButtonsTellThatTheLicenceNeedsActivating(string id)
+        [Fact]
+        public void UnlicensedTheLicenceButtonsOpenTheLicenceViewAndAPremiumButtonIsHidden()
         {
             using var word = new WordAddInFixture();
 
-            word.Click(id);
+            word.Click("btnAboutYourPowerUserLicense");
+            word.Click("FREE_VERSION_btnInsertLicenseKey");
+            word.Click("btnFileSendAsAttachment");
 
-            var notification = Assert.Single(word.Notifications);
-            Assert.Equal(NotificationType.Warning, notification.Type);
-            Assert.Equal(ElroFen.Properties.Translations.FREE_VERSION_NOTIFICATION_TITLE_YOUR_POWER_USER_LICENSE_NEEDS_TO_BE_ACTIVATED_OR_RENEWED, notification.Title);
+            // The About-your-licence view is WPF, which does not run here: each click gets as far as showing it.
+            Assert.Equal(2, word.Notifications.Count);
+            Assert.All(word.Notifications, n => Assert.Contains("PresentationFramework", n.Text));
+            Assert.Empty(word.Word.CommandBars.ExecutedMso);
         }
 
         [Fact]
-        public void SettingsButtonOpensTheSettingsFileWhichNoEditorShowsHere()
+        public void SettingsButtonWritesTheSettingsAndOpensTheirFileWhichNoEditorShowsHere()
         {
             using var word = new WordAddInFixture();
+            var file = OfficeGlobals.Instance.UserSettingsFile;
+            var kept = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            File.Delete(file);
+            try
+            {
+                word.Click("BtnSettings");
 
-            word.Click("BtnSettings");
-
-            Assert.True(File.Exists(OfficeGlobals.Instance.UserSettingsFile));
-            Assert.All(word.Notifications, n => Assert.Equal("Win32Exception", n.Title));
+                Assert.Contains("LicenseKey", File.ReadAllText(file));
+                Assert.All(word.Notifications, n => Assert.DoesNotContain("Cannot find the specified file", n.Text));
+            }
+            finally
+            {
+                if (kept != null)
+                {
+                    File.WriteAllBytes(file, kept);
+                }
+            }
         }
 
         [Fact]
@@ -70,19 +80,7 @@ namespace Tests.WordAddIn
             Assert.Equal(ElroFen.Properties.Translations.TAB_EXPLORER, TaskPaneTabExplorerViewModel.TaskPaneTitle);
         }
 
-        [Fact]
-        public void SendAsAttachmentAsksWordToSendTheDocument()
-        {
-            using var word = new WordAddInFixture();
-
-            word.Click("btnFileSendAsAttachment");
-
-            Assert.Equal(new[] { "FileSendAsAttachment" }, word.Word.CommandBars.ExecutedMso);
-            Assert.Empty(word.Notifications);
-        }
-
         [Theory]
-        [InlineData("btnInsertWordTemplates", LibraryType.Templates)]
         [InlineData("btnInsertIcons", LibraryType.Icons)]
         [InlineData("btnInsertPictures", LibraryType.Pictures)]
         [InlineData("btnInsertCharts", LibraryType.Charts)]

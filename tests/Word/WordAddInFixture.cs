@@ -53,12 +53,19 @@ namespace Tests.WordAddIn
         public T Get<T>() where T : class => Services.GetService<T>();
 
         /// <summary>
-        /// Clicks a control of the ribbon XML: a button, a toggle button (pressed) or a gallery (its first item).
+        /// Clicks a control of the ribbon XML: a button, a toggle button (pressed) or a gallery (its first item); as in Word,
+        /// a control gets no click unless it and every element that holds it are visible through their getVisible callback.
         /// </summary>
         public void Click(string id)
         {
             var element = Xml.Descendants().Single(e => (string)e.Attribute("id") == id);
             var control = new RibbonControl(id, Word.ActiveWindow);
+            if (!element.AncestorsAndSelf().All(e => e.Attribute("getVisible") == null
+                || (bool)Call((string)e.Attribute("getVisible"), new RibbonControl((string)e.Attribute("id"), Word.ActiveWindow))))
+            {
+                return;
+            }
+
             var callback = (string)element.Attribute("onAction");
             switch (element.Name.LocalName)
             {
@@ -87,9 +94,9 @@ namespace Tests.WordAddIn
             _addIn.Unload();
         }
 
-        private void Call(string callback, params object[] arguments)
+        private object Call(string callback, params object[] arguments)
         {
-            _ribbon.GetType().GetMethod(callback).Invoke(_ribbon, arguments);
+            return _ribbon.GetType().GetMethod(callback).Invoke(_ribbon, arguments);
         }
     }
 

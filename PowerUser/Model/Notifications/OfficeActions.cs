@@ -1,15 +1,17 @@
 using System;
 using System.Diagnostics;
-using ElroFen.Properties;
+using System.Linq;
 using PowerUser.Model.CustomUI.Interfaces;
-using PowerUser.Model.License;
 using PowerUser.Model.Office;
 using PowerUser.Model.Server;
 using PowerUser.Model.Services;
+using PowerUser.Model.UserSettings;
+using PowerUser.Views.License;
 using PuCommon.Model.Email;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
+using PuCommon.Views.Common;
 
 namespace PowerUser.Model.Notifications
 {
@@ -53,7 +55,8 @@ namespace PowerUser.Model.Notifications
         }
 
         /// <summary>
-        /// Tells the user about the licence: a valid licence, or the free version with the offer to get one.
+        /// Shows the About-your-licence dialog (the state of the licence, the version, a licence key to activate), then
+        /// refreshes the ribbon for the licence it leaves.
         /// </summary>
         /// <param name="customUiUpdater">The updater of the custom UI (the ribbon is refreshed).</param>
         /// <param name="installationService">The installation service.</param>
@@ -64,32 +67,24 @@ namespace PowerUser.Model.Notifications
         public static void OpenAboutYourLicenseView(ICustomUiUpdater customUiUpdater, IInstallationService installationService, IVersionManager versionManager,
                                                     INotificationManager notificationManager, IEmailService emailService, IEmailActions emailActions)
         {
-            if (LicenseManager.Instance.IsValidLicense)
-            {
-                notificationManager.AddNotification(new Notification(
-                    $"{Translations.ABOUT_YOUR_POWER_USER_LICENSE}: {versionManager.CurrentVersion}",
-                    Translations.ABOUT_YOUR_POWER_USER_LICENSE,
-                    NotificationType.Information));
-            }
-            else
-            {
-                notificationManager.AddNotification(new LeftPositionNotification(
-                    Translations.INSERT_A_LICENSE_KEY_TO_UNLOCK_THE_FULL_POTENTIAL_AND_FEATURES_OF_POWER_USER_A_WORKING_INTERNET_CONNECTION_IS_REQUIRED,
-                    Translations.FREE_VERSION_NOTIFICATION_TITLE_YOUR_POWER_USER_LICENSE_NEEDS_TO_BE_ACTIVATED_OR_RENEWED,
-                    NotificationType.Warning,
-                    GoToWebSite));
-            }
-
+            DialogHelper.Instance.ShowAsOfficeDialog(new AboutYourLicenseView(versionManager, notificationManager));
             customUiUpdater.InvalidateRibbon();
         }
 
         /// <summary>
-        /// Opens the user settings file, where the settings are kept, in the editor of the user.
+        /// Writes the user settings (the file exists from then on, with every setting) and opens their file in the editor of
+        /// the user.
         /// </summary>
         /// <param name="serviceProvider">The services of the add-in.</param>
         /// <param name="customUiUpdater">The updater of the custom UI (the ribbon is refreshed).</param>
         public static void OpenUserSettings(IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater)
         {
+            var userSettingsManagers = new object[] { serviceProvider.GetService<IUserSettingsManager>(), serviceProvider.GetService<IUserSettingsManagerPu>() };
+            foreach (UserSettingsManager userSettings in userSettingsManagers.OfType<UserSettingsManager>())
+            {
+                userSettings.Serialize();
+            }
+
             try
             {
                 Process.Start(OfficeGlobals.Instance.UserSettingsFile);

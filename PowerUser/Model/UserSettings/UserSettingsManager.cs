@@ -193,7 +193,7 @@ namespace PowerUser.Model.UserSettings
         /// <summary>
         /// Saves the settings in the file, keeping the sections of the other managers.
         /// </summary>
-        protected void Serialize()
+        protected internal void Serialize()
         {
             string file = OfficeGlobals.Instance.UserSettingsFile;
             lock (_fileLock)

@@ -1,7 +1,8 @@
 namespace PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls
 {
     /// <summary>
-    /// A menu of the ribbon (alone or in a split button).
+    /// A menu of the ribbon (alone or in a split button). It is shown unless its own <see cref="ControlBase.GetVisible"/>
+    /// hides it: its controls answer for themselves.
     /// </summary>
     public class RibbonMenu : ControlContainerBase
     {
@@ -10,5 +11,8 @@ namespace PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls
 
         /// <inheritdoc />
         protected override bool HasEnabledCallback => true;
+
+        /// <inheritdoc />
+        protected override bool HasVisibleCallback => GetVisible != null;
     }
 }
