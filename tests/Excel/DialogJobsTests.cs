@@ -81,17 +81,18 @@ namespace Tests.ExcelAddIn
         }
 
         [Fact]
-        public void RemoveCharactersTakesTheCustomCharactersOut()
+        public void RemoveCharactersTakesOutTheExtraSpacesAndTheCustomCharacters()
         {
-            var sheet = _excel.Sheet("A1:A2", "a-b", "c-d");
+            var sheet = _excel.Sheet("A1:A2", " a  b-c ", "d-e");
             var removeCharacters = new CharacterRemoveViewModel(Cells);
             removeCharacters.Initialize(null);
+            removeCharacters.IsExtraSpaces = true;
             removeCharacters.IsCustomCharacters = true;
             removeCharacters.CustomCharacters = "-";
 
             removeCharacters.OkCommand.Execute(null);
 
-            Assert.Equal(new[] { "ab", "cd" }, ExcelAddInFixture.Rows(sheet, "A1:A2"));
+            Assert.Equal(new[] { "a bc", "de" }, ExcelAddInFixture.Rows(sheet, "A1:A2"));
         }
 
         [Fact]

@@ -167,6 +167,7 @@ internal class CharacterRemoveViewModel(IWorksheetHelper worksheetHelper)
 								}
 								if (IsCustomCharacters)
 								{
+									stringValue = (string)range.Value2;
 									if (IsCaseSensitive)
 									{
 										newStringValue = stringValue.Replace(CustomCharacters, string.Empty);
