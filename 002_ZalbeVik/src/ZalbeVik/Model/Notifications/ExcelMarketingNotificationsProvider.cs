@@ -109,7 +109,7 @@ namespace ZalbeVik.Model.Notifications
                 new HintNotification(Translations.HINT_NOTIFICATION_PIVOT_CHARTS_ARE_MUCH_BETTER_THAN_REGULAR_CHARTS_THEY_CAN_BE_REFRESHED_LIKE_PIVOT_TABLES_TO_AUTOMATICALLY_ADJUST_TO_NEW_DATA),
                 new HintNotification(Translations.HINT_NOTIFICATION_USE_TEXT_TO_COLUMN_IN_THE_DATA_TAB_TO_SPLIT_YOUR_DATA_IN_DIFFERENT_COLUMNS_EVERY_TIME_THERE_IS_A_COMA_SPACE_OR_ANY_OTHER_SEPARATOR ),
                 new HintNotification(Translations.HINT_NOTIFICATION_DID_YOU_KNOW_THAT_POWER_USER_ALLOWS_YOU_TO_INSERT_SANKEY_CHARTS_IN_EXCEL_TRY_IT ),
-                new HintNotification(string.Format(Translations.HINT_NOTIFICATION_CLICK_FORMAT_CURRENCY_TO_INSTANTLY_FORMAT_NUMBERS_AS_KX_OR_MX,DateTimeFormatInfo.CurrentInfo.DateSeparator) ),
+                new HintNotification(string.Format(Translations.HINT_NOTIFICATION_CLICK_FORMAT_CURRENCY_TO_INSTANTLY_FORMAT_NUMBERS_AS_KX_OR_MX,NumberFormatInfo.CurrentInfo.CurrencySymbol) ),
                 new HintNotification(Translations.HINT_NOTIFICATION_SELECT_ALL_CELLS_WITH_BLUE_FILL_OR_ALL_CELLS_IN_ITALIC_WITH_OUR_SELECT_CELLS_FEATURE),
                 new HintNotification(Translations.HINT_NOTIFICATION_CLICK_SHOW_ALL_CELLS_TO_UNHIDE_EVERY_ROW_AND_COLUMN_IN_THE_ACTIVE_SHEET,_customUiControls.GetControlImageName("btnShowAllCells"),() => _worksheetHelper.ShowAllCells()),
                 new HintNotification(Translations.HINT_NOTIFICATION_TO_REMOVE_ALL_EMPTY_CELLS_IN_A_RANGE_CLICK_DELETE_EMPTY_CELLS,_customUiControls.GetControlImageName("btnDeleteEmptyCells"),() => _worksheetHelper.DeleteEmptyCells()),
