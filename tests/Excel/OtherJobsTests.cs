@@ -9,6 +9,7 @@ using PowerUser.Model.Library.Charts.Contextual;
 using PowerUser.Model.Library.Icons;
 using PowerUser.Model.Office;
 using PowerUser.Model.Server;
+using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.TaskPane;
 using PuCommon.Model.IO;
 using SelveRel.Excel;
@@ -170,7 +171,7 @@ namespace Tests.ExcelAddIn
             var inserter = _excel.Service<IExcelInserterService>().OfficeInserter;
 
             _excel.Click(button);
-            var pane = new TaskPaneLibraryViewModel(inserter, _excel.Service<IExtensionsLoaderService>());
+            var pane = new TaskPaneLibraryViewModel(inserter, _excel.Service<IExtensionsLoaderService>(), _excel.Service<IUserSettingsManagerPu>());
             pane.Initialize();
 
             Assert.Equal(library, pane.CurrentLibrary);

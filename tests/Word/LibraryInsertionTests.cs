@@ -7,10 +7,12 @@ using CalreNix.Model.Helpers;
 using CalreNix.Model.Inserter;
 using CalreNix.Model.UserSettings;
 using CalreNix.ViewModels.Library.Templates;
+using PowerUser.Model.Documents;
 using PowerUser.Model.Download;
 using PowerUser.Model.Library.Templates;
 using PowerUser.Model.SharedLibraries.Services;
 using PowerUser.Model.UserSettings;
+using PowerUser.ViewModels.TaskPane;
 using PuCommon.Model.Notifications;
 using SelveRel.Word;
 using Microsoft.Office.Core;
@@ -24,16 +26,42 @@ namespace Tests.WordAddIn
 {
     /// <summary>
     /// The library pane's items (whose views are WPF) are inserted by the Word inserter, made as the add-in's inserter
-    /// service makes it.
+    /// service makes it, or through the pane's view model.
     /// </summary>
     [Collection("Word add-in")]
     public class LibraryInsertionTests
     {
         [Theory]
-        [InlineData("configured icon")]
+        [InlineData("btnInsertIcons", 60f, 30f)]
+        [InlineData("btnInsertPictures", 540f, 270f)]
+        public void AFileOfTheUsersFolderChosenInTheLibraryPaneIsInsertedAsAPicture(string button, float width, float height)
+        {
+            using var word = new WordAddInFixture();
+            var settings = word.Get<IUserSettingsManagerPu>();
+            var folder = button == "btnInsertIcons" ? PowerUserFoldersProviders.GetIconsFolderPath(settings) : PowerUserFoldersProviders.GetPicturesFolderPath(settings);
+            var path = Path.Combine(folder, "Test item.png");
+            File.Move(CreatePicture(200, 100), path);
+            try
+            {
+                word.Click(button);
+                // The pane's view is WPF: its view model, made as the view makes it, lists the folder and inserts the chosen file.
+                var pane = new TaskPaneLibraryViewModel(word.Get<IWordInserterService>().OfficeInserter, word.Get<IExtensionsLoaderService>(), settings);
+                pane.Initialize();
+
+                pane.InsertCommand.Execute(pane.Items.Single(item => item.Description == "Test item"));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+
+            var picture = Assert.Single(word.Document.Shapes.Cast<Word.Shape>());
+            Assert.Equal((MsoShapeType.msoPicture, width, height), (picture.Type, picture.Width, picture.Height));
+        }
+
+        [Theory]
         [InlineData("shared folder icon")]
         [InlineData("extension icon")]
-        [InlineData("local picture")]
         [InlineData("extension picture")]
         public void LibraryItemIsInsertedAsASelectedPicture(string item)
         {
@@ -43,10 +71,8 @@ namespace Tests.WordAddIn
 
             Assert.True(item switch
             {
-                "configured icon" => inserter.InsertLocalConfiguredIcon(resource, true, 1f),
                 "shared folder icon" => inserter.InsertLocalSharedFolderIcon(resource, true, 1f),
                 "extension icon" => inserter.InsertExtensionIcon(resource, true, 1f),
-                "local picture" => inserter.InsertLocalPicture(resource, 1f),
                 _ => inserter.InsertPicture(resource, 0.5f),
             });
 
@@ -60,8 +86,7 @@ namespace Tests.WordAddIn
             }
             else
             {
-                var factor = item == "local picture" ? 1f : 0.5f;
-                Assert.Equal((540f * factor, 270f * factor), (picture.Width, picture.Height));
+                Assert.Equal((270f, 135f), (picture.Width, picture.Height));
             }
         }
 

@@ -3,6 +3,7 @@ using System.Linq;
 using PowerUser.Model.Library;
 using PowerUser.Model.Office;
 using PowerUser.Model.Server;
+using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.TaskPane;
 using PuCommon.Model.Notifications;
 using CalreNix.Model.Inserter;
@@ -94,7 +95,7 @@ namespace Tests.WordAddIn
 
             word.Click(id);
             // The pane's view is WPF: its view model, made as the view makes it, shows the library the click chose.
-            var pane = new TaskPaneLibraryViewModel(word.Get<IWordInserterService>().OfficeInserter, word.Get<IExtensionsLoaderService>());
+            var pane = new TaskPaneLibraryViewModel(word.Get<IWordInserterService>().OfficeInserter, word.Get<IExtensionsLoaderService>(), word.Get<IUserSettingsManagerPu>());
             pane.Initialize();
 
             Assert.Equal(library, pane.CurrentLibrary);

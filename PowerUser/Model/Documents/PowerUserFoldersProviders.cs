@@ -10,6 +10,8 @@ namespace PowerUser.Model.Documents
     public static class PowerUserFoldersProviders
     {
         private const string POWER_USER_FOLDER = "Power-user";
+        private const string ICONS_FOLDER = "My icons";
+        private const string PICTURES_FOLDER = "My pictures";
 
         /// <summary>
         /// Gets the temporary folder of Power-user (created if missing).
@@ -43,6 +45,26 @@ namespace PowerUser.Model.Documents
             }
 
             return CreateFolder(folder);
+        }
+
+        /// <summary>
+        /// Gets the folder of the user's icons, beside his file templates in the personal documents folder (created if missing).
+        /// </summary>
+        /// <param name="userSettings">The Power-user user settings.</param>
+        /// <returns>The folder path.</returns>
+        public static string GetIconsFolderPath(IUserSettingsManagerPu userSettings)
+        {
+            return CreateFolder(Path.Combine(GetPersonalDocumentsFolderPath(userSettings), ICONS_FOLDER));
+        }
+
+        /// <summary>
+        /// Gets the folder of the user's pictures, beside his file templates in the personal documents folder (created if missing).
+        /// </summary>
+        /// <param name="userSettings">The Power-user user settings.</param>
+        /// <returns>The folder path.</returns>
+        public static string GetPicturesFolderPath(IUserSettingsManagerPu userSettings)
+        {
+            return CreateFolder(Path.Combine(GetPersonalDocumentsFolderPath(userSettings), PICTURES_FOLDER));
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Reflection;
 using PowerUser.Model.Library;
 using PowerUser.Views.Library;
 
@@ -43,5 +44,43 @@ namespace PowerUser.Model.Inserter
         /// Gets a new view of the application's template libraries.
         /// </summary>
         LibraryUserControl TemplatesLibraryUserControl { get; }
+
+        /// <summary>
+        /// Inserts a picture of the user's computer, through the application's dialog.
+        /// </summary>
+        void InsertPictureFromComputer();
+
+        /// <summary>
+        /// Inserts a map of an extension.
+        /// </summary>
+        /// <param name="puLibraryItemResource">The map.</param>
+        /// <param name="assembly">The assembly of the extension.</param>
+        /// <returns>True if inserted.</returns>
+        bool InsertMap(PuLibraryItemResource puLibraryItemResource, Assembly assembly);
+
+        /// <summary>
+        /// Inserts a chart of an extension.
+        /// </summary>
+        /// <param name="puLibraryItemResource">The chart.</param>
+        /// <param name="assembly">The assembly of the extension.</param>
+        /// <returns>True if inserted.</returns>
+        bool InsertChart(PuLibraryItemResource puLibraryItemResource, Assembly assembly);
+
+        /// <summary>
+        /// Inserts an icon of a folder the user configured.
+        /// </summary>
+        /// <param name="puLibraryItemResource">The icon.</param>
+        /// <param name="canRecolorIcons">True when the user lets icons be recoloured.</param>
+        /// <param name="insertFactor">The zoom of the insertion.</param>
+        /// <returns>True if inserted.</returns>
+        bool InsertLocalConfiguredIcon(PuLibraryItemResource puLibraryItemResource, bool canRecolorIcons, float insertFactor);
+
+        /// <summary>
+        /// Inserts a picture of a folder the user configured.
+        /// </summary>
+        /// <param name="puLibraryItemResource">The picture.</param>
+        /// <param name="insertFactor">The zoom of the insertion.</param>
+        /// <returns>True if inserted.</returns>
+        bool InsertLocalPicture(PuLibraryItemResource puLibraryItemResource, float insertFactor);
     }
 }

@@ -1,3 +1,4 @@
+using System.Reflection;
 using PowerUser.Model.Library;
 using PowerUser.Views.Library;
 
@@ -44,5 +45,35 @@ namespace PowerUser.Model.Inserter
 
         /// <inheritdoc />
         public LibraryUserControl TemplatesLibraryUserControl => _inserter.TemplatesLibraryUserControl;
+
+        /// <inheritdoc />
+        public void InsertPictureFromComputer()
+        {
+            _inserter.InsertPictureFromComputer();
+        }
+
+        /// <inheritdoc />
+        public bool InsertMap(PuLibraryItemResource puLibraryItemResource, Assembly assembly)
+        {
+            return _inserter.InsertMap(puLibraryItemResource, assembly);
+        }
+
+        /// <inheritdoc />
+        public bool InsertChart(PuLibraryItemResource puLibraryItemResource, Assembly assembly)
+        {
+            return _inserter.InsertChart(puLibraryItemResource, assembly);
+        }
+
+        /// <inheritdoc />
+        public bool InsertLocalConfiguredIcon(PuLibraryItemResource puLibraryItemResource, bool canRecolorIcons, float insertFactor)
+        {
+            return _inserter.InsertLocalConfiguredIcon(puLibraryItemResource, canRecolorIcons, insertFactor);
+        }
+
+        /// <inheritdoc />
+        public bool InsertLocalPicture(PuLibraryItemResource puLibraryItemResource, float insertFactor)
+        {
+            return _inserter.InsertLocalPicture(puLibraryItemResource, insertFactor);
+        }
     }
 }

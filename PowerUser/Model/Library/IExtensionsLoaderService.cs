@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace PowerUser.Model.Library
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace PowerUser.Model.Library
     /// </summary>
     public interface IExtensionsLoaderService
     {
+        /// <summary>
+        /// Gets the installed extensions of the library, loaded once.
+        /// </summary>
+        /// <returns>The extensions.</returns>
+        IReadOnlyList<IPuLibraryExtension> GetLibraryExtensions();
     }
 }

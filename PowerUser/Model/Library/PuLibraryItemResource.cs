@@ -56,6 +56,7 @@ namespace PowerUser.Model.Library
             VerticalCategories = verticalCategories ?? new List<PuCategoryViewModel>();
             HorizontalCategories = horizontalCategories ?? new List<PuCategoryViewModel>();
             FilterCategories = filterCategories ?? new List<PuCategoryViewModel>();
+            LibraryExtension = libraryExtension;
             ExtensionChartFeatures = extensionChartFeatures ?? new List<PuExtensionChartFeature>();
             ContentExtension = string.IsNullOrEmpty(contentExtension) ? Path.GetExtension(filePath ?? string.Empty) : contentExtension;
         }
@@ -109,6 +110,11 @@ namespace PowerUser.Model.Library
         /// Gets the filters the item matches.
         /// </summary>
         public List<PuCategoryViewModel> FilterCategories { get; }
+
+        /// <summary>
+        /// Gets the extension of the item (null for a file).
+        /// </summary>
+        public IPuLibraryExtension LibraryExtension { get; }
 
         /// <summary>
         /// Gets the features of a chart item.

@@ -1,4 +1,6 @@
 using System.Windows.Controls;
+using System.Windows.Data;
+using ElroFen.Properties;
 using GalaSoft.MvvmLight.Messaging;
 using PowerUser.Model.Download;
 using PowerUser.Model.Inserter;
@@ -14,7 +16,8 @@ using SelveRel.Office;
 namespace PowerUser.Views.TaskPane
 {
     /// <summary>
-    /// The library task pane: shows the library chosen (the application's template libraries for the templates).
+    /// The library task pane: shows the library chosen (the application's template libraries for the templates, else the
+    /// items of the library by name, with the command that inserts the chosen one).
     /// </summary>
     public class TaskPaneLibraryView : UserControl
     {
@@ -42,7 +45,7 @@ namespace PowerUser.Views.TaskPane
                                    IExtensionsLoaderService extensionsLoaderService)
         {
             _officeInserter = officeInserter;
-            _viewModel = new TaskPaneLibraryViewModel(officeInserter, extensionsLoaderService);
+            _viewModel = new TaskPaneLibraryViewModel(officeInserter, extensionsLoaderService, userSettingsManagerPu);
             DataContext = _viewModel;
         }
 
@@ -54,7 +57,28 @@ namespace PowerUser.Views.TaskPane
             _viewModel.Initialize();
             Content = _viewModel.CurrentLibrary == LibraryType.Templates
                 ? (object)_officeInserter.TemplatesLibraryUserControl
-                : new TextBlock { Text = _viewModel.CurrentLibrary.ToString() };
+                : CreateItemsContent();
+        }
+
+        private DockPanel CreateItemsContent()
+        {
+            var items = new ListBox { DisplayMemberPath = nameof(PuLibraryItemResource.Description) };
+            items.SetBinding(ItemsControl.ItemsSourceProperty, new Binding(nameof(TaskPaneLibraryViewModel.Items)));
+            var insert = new Button { Content = Translations.INSERT, Command = _viewModel.InsertCommand };
+            insert.SetBinding(Button.CommandParameterProperty, new Binding(nameof(ListBox.SelectedItem)) { Source = items });
+
+            var panel = new DockPanel();
+            DockPanel.SetDock(insert, Dock.Bottom);
+            panel.Children.Add(insert);
+            if (_viewModel.CurrentLibrary == LibraryType.Pictures)
+            {
+                var fromComputer = new Button { Content = Translations.BROWSE, Command = _viewModel.InsertPictureFromComputerCommand };
+                DockPanel.SetDock(fromComputer, Dock.Bottom);
+                panel.Children.Add(fromComputer);
+            }
+
+            panel.Children.Add(items);
+            return panel;
         }
     }
 }

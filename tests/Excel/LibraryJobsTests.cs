@@ -1,0 +1,61 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Excel;
+using PowerUser.Model.Documents;
+using PowerUser.Model.Library;
+using PowerUser.Model.UserSettings;
+using PowerUser.ViewModels.TaskPane;
+using Xunit;
+using ZalbeVik.Model.Inserter;
+
+namespace Tests.ExcelAddIn
+{
+    /// <summary>
+    /// The library pane (a WPF pane), run through its view model made as the pane makes it.
+    /// </summary>
+    [Collection(ExcelAddInCollection.Name)]
+    public class LibraryJobsTests
+    {
+        private readonly ExcelAddInFixture _excel;
+
+        public LibraryJobsTests(ExcelAddInFixture excel)
+        {
+            _excel = excel;
+        }
+
+        [Theory]
+        [InlineData("btnInsertIcons", 60f, 30f)]
+        [InlineData("btnInsertPictures", 150f, 75f)]
+        public void AFileOfTheUsersFolderChosenInTheLibraryPaneIsInsertedAsAPicture(string button, float width, float height)
+        {
+            var sheet = _excel.Sheet("A1");
+            var settings = _excel.Service<IUserSettingsManagerPu>();
+            var folder = button == "btnInsertIcons" ? PowerUserFoldersProviders.GetIconsFolderPath(settings) : PowerUserFoldersProviders.GetPicturesFolderPath(settings);
+            var path = Path.Combine(folder, "Test item.png");
+            using (var bitmap = new Bitmap(200, 100))
+            {
+                bitmap.Save(path, ImageFormat.Png);
+            }
+
+            try
+            {
+                _excel.Click(button);
+                var pane = new TaskPaneLibraryViewModel(_excel.Service<IExcelInserterService>().OfficeInserter,
+                    _excel.Service<IExtensionsLoaderService>(), settings);
+                pane.Initialize();
+
+                pane.InsertCommand.Execute(pane.Items.Single(item => item.Description == "Test item"));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+
+            var picture = sheet.Shapes.Cast<Shape>().Single();
+            Assert.Equal((MsoShapeType.msoPicture, width, height), (picture.Type, picture.Width, picture.Height));
+        }
+    }
+}
