@@ -17,5 +17,12 @@ namespace PowerUser.Model.TaskPane
         /// <param name="taskPaneEnum">The task pane.</param>
         /// <param name="isPressed">True to show it, false to hide it.</param>
         void ToggleTaskPaneVisibility(TaskPaneEnum taskPaneEnum, bool isPressed);
+
+        /// <summary>
+        /// Tells whether a task pane is shown in the active workbook or document.
+        /// </summary>
+        /// <param name="taskPane">The task pane.</param>
+        /// <returns>True if it is.</returns>
+        bool IsTaskPaneVisible(TaskPaneEnum taskPane);
     }
 }

@@ -42,5 +42,11 @@ namespace PowerUser.Model.TaskPane
         {
             TaskPaneManager.ToggleTaskPaneVisibility(taskPaneEnum, isPressed);
         }
+
+        /// <inheritdoc />
+        public bool IsTaskPaneVisible(TaskPaneEnum taskPane)
+        {
+            return TaskPaneManager.IsTaskPaneVisible(taskPane);
+        }
     }
 }

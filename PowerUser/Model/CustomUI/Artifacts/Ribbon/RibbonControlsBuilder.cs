@@ -3,6 +3,7 @@ using ElroFen.Properties;
 using PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls;
 using PowerUser.Model.License;
 using PowerUser.Model.Services;
+using PowerUser.Model.TaskPane;
 using SelveRel.Office;
 
 namespace PowerUser.Model.CustomUI.Artifacts.Ribbon
@@ -166,13 +167,14 @@ namespace PowerUser.Model.CustomUI.Artifacts.Ribbon
         protected RibbonSplitButton SplitButtonLibrary => new RibbonSplitButtonInGroup { Id = "splitButtonLibrary", Keytip = "LI" };
 
         /// <summary>
-        /// Gets the default button of the library: it shows or hides the library pane.
+        /// Gets the default button of the library: it shows or hides the library pane, and is pressed while the pane is shown.
         /// </summary>
         protected RibbonToggleButton BtnDefaultLibrary => new RibbonToggleButton
         {
             Id = "btnDefaultLibrary",
             GetLabel = () => Translations.LIBRARY_SHORT,
             GetImage = () => "library_83x77.png",
+            GetPressed = () => ServiceProvider.GetService<ITaskPaneManagerService>().IsTaskPaneVisible(TaskPaneEnum.Library),
             IsFreeVersionCompatible = true,
         };
 
