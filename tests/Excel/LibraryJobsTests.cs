@@ -14,7 +14,7 @@ using ZalbeVik.Model.Inserter;
 namespace Tests.ExcelAddIn
 {
     /// <summary>
-    /// The library pane (a WPF pane), run through its view model made as the pane makes it.
+    /// The library pane and the tab explorer (WPF panes), run through their view models made as the panes make them.
     /// </summary>
     [Collection(ExcelAddInCollection.Name)]
     public class LibraryJobsTests
@@ -56,6 +56,25 @@ namespace Tests.ExcelAddIn
 
             var picture = sheet.Shapes.Cast<Shape>().Single();
             Assert.Equal((MsoShapeType.msoPicture, width, height), (picture.Type, picture.Width, picture.Height));
+        }
+
+        [Fact]
+        public void TheTabExplorerListsTheOpenWorkbooksWithTheirSheetsAndActivatesTheChosenSheet()
+        {
+            _excel.Sheet("A1");
+            var first = _excel.Excel.ActiveWorkbook;
+            first.Worksheets.Add(After: first.Worksheets[1]);
+            _excel.Sheet("A1");
+            var second = _excel.Excel.ActiveWorkbook;
+            var pane = new TaskPaneTabExplorerViewModel();
+
+            pane.Initialize();
+            var files = pane.Files.Where(file => file.Name == first.Name || file.Name == second.Name).ToList();
+            pane.ActivateCommand.Execute(files[0].Items[1]);
+
+            Assert.Equal(new[] { "Sheet1,Sheet2", "Sheet1" }, files.Select(file => string.Join(",", file.Items.Select(sheet => sheet.Name))));
+            Assert.Same(first, _excel.Excel.ActiveWorkbook);
+            Assert.Equal("Sheet2", ((Worksheet)first.ActiveSheet).Name);
         }
     }
 }

@@ -72,6 +72,21 @@ namespace Tests.WordAddIn
         }
 
         [Fact]
+        public void TabExplorerListsTheOpenDocumentsAndActivatesTheChosenOne()
+        {
+            using var word = new WordAddInFixture();
+            var second = word.Word.Documents.Add();
+            // The pane's view is WPF: its view model, made as the view makes it, lists the documents and activates the chosen one.
+            var pane = new TaskPaneTabExplorerViewModel();
+
+            pane.Initialize();
+            pane.ActivateCommand.Execute(pane.Files[0]);
+
+            Assert.Equal(new[] { word.Document.Name, second.Name }, pane.Files.Select(file => file.Name));
+            Assert.Same(word.Document, word.Word.ActiveDocument);
+        }
+
+        [Fact]
         public void SendAsAttachmentAsksWordToSendTheDocument()
         {
             using var word = new WordAddInFixture();

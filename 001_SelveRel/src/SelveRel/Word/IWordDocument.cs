@@ -77,6 +77,11 @@ namespace SelveRel.Word
         bool HasDocumentWindow();
 
         /// <summary>
+        /// Makes the document the active document.
+        /// </summary>
+        void Activate();
+
+        /// <summary>
         /// Saves the document under the given file name and format.
         /// </summary>
         void SaveAs(string fileName, WdSaveFormat fileFormat);
