@@ -3,6 +3,7 @@ using System.Linq;
 using PowerUser.Model.Library;
 using PowerUser.Model.Office;
 using PowerUser.Model.Server;
+using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.TaskPane;
 using CalreNix.Model.Inserter;
 using Xunit;
@@ -80,6 +81,21 @@ namespace Tests.WordAddIn
             Assert.Equal(ElroFen.Properties.Translations.TAB_EXPLORER, TaskPaneTabExplorerViewModel.TaskPaneTitle);
         }
 
+        [Fact]
+        public void TabExplorerListsTheOpenDocumentsAndActivatesTheChosenOne()
+        {
+            using var word = new WordAddInFixture();
+            var second = word.Word.Documents.Add();
+            // The pane's view is WPF: its view model, made as the view makes it, lists the documents and activates the chosen one.
+            var pane = new TaskPaneTabExplorerViewModel();
+
+            pane.Initialize();
+            pane.ActivateCommand.Execute(pane.Files[0]);
+
+            Assert.Equal(new[] { word.Document.Name, second.Name }, pane.Files.Select(file => file.Name));
+            Assert.Same(word.Document, word.Word.ActiveDocument);
+        }
+
         [Theory]
         [InlineData("btnInsertIcons", LibraryType.Icons)]
         [InlineData("btnInsertPictures", LibraryType.Pictures)]
@@ -92,7 +108,7 @@ namespace Tests.WordAddIn
 
             word.Click(id);
             // The pane's view is WPF: its view model, made as the view makes it, shows the library the click chose.
-            var pane = new TaskPaneLibraryViewModel(word.Get<IWordInserterService>().OfficeInserter, word.Get<IExtensionsLoaderService>());
+            var pane = new TaskPaneLibraryViewModel(word.Get<IWordInserterService>().OfficeInserter, word.Get<IExtensionsLoaderService>(), word.Get<IUserSettingsManagerPu>());
             pane.Initialize();
 
             Assert.Equal(library, pane.CurrentLibrary);
