@@ -41,9 +41,31 @@ namespace Tests.WordAddIn
             Assert.Contains(logged, line => line.Contains("Gantt chart of 'Sheet1' updated"));
         }
 
+        [Fact]
+        public void GanttDatesWindowShowsAndChangesTheSpanOfTheChartsValueAxis()
+        {
+            using var word = new WordAddInFixture(AddGanttChart);
+            var chartShape = word.Document.InlineShapes[1];
+            var axis = chartShape.Chart.Axes(Word.XlAxisType.xlValue);
+
+            // The dates window's view model, made as the window's manager makes it.
+            var window = new GanttContextualWindowViewModel(
+                new WordGanttChart(chartShape.Chart, chartShape.AnchorID, word.Get<IOfficeColorManager>(), word.Get<IOfficeUndoService>(), word.Get<INotificationManager>()),
+                word.Get<IOfficeColorProvider>());
+            var shown = (window.DateFromStr, window.DateToStr);
+            window.DateFromStr = new DateTime(2026, 3, 1).ToString();
+            window.DateToStr = new DateTime(2026, 9, 30).ToString();
+
+            Assert.Equal((new DateTime(2026, 1, 1).ToString(), new DateTime(2026, 6, 30).ToString()), shown);
+            Assert.Equal((new DateTime(2026, 3, 1).ToOADate(), new DateTime(2026, 9, 30).ToOADate()), ((double)axis.MinimumScale, (double)axis.MaximumScale));
+        }
+
         private static void AddGanttChart(Word.Document document)
         {
             var chart = document.InlineShapes.AddChart2(-1, XlChartType.xlColumnStacked).Chart;
+            var axis = chart.Axes(Word.XlAxisType.xlValue);
+            axis.MinimumScale = new DateTime(2026, 1, 1).ToOADate();
+            axis.MaximumScale = new DateTime(2026, 6, 30).ToOADate();
             var tag = ((Word.Shapes)chart.Shapes).AddShape(MsoAutoShapeType.msoShapeRectangle, 0, 0, 0, 0);
             tag.Name = "POWER_USER_CONTEXTUAL_SHAPES_TAG_CHART";
             tag.AlternativeText = new ExtensionChartInformation(new[] { PuExtensionChartFeature.Gantt }).Serialize();

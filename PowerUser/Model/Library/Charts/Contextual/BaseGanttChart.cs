@@ -1,17 +1,16 @@
 using System;
 using GalaSoft.MvvmLight;
 using PuCommon.Model.Logging;
+using SelveRel.Office;
 
 namespace PowerUser.Model.Library.Charts.Contextual
 {
     /// <summary>
-    /// The base of the Gantt charts of the library edited in a contextual window: the dates the chart shows and whether it
-    /// shows today. A change of the dates refreshes the chart's workbook and is counted.
+    /// The base of the Gantt charts of the library edited in a contextual window: the dates the chart shows (the span of its
+    /// value axis) and whether it shows today. A change of the dates refreshes the chart's workbook and is counted.
     /// </summary>
     public abstract class BaseGanttChart : ObservableObject
     {
-        private DateTime _dateFrom;
-        private DateTime _dateTo;
         private bool _isShowToday;
         private bool _isUpdated;
 
@@ -20,12 +19,13 @@ namespace PowerUser.Model.Library.Charts.Contextual
         /// </summary>
         public DateTime DateFrom
         {
-            get => _dateFrom;
+            get => DateTime.FromOADate(ValueAxis.MinimumScale);
             set
             {
-                if (Set(ref _dateFrom, value))
+                if (value != DateFrom)
                 {
-                    OnDatesChanged();
+                    ValueAxis.MinimumScale = value.ToOADate();
+                    OnDatesChanged(nameof(DateFrom));
                 }
             }
         }
@@ -35,12 +35,13 @@ namespace PowerUser.Model.Library.Charts.Contextual
         /// </summary>
         public DateTime DateTo
         {
-            get => _dateTo;
+            get => DateTime.FromOADate(ValueAxis.MaximumScale);
             set
             {
-                if (Set(ref _dateTo, value))
+                if (value != DateTo)
                 {
-                    OnDatesChanged();
+                    ValueAxis.MaximumScale = value.ToOADate();
+                    OnDatesChanged(nameof(DateTo));
                 }
             }
         }
@@ -82,6 +83,11 @@ namespace PowerUser.Model.Library.Charts.Contextual
         }
 
         /// <summary>
+        /// Gets the value axis of the chart, whose span holds the dates.
+        /// </summary>
+        protected abstract IOfficeAxis ValueAxis { get; }
+
+        /// <summary>
         /// Counts an update of the Gantt chart.
         /// </summary>
         protected abstract void UpdateGanttUpdateFeatureUsage();
@@ -97,8 +103,9 @@ namespace PowerUser.Model.Library.Charts.Contextual
         /// <returns>The name.</returns>
         protected abstract string GetDataSheetName();
 
-        private void OnDatesChanged()
+        private void OnDatesChanged(string propertyName)
         {
+            RaisePropertyChanged(propertyName);
             RaisePropertyChanged(nameof(CanShowToday));
             RaisePropertyChanged(nameof(IsShowToday));
             RefreshWorkbook();

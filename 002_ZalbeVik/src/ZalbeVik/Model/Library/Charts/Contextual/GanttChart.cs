@@ -4,6 +4,7 @@ using PowerUser.Model.Library.Charts.Contextual;
 using PuCommon.Model.Notifications;
 using SelveRel.Excel;
 using SelveRel.Office;
+using SelveRel.Office.Charts;
 
 
 namespace ZalbeVik.Model.Library.Charts.Contextual
@@ -11,6 +12,7 @@ namespace ZalbeVik.Model.Library.Charts.Contextual
     internal sealed class ExcelGanttChart : BaseGanttChart
     {
         private readonly string _dataSheetName;
+        private readonly IOfficeChart _ganttChart;
 
         /// <summary>
         /// Follows a Gantt chart of the library inserted into Excel.
@@ -18,7 +20,10 @@ namespace ZalbeVik.Model.Library.Charts.Contextual
         public ExcelGanttChart(Microsoft.Office.Interop.Excel.Chart ganttChart, IOfficeColorManager officeColorManager, INotificationManager notificationManager, IExcelApplication excelApplication)
         {
             _dataSheetName = GetDataSheetName(ganttChart);
+            _ganttChart = new ExcelChart(ganttChart, officeColorManager);
         }
+
+        protected override IOfficeAxis ValueAxis => _ganttChart.GetAxis(AxisType.Value, AxisGroup.Primary);
 
         private static string GetDataSheetName(Microsoft.Office.Interop.Excel.Chart ganttChart)
         {

@@ -3,6 +3,8 @@ using Microsoft.Office.Interop.Word;
 using PowerUser.Model.Library.Charts.Contextual;
 using PuCommon.Model.Notifications;
 using SelveRel.Office;
+using SelveRel.Office.Charts;
+using SelveRel.Word;
 using Application = Microsoft.Office.Interop.Excel.Application;
 
 namespace CalreNix.Model.Library.Charts.Contextual
@@ -37,6 +39,8 @@ namespace CalreNix.Model.Library.Charts.Contextual
         }
 
         public event EmbeddedWorkbookClosedEventHandler WorkbookClosed;
+
+        protected override IOfficeAxis ValueAxis => new WordChart(_ganttChart, _officeUndoService, _officeColorManager).GetAxis(AxisType.Value, AxisGroup.Primary);
 
         private void OnWorkbookBeforeClose(Workbook workbook, ref bool cancel)
         {
