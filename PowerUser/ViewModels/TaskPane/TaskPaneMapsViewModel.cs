@@ -95,10 +95,7 @@ namespace PowerUser.ViewModels.TaskPane
         /// <summary>
         /// Reads the look of the selected map.
         /// </summary>
-        public virtual void Initialize()
-        {
-            Initialize(_officeShape, _hexaColor);
-        }
+        public abstract void Initialize();
 
         /// <summary>
         /// Reads the look of a map.

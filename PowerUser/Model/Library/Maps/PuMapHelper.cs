@@ -23,17 +23,18 @@ namespace PowerUser.Model.Library.Maps
 {
     /// <summary>
     /// The base of the map helpers of the add-ins. A map is a group of shapes: one shape an area (named after it, its data
-    /// kept in its alternative text), a title, a storage shape, legends. The map's data (its range, its look) is kept with the
-    /// group; an area takes the colour of the range of values its value lies in.
+    /// kept in its alternative text), a title, a storage shape, labels, and parts that are no area (the legends) named
+    /// "ignore ...". The map's data (its range, its look) is kept with the group; an area takes the colour of the range of
+    /// values its value lies in.
     /// </summary>
     public abstract class PuMapHelper
     {
         private const string TITLE_SHAPE_PREFIX = "POWER_USER_DATA_MAP_TITLE";
         private const string STORAGE_SHAPE_PREFIX = "POWER_USER_DATA_MAP_STORAGE";
-        private const string LEGEND_SHAPE_PREFIX = "POWER_USER_DATA_MAP_LEGEND";
-        private const string COLOR_LEGEND_SHAPE_PREFIX = "POWER_USER_DATA_MAP_COLOR_LEGEND";
         private const string LABEL_SHAPE_PREFIX = "etiquette -";
         private const string IGNORED_SHAPE_PREFIX = "ignore";
+        private const string LEGEND_SHAPE_PREFIX = IGNORED_SHAPE_PREFIX + " legend";
+        private const string COLOR_LEGEND_SHAPE_PREFIX = IGNORED_SHAPE_PREFIX + " color legend";
         private const int DEFAULT_RANGES_COUNT = 5;
 
         private static readonly Random Random = new Random();
@@ -168,7 +169,6 @@ namespace PowerUser.Model.Library.Maps
         /// <returns>The data of the map.</returns>
         public MapsGroup InitializeMapsGroup(IOfficeShape officeShape)
         {
-            LastMapShape = officeShape;
             var mapsGroup = GetMapsGroup(officeShape);
             if (mapsGroup == null)
             {
@@ -215,7 +215,7 @@ namespace PowerUser.Model.Library.Maps
         /// <returns>True if it has.</returns>
         public bool HasLegend()
         {
-            return GetMapParts(LEGEND_SHAPE_PREFIX).Any(s => !IsPart(s, COLOR_LEGEND_SHAPE_PREFIX));
+            return GetMapParts(LEGEND_SHAPE_PREFIX).Any();
         }
 
         /// <summary>
@@ -232,7 +232,7 @@ namespace PowerUser.Model.Library.Maps
         /// </summary>
         public void SelectLegend()
         {
-            SelectParts(GetMapParts(LEGEND_SHAPE_PREFIX).Where(s => !IsPart(s, COLOR_LEGEND_SHAPE_PREFIX)).ToList());
+            SelectParts(GetMapParts(LEGEND_SHAPE_PREFIX).ToList());
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace PowerUser.Model.Library.Maps
             var areas = new List<PuMapArea>();
             foreach (PowerPoint.Shape item in pptShape.GroupItems)
             {
-                if (IsPart(item.Name, TITLE_SHAPE_PREFIX) || IsPart(item.Name, STORAGE_SHAPE_PREFIX) || IsPart(item.Name, LEGEND_SHAPE_PREFIX) ||
+                if (IsPart(item.Name, TITLE_SHAPE_PREFIX) || IsPart(item.Name, STORAGE_SHAPE_PREFIX) ||
                     IsPart(item.Name, LABEL_SHAPE_PREFIX) || IsPart(item.Name, IGNORED_SHAPE_PREFIX))
                 {
                     continue;
@@ -558,23 +558,15 @@ namespace PowerUser.Model.Library.Maps
         }
 
         /// <summary>
-        /// Gets the selected map (by default the map handled last).
+        /// Gets the selected map.
         /// </summary>
         /// <returns>The map; null if none.</returns>
-        protected virtual IOfficeShape GetSelectedMapShape()
-        {
-            return LastMapShape;
-        }
+        protected abstract IOfficeShape GetSelectedMapShape();
 
         /// <summary>
         /// Unselects the selected shapes.
         /// </summary>
         protected abstract void UnselectShapes();
-
-        /// <summary>
-        /// Gets or sets the map handled last.
-        /// </summary>
-        protected IOfficeShape LastMapShape { get; set; }
 
         private static bool IsPart(string shapeName, string prefix)
         {
@@ -583,7 +575,7 @@ namespace PowerUser.Model.Library.Maps
 
         private static bool IsAreaShape(string shapeName)
         {
-            return !IsPart(shapeName, TITLE_SHAPE_PREFIX) && !IsPart(shapeName, STORAGE_SHAPE_PREFIX) && !IsPart(shapeName, LEGEND_SHAPE_PREFIX) &&
+            return !IsPart(shapeName, TITLE_SHAPE_PREFIX) && !IsPart(shapeName, STORAGE_SHAPE_PREFIX) &&
                    !IsPart(shapeName, LABEL_SHAPE_PREFIX) && !IsPart(shapeName, IGNORED_SHAPE_PREFIX);
         }
 
@@ -660,11 +652,6 @@ namespace PowerUser.Model.Library.Maps
             }
 
             return map.GroupItemsOfficeShape.Where(s => IsPart(s.Name, prefix));
-        }
-
-        private static bool IsPart(IOfficeShape shape, string prefix)
-        {
-            return IsPart(shape.Name, prefix);
         }
 
         private void SelectParts(List<IOfficeShape> parts)

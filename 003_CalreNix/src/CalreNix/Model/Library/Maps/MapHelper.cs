@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
 using PowerUser.Model.Library.Maps;
@@ -79,6 +80,11 @@ namespace CalreNix.Model.Library.Maps
         protected override void UnselectShapes()
         {
             _documentHelper.UnSelectShapes();
+        }
+
+        protected override IOfficeShape GetSelectedMapShape()
+        {
+            return _documentHelper.GetSelectedShapes().FirstOrDefault();
         }
 
         protected override void UpdateLibraryMapsUpdateFeatureUsage()

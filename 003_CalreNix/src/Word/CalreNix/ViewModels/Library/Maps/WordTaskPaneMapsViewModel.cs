@@ -5,7 +5,9 @@ using PowerUser.Model.Office;
 using PowerUser.Model.Services;
 using PowerUser.ViewModels.Library.Maps;
 using PowerUser.ViewModels.TaskPane;
+using CalreNix.Model.COM;
 using CalreNix.Model.Library.Maps;
+using Shape = Microsoft.Office.Interop.Word.Shape;
 using PuCommon.Model.Notifications;
 using SelveRel.Office;
 using SelveRel.Word;
@@ -20,6 +22,22 @@ namespace CalreNix.ViewModels.Library.Maps
             _mapHelper = serviceProvider.GetService<IMapHelper>();
             _undoService = serviceProvider.GetService<IOfficeUndoService>();
             _colorManager = serviceProvider.GetService<IOfficeColorManagerWord>();
+        }
+
+        public override void Initialize()
+        {
+            if (IsInDesignMode)
+                return;
+
+            var wordApplication = _wordApplicationProvider.Application_Word;
+            IOfficeShape officeShape = null;
+            foreach (Shape shape in wordApplication.ActiveWindow.Selection.ShapeRange)
+            {
+                officeShape = new WordShape(shape, wordApplication, _undoService, _colorManager);
+                break;
+            }
+
+            base.Initialize(officeShape, _colorManager.ThemeColorAccent1.ToString());
         }
 
         protected override void UpdateMap(IOfficeShape officeShape, MapSettings mapSettings)
