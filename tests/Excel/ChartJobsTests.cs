@@ -1,11 +1,20 @@
 using System;
+using System.IO;
 using System.Linq;
+using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
+using PowerUser.Model.Library.Icons;
+using PowerUser.Model.Library.Maps;
+using PuCommon.Model.Serialization;
+using PuCommon.Model.Versions.Office.PU;
 using Xunit;
+using ZalbeVik.Model.COM;
 using ZalbeVik.Model.ExcelCharts.Mekko;
 using ZalbeVik.Model.ExcelCharts.Sankey;
 using ZalbeVik.Model.ExcelCharts.Tornado;
 using ZalbeVik.Model.ExcelCharts.Waterfall;
+using ZalbeVik.Model.Library.Icons;
+using ZalbeVik.Model.Library.Maps;
 using ZalbeVik.ViewModels.ExcelCharts.Mekko;
 using ZalbeVik.ViewModels.ExcelCharts.Sankey;
 using ZalbeVik.ViewModels.ExcelCharts.Tornado;
@@ -14,8 +23,8 @@ using ZalbeVik.ViewModels.ExcelCharts.Waterfall;
 namespace Tests.ExcelAddIn
 {
     /// <summary>
-    /// The premium chart jobs (Mekko, Sankey, waterfall and tornado charts drawn with shapes, and their context-menu entries),
-    /// run by their own code behind the licence check.
+    /// The premium chart and shape jobs (Mekko, Sankey, waterfall and tornado charts drawn with shapes, and their context-menu
+    /// entries; maps; icon styles), run by their own code behind the licence check.
     /// </summary>
     [Collection(ExcelAddInCollection.Name)]
     public class ChartJobsTests
@@ -89,21 +98,7 @@ namespace Tests.ExcelAddIn
             Create(kind == "MEKKO" ? "btnCreateMekkoChart" : kind == "SANKEY" ? "btnCreateSankeyChart" : kind == "TORNADO" ? "btnCreateTornadoChart" : "btnCreateWaterfallChart");
             sheet.Range["B2"].Value2 = 1234.0;
 
-            switch (kind)
-            {
-                case "MEKKO":
-                    _excel.Service<IMekkoManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
-                    break;
-                case "SANKEY":
-                    _excel.Service<ISankeyManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
-                    break;
-                case "TORNADO":
-                    _excel.Service<ITornadoManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
-                    break;
-                default:
-                    _excel.Service<IWaterfallManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
-                    break;
-            }
+            Refresh(kind);
 
             var shapes = sheet.Shapes.Cast<Shape>().SelectMany(shape => new[] { shape }.Concat(shape.GroupItems.Cast<Shape>())).ToList();
             Assert.Contains(shapes, shape => shape.AlternativeText.Contains("1234"));
@@ -130,6 +125,89 @@ namespace Tests.ExcelAddIn
             var shapes = sheet.Shapes.Cast<Shape>().SelectMany(shape => new[] { shape }.Concat(shape.GroupItems.Cast<Shape>())).Where(shape => shape.Name == labels).ToList();
             Assert.Contains(shapes, shape => shape.TextFrame2.TextRange.Font.Bold == Microsoft.Office.Core.MsoTriState.msoTrue);
             Assert.Contains(shapes, shape => shape.TextFrame2.TextRange.Font.Bold != Microsoft.Office.Core.MsoTriState.msoTrue);
+        }
+
+        [Theory]
+        [InlineData("MEKKO")]
+        [InlineData("SANKEY")]
+        [InlineData("TORNADO")]
+        public void ARefreshLeavesTheChartWhereItWas(string kind)
+        {
+            var sheet = _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
+            Create(kind == "MEKKO" ? "btnCreateMekkoChart" : kind == "SANKEY" ? "btnCreateSankeyChart" : "btnCreateTornadoChart");
+            var created = sheet.Shapes.Cast<Shape>().Single();
+            var place = (created.Left, created.Top);
+
+            Refresh(kind);
+            Refresh(kind);
+
+            var refreshed = sheet.Shapes.Cast<Shape>().Single();
+            Assert.Equal(place, (refreshed.Left, refreshed.Top));
+        }
+
+        [Fact]
+        public void AnIconStyleAfterAnotherKeepsTheIconsColour()
+        {
+            var sheet = _excel.Sheet("A1");
+            var icon = sheet.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 10, 30, 30);
+            icon.Fill.ForeColor.RGB = 0x0000C0;
+            icon.AlternativeText = "{\"Key\":\"POWER_USER_SHAPE_ICON\",\"Value\":\"POWER_USER_SHAPE_ICON_STYLE_1\"}";
+            icon.Select();
+            // The gallery items' own work, behind the licence check, with the manager made as the items make it.
+            var icons = new ShapeIconsManager(_excel.Service<IWorksheetHelper>());
+
+            icons.UpdateStyle(ShapeIconStyle.FillBackgroundNoOutline);
+            icons.UpdateStyle(ShapeIconStyle.FillNoOutlineOrBackground);
+
+            Assert.Equal(0x0000C0, sheet.Shapes.Cast<Shape>().Single().Fill.ForeColor.RGB);
+        }
+
+        [Fact]
+        public void AMapWhoseLegendItsEntryFindsIsRefreshedWithoutError()
+        {
+            var sheet = _excel.Sheet("A1", "Area,Value", "France,10", "Spain,20");
+            sheet.Names.Add("POWER_USER_MAP_1", "=" + sheet.Name + "!$A$1:$B$3");
+            foreach (var name in new[] { "POWER_USER_DATA_MAP_TITLE", "ignore legend 1", "France", "Spain" })
+            {
+                var part = sheet.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 10, 30, 30);
+                part.Name = name;
+                part.Select(name == "POWER_USER_DATA_MAP_TITLE");
+            }
+
+            var map = ((ShapeRange)((dynamic)_excel.Excel.Selection).ShapeRange).Group();
+            map.Name = "POWER_USER_DATA_MAP";
+            var versions = _excel.Service<IVersionManager>();
+            map.AlternativeText = new MapsGroup(versions, "POWER_USER_MAP_1", versions.CurrentVersion).Serialize();
+            map.Select();
+            var log = Path.Combine(Path.GetTempPath(), "PowerUser", "PowerUser.log");
+            var before = File.ReadAllLines(log).Length;
+
+            // The legend entry's and the refresh button's own work, behind the licence check.
+            var hasLegend = _excel.Service<IMapHelper>().HasLegend();
+            _excel.Service<IMapHelper>().RefreshMaps();
+
+            Assert.True(hasLegend);
+            Assert.Contains("20", map.GroupItems.Cast<Shape>().Single(shape => shape.Name == "Spain").AlternativeText);
+            Assert.DoesNotContain(File.ReadAllLines(log).Skip(before), line => line.Contains("[ERROR]") && line.Contains("legend"));
+        }
+
+        private void Refresh(string kind)
+        {
+            switch (kind)
+            {
+                case "MEKKO":
+                    _excel.Service<IMekkoManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
+                    break;
+                case "SANKEY":
+                    _excel.Service<ISankeyManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
+                    break;
+                case "TORNADO":
+                    _excel.Service<ITornadoManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
+                    break;
+                default:
+                    _excel.Service<IWaterfallManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
+                    break;
+            }
         }
 
         private void Create(string job)

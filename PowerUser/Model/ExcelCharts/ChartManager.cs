@@ -22,7 +22,8 @@ namespace PowerUser.Model.ExcelCharts
     {
         private const string NAME_SEPARATOR = ": ";
         private const string LINE_SEPARATOR = "\n";
-        private const float BACKGROUND_MARGIN = 10f;
+        // The chart's shapes lie 2 + 5 points inside its background, where a chart's settings place it when it is redrawn.
+        private const float BACKGROUND_MARGIN = 2f + 5f;
 
         /// <summary>
         /// Gets the prompt of the box in which the user selects the data of a chart.

@@ -108,6 +108,7 @@ namespace PowerUser.Model.Library.Icons
 
         private IOfficeShape UpdateStyle(IOfficeShape iconShape, ShapeIconStyle style)
         {
+            var color = GetIconColor(iconShape) ?? ColorHelper.BlackColor;
             var icon = iconShape;
             if (icon.IsGroup())
             {
@@ -120,8 +121,6 @@ namespace PowerUser.Model.Library.Icons
                 icon = parts.FirstOrDefault(p => p.Name != BACKGROUND_NAME) ?? icon;
             }
 
-            var color = icon.FillVisible == MsoTriState.msoTrue ? icon.FillForeColor : icon.LineForeColor;
-            color = color ?? ColorHelper.BlackColor;
             var contrast = IsDark(color) ? ColorHelper.WhiteColor : ColorHelper.BlackColor;
             IOfficeShape backgroundShape = null;
 
@@ -164,6 +163,27 @@ namespace PowerUser.Model.Library.Icons
             styled.SetAlternativeTextKeyValue(SHAPE_ICON_KEY, SHAPE_ICON_STYLE_PREFIX + ((int)style + 1));
             icon.SetAlternativeTextKeyValue(SHAPE_ICON_KEY, SHAPE_ICON_STYLE_PREFIX + ((int)style + 1));
             return styled;
+        }
+
+        /// <summary>
+        /// Gets the colour of an icon as its style shows it: the fill of its filled background, else the outline of an icon
+        /// filled in white, else the icon's fill (or outline when it has no fill).
+        /// </summary>
+        /// <param name="iconShape">The icon (an icon with its background is their group).</param>
+        /// <returns>The colour.</returns>
+        private static PuColor GetIconColor(IOfficeShape iconShape)
+        {
+            var parts = iconShape.IsGroup() ? iconShape.GroupItemsOfficeShape : new List<IOfficeShape> { iconShape };
+            var background = parts.FirstOrDefault(p => p.Name == BACKGROUND_NAME && p.FillVisible == MsoTriState.msoTrue);
+            if (background != null)
+            {
+                return background.FillForeColor;
+            }
+
+            var icon = parts.FirstOrDefault(p => p.Name != BACKGROUND_NAME) ?? iconShape;
+            var filled = icon.FillVisible == MsoTriState.msoTrue;
+            var whiteOutlined = filled && icon.LineVisible == MsoTriState.msoTrue && ColorHelper.WhiteColor.Equals(icon.FillForeColor);
+            return filled && !whiteOutlined ? icon.FillForeColor : icon.LineForeColor;
         }
 
         private IOfficeShape CreateBackground(IOfficeShape icon, PuColor fillColor, PuColor lineColor)
