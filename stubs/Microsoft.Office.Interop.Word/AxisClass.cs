@@ -32,9 +32,18 @@ namespace Microsoft.Office.Interop.Word
         public TickLabels TickLabels { get; } = new TickLabels();
 
         /// <summary>
-        /// Gets or sets the scale type of the category axis.
+        /// Gets or sets the scale type of the category axis, read through the Axis interface as an XlCategoryType.
         /// </summary>
-        public XlCategoryType CategoryType { get; set; } = XlCategoryType.xlAutomaticScale;
+        XlCategoryType Axis.CategoryType { get; set; } = XlCategoryType.xlAutomaticScale;
+
+        /// <summary>
+        /// Gets or sets the scale type of the category axis as its number (an XlCategoryType value), which a late-bound read answers, as in Word.
+        /// </summary>
+        public int CategoryType
+        {
+            get => (int)((Axis)this).CategoryType;
+            set => ((Axis)this).CategoryType = (XlCategoryType)value;
+        }
 
         /// <summary>
         /// Gets the format (line, text) of the axis.

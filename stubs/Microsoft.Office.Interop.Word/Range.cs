@@ -1,5 +1,6 @@
 // Stand-in for Office's Microsoft.Office.Interop.Word.Range (Office can't run here).
 using System;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
@@ -63,9 +64,32 @@ namespace Microsoft.Office.Interop.Word
         public ShapeRange ShapeRange => new ShapeRange(_document != null && Start == 0 ? _document.Shapes : Enumerable.Empty<Shape>());
 
         /// <summary>
-        /// The picture of the range as an enhanced metafile: Word's error here, the stand-in draws no pictures.
+        /// The picture of the range as an enhanced metafile's bytes: a blank picture (no text is drawn) of the size of its
+        /// document's page, at 96 dpi.
         /// </summary>
-        public dynamic EnhMetaFileBits => throw new COMException("The stand-in draws no pictures of a document.");
+        public dynamic EnhMetaFileBits
+        {
+            get
+            {
+                var page = _document?.PageSetup ?? throw new COMException("The range is not in a document's page.");
+                int width = (int)Math.Round(page.PageWidth * 96 / 72), height = (int)Math.Round(page.PageHeight * 96 / 72);
+                int frameWidth = (int)Math.Round(page.PageWidth * 2540 / 72), frameHeight = (int)Math.Round(page.PageHeight * 2540 / 72);
+
+                // The header record (type 1, 88 bytes: bounds in pixels, frame in 0.01 mm, " EMF", version 1.0, 108 bytes
+                // in 2 records, 1 handle, no description or palette, a reference device of 960 pixels to 254 mm), then the end record (type 14).
+                var stream = new MemoryStream();
+                using (var writer = new BinaryWriter(stream))
+                {
+                    foreach (var value in new[] { 1, 88, 0, 0, width - 1, height - 1, 0, 0, frameWidth, frameHeight, 0x464D4520, 0x10000, 108, 2, 1,
+                                                  0, 0, 0, 960, 960, 254, 254, 14, 20, 0, 16, 20 })
+                    {
+                        writer.Write(value);
+                    }
+                }
+
+                return stream.ToArray();
+            }
+        }
 
         /// <summary>
         /// Gets or sets the text of the range; setting it replaces the range's text and moves End.

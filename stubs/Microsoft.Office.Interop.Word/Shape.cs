@@ -21,6 +21,7 @@ namespace Microsoft.Office.Interop.Word
             Top = top;
             Width = width;
             Height = height;
+            TextFrame = new TextFrame(TextFrame2.TextRange);
         }
 
         /// <summary>
@@ -76,7 +77,7 @@ namespace Microsoft.Office.Interop.Word
         /// <summary>
         /// Gets the text frame of the shape.
         /// </summary>
-        public TextFrame TextFrame { get; } = new TextFrame();
+        public TextFrame TextFrame { get; }
 
         /// <summary>
         /// Gets the text frame of the shape, Office 2007 style.

@@ -28,12 +28,25 @@ namespace Tests.Wrappers
         [Fact]
         public void ChartShapeTellsWhetherItHoldsText()
         {
-            var (shape, interopShape) = CreateChartShape();
+            var (shape, _) = CreateChartShape();
             var withoutText = shape.HasText();
 
-            interopShape.TextFrame.TextRange.Text = "Sales";
+            shape.Text = "Sales";
 
             Assert.Equal((false, true), (withoutText, shape.HasText()));
+        }
+
+        [Fact]
+        public void RemovingEffectsOfAChartShapeKeepsItsReflectionAndClearsTheRest()
+        {
+            var (shape, interopShape) = CreateChartShape();
+            interopShape.Glow.Radius = 8;
+            interopShape.Reflection.Type = (MsoReflectionType)1;
+            interopShape.Shadow.Visible = MsoTriState.msoTrue;
+
+            Assert.True(shape.RemoveShapeEffects());
+            Assert.Equal((0f, (MsoReflectionType)1, MsoTriState.msoFalse),
+                (interopShape.Glow.Radius, interopShape.Reflection.Type, interopShape.Shadow.Visible));
         }
 
         private static (WordChartShape, Word.Shape) CreateChartShape()

@@ -112,7 +112,7 @@ namespace SelveRel.Word
                 dynamic shape = s._shape;
                 dynamic hasChart = shape.HasChart;
                 const int msTrue = -1;
-                var isChart = hasChart == msTrue;
+                var isChart = (int)hasChart == msTrue;
                 return isChart;
             }
             catch (NotImplementedException)
