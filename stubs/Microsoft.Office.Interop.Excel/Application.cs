@@ -30,9 +30,13 @@ namespace Microsoft.Office.Interop.Excel
             ThousandsSeparator = numberFormat.NumberGroupSeparator;
         }
 
-#pragma warning disable CS0067 // The stand-in declares Office's events; its own members raise none of them.
         /// <inheritdoc />
         public event AppEvents_SheetSelectionChangeEventHandler SheetSelectionChange;
+
+        /// <inheritdoc />
+        public event AppEvents_SheetChangeEventHandler SheetChange;
+
+#pragma warning disable CS0067 // The stand-in declares Office's events; its own members raise only SheetSelectionChange and SheetChange.
 
         /// <inheritdoc />
         public event AppEvents_SheetBeforeDoubleClickEventHandler SheetBeforeDoubleClick;
@@ -48,9 +52,6 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <inheritdoc />
         public event AppEvents_SheetCalculateEventHandler SheetCalculate;
-
-        /// <inheritdoc />
-        public event AppEvents_SheetChangeEventHandler SheetChange;
 
         /// <inheritdoc />
         public event AppEvents_WorkbookOpenEventHandler WorkbookOpen;
@@ -463,6 +464,28 @@ namespace Microsoft.Office.Interop.Excel
                 .Where(area => area != null)
                 .ToList();
             return areas.Count == 0 ? null : new Range(Arg1.Worksheet, areas, RangeItemKind.Cells);
+        }
+
+        /// <summary>
+        /// Raises SheetSelectionChange for a range that is selected, while events are enabled.
+        /// </summary>
+        internal void OnSheetSelectionChange(Range target)
+        {
+            if (EnableEvents)
+            {
+                SheetSelectionChange?.Invoke(target.Worksheet, target);
+            }
+        }
+
+        /// <summary>
+        /// Raises SheetChange for cells whose values or formulas are written, while events are enabled.
+        /// </summary>
+        internal void OnSheetChange(Range target)
+        {
+            if (EnableEvents)
+            {
+                SheetChange?.Invoke(target.Worksheet, target);
+            }
         }
 
         private static void RequireSameSheet(Range first, Range second)

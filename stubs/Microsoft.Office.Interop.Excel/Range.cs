@@ -81,7 +81,7 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Value2
         {
             get => Read(cell => cell?.Value);
-            set => Write((object)value, (cell, item) =>
+            set => WriteContent((object)value, (cell, item) =>
             {
                 cell.Value = ToValue2(item);
                 cell.Formula = null;
@@ -95,7 +95,7 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Formula
         {
             get => Read(cell => cell?.Formula ?? Convert.ToString(cell?.Value, CultureInfo.InvariantCulture) ?? string.Empty);
-            set => Write((object)value, SetFormula);
+            set => WriteContent((object)value, SetFormula);
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic Value
         {
             get => Read(cell => cell == null ? null : ToValue(cell));
-            set => Write((object)value, (cell, item) =>
+            set => WriteContent((object)value, (cell, item) =>
             {
                 cell.Value = ToValue2(item);
                 cell.Formula = null;
@@ -956,6 +956,15 @@ namespace Microsoft.Office.Interop.Excel
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Writes values or formulas to the cells, then raises the application's SheetChange for the range.
+        /// </summary>
+        private void WriteContent(object value, Action<CellData, object> write)
+        {
+            Write(value, write);
+            Worksheet.Workbook.Application.OnSheetChange(this);
         }
 
         private static object ItemAt(object value, int row, int column)

@@ -112,11 +112,19 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// What is selected in the workbook's window: a range (A1 of the active sheet at first), a shape or a chart.
+        /// Selecting a range raises the application's SheetSelectionChange.
         /// </summary>
         internal object Selection
         {
             get => _selection ?? ActiveWorksheet.Cells[1, 1];
-            set => _selection = value;
+            set
+            {
+                _selection = value;
+                if (value is Range range)
+                {
+                    Application.OnSheetSelectionChange(range);
+                }
+            }
         }
 
         /// <summary>

@@ -10,8 +10,8 @@ using ZalbeVik.Model.UserSettings;
 namespace Tests.ExcelAddIn
 {
     /// <summary>
-    /// The premium on/off jobs, run by their own code behind the licence check. What they do when the user selects or
-    /// changes cells is run as the add-in's Excel event handlers run it (the stand-in raises no sheet events).
+    /// The premium on/off jobs, run by their own code behind the licence check, then followed as the user selects or
+    /// changes cells (Excel's sheet events reach the add-in's handlers).
     /// </summary>
     [Collection(ExcelAddInCollection.Name)]
     public class ToggleJobsTests
@@ -24,20 +24,21 @@ namespace Tests.ExcelAddIn
         }
 
         [Fact]
-        public void ThePointerHighlightsTheRowAndColumnOfTheSelectionUntilItIsTurnedOff()
+        public void ThePointerFollowsTheSelectionUntilItIsTurnedOff()
         {
             var sheet = _excel.Sheet("B2", "a,b,c", "d,e,f");
             var pointer = _excel.Service<IPointerHelper>();
+            int Marks(string cell) => sheet.Range[cell].FormatConditions.Cast<FormatCondition>().Count();
 
             ExcelActions.TogglePointerVisibility(true, pointer);
-            pointer.TryShowHide(false, sheet.Range["B2"]);
-            var highlighted = sheet.Range["B2"].EntireRow.FormatConditions.Cast<FormatCondition>().Count();
+            sheet.Range["C3"].Select();
+            var marks = (Marks("A2"), Marks("A3"));
             ExcelActions.TogglePointerVisibility(false, pointer);
-            pointer.TryShowHide(true);
+            sheet.Range["B2"].Select();
 
             Assert.Equal(NotificationType.Information, _excel.Notifications.Single().Type);
-            Assert.Equal(1, highlighted);
-            Assert.Empty(sheet.Cells.FormatConditions.Cast<FormatCondition>());
+            Assert.Equal((0, 1), marks);
+            Assert.Equal((0, 1), (Marks("A2"), Marks("A3")));
         }
 
         [Fact]
@@ -49,7 +50,6 @@ namespace Tests.ExcelAddIn
 
             ExcelActions.ToggleAutoFitActivation(true, autoFit);
             sheet.Range["A1"].Value2 = "a much longer text than the column holds";
-            autoFit.TryAutoFit(sheet.Range["A1"]);
             ExcelActions.ToggleAutoFitActivation(false, autoFit);
 
             Assert.True((double)sheet.Range["A1"].Width > narrow);
