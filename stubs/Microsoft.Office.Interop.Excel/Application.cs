@@ -37,7 +37,6 @@ namespace Microsoft.Office.Interop.Excel
         public event AppEvents_SheetChangeEventHandler SheetChange;
 
 #pragma warning disable CS0067 // The stand-in declares Office's events; its own members raise only SheetSelectionChange and SheetChange.
-
         /// <inheritdoc />
         public event AppEvents_SheetBeforeDoubleClickEventHandler SheetBeforeDoubleClick;
 

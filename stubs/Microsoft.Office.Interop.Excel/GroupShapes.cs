@@ -10,9 +10,11 @@ namespace Microsoft.Office.Interop.Excel
     public class GroupShapes : IEnumerable
     {
         private readonly List<Shape> _shapes = new List<Shape>();
+        private readonly Shape _group;
 
-        internal GroupShapes()
+        internal GroupShapes(Shape group)
         {
+            _group = group;
         }
 
         /// <summary>
@@ -28,9 +30,18 @@ namespace Microsoft.Office.Interop.Excel
             return _shapes.GetEnumerator();
         }
 
+        /// <summary>
+        /// Puts shapes into the group, which takes the box that holds them.
+        /// </summary>
         internal void AddRange(IEnumerable<Shape> shapes)
         {
-            _shapes.AddRange(shapes);
+            foreach (var shape in shapes)
+            {
+                shape.ParentGroup = _group;
+                _shapes.Add(shape);
+            }
+
+            _group.FitToItems();
         }
     }
 }

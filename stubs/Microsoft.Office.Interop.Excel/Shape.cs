@@ -13,6 +13,10 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly Shapes _owner;
         private Chart _chart;
+        private float _left;
+        private float _top;
+        private float _width;
+        private float _height;
 
         internal Shape(Shapes owner, MsoShapeType type, int id, string name)
         {
@@ -21,6 +25,8 @@ namespace Microsoft.Office.Interop.Excel
             ID = id;
             Name = name;
             TextFrame = new TextFrame(TextFrame2);
+            ConnectorFormat = new ConnectorFormat(this);
+            GroupItems = new GroupShapes(this);
         }
 
         /// <summary>
@@ -53,22 +59,43 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// The distance from the left edge of the sheet or chart, in points.
         /// </summary>
-        public float Left { get; set; }
+        public float Left
+        {
+            get => _left;
+            set => Place(value, _top, _width, _height);
+        }
 
         /// <summary>
         /// The distance from the top edge of the sheet or chart, in points.
         /// </summary>
-        public float Top { get; set; }
+        public float Top
+        {
+            get => _top;
+            set => Place(_left, value, _width, _height);
+        }
 
         /// <summary>
         /// The width, in points.
         /// </summary>
-        public float Width { get; set; }
+        public float Width
+        {
+            get => _width;
+            set => Place(_left, _top, value, _height);
+        }
 
         /// <summary>
         /// The height, in points.
         /// </summary>
-        public float Height { get; set; }
+        public float Height
+        {
+            get => _height;
+            set => Place(_left, _top, _width, value);
+        }
+
+        /// <summary>
+        /// The group the shape is in; null when it is in none.
+        /// </summary>
+        internal Shape ParentGroup { get; set; }
 
         /// <summary>
         /// Whether the shape is visible.
@@ -138,12 +165,12 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// How a connector is attached to other shapes.
         /// </summary>
-        public ConnectorFormat ConnectorFormat { get; } = new ConnectorFormat();
+        public ConnectorFormat ConnectorFormat { get; }
 
         /// <summary>
         /// The shapes of a group (empty for a shape that is no group).
         /// </summary>
-        public GroupShapes GroupItems { get; } = new GroupShapes();
+        public GroupShapes GroupItems { get; }
 
         /// <summary>
         /// The chart of a chart shape; null for other shapes.
@@ -228,6 +255,26 @@ namespace Microsoft.Office.Interop.Excel
                 default:
                     throw new ArgumentOutOfRangeException(nameof(ZOrderCmd), ZOrderCmd, "The stand-in moves shapes to the front, to the back or one step back.");
             }
+        }
+
+        /// <summary>
+        /// Gives a group the box that holds its shapes (and so on up to the outermost group).
+        /// </summary>
+        internal void FitToItems()
+        {
+            var items = GroupItems.Cast<Shape>().ToList();
+            var left = items.Min(item => item.Left);
+            var top = items.Min(item => item.Top);
+            Place(left, top, items.Max(item => item.Left + item.Width) - left, items.Max(item => item.Top + item.Height) - top);
+        }
+
+        /// <summary>
+        /// Places the shape; the group it is in takes the box of its shapes.
+        /// </summary>
+        private void Place(float left, float top, float width, float height)
+        {
+            (_left, _top, _width, _height) = (left, top, width, height);
+            ParentGroup?.FitToItems();
         }
 
         /// <summary>

@@ -153,11 +153,8 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         internal Shape Group(IList<Shape> shapes)
         {
-            var left = shapes.Min(shape => shape.Left);
-            var top = shapes.Min(shape => shape.Top);
             var index = shapes.Select(shape => _shapes.IndexOf(shape)).Min();
-            var group = Add(MsoShapeType.msoGroup, "Group", left, top,
-                shapes.Max(shape => shape.Left + shape.Width) - left, shapes.Max(shape => shape.Top + shape.Height) - top);
+            var group = Add(MsoShapeType.msoGroup, "Group", 0, 0, 0, 0);
             foreach (var shape in shapes)
             {
                 _shapes.Remove(shape);

@@ -132,6 +132,25 @@ namespace Tests.ExcelAddIn
             Assert.Contains(shapes, shape => shape.TextFrame2.TextRange.Font.Bold != Microsoft.Office.Core.MsoTriState.msoTrue);
         }
 
+        [Fact]
+        public void ASankeyChartsConnectorsJoinItsBarsInsideTheChart()
+        {
+            var sheet = _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
+
+            Create("btnCreateSankeyChart");
+
+            var chart = sheet.Shapes.Cast<Shape>().Single(shape => shape.Name == "POWER_USER_SANKEY_CHART");
+            var connectors = chart.GroupItems.Cast<Shape>().Where(shape => shape.Name == "POWER_USER_SANKEY_CHART_CONNECTOR_SHAPE").ToList();
+            Assert.Equal(6, connectors.Count);
+            Assert.All(connectors, connector =>
+            {
+                var (from, to) = (connector.ConnectorFormat.BeginConnectedShape, connector.ConnectorFormat.EndConnectedShape);
+                Assert.Equal((from.Left + from.Width, to.Left), (connector.Left, connector.Left + connector.Width));
+                Assert.Equal(Math.Abs(from.Top + from.Height / 2 - (to.Top + to.Height / 2)), connector.Height, 3);
+            });
+            Assert.True(chart.Left > (double)sheet.Range["D1"].Left);
+        }
+
         private void Create(string job)
         {
             switch (job)
