@@ -499,7 +499,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             var sheet = ActiveWorkbook?.ActiveWorksheet
                         ?? throw new COMException("No workbook is open.");
-            return sheet.Range[cell1, cell2];
+            return cell1 is string reference && !OptionalArgument.IsGiven(cell2) ? sheet.Resolve(reference, true) : sheet.Range[cell1, cell2];
         }
     }
 }

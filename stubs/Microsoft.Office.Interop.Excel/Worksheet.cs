@@ -237,25 +237,26 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Resolves an A1 reference or a defined name of the workbook; a reference to another sheet
-        /// is resolved on that sheet.
+        /// Resolves an A1 reference or a defined name of the workbook. As a sheet's Range, the reference (given or
+        /// through the name) must be to cells of this sheet; as the application's Range (anySheet), a reference to
+        /// another sheet is resolved on that sheet.
         /// </summary>
-        internal Range Resolve(string reference)
+        internal Range Resolve(string reference, bool anySheet = false)
         {
             if (A1Reference.TryParse(reference, out var sheetName, out var areas))
             {
                 var sheet = sheetName == null ? this : Workbook.FindSheet(sheetName);
-                if (sheet != null)
+                if (sheet != null && (anySheet || ReferenceEquals(sheet, this)))
                 {
                     return new Range(sheet, areas, RangeItemKind.Cells);
                 }
             }
             else if ((Names.Find(reference) ?? Workbook.Names.Find(reference)) is Name name && name.RefersTo != reference)
             {
-                return Resolve(name.RefersTo);
+                return Resolve(name.RefersTo, anySheet);
             }
 
-            throw new COMException($"'{reference}' is not a reference to cells.");
+            throw new COMException($"'{reference}' is not a reference to cells of the sheet.");
         }
 
         internal IEnumerable<(int Row, int Column, CellData Cell)> CellEntries()

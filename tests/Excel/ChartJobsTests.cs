@@ -151,6 +151,28 @@ namespace Tests.ExcelAddIn
             Assert.True(chart.Left > (double)sheet.Range["D1"].Left);
         }
 
+        [Fact]
+        public void AMekkoAndATornadoChartInOneWorkbookEachReadTheirOwnData()
+        {
+            var mekkoSheet = _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
+            Create("btnCreateMekkoChart");
+            var tornadoSheet = (Worksheet)_excel.Excel.ActiveWorkbook.Worksheets.Add();
+            tornadoSheet.Range["A1:C3"].Value2 = new object[,] { { null, "Q1", "Q2" }, { "West", 7.0, 8.0 }, { "East", 9.0, 6.0 } };
+            tornadoSheet.Range["A1:C3"].Select();
+            Create("btnCreateTornadoChart");
+            mekkoSheet.Range["B2"].Value2 = 1234.0;
+            tornadoSheet.Range["B2"].Value2 = 5678.0;
+
+            mekkoSheet.Shapes.Item(1).Select();
+            _excel.Service<IMekkoManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
+            tornadoSheet.Shapes.Item(1).Select();
+            _excel.Service<ITornadoManagerExcel>().RefreshCharts(_excel.Ribbon.CustomUiUpdater);
+
+            string Texts(Worksheet sheet) => string.Join("|", sheet.Shapes.Cast<Shape>().SelectMany(shape => shape.GroupItems.Cast<Shape>()).Select(shape => shape.AlternativeText));
+            Assert.Equal((true, false), (Texts(mekkoSheet).Contains("1234"), Texts(mekkoSheet).Contains("5678")));
+            Assert.Equal((true, false), (Texts(tornadoSheet).Contains("5678"), Texts(tornadoSheet).Contains("1234")));
+        }
+
         private void Create(string job)
         {
             switch (job)
