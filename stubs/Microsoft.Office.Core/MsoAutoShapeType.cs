@@ -9,11 +9,6 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// A rectangle.
         /// </summary>
-        msoShapeRectangle = 1,
-
-        /// <summary>
-        /// An oval.
-        /// </summary>
-        msoShapeOval = 9
+        msoShapeRectangle = 1
     }
 }

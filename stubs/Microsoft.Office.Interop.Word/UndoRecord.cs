@@ -17,11 +17,6 @@ namespace Microsoft.Office.Interop.Word
         public int CustomRecordLevel { get; private set; }
 
         /// <summary>
-        /// Gets whether a custom record is being recorded.
-        /// </summary>
-        public bool IsRecordingCustomRecord => CustomRecordLevel > 0;
-
-        /// <summary>
         /// Starts a custom record; inside a running record it only deepens the level.
         /// </summary>
         public void StartCustomRecord(string Name = "")

@@ -13,11 +13,10 @@ namespace Microsoft.Office.Tools
     {
         private bool _visible;
 
-        internal CustomTaskPane(UserControl control, string title, object window)
+        internal CustomTaskPane(UserControl control, string title)
         {
             Control = control;
             Title = title;
-            Window = window;
         }
 
         /// <summary>
@@ -34,11 +33,6 @@ namespace Microsoft.Office.Tools
         /// The title shown above the pane.
         /// </summary>
         public string Title { get; }
-
-        /// <summary>
-        /// The application window the pane belongs to (null: the active window when the pane was made).
-        /// </summary>
-        public object Window { get; }
 
         /// <summary>
         /// Where the pane is docked.

@@ -2,7 +2,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 
 namespace Microsoft.Office.Tools
@@ -29,7 +28,7 @@ namespace Microsoft.Office.Tools
                 throw new ArgumentNullException(nameof(control));
             }
 
-            var pane = new CustomTaskPane(control, title, window is Missing ? null : window);
+            var pane = new CustomTaskPane(control, title);
             _panes.Add(pane);
             return pane;
         }

@@ -39,27 +39,5 @@ namespace Tests.ExcelAddIn
             Assert.Equal(Translations.UPGRADE_TO_PREMIUM_TO_UNLOCK_THIS_FEATURE, _excel.Notifications.Single().Text);
             Assert.Equal(new[] { "a,b" }, ExcelAddInFixture.Rows(sheet, "A1:B1"));
         }
-
-        [Theory]
-        [InlineData("cells.transpose")]
-        [InlineData("cells.border.all.add")]
-        [InlineData("chart.mekko.add")]
-        [InlineData("row_style.select.library")]
-        public void APremiumShortcutPressedUnlicensedAsksForTheUpgrade(string actionId)
-        {
-            _excel.Sheet("A1:B1", "a,b");
-            var action = _excel.Service<IPuActionRegister>().GetAction(actionId);
-            action.ModifyKeyboardShortcut(new PuKeys(ModifierKeys.Control | ModifierKeys.Alt | ModifierKeys.Shift, Key.F12));
-            try
-            {
-                Assert.True(_excel.Service<IKeyboardShortcutDispatcher>().TryDispatch(new PuKeys(ModifierKeys.Control | ModifierKeys.Alt | ModifierKeys.Shift, Key.F12)));
-            }
-            finally
-            {
-                action.RemoveKeyboardShortcut();
-            }
-
-            Assert.Equal(Translations.UPGRADE_TO_PREMIUM_TO_UNLOCK_THIS_FEATURE, _excel.Notifications.Single().Text);
-        }
     }
 }

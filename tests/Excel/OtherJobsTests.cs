@@ -72,7 +72,7 @@ namespace Tests.ExcelAddIn
         public void AnIconStyleGivesTheSelectedLibraryIconABackground(string item, string style)
         {
             var sheet = _excel.Sheet("A1");
-            var icon = sheet.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeOval, 10, 10, 30, 30);
+            var icon = sheet.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 10, 10, 30, 30);
             icon.AlternativeText = "{\"Key\":\"POWER_USER_SHAPE_ICON\",\"Value\":\"star\"}";
             icon.Select();
 

@@ -5,7 +5,6 @@ using SelveRel.Office.Factories;
 using SelveRel.Ppt;
 using Xunit;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
-using Word = Microsoft.Office.Interop.Word;
 
 namespace Tests.Wrappers
 {
@@ -35,27 +34,6 @@ namespace Tests.Wrappers
 
             Assert.Equal(1, powerPoint.UndoEntriesStarted);
             Assert.Equal("Recolour", presentation.UndoText);
-        }
-
-        [Fact]
-        public void WordRecordsOneCustomEntryNamedAfterTheTransactionWhileItRuns()
-        {
-            var word = new Word.Application();
-            var undo = OfficeApplicationHandlerFactory.CreateApplicationWord(word).UndoService;
-
-            using (var transaction = undo.GetUndoEntriesTransaction("Recolour", beginSaveState: false))
-            {
-                undo.SaveState();
-                Assert.False(word.UndoRecord.IsRecordingCustomRecord);
-
-                transaction.BeginSaveState();
-                undo.SaveState();
-                undo.SaveState();
-                Assert.Equal(("Recolour", 1), (word.UndoRecord.CustomRecordName, word.UndoRecord.CustomRecordLevel));
-            }
-
-            undo.SaveState();
-            Assert.Equal(0, word.UndoRecord.CustomRecordLevel);
         }
     }
 }

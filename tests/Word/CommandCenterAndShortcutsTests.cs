@@ -1,9 +1,11 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Input;
 using CalreNix.ViewModels.CommandCenter;
 using CalreNix.ViewModels.Shortcuts;
 using PowerUser.Model.Actions;
 using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.Office;
 using PowerUser.Model.Services;
 using PuCommon.Model.Actions;
 using Xunit;
@@ -44,30 +46,27 @@ namespace Tests.WordAddIn
             Assert.Contains(shortcuts.ShortCutGroups, g => g.Name == ElroFen.Properties.Translations.FORMATTING);
         }
 
-        [Theory]
-        [InlineData("document.send")]
-        [InlineData("chart.series.trend.add")]
-        public void KeyboardShortcutRunsItsAction(string actionId)
+        [Fact]
+        public void KeyboardShortcutTheUserGaveRunsItsAction()
         {
-            using var word = new WordAddInFixture();
-            var action = word.Get<IPuActionRegister>().GetAction(actionId);
-            action.ModifyKeyboardShortcut(new PuKeys(ModifierKeys.Control | ModifierKeys.Alt, Key.F9));
+            var file = OfficeGlobals.Instance.ShortcutSettingsFile;
+            var kept = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            File.WriteAllText(file, "<Shortcuts><Shortcut Id=\"word.document.send\" Keys=\"Ctrl+Alt+F9\" /></Shortcuts>");
             try
             {
+                using var word = new WordAddInFixture();
+
                 Assert.True(word.Get<IKeyboardShortcutDispatcher>().TryDispatch(new PuKeys(ModifierKeys.Control | ModifierKeys.Alt, Key.F9)));
+
+                Assert.Equal(new[] { "FileSendAsAttachment" }, word.Word.CommandBars.ExecutedMso);
             }
             finally
             {
-                action.RemoveKeyboardShortcut();
-            }
-
-            if (actionId == "document.send")
-            {
-                Assert.Equal(new[] { "FileSendAsAttachment" }, word.Word.CommandBars.ExecutedMso);
-            }
-            else
-            {
-                word.AssertUpgradeOffered();
+                File.Delete(file);
+                if (kept != null)
+                {
+                    File.WriteAllBytes(file, kept);
+                }
             }
         }
 

@@ -25,14 +25,10 @@ namespace PowerUser.Model.Actions
             Name = msoId;
             _keys = puKeys;
             _defaultKeys = defaultKeys;
-            IsKeysEditable = isKeysEditable;
         }
 
         /// <inheritdoc />
         public string Name { get; }
-
-        /// <inheritdoc />
-        public bool IsKeysEditable { get; }
 
         /// <summary>
         /// Gets or sets what saves the keys the user gives the command (set by the keyboard mapping that made the action).
@@ -64,13 +60,6 @@ namespace PowerUser.Model.Actions
         public string GetKeyboardShortcut()
         {
             return _keys?.ToString() ?? string.Empty;
-        }
-
-        /// <inheritdoc />
-        public void ModifyKeyboardShortcut(PuKeys newKeys)
-        {
-            _keys = newKeys;
-            KeysChanged?.Invoke(Name, newKeys);
         }
 
         /// <inheritdoc />

@@ -46,13 +46,6 @@ namespace PowerUser.Model.Actions
         }
 
         /// <inheritdoc />
-        public void ModifyKeyboardShortcut(PuKeys newKeys)
-        {
-            _keys = newKeys;
-            (_shortcutSettingsRegister as ShortcutSettingsRegister)?.SetKeys(ACTION_ID, newKeys);
-        }
-
-        /// <inheritdoc />
         public void RemoveKeyboardShortcut()
         {
             _keys = null;

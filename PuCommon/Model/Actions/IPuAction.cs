@@ -33,12 +33,6 @@ namespace PuCommon.Model.Actions
         string GetKeyboardShortcut();
 
         /// <summary>
-        /// Gives the action another keyboard shortcut.
-        /// </summary>
-        /// <param name="newKeys">The new keys.</param>
-        void ModifyKeyboardShortcut(PuKeys newKeys);
-
-        /// <summary>
         /// Removes the keyboard shortcut of the action.
         /// </summary>
         void RemoveKeyboardShortcut();

@@ -70,13 +70,6 @@ namespace PowerUser.Model.Actions.Keyboard
         }
 
         /// <inheritdoc />
-        public void ModifyKeyboardShortcut(PuKeys newKeys)
-        {
-            _keys = newKeys;
-            _shortcutSettingsRegister?.SetKeys(Name, newKeys);
-        }
-
-        /// <inheritdoc />
         public void RemoveKeyboardShortcut()
         {
             _keys = null;
