@@ -5,8 +5,8 @@ namespace SelveRel
 {
     /// <summary>
     /// Adds and removes handlers of an event of a COM events interface. On a COM object it hands on to
-    /// <see cref="System.Runtime.InteropServices.ComAwareEventInfo"/>; on a managed object (Mono, which has no
-    /// ComAwareEventInfo, and the Office stand-in) it uses the event of the interface that the object implements.
+    /// <see cref="System.Runtime.InteropServices.ComAwareEventInfo"/>; on a managed object it uses the event of the
+    /// interface that the object implements.
     /// </summary>
     internal class ComAwareEventInfo
     {

@@ -50,7 +50,7 @@ namespace PowerUser.Model.Actions
         /// <summary>
         /// Runs the Office command.
         /// </summary>
-        /// <param name="argument">Not used.</param>
+        /// <param name="argument">The argument of the control that runs it.</param>
         public void Execute(object argument)
         {
             GetCommandBars().ExecuteMso(Name);

@@ -36,7 +36,7 @@ namespace PowerUser.Model.Actions
         /// <summary>
         /// Opens the command center.
         /// </summary>
-        /// <param name="argument">Not used.</param>
+        /// <param name="argument">The argument of the control that runs it.</param>
         public abstract void Execute(object argument);
 
         /// <inheritdoc />

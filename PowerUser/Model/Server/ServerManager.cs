@@ -12,13 +12,12 @@ namespace PowerUser.Model.Server
 {
     /// <summary>
     /// Holds what the exchanges with the Power-user servers need: the address of the servers (a user setting) and the
-    /// file templates manager. The add-ins hand it their other services too, which no exchange here uses (the servers
-    /// can't be had).
+    /// file templates manager.
     /// </summary>
     public sealed class ServerManager
     {
         /// <summary>
-        /// The address used before the user settings are known: this machine.
+        /// The address used before the user settings are known.
         /// </summary>
         private const string DEFAULT_SERVER_ADDRESS = "http://localhost:8765/";
 
@@ -61,7 +60,7 @@ namespace PowerUser.Model.Server
         }
 
         /// <summary>
-        /// Takes the Power-user version manager (unused here).
+        /// Takes the Power-user version manager.
         /// </summary>
         /// <param name="versionManager">The version manager.</param>
         public void SetVersionManager(IVersionManager versionManager)
@@ -87,7 +86,7 @@ namespace PowerUser.Model.Server
         }
 
         /// <summary>
-        /// Takes the keyboard shortcuts register (unused here).
+        /// Takes the keyboard shortcuts register.
         /// </summary>
         /// <param name="shortcutsRegister">The register.</param>
         public void SetShortcutsRegister(IShortcutSettingsRegister shortcutsRegister)
@@ -95,7 +94,7 @@ namespace PowerUser.Model.Server
         }
 
         /// <summary>
-        /// Takes the application (unused here).
+        /// Takes the application.
         /// </summary>
         /// <param name="application">The application.</param>
         public void SetApplication(IPuOfficeApplication application)
@@ -103,7 +102,7 @@ namespace PowerUser.Model.Server
         }
 
         /// <summary>
-        /// Takes the shared libraries service (unused here).
+        /// Takes the shared libraries service.
         /// </summary>
         /// <param name="sharedLibrariesService">The service.</param>
         public void SetSharedLibrariesService(ISharedLibrariesService sharedLibrariesService)
@@ -111,7 +110,7 @@ namespace PowerUser.Model.Server
         }
 
         /// <summary>
-        /// Takes the extensions services (unused here).
+        /// Takes the extensions services.
         /// </summary>
         /// <param name="extensionsService">The extensions service.</param>
         /// <param name="extensionsLoaderService">The extensions loader service.</param>

@@ -17,7 +17,7 @@ namespace PowerUser.Model.UserSettings
         private const string LIBRARY_ICONS_DEFAULT_INSERTION_COLOR = "LibraryIconsDefaultInsertionColor";
 
         /// <summary>
-        /// The address of the Power-user servers: this machine, where no server listens.
+        /// The default address of the Power-user servers.
         /// </summary>
         private const string DEFAULT_SERVER_ADDRESS = "http://localhost:8765/";
 

@@ -44,7 +44,7 @@ namespace PowerUser.ViewModels.TaskPane
         }
 
         /// <summary>
-        /// Gets the title of the library task pane (the translations have none of their own).
+        /// Gets the title of the library task pane.
         /// </summary>
         public static string TaskPaneTitle => "Library";
 

@@ -31,7 +31,7 @@ namespace PuCommon.Model.IO
         /// <param name="technicalDocumentsFolderPath">The folder of the technical documents.</param>
         /// <param name="personalDocumentsFolderPath">The folder of the personal documents.</param>
         /// <param name="tempFolderPath">The temporary folder.</param>
-        /// <param name="logFileName">The name of the log file, without extension (not used: the log is <see cref="LogHelper"/>'s file).</param>
+        /// <param name="logFileName">The name of the log file, without extension.</param>
         public static void Initialize(string technicalDocumentsFolderPath, string personalDocumentsFolderPath, string tempFolderPath, string logFileName)
         {
             TechnicalDocumentsFolderPath = technicalDocumentsFolderPath;

@@ -1,8 +1,7 @@
 namespace PuCommon.Model.Notifications
 {
     /// <summary>
-    /// A notification shown to the user by the <see cref="INotificationManager"/>: a text, a title and a kind
-    /// (what a click on it does and how long it stays are not kept: nothing shows notifications here).
+    /// A notification shown to the user by the <see cref="INotificationManager"/>: a text, a title and a kind.
     /// </summary>
     public abstract class NotificationImpl
     {

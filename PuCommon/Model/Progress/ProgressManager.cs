@@ -6,8 +6,7 @@ using PuCommon.Model.Screens;
 namespace PuCommon.Model.Progress
 {
     /// <summary>
-    /// The progress of a long operation. No progress window is shown here: the messages go to the log, and the
-    /// moves of the application window (activated, minimized, ...) leave nothing to do.
+    /// The progress of a long operation: its messages are written to the log.
     /// Operations run on the caller's thread, which is Office's.
     /// </summary>
     public static class ProgressManager

@@ -15,8 +15,8 @@ namespace PuCommon.Views.Converters
         /// </summary>
         /// <param name="value">The value.</param>
         /// <param name="targetType">The type of the target.</param>
-        /// <param name="parameter">Not used.</param>
-        /// <param name="culture">Not used.</param>
+        /// <param name="parameter">The converter parameter.</param>
+        /// <param name="culture">The culture.</param>
         /// <returns><see cref="Visibility.Visible"/> for true; <see cref="Visibility.Collapsed"/> otherwise.</returns>
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
@@ -28,8 +28,8 @@ namespace PuCommon.Views.Converters
         /// </summary>
         /// <param name="value">The visibility.</param>
         /// <param name="targetType">The type of the target.</param>
-        /// <param name="parameter">Not used.</param>
-        /// <param name="culture">Not used.</param>
+        /// <param name="parameter">The converter parameter.</param>
+        /// <param name="culture">The culture.</param>
         /// <returns>True for <see cref="Visibility.Visible"/>; false otherwise.</returns>
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {

@@ -48,7 +48,7 @@ namespace CalreNix.ViewModels.Library.Templates
         /// <summary>
         /// Downloads the templates of the libraries and keeps them under the key.
         /// </summary>
-        /// <returns>Whether every template could be had.</returns>
+        /// <returns>Whether every template is there.</returns>
         internal bool Initialize(string templateKey, List<PuSharedWordTemplate> puSharedWordTemplates, ref List<ISharedLibraryWithPreview> wordTemplatesPuLoadFailed)
         {
             var initialized = DownloadFiles(puSharedWordTemplates.Select(p => (ISharedLibraryWithPreview)p).ToList(), ref wordTemplatesPuLoadFailed);
