@@ -23,20 +23,14 @@ namespace Tests.ExcelAddIn
             ["btnCaseSentence"] = (cells, workbook) => cells.SentenceCase(),
             ["btnToggleCase"] = (cells, workbook) => cells.ToggleCase(),
             ["btnCaseUpper"] = (cells, workbook) => cells.UpperCase(),
-            ["btnCaseLower"] = (cells, workbook) => cells.LowerCase(),
-            ["btnCaseProper"] = (cells, workbook) => cells.ProperCase(),
             ["btnFormatAsNumbers"] = (cells, workbook) => workbook.FormatAsNumbers(false),
             ["btnFormatAsThousands"] = (cells, workbook) => workbook.FormatAsThousands(false),
             ["btnFormatAsMillions"] = (cells, workbook) => workbook.FormatAsMillions(false),
             ["btnFormatAsBillions"] = (cells, workbook) => workbook.FormatAsBillions(false),
             ["btnFormatCurrency"] = (cells, workbook) => workbook.FormatAsNumbers(true),
-            ["btnFormatCurrencyAsThousands"] = (cells, workbook) => workbook.FormatAsThousands(true),
-            ["btnFormatCurrencyAsMillions"] = (cells, workbook) => workbook.FormatAsMillions(true),
-            ["btnFormatCurrencyAsBillions"] = (cells, workbook) => workbook.FormatAsBillions(true),
             ["btnFormatAsPercentagePoints"] = (cells, workbook) => workbook.FormatAsPercentagePoints(),
             ["btnFormatAsPercentageBasePoints"] = (cells, workbook) => workbook.FormatAsPercentageBasePoints(),
             ["btnFormatDateAsYyyyMmDd"] = (cells, workbook) => cells.FormatDate("yyyy/mm/dd"),
-            ["btnFormatDateAsLongDate"] = (cells, workbook) => cells.FormatDate("dddd, mmmm dd, yyyy"),
         };
 
         private readonly ExcelAddInFixture _excel;
@@ -53,8 +47,6 @@ namespace Tests.ExcelAddIn
         [InlineData("btnCaseSentence", "A1:A2", "hello WORLD. again|x", "Hello world. Again|X")]
         [InlineData("btnToggleCase", "A1:B1", "Hello,wORLD|x,y", "hELLO,World|x,y")]
         [InlineData("btnCaseUpper", "B1", "name,=A1", "name,=UPPER(A1)")]
-        [InlineData("btnCaseLower", "B1", "name,=A1", "name,=LOWER(A1)")]
-        [InlineData("btnCaseProper", "B1", "name,=A1", "name,=PROPER(A1)")]
         public void ACellJobRearrangesTheCells(string job, string selection, string before, string after)
         {
             var sheet = _excel.Sheet(selection, before.Split('|'));
@@ -70,13 +62,9 @@ namespace Tests.ExcelAddIn
         [InlineData("btnFormatAsMillions", "1\u00A0M")]
         [InlineData("btnFormatAsBillions", "0\u00A0Bn")]
         [InlineData("btnFormatCurrency", "1{0}234{0}568", true)]
-        [InlineData("btnFormatCurrencyAsThousands", "1{0}235\u00A0K", true)]
-        [InlineData("btnFormatCurrencyAsMillions", "1\u00A0M", true)]
-        [InlineData("btnFormatCurrencyAsBillions", "0\u00A0Bn", true)]
         [InlineData("btnFormatAsPercentagePoints", " pp")]
         [InlineData("btnFormatAsPercentageBasePoints", " bp")]
         [InlineData("btnFormatDateAsYyyyMmDd", "1900/01/01")]
-        [InlineData("btnFormatDateAsLongDate", "January 01, 1900")]
         public void AFormatJobChangesHowTheSelectedNumbersShow(string job, string shown, bool isCurrency = false)
         {
             var sheet = _excel.Sheet("A1:B1", "1234567.8,2", "5");

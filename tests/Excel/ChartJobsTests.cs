@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using ElroFen.Properties;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.Library.Icons;
@@ -143,6 +144,17 @@ namespace Tests.ExcelAddIn
 
             var refreshed = sheet.Shapes.Cast<Shape>().Single();
             Assert.Equal(place, (refreshed.Left, refreshed.Top));
+        }
+
+        [Fact]
+        public void AWaterfallChartOfAColumnWithValuesOfBothSignsIsRefused()
+        {
+            var sheet = _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,-30,40", "East,5,15");
+
+            Create("btnCreateWaterfallChart");
+
+            Assert.Equal(0, sheet.Shapes.Count);
+            Assert.Equal(Translations.NOTIFICATION_TITLE_COLUMN_IN_A_X_CHART_SHOULD_ONLY_CONTAIN_POSITIVE_OR_NEGATIVE_VALUES, _excel.Notifications.Single().Title);
         }
 
         [Fact]

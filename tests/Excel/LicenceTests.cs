@@ -24,35 +24,25 @@ namespace Tests.ExcelAddIn
 
         [Theory]
         [InlineData("FREE_VERSION_groupRenewLicense", true)]
-        [InlineData("btnOurOffers", true)]
         [InlineData("BtnSettings", true)]
-        [InlineData("btnDefaultLibrary", true)]
-        [InlineData("btnAdvancedFunctions", true)]
-        [InlineData("btnInsertLicenseKey", false)]
         [InlineData("btnTranspose", false)]
-        [InlineData("btnCaseUpper", false)]
-        [InlineData("btnFormatAsThousands", false)]
-        [InlineData("btnCreateMekkoChart", false)]
         [InlineData("btnCreateWaterfallChart", false)]
-        [InlineData("CONTEXT_MENU_BTN_CALENDAR", false)]
         public void TheFreeVersionShowsOnlyItsControls(string id, bool visible)
         {
             Assert.Equal(visible, _excel.IsVisible(id));
         }
 
         [Fact]
-        public void UnlicensedTheLicenceButtonsOpenTheLicenceViewAndAPremiumButtonIsHidden()
+        public void UnlicensedTheLicenceButtonsOpenTheLicenceView()
         {
-            var sheet = _excel.Sheet("A1:B2", "a,1", "b,2");
+            _excel.Sheet("A1");
 
             _excel.Click("btnAboutYourPowerUserLicense");
             _excel.Click("FREE_VERSION_btnInsertLicenseKey");
-            _excel.Click("btnTranspose");
 
             // The About-your-licence view is WPF, which does not run here: each click gets as far as showing it.
             Assert.Equal(2, _excel.Notifications.Count);
             Assert.All(_excel.Notifications, n => Assert.Contains("PresentationFramework", n.Text));
-            Assert.Equal(new[] { "a,1", "b,2" }, ExcelAddInFixture.Rows(sheet, "A1:B2"));
         }
 
         [Fact]

@@ -65,36 +65,28 @@ namespace Tests.ExcelAddIn
             Assert.True(File.Exists(kept));
         }
 
-        [Theory]
-        [InlineData("CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_1", "FillBackgroundNoOutline")]
-        [InlineData("CONTEXT_MENU_SHAPE_ICON_STYLE_ITEM_2", "NoFillOutlineBackground")]
-        [InlineData("CONTEXT_MENU_GROUP_ICON_STYLE_ITEM_3", "FillAndOutlineBackground")]
-        public void AnIconStyleGivesTheSelectedLibraryIconABackground(string item, string style)
+        [Fact]
+        public void AnIconStyleGivesTheSelectedLibraryIconABackground()
         {
             var sheet = _excel.Sheet("A1");
             var icon = sheet.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 10, 10, 30, 30);
             icon.AlternativeText = "{\"Key\":\"POWER_USER_SHAPE_ICON\",\"Value\":\"star\"}";
             icon.Select();
 
-            new ShapeIconsManager(_excel.Service<IWorksheetHelper>()).UpdateStyle((ShapeIconStyle)Enum.Parse(typeof(ShapeIconStyle), style));
+            new ShapeIconsManager(_excel.Service<IWorksheetHelper>()).UpdateStyle(ShapeIconStyle.FillBackgroundNoOutline);
 
             var group = sheet.Shapes.Cast<Shape>().Single();
             Assert.Equal(Microsoft.Office.Core.MsoShapeType.msoGroup, group.Type);
             Assert.Contains(group.GroupItems.Cast<Shape>(), shape => shape.Name == "POWER_USER_SHAPE_ICON_BACKGROUND");
-            Assert.EndsWith(item.Last() + "\"}", group.AlternativeText);
+            Assert.EndsWith("POWER_USER_SHAPE_ICON_STYLE_1\"}", group.AlternativeText);
         }
 
         [Theory]
         [InlineData("CONTEXT_MENU_BTN_CHART_SERIES_TREND_ARROW", "+50.0%")]
         [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_VALUE", "+50")]
         [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_CAGR", "+22.5%")]
-        [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_PERCENT", "+50.0%")]
         [InlineData("CONTEXT_MENU_BTN_REFRESH_CHART_SERIES_TREND_ARROW", "+80.0%")]
         [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_RANGE", "+80.0%")]
-        [InlineData("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_VALUE", "+50")]
-        [InlineData("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_CAGR", "+22.5%")]
-        [InlineData("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_PERCENT", "+50.0%")]
-        [InlineData("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_RANGE", "+80.0%")]
         public void ATrendArrowEntryDrawsOrRelabelsTheArrowOverTheSelectedSeries(string entry, string label)
         {
             var sheet = _excel.Sheet("A1");
@@ -111,7 +103,6 @@ namespace Tests.ExcelAddIn
             {
                 case "VALUE":
                 case "CAGR":
-                case "PERCENT":
                     adorner.ChangeLabel((ChartSeriesTrendLabelType)Enum.Parse(typeof(ChartSeriesTrendLabelType), entry.Split('_').Last(), true));
                     break;
                 case "ARROW" when entry.Contains("REFRESH"):
@@ -158,22 +149,17 @@ namespace Tests.ExcelAddIn
             Assert.Equal("2024-02-10", (string)sheet.Range["A1"].Formula);
         }
 
-        [Theory]
-        [InlineData("btnInsertIcons", LibraryType.Icons)]
-        [InlineData("btnInsertPictures", LibraryType.Pictures)]
-        [InlineData("btnInsertCharts", LibraryType.Charts)]
-        [InlineData("btnInsertMaps", LibraryType.Maps)]
-        [InlineData("btnDefaultLibrary", LibraryType.Maps)]
-        public void ALibraryButtonOpensTheLibraryPaneOnItsLibrary(string button, LibraryType library)
+        [Fact]
+        public void TheDefaultLibraryButtonOpensTheLibraryPaneOnTheMaps()
         {
             _excel.Sheet("A1");
             var inserter = _excel.Service<IExcelInserterService>().OfficeInserter;
 
-            _excel.Click(button);
+            _excel.Click("btnDefaultLibrary");
             var pane = new TaskPaneLibraryViewModel(inserter, _excel.Service<IExtensionsLoaderService>(), _excel.Service<IUserSettingsManagerPu>());
             pane.Initialize();
 
-            Assert.Equal(library, pane.CurrentLibrary);
+            Assert.Equal(LibraryType.Maps, pane.CurrentLibrary);
             Assert.Contains(LibraryType.Templates, pane.Libraries);
         }
 

@@ -4,7 +4,7 @@ namespace Tests.ExcelRules
 {
     /// <summary>
     /// The tests that set the add-ins' process-wide state (the Office application that OfficeGlobals and ConstantsExcel
-    /// hand out, the user settings file): they run one at a time, after the tests that run in parallel.
+    /// hand out): they run one at a time, after the tests that run in parallel.
     /// </summary>
     [CollectionDefinition(Name, DisableParallelization = true)]
     public class OfficeGlobalsCollection

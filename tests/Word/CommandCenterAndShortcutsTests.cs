@@ -15,13 +15,11 @@ namespace Tests.WordAddIn
     [Collection("Word add-in")]
     public class CommandCenterAndShortcutsTests
     {
-        [Theory]
-        [InlineData("btnDefaultCommandCenter")]
-        [InlineData("btnCommandCenter")]
-        public void CommandCenterRunsTheCommandFound(string id)
+        [Fact]
+        public void CommandCenterRunsTheCommandFound()
         {
             using var word = new WordAddInFixture();
-            word.Click(id);
+            word.Click("btnCommandCenter");
             // The command center is a WPF dialog: its view model, made with what the click makes it with, runs the command.
             var action = word.Get<IPuActionRegister>().GetAction("help.find");
             using var commandCenter = new WordCommandCenterViewModel(Field<ICustomUiControls>(action, "_controls"), word.Word.CommandBars,

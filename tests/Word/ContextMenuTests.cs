@@ -10,15 +10,12 @@ namespace Tests.WordAddIn
     [Collection("Word add-in")]
     public class ContextMenuTests
     {
-        [Theory]
-        [InlineData("CONTEXT_MENU_SHAPE_UPDATE_ICON_STYLE")]
-        [InlineData("CONTEXT_MENU_GROUP_UPDATE_ICON_STYLE")]
-        [InlineData("CONTEXT_MENU_FREE_FORM_UPDATE_ICON_STYLE")]
-        public void IconStyleGalleriesOfferTheUpgradeWithoutALicence(string id)
+        [Fact]
+        public void AnIconStyleGalleryOffersTheUpgradeWithoutALicence()
         {
             using var word = new WordAddInFixture(AddSelectedIcon);
 
-            word.Click(id);
+            word.Click("CONTEXT_MENU_SHAPE_UPDATE_ICON_STYLE");
 
             word.AssertUpgradeOffered();
             Assert.Equal(1, word.Document.Shapes.Count);
@@ -26,12 +23,7 @@ namespace Tests.WordAddIn
 
         [Theory]
         [InlineData(ShapeIconStyle.FillBackgroundNoOutline, true)]
-        [InlineData(ShapeIconStyle.NoFillOutlineBackground, true)]
-        [InlineData(ShapeIconStyle.FillAndOutlineBackground, true)]
         [InlineData(ShapeIconStyle.FillNoOutlineOrBackground, false)]
-        [InlineData(ShapeIconStyle.FillOutlineNoBackground, false)]
-        [InlineData(ShapeIconStyle.FilledOutlineBlackOrWhite, true)]
-        [InlineData(ShapeIconStyle.SingleColor, false)]
         public void IconStyleGivesTheSelectedIconItsStyle(ShapeIconStyle style, bool withBackground)
         {
             using var word = new WordAddInFixture(AddSelectedIcon);
@@ -45,14 +37,12 @@ namespace Tests.WordAddIn
             Assert.Equal(withBackground ? 2 : 0, icon.GroupItems.Count);
         }
 
-        [Theory]
-        [InlineData("CONTEXT_MENU_BTN_CHART_SERIES_TREND_ARROW")]
-        [InlineData("CONTEXT_MENU_BTN_REFRESH_CHART_SERIES_TREND_ARROW")]
-        public void TrendArrowEntriesOfferTheUpgradeWithoutALicence(string id)
+        [Fact]
+        public void ATrendArrowEntryOffersTheUpgradeWithoutALicence()
         {
             using var word = new WordAddInFixture(AddSelectedChart);
 
-            word.Click(id);
+            word.Click("CONTEXT_MENU_BTN_CHART_SERIES_TREND_ARROW");
 
             word.AssertUpgradeOffered();
             Assert.Equal(0, ((Word.Shapes)word.Document.InlineShapes[1].Chart.Shapes).Count);

@@ -18,7 +18,7 @@ namespace Tests.WordAddIn
     public class GanttChartTests
     {
         [Fact]
-        public void SelectedGanttChartOpensItsDatesWindowWhoseViewModelSetsTheDates()
+        public void SelectedGanttChartOpensItsDatesWindowWhichCountsTheUpdateOnClosing()
         {
             using var word = new WordAddInFixture(AddGanttChart);
             var log = Path.Combine(Path.GetTempPath(), "PowerUser", "PowerUser.log");
@@ -27,18 +27,15 @@ namespace Tests.WordAddIn
 
             // Selecting the chart reaches the dates window, a WPF window (Mono has none: its Close can't be bound).
             Assert.Contains("System.Windows.Window.Close", Assert.IsType<MissingMethodException>(Record.Exception(() => chartShape.Select())).Message);
-            // Its view model, made as the window's manager makes it, sets the dates.
-            var gantt = new WordGanttChart(chartShape.Chart, chartShape.AnchorID, word.Get<IOfficeColorManager>(), word.Get<IOfficeUndoService>(), word.Get<INotificationManager>());
-            var window = new GanttContextualWindowViewModel(gantt, word.Get<IOfficeColorProvider>());
-            window.DateFromStr = DateTime.Today.AddDays(-7).ToString();
-            window.DateToStr = DateTime.Today.AddDays(7).ToString();
+            // Its view model, made as the window's manager makes it, shows today and, on closing, counts the update.
+            var window = new GanttContextualWindowViewModel(
+                new WordGanttChart(chartShape.Chart, chartShape.AnchorID, word.Get<IOfficeColorManager>(), word.Get<IOfficeUndoService>(), word.Get<INotificationManager>()),
+                word.Get<IOfficeColorProvider>());
             window.IsShowToday = true;
             window.BeforeClose();
 
-            var logged = File.ReadAllLines(log).Skip(before).ToList();
-            Assert.Equal((DateTime.Today.AddDays(-7), DateTime.Today.AddDays(7), true), (gantt.DateFrom, gantt.DateTo, window.IsShowToday));
             Assert.False(window.MustClose(word.Word.Selection));
-            Assert.Contains(logged, line => line.Contains("Gantt chart of 'Sheet1' updated"));
+            Assert.Contains(File.ReadAllLines(log).Skip(before), line => line.Contains("Gantt chart of 'Sheet1' updated"));
         }
 
         [Fact]

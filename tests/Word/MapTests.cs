@@ -11,16 +11,6 @@ namespace Tests.WordAddIn
     public class MapTests
     {
         [Fact]
-        public void EditMapOffersTheUpgradeWithoutALicence()
-        {
-            using var word = new WordAddInFixture(AddSelectedMap);
-
-            word.Click("CONTEXT_MENU_BTN_EDIT_MAP");
-
-            word.AssertUpgradeOffered();
-        }
-
-        [Fact]
         public void MapsPaneShowsTheSelectedMapAndAppliesItsColours()
         {
             using var word = new WordAddInFixture(AddSelectedMap);

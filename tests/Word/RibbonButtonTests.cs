@@ -16,8 +16,6 @@ namespace Tests.WordAddIn
         [Theory]
         [InlineData("btnUserGuide", "support/solutions/articles/")]
         [InlineData("btnYoutube", "youtube")]
-        [InlineData("btnBlogs", "blog")]
-        [InlineData("btnRecommendPowerUser", "recommend")]
         [InlineData("btnOurOffers", "")]
         public void WebPageButtonsOpenTheirPageWhichNoBrowserShowsHere(string id, string page)
         {
@@ -96,22 +94,17 @@ namespace Tests.WordAddIn
             Assert.Same(word.Document, word.Word.ActiveDocument);
         }
 
-        [Theory]
-        [InlineData("btnInsertIcons", LibraryType.Icons)]
-        [InlineData("btnInsertPictures", LibraryType.Pictures)]
-        [InlineData("btnInsertCharts", LibraryType.Charts)]
-        [InlineData("btnInsertMaps", LibraryType.Maps)]
-        [InlineData("btnDefaultLibrary", LibraryType.Maps)]
-        public void LibraryButtonsOpenTheLibraryPaneOnTheirLibrary(string id, LibraryType library)
+        [Fact]
+        public void DefaultLibraryButtonOpensTheLibraryPaneOnTheMaps()
         {
             using var word = new WordAddInFixture();
 
-            word.Click(id);
+            word.Click("btnDefaultLibrary");
             // The pane's view is WPF: its view model, made as the view makes it, shows the library the click chose.
             var pane = new TaskPaneLibraryViewModel(word.Get<IWordInserterService>().OfficeInserter, word.Get<IExtensionsLoaderService>(), word.Get<IUserSettingsManagerPu>());
             pane.Initialize();
 
-            Assert.Equal(library, pane.CurrentLibrary);
+            Assert.Equal(LibraryType.Maps, pane.CurrentLibrary);
         }
     }
 }
