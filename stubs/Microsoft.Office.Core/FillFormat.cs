@@ -67,11 +67,6 @@ namespace Microsoft.Office.Core
         public MsoPresetGradientType PresetGradientType { get; private set; }
 
         /// <summary>
-        /// The pattern of a pattern fill.
-        /// </summary>
-        public MsoPatternType Pattern { get; private set; }
-
-        /// <summary>
         /// The horizontal offset of the texture, in points.
         /// </summary>
         public float TextureOffsetX { get; set; }
@@ -141,7 +136,6 @@ namespace Microsoft.Office.Core
         public void Patterned(MsoPatternType Pattern)
         {
             Type = MsoFillType.msoFillPatterned;
-            this.Pattern = Pattern;
         }
 
         /// <summary>

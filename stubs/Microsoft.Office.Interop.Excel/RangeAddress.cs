@@ -40,14 +40,6 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// The absolute A1 reference.
         /// </summary>
-        public static implicit operator string(RangeAddress address)
-        {
-            return address?.ToString();
-        }
-
-        /// <summary>
-        /// The absolute A1 reference.
-        /// </summary>
         public override string ToString()
         {
             return this[null];

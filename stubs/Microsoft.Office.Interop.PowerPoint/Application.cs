@@ -278,16 +278,10 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
 
         /// <summary>
-        /// The number of undo entries started (the stand-in keeps no other undo history).
-        /// </summary>
-        public int UndoEntriesStarted { get; private set; }
-
-        /// <summary>
         /// Starts a new undo entry.
         /// </summary>
         public void StartNewUndoEntry()
         {
-            UndoEntriesStarted++;
         }
 
         /// <summary>

@@ -7,14 +7,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     public class Cell
     {
         /// <summary>
-        /// Initializes the cell whose content is <paramref name="shape"/>.
-        /// </summary>
-        internal Cell(Shape shape)
-        {
-            Shape = shape;
-        }
-
-        /// <summary>
         /// The shape holding the cell's text and formatting.
         /// </summary>
         public Shape Shape { get; }

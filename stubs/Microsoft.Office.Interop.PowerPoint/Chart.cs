@@ -24,25 +24,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         private readonly Legend _legend = new Legend();
 
         /// <summary>
-        /// Initializes the chart of <paramref name="shape"/>, of the given kind, filling the shape.
-        /// </summary>
-        internal Chart(Shape shape, XlChartType chartType)
-        {
-            _shape = shape;
-            ChartType = chartType;
-            _seriesCollection = new SeriesCollection(this);
-            Shapes = new Shapes(this, shape.Presentation);
-            ChartArea = new ChartArea { Width = shape.Width, Height = shape.Height };
-            PlotArea = new PlotArea
-            {
-                Width = shape.Width,
-                Height = shape.Height,
-                InsideWidth = shape.Width,
-                InsideHeight = shape.Height,
-            };
-        }
-
-        /// <summary>
         /// The shape the chart is in.
         /// </summary>
         public dynamic Parent => _shape;

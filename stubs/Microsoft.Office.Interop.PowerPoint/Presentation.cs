@@ -189,16 +189,10 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
 
         /// <summary>
-        /// The name given to the last undo entry; null while none was given.
-        /// </summary>
-        public string UndoText { get; private set; }
-
-        /// <summary>
         /// Names the last undo entry.
         /// </summary>
         public void SetUndoText(string Text)
         {
-            UndoText = Text;
         }
 
         private void Write(string fullName)

@@ -11,14 +11,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     public class SeriesCollection : IEnumerable
     {
         /// <summary>
-        /// Initializes the empty series of <paramref name="chart"/>.
-        /// </summary>
-        internal SeriesCollection(Chart chart)
-        {
-            Chart = chart;
-        }
-
-        /// <summary>
         /// The number of series.
         /// </summary>
         public int Count => Items.Count;

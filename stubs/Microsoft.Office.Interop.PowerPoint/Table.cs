@@ -12,32 +12,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         private readonly Cell[,] _cells;
 
         /// <summary>
-        /// Initializes a table of <paramref name="rows"/> by <paramref name="columns"/> empty cells filling the given area.
-        /// </summary>
-        internal Table(int rows, int columns, float left, float top, float width, float height)
-        {
-            _cells = new Cell[rows, columns];
-            for (var row = 0; row < rows; row++)
-            {
-                Rows.Items.Add(new Row { Height = height / rows });
-            }
-
-            for (var column = 0; column < columns; column++)
-            {
-                Columns.Items.Add(new Column { Width = width / columns });
-            }
-
-            for (var row = 0; row < rows; row++)
-            {
-                for (var column = 0; column < columns; column++)
-                {
-                    _cells[row, column] = new Cell(new Shape(MsoShapeType.msoAutoShape, default, left + (column * width / columns),
-                        top + (row * height / rows), width / columns, height / rows));
-                }
-            }
-        }
-
-        /// <summary>
         /// The rows of the table.
         /// </summary>
         public Rows Rows { get; } = new Rows();

@@ -11,21 +11,10 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
-        /// The shape the start of the connector is attached to (null when free).
-        /// </summary>
-        public Shape BeginConnectedShape { get; private set; }
-
-        /// <summary>
-        /// The shape the end of the connector is attached to (null when free).
-        /// </summary>
-        public Shape EndConnectedShape { get; private set; }
-
-        /// <summary>
         /// Attaches the start of the connector to a connection site of a shape.
         /// </summary>
         public void BeginConnect(Shape ConnectedShape, int ConnectionSite)
         {
-            BeginConnectedShape = ConnectedShape;
         }
 
         /// <summary>
@@ -33,7 +22,6 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         public void EndConnect(Shape ConnectedShape, int ConnectionSite)
         {
-            EndConnectedShape = ConnectedShape;
         }
     }
 }

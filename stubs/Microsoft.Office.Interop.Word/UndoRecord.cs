@@ -7,11 +7,6 @@ namespace Microsoft.Office.Interop.Word
     public class UndoRecord
     {
         /// <summary>
-        /// Gets the name of the custom record being recorded, or an empty string.
-        /// </summary>
-        public string CustomRecordName { get; private set; } = string.Empty;
-
-        /// <summary>
         /// Gets how many custom records are open (nested records count too).
         /// </summary>
         public int CustomRecordLevel { get; private set; }
@@ -21,11 +16,6 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         public void StartCustomRecord(string Name = "")
         {
-            if (CustomRecordLevel == 0)
-            {
-                CustomRecordName = Name ?? string.Empty;
-            }
-
             CustomRecordLevel++;
         }
 
@@ -40,10 +30,6 @@ namespace Microsoft.Office.Interop.Word
             }
 
             CustomRecordLevel--;
-            if (CustomRecordLevel == 0)
-            {
-                CustomRecordName = string.Empty;
-            }
         }
     }
 }

@@ -13,10 +13,9 @@ namespace Microsoft.Office.Tools
     {
         private bool _visible;
 
-        internal CustomTaskPane(UserControl control, string title)
+        internal CustomTaskPane(UserControl control)
         {
             Control = control;
-            Title = title;
         }
 
         /// <summary>
@@ -28,11 +27,6 @@ namespace Microsoft.Office.Tools
         /// The user control that the pane holds.
         /// </summary>
         public UserControl Control { get; }
-
-        /// <summary>
-        /// The title shown above the pane.
-        /// </summary>
-        public string Title { get; }
 
         /// <summary>
         /// Where the pane is docked.

@@ -28,7 +28,7 @@ namespace Microsoft.Office.Tools
                 throw new ArgumentNullException(nameof(control));
             }
 
-            var pane = new CustomTaskPane(control, title);
+            var pane = new CustomTaskPane(control);
             _panes.Add(pane);
             return pane;
         }

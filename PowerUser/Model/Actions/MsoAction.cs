@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Input;
 using Microsoft.Office.Core;
 using PuCommon.Model.Actions;
@@ -11,7 +10,7 @@ namespace PowerUser.Model.Actions
     public abstract class MsoAction : IPuAction
     {
         private readonly PuKeys _defaultKeys;
-        private PuKeys _keys;
+        private readonly PuKeys _keys;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="MsoAction"/> class.
@@ -29,11 +28,6 @@ namespace PowerUser.Model.Actions
 
         /// <inheritdoc />
         public string Name { get; }
-
-        /// <summary>
-        /// Gets or sets what saves the keys the user gives the command (set by the keyboard mapping that made the action).
-        /// </summary>
-        internal Action<string, PuKeys> KeysChanged { get; set; }
 
         /// <summary>
         /// Tells whether the action takes keys: the keys of the user, when they are not the keys Office handles itself.
@@ -60,13 +54,6 @@ namespace PowerUser.Model.Actions
         public string GetKeyboardShortcut()
         {
             return _keys?.ToString() ?? string.Empty;
-        }
-
-        /// <inheritdoc />
-        public void RemoveKeyboardShortcut()
-        {
-            _keys = null;
-            KeysChanged?.Invoke(Name, null);
         }
 
         /// <summary>

@@ -11,8 +11,7 @@ namespace PowerUser.Model.Actions
     {
         private const string ACTION_ID = "help.find";
 
-        private readonly IShortcutSettingsRegister _shortcutSettingsRegister;
-        private PuKeys _keys;
+        private readonly PuKeys _keys;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="OpenCommandCenterAction"/> class.
@@ -20,8 +19,7 @@ namespace PowerUser.Model.Actions
         /// <param name="serviceProvider">The services of the add-in (keyboard shortcuts).</param>
         protected OpenCommandCenterAction(IPuServiceProvider serviceProvider)
         {
-            _shortcutSettingsRegister = serviceProvider.GetService<IShortcutSettingsRegister>();
-            _keys = _shortcutSettingsRegister.GetDefaultKeys(ACTION_ID);
+            _keys = serviceProvider.GetService<IShortcutSettingsRegister>().GetDefaultKeys(ACTION_ID);
         }
 
         /// <inheritdoc />
@@ -43,13 +41,6 @@ namespace PowerUser.Model.Actions
         public string GetKeyboardShortcut()
         {
             return _keys?.ToString() ?? string.Empty;
-        }
-
-        /// <inheritdoc />
-        public void RemoveKeyboardShortcut()
-        {
-            _keys = null;
-            (_shortcutSettingsRegister as ShortcutSettingsRegister)?.SetKeys(ACTION_ID, null);
         }
     }
 }

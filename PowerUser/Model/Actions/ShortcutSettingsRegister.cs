@@ -10,20 +10,17 @@ using PuCommon.Model.Logging;
 namespace PowerUser.Model.Actions
 {
     /// <summary>
-    /// Keeps the keyboard shortcuts the user gave the actions, in the shortcuts file of the user, over the shortcuts the
+    /// Reads the keyboard shortcuts the user gave the actions, in the shortcuts file of the user, over the shortcuts the
     /// company gives in the shared shortcuts file. Identifiers are prefixed by the application ("excel.", "word.") so that
     /// the applications share the files.
     /// </summary>
     public sealed class ShortcutSettingsRegister : IShortcutSettingsRegister
     {
-        private const string ROOT_NODE = "Shortcuts";
         private const string SHORTCUT_NODE = "Shortcut";
         private const string ID_ATTRIBUTE = "Id";
         private const string KEYS_ATTRIBUTE = "Keys";
 
         private readonly string _prefix;
-        private readonly string _shortcutSettingsFile;
-        private readonly IPuActionRegister _actionRegister;
         private readonly Dictionary<string, string> _userKeys;
         private readonly Dictionary<string, string> _sharedKeys;
 
@@ -33,12 +30,10 @@ namespace PowerUser.Model.Actions
         /// <param name="prefix">The prefix of the identifiers of the application (e.g. "excel.").</param>
         /// <param name="shortcutSettingsFile">The shortcuts file of the user.</param>
         /// <param name="sharedShortcutSettingsFile">The shortcuts file of the company (read only).</param>
-        /// <param name="actionRegister">The actions (a shortcut given to an action is taken from the others).</param>
+        /// <param name="actionRegister">The actions.</param>
         public ShortcutSettingsRegister(string prefix, string shortcutSettingsFile, string sharedShortcutSettingsFile, IPuActionRegister actionRegister)
         {
             _prefix = prefix;
-            _shortcutSettingsFile = shortcutSettingsFile;
-            _actionRegister = actionRegister;
             _userKeys = Read(shortcutSettingsFile);
             _sharedKeys = Read(sharedShortcutSettingsFile);
         }
@@ -57,25 +52,6 @@ namespace PowerUser.Model.Actions
             }
 
             return null;
-        }
-
-        /// <summary>
-        /// Gives keys to an action (null removes its keys) and saves them. The actions that had the same keys lose them.
-        /// </summary>
-        /// <param name="actionId">The action identifier.</param>
-        /// <param name="keys">The keys, or null.</param>
-        public void SetKeys(string actionId, PuKeys keys)
-        {
-            if (keys != null)
-            {
-                foreach (IPuAction other in _actionRegister.GetActions().Where(a => a.Name != actionId && a.AcceptKeys(keys.Modifiers, keys.Key)))
-                {
-                    other.RemoveKeyboardShortcut();
-                }
-            }
-
-            _userKeys[_prefix + actionId] = keys?.ToString() ?? string.Empty;
-            Save();
         }
 
         private static Dictionary<string, string> Read(string file)
@@ -103,27 +79,6 @@ namespace PowerUser.Model.Actions
             }
 
             return keys;
-        }
-
-        private void Save()
-        {
-            try
-            {
-                // Keep what the other applications saved in the file meanwhile.
-                Dictionary<string, string> keys = Read(_shortcutSettingsFile);
-                foreach (KeyValuePair<string, string> pair in _userKeys)
-                {
-                    keys[pair.Key] = pair.Value;
-                }
-
-                Directory.CreateDirectory(Path.GetDirectoryName(_shortcutSettingsFile));
-                new XDocument(new XElement(ROOT_NODE, keys.OrderBy(p => p.Key).Select(p => new XElement(SHORTCUT_NODE, new XAttribute(ID_ATTRIBUTE, p.Key), new XAttribute(KEYS_ATTRIBUTE, p.Value)))))
-                    .Save(_shortcutSettingsFile);
-            }
-            catch (Exception exception) when (exception is IOException || exception is UnauthorizedAccessException)
-            {
-                LogHelper.Error(exception, $"The keyboard shortcuts can't be saved in '{_shortcutSettingsFile}'", true);
-            }
         }
     }
 }

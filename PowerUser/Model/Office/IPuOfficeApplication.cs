@@ -17,11 +17,6 @@ namespace PowerUser.Model.Office
         OfficeApplication OfficeApplication { get; }
 
         /// <summary>
-        /// Gets the name of the application (Excel, Word).
-        /// </summary>
-        string Name { get; }
-
-        /// <summary>
         /// Gets the version of the application, as Office writes it (e.g. 16.0).
         /// </summary>
         string Version { get; }

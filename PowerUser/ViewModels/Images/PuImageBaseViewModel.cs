@@ -4,7 +4,7 @@ using PuCommon.ViewModels.Common;
 namespace PowerUser.ViewModels.Images
 {
     /// <summary>
-    /// A tile of the library: an item with the size of its preview.
+    /// A tile of the library: an item.
     /// </summary>
     public abstract class PuImageBaseViewModel : MainViewModel
     {
@@ -17,23 +17,11 @@ namespace PowerUser.ViewModels.Images
         protected PuImageBaseViewModel(PuLibraryItemResource puLibraryItemResource, int width, int height)
         {
             PuLibraryItemResource = puLibraryItemResource;
-            Width = width;
-            Height = height;
         }
 
         /// <summary>
         /// Gets the item.
         /// </summary>
         public PuLibraryItemResource PuLibraryItemResource { get; }
-
-        /// <summary>
-        /// Gets the width of the preview, in pixels.
-        /// </summary>
-        public int Width { get; }
-
-        /// <summary>
-        /// Gets the height of the preview, in pixels.
-        /// </summary>
-        public int Height { get; }
     }
 }

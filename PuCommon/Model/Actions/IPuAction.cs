@@ -31,10 +31,5 @@ namespace PuCommon.Model.Actions
         /// </summary>
         /// <returns>The shortcut; empty for none.</returns>
         string GetKeyboardShortcut();
-
-        /// <summary>
-        /// Removes the keyboard shortcut of the action.
-        /// </summary>
-        void RemoveKeyboardShortcut();
     }
 }

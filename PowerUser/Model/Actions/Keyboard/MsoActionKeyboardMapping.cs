@@ -53,11 +53,6 @@ namespace PowerUser.Model.Actions.Keyboard
             PuKeys defaultKeys = (_msoKeysProvider as MsoKeysProvider)?.GetOfficeKeys(msoId);
             PuKeys keys = _msoKeysProvider.GetDefaultKeys(msoId) ?? defaultKeys;
             IPuAction action = CreateMsoAction(msoId, keys, defaultKeys, isKeyEditable);
-            if (action is MsoAction msoAction && _serviceProvider.GetService<IShortcutSettingsRegister>() is ShortcutSettingsRegister register)
-            {
-                msoAction.KeysChanged = register.SetKeys;
-            }
-
             _serviceProvider.GetService<IPuActionRegister>().RegisterAction(msoId, action);
         }
     }

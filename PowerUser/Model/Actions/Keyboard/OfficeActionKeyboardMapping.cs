@@ -63,7 +63,7 @@ namespace PowerUser.Model.Actions.Keyboard
         {
             actionRegister.RegisterAction("help.find", GetFindCommandsAction());
             RegisterFreeLicenseAction(actionRegister, "library.templates.open", () => ToggleLibraryTemplatesPane(true));
-            actionRegister.RegisterAction("library.open", CreateAction("library.open", () => ToggleControl("btnDefaultLibrary", ToggleDefaultLibraryPane), false, GetDefaultLibraryPaneHelpLink()));
+            actionRegister.RegisterAction("library.open", CreateAction("library.open", () => ToggleControl("btnDefaultLibrary", ToggleDefaultLibraryPane), false));
             RegisterFreeLicenseAction(actionRegister, "explorer.open", () => ToggleControl("btnTabExplorer", ToggleTabExplorer));
             RegisterApplicationSpecificShortcuts(actionRegister);
         }
@@ -82,7 +82,7 @@ namespace PowerUser.Model.Actions.Keyboard
         /// <param name="action">What the action does.</param>
         protected void RegisterPremiumAction(IPuActionRegister actionRegister, string actionId, Action action)
         {
-            actionRegister.RegisterAction(actionId, CreateAction(actionId, action, true, GetSpecificHelpLink(actionId)));
+            actionRegister.RegisterAction(actionId, CreateAction(actionId, action, true));
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace PowerUser.Model.Actions.Keyboard
         /// <param name="action">What the action does.</param>
         protected void RegisterFreeLicenseAction(IPuActionRegister actionRegister, string actionId, Action action)
         {
-            actionRegister.RegisterAction(actionId, CreateAction(actionId, action, false, GetSpecificHelpLink(actionId)));
+            actionRegister.RegisterAction(actionId, CreateAction(actionId, action, false));
         }
 
         /// <summary>
@@ -154,10 +154,9 @@ namespace PowerUser.Model.Actions.Keyboard
         /// <returns>The action.</returns>
         protected abstract IPuAction GetFindCommandsAction();
 
-        private IPuAction CreateAction(string actionId, Action action, bool isPremium, string helpLink)
+        private IPuAction CreateAction(string actionId, Action action, bool isPremium)
         {
-            return new PuKeyboardAction(actionId, action, isPremium, _keysProvider.GetDefaultKeys(actionId), helpLink,
-                                        ServiceProvider.GetService<IShortcutSettingsRegister>() as ShortcutSettingsRegister, ServiceProvider);
+            return new PuKeyboardAction(actionId, action, isPremium, _keysProvider.GetDefaultKeys(actionId), ServiceProvider);
         }
     }
 }

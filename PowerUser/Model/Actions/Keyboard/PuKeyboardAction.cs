@@ -16,10 +16,8 @@ namespace PowerUser.Model.Actions.Keyboard
     {
         private readonly Action _execute;
         private readonly bool _isPremium;
-        private readonly string _helpLink;
-        private readonly ShortcutSettingsRegister _shortcutSettingsRegister;
         private readonly IPuServiceProvider _serviceProvider;
-        private PuKeys _keys;
+        private readonly PuKeys _keys;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="PuKeyboardAction"/> class.
@@ -28,17 +26,13 @@ namespace PowerUser.Model.Actions.Keyboard
         /// <param name="execute">What the action does.</param>
         /// <param name="isPremium">Whether the action needs a valid licence.</param>
         /// <param name="keys">The keys of the action (null if none).</param>
-        /// <param name="helpLink">The address of the help of the action.</param>
-        /// <param name="shortcutSettingsRegister">Where the keys the user gives are saved (null: not saved).</param>
         /// <param name="serviceProvider">The services of the add-in.</param>
-        public PuKeyboardAction(string actionId, Action execute, bool isPremium, PuKeys keys, string helpLink, ShortcutSettingsRegister shortcutSettingsRegister, IPuServiceProvider serviceProvider)
+        public PuKeyboardAction(string actionId, Action execute, bool isPremium, PuKeys keys, IPuServiceProvider serviceProvider)
         {
             Name = actionId;
             _execute = execute;
             _isPremium = isPremium;
             _keys = keys;
-            _helpLink = helpLink;
-            _shortcutSettingsRegister = shortcutSettingsRegister;
             _serviceProvider = serviceProvider;
         }
 
@@ -67,13 +61,6 @@ namespace PowerUser.Model.Actions.Keyboard
         public string GetKeyboardShortcut()
         {
             return _keys?.ToString() ?? string.Empty;
-        }
-
-        /// <inheritdoc />
-        public void RemoveKeyboardShortcut()
-        {
-            _keys = null;
-            _shortcutSettingsRegister?.SetKeys(Name, null);
         }
     }
 }

@@ -1,11 +1,14 @@
 using System.Windows.Controls;
 using System.Windows.Data;
+using ElroFen.Properties;
+using PowerUser.ViewModels.Library.Maps;
 using PowerUser.ViewModels.TaskPane;
 
 namespace PowerUser.Views.Library.Maps
 {
     /// <summary>
-    /// The maps task pane: the ranges of values of the selected map.
+    /// The maps task pane: the ranges of values of the selected map, each with its bounds and colour, and the command that
+    /// applies them to the map.
     /// </summary>
     public class TaskPaneMapsView : UserControl
     {
@@ -19,9 +22,18 @@ namespace PowerUser.Views.Library.Maps
         {
             _viewModel = viewModel;
             DataContext = viewModel;
-            var ranges = new ItemsControl { DisplayMemberPath = "HexaColor" };
+            var ranges = new DataGrid { AutoGenerateColumns = false, CanUserAddRows = false };
+            ranges.Columns.Add(new DataGridTextColumn { Header = Translations.FROM, Binding = new Binding(nameof(RangeSettingsViewModel.Minimum)) });
+            ranges.Columns.Add(new DataGridTextColumn { Header = Translations.TO, Binding = new Binding(nameof(RangeSettingsViewModel.Maximum)) });
+            ranges.Columns.Add(new DataGridTextColumn { Header = Translations.COLOR, Binding = new Binding(nameof(RangeSettingsViewModel.HexaColor)) });
             ranges.SetBinding(ItemsControl.ItemsSourceProperty, new Binding(nameof(TaskPaneMapsViewModel.RangesSettings)));
-            Content = ranges;
+            var apply = new Button { Content = Translations.APPLY, Command = viewModel.ApplyCommand };
+
+            var panel = new DockPanel();
+            DockPanel.SetDock(apply, Dock.Bottom);
+            panel.Children.Add(apply);
+            panel.Children.Add(ranges);
+            Content = panel;
         }
 
         /// <summary>
