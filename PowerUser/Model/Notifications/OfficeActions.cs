@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Linq;
 using PowerUser.Model.CustomUI.Interfaces;
 using PowerUser.Model.Office;
 using PowerUser.Model.Server;
@@ -79,11 +78,8 @@ namespace PowerUser.Model.Notifications
         /// <param name="customUiUpdater">The updater of the custom UI (the ribbon is refreshed).</param>
         public static void OpenUserSettings(IPuServiceProvider serviceProvider, ICustomUiUpdater customUiUpdater)
         {
-            var userSettingsManagers = new object[] { serviceProvider.GetService<IUserSettingsManager>(), serviceProvider.GetService<IUserSettingsManagerPu>() };
-            foreach (UserSettingsManager userSettings in userSettingsManagers.OfType<UserSettingsManager>())
-            {
-                userSettings.Serialize();
-            }
+            (serviceProvider.GetService<IUserSettingsManager>() as UserSettingsManager)?.Serialize();
+            (serviceProvider.GetService<IUserSettingsManagerPu>() as UserSettingsManager)?.Serialize();
 
             try
             {
