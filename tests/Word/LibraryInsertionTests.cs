@@ -12,6 +12,7 @@ using PowerUser.Model.Download;
 using PowerUser.Model.Library.Templates;
 using PowerUser.Model.SharedLibraries.Services;
 using PowerUser.Model.UserSettings;
+using PowerUser.ViewModels.Library.Templates;
 using PowerUser.ViewModels.TaskPane;
 using PuCommon.Model.Notifications;
 using SelveRel.Word;
@@ -110,8 +111,10 @@ namespace Tests.WordAddIn
             Assert.Equal(new[] { idMso }, word.Word.CommandBars.ExecutedMso);
         }
 
-        [Fact]
-        public void ConfiguredTemplateChosenInTheTemplatesLibraryOpensAsANewDocument()
+        [Theory]
+        [InlineData("Configured templates")]
+        [InlineData("Configure libraries")]
+        public void AConfiguredTemplateChosenInItsTabOpensAsANewDocumentAndIsRenamedInConfigureLibraries(string tab)
         {
             using var word = new WordAddInFixture();
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".docx");
@@ -121,15 +124,25 @@ namespace Tests.WordAddIn
             settings.ConfiguredTemplatesLibraries = configured.Concat(new[] { new CategorizedTemplates(path, DateTime.Now) }).ToList();
             try
             {
-                // The templates library is a WPF view: its view model, made as the view makes it, opens the chosen template.
+                // The templates library is a WPF view: its view model, made as the view makes it, shows the tab chosen.
                 var library = new InsertWordTemplatesViewModel(settings, word.Get<IWordInserterService>(), word.Get<IUserSettingsManagerPu>(),
                     word.Get<IDownloadFilesService>(), word.Get<ISharedLibrariesService>(), word.Get<IWordApplicationProvider>().Application_Word,
                     word.Get<INotificationManager>(), word.Get<IDocumentExportHelper>());
                 library.Initialize();
+                library.HorizontalCategory = library.HorizontalCategories.Single(c => c.Id == tab);
+                var tile = library.PuImagesInCategory.Single(i => i.PuLibraryItemResource.FilePath == path);
 
-                library.SelectTileCommand.Execute(library.PuImagesInCategory.Single(i => i.PuLibraryItemResource.FilePath == path));
-
-                Assert.Equal((2, path), (word.Word.Documents.Count, word.Word.ActiveDocument.FullName));
+                if (tile is PuConfiguredTemplateBaseViewModel configuredLibrary)
+                {
+                    configuredLibrary.Name = "Budgets";
+                    Assert.Equal("Budgets", settings.ConfiguredTemplatesLibraries.Single(l => l.FilePath == path).Name);
+                    Assert.Equal("Budgets", library.ConfiguredTemplates.Images.Single(i => i.PuLibraryItemResource.FilePath == path).PuLibraryItemResource.Description);
+                }
+                else
+                {
+                    library.SelectTileCommand.Execute(tile);
+                    Assert.Equal((2, path), (word.Word.Documents.Count, word.Word.ActiveDocument.FullName));
+                }
             }
             finally
             {

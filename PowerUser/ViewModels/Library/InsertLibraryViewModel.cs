@@ -50,10 +50,27 @@ namespace PowerUser.ViewModels.Library
         }
 
         /// <summary>
-        /// Gets the chosen tab: the checked one, else the first, else the category of all items.
+        /// Gets or sets the chosen tab: the checked one, else the first, else the category of all items. The tab chosen is
+        /// checked alone and its items are shown.
         /// </summary>
-        public PuCategoryViewModel HorizontalCategory =>
-            HorizontalCategories?.FirstOrDefault(c => c.IsChecked) ?? HorizontalCategories?.FirstOrDefault() ?? PuCategoryViewModel.AllCategory;
+        public PuCategoryViewModel HorizontalCategory
+        {
+            get => HorizontalCategories?.FirstOrDefault(c => c.IsChecked) ?? HorizontalCategories?.FirstOrDefault() ?? PuCategoryViewModel.AllCategory;
+            set
+            {
+                if (value == null)
+                {
+                    return;
+                }
+
+                foreach (var category in HorizontalCategories)
+                {
+                    category.IsChecked = category == value;
+                }
+
+                FilterWithHorizontalCategory(value);
+            }
+        }
 
         /// <summary>
         /// Gets a value indicating whether the library has lists.
@@ -145,18 +162,7 @@ namespace PowerUser.ViewModels.Library
         /// </summary>
         protected void SelectFirstHorizontalCategory()
         {
-            var first = HorizontalCategories?.FirstOrDefault();
-            if (first == null)
-            {
-                return;
-            }
-
-            foreach (var category in HorizontalCategories)
-            {
-                category.IsChecked = category == first;
-            }
-
-            FilterWithHorizontalCategory(first);
+            HorizontalCategory = HorizontalCategories?.FirstOrDefault();
         }
 
         /// <summary>
