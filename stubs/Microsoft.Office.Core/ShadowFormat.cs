@@ -2,7 +2,7 @@
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// The shadow of text.
+    /// The shadow of a shape or of text.
     /// </summary>
     public class ShadowFormat
     {
@@ -10,5 +10,30 @@ namespace Microsoft.Office.Core
         /// Whether the shadow is visible.
         /// </summary>
         public MsoTriState Visible { get; set; } = MsoTriState.msoFalse;
+
+        /// <summary>
+        /// The transparency of the shadow, from 0 to 1.
+        /// </summary>
+        public float Transparency { get; set; }
+
+        /// <summary>
+        /// The size of the shadow, in percent of the shape.
+        /// </summary>
+        public float Size { get; set; } = 100;
+
+        /// <summary>
+        /// The blur of the shadow, in points.
+        /// </summary>
+        public float Blur { get; set; }
+
+        /// <summary>
+        /// The horizontal offset of the shadow, in points.
+        /// </summary>
+        public float OffsetX { get; set; }
+
+        /// <summary>
+        /// The vertical offset of the shadow, in points.
+        /// </summary>
+        public float OffsetY { get; set; }
     }
 }

@@ -2,7 +2,7 @@
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// The 3-D formatting of text.
+    /// The 3-D formatting of a shape or of text.
     /// </summary>
     public class ThreeDFormat
     {
@@ -17,9 +17,39 @@ namespace Microsoft.Office.Core
         public MsoBevelType BevelTopType { get; set; } = MsoBevelType.msoBevelNone;
 
         /// <summary>
+        /// The depth of the top bevel, in points.
+        /// </summary>
+        public float BevelTopDepth { get; set; }
+
+        /// <summary>
+        /// The inset of the top bevel, in points.
+        /// </summary>
+        public float BevelTopInset { get; set; }
+
+        /// <summary>
         /// The bottom bevel.
         /// </summary>
         public MsoBevelType BevelBottomType { get; set; } = MsoBevelType.msoBevelNone;
+
+        /// <summary>
+        /// The direction the light comes from.
+        /// </summary>
+        public MsoPresetLightingDirection PresetLightingDirection { get; set; }
+
+        /// <summary>
+        /// The softness of the light.
+        /// </summary>
+        public MsoPresetLightingSoftness PresetLightingSoftness { get; set; }
+
+        /// <summary>
+        /// The lighting preset.
+        /// </summary>
+        public MsoLightRigType PresetLighting { get; set; }
+
+        /// <summary>
+        /// The angle of the light, in degrees.
+        /// </summary>
+        public float LightAngle { get; set; }
 
         /// <summary>
         /// The rotation around the x-axis, in degrees.

@@ -1,60 +1,13 @@
 // Stand-in for Office's Microsoft.Office.Interop.Excel.ThreeDFormat (Office can't run here).
-using Microsoft.Office.Core;
-
 namespace Microsoft.Office.Interop.Excel
 {
     /// <summary>
-    /// The 3-D formatting of an Excel shape.
+    /// The 3-D formatting of an Excel shape; it works as Office's shared ThreeDFormat does.
     /// </summary>
-    public class ThreeDFormat
+    public class ThreeDFormat : Microsoft.Office.Core.ThreeDFormat
     {
         internal ThreeDFormat()
         {
         }
-
-        /// <summary>
-        /// Whether the 3-D effect is visible.
-        /// </summary>
-        public MsoTriState Visible { get; set; } = MsoTriState.msoFalse;
-
-        /// <summary>
-        /// The top bevel.
-        /// </summary>
-        public MsoBevelType BevelTopType { get; set; } = MsoBevelType.msoBevelNone;
-
-        /// <summary>
-        /// The depth of the top bevel, in points.
-        /// </summary>
-        public float BevelTopDepth { get; set; }
-
-        /// <summary>
-        /// The inset of the top bevel, in points.
-        /// </summary>
-        public float BevelTopInset { get; set; }
-
-        /// <summary>
-        /// The bottom bevel.
-        /// </summary>
-        public MsoBevelType BevelBottomType { get; set; } = MsoBevelType.msoBevelNone;
-
-        /// <summary>
-        /// The direction of the light.
-        /// </summary>
-        public MsoPresetLightingDirection PresetLightingDirection { get; set; }
-
-        /// <summary>
-        /// The softness of the light.
-        /// </summary>
-        public MsoPresetLightingSoftness PresetLightingSoftness { get; set; }
-
-        /// <summary>
-        /// The lighting preset.
-        /// </summary>
-        public MsoLightRigType PresetLighting { get; set; }
-
-        /// <summary>
-        /// The angle of the light, in degrees.
-        /// </summary>
-        public float LightAngle { get; set; }
     }
 }

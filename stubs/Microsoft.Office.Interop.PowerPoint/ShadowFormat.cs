@@ -1,12 +1,10 @@
 // Stand-in for Office's Microsoft.Office.Interop.PowerPoint.ShadowFormat (Office can't run here).
-using Microsoft.Office.Core;
-
 namespace Microsoft.Office.Interop.PowerPoint
 {
     /// <summary>
-    /// The shadow of a shape.
+    /// The shadow of a shape; it works as Office's shared ShadowFormat does, with a color of its own application.
     /// </summary>
-    public class ShadowFormat
+    public class ShadowFormat : Microsoft.Office.Core.ShadowFormat
     {
         /// <summary>
         /// Initializes a hidden shadow belonging to <paramref name="parent"/>.
@@ -23,39 +21,9 @@ namespace Microsoft.Office.Interop.PowerPoint
         public dynamic Parent { get; }
 
         /// <summary>
-        /// Whether the shadow is visible.
-        /// </summary>
-        public MsoTriState Visible { get; set; } = MsoTriState.msoFalse;
-
-        /// <summary>
         /// The color of the shadow.
         /// </summary>
         public ColorFormat ForeColor { get; }
-
-        /// <summary>
-        /// The transparency of the shadow, from 0 to 1.
-        /// </summary>
-        public float Transparency { get; set; }
-
-        /// <summary>
-        /// The size of the shadow, in percent of the shape.
-        /// </summary>
-        public float Size { get; set; } = 100;
-
-        /// <summary>
-        /// The blur of the shadow, in points.
-        /// </summary>
-        public float Blur { get; set; }
-
-        /// <summary>
-        /// The horizontal offset of the shadow, in points.
-        /// </summary>
-        public float OffsetX { get; set; }
-
-        /// <summary>
-        /// The vertical offset of the shadow, in points.
-        /// </summary>
-        public float OffsetY { get; set; }
 
         /// <summary>
         /// Copies the shadow of <paramref name="source"/>.
