@@ -11,9 +11,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// </summary>
     public class FillFormat
     {
-        private MsoPatternType _pattern;
-        private string _pictureFile;
-
         /// <summary>
         /// Initializes a solid fill belonging to <paramref name="parent"/>.
         /// </summary>
@@ -160,7 +157,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         /// </summary>
         public void Patterned(MsoPatternType Pattern)
         {
-            _pattern = Pattern;
             Type = MsoFillType.msoFillPatterned;
             Visible = MsoTriState.msoTrue;
         }
@@ -209,8 +205,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             TextureHorizontalScale = source.TextureHorizontalScale;
             TextureVerticalScale = source.TextureVerticalScale;
             TextureAlignment = source.TextureAlignment;
-            _pattern = source._pattern;
-            _pictureFile = source._pictureFile;
         }
 
         private void SetGradient(MsoGradientStyle style, int variant, MsoGradientColorType colorType, int lastRgb)
@@ -232,7 +226,6 @@ namespace Microsoft.Office.Interop.PowerPoint
                 throw new COMException($"The picture file '{file}' was not found.");
             }
 
-            _pictureFile = file;
             Type = type;
             Visible = MsoTriState.msoTrue;
         }
