@@ -1,6 +1,5 @@
 // Stand-in for Office's Microsoft.Office.Interop.Excel.Application (Office can't run here).
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -15,8 +14,6 @@ namespace Microsoft.Office.Interop.Excel
     public class Application : AppEvents_Event
     {
         private const int InputBoxTypeRange = 8;
-
-        private readonly Dictionary<string, object> _keyProcedures = new Dictionary<string, object>();
 
         /// <summary>
         /// Starts the application with no workbook open.
@@ -411,18 +408,11 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Runs the given macro when the key is pressed (no procedure: the key does what Excel normally does).
+        /// Assigns a macro to a key (no procedure: the key does what Excel normally does). No key is ever
+        /// pressed in the application, so the assignment is not kept.
         /// </summary>
         public void OnKey(string Key, object Procedure = null)
         {
-            if (OptionalArgument.IsGiven(Procedure))
-            {
-                _keyProcedures[Key] = Procedure;
-            }
-            else
-            {
-                _keyProcedures.Remove(Key);
-            }
         }
 
         /// <summary>
