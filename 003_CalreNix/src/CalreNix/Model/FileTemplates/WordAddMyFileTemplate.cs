@@ -9,7 +9,10 @@ namespace CalreNix.Model.FileTemplates
     /// </summary>
     internal class WordAddMyFileTemplate : AddMyFileTemplate
     {
-        private const string WORD_FILE_FILTER = "Word documents and templates|*.docx;*.docm;*.dotx;*.dotm;*.doc;*.dot";
+        /// <summary>
+        /// The filter of the file browsers that pick a Word file: documents and templates.
+        /// </summary>
+        internal const string WORD_FILE_FILTER = "Word documents and templates|*.docx;*.docm;*.dotx;*.dotm;*.doc;*.dot";
 
         private readonly IWordApplication _wordApplication;
 

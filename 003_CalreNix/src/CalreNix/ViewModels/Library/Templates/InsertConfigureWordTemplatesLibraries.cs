@@ -7,6 +7,7 @@ using PowerUser.Model.Library;
 using PowerUser.Model.Library.Templates;
 using PowerUser.Model.UserSettings;
 using PowerUser.ViewModels.Images;
+using CalreNix.Model.FileTemplates;
 using CalreNix.Model.Helpers;
 using CalreNix.Model.UserSettings;
 using PuCommon.Model.Notifications;
@@ -21,8 +22,6 @@ namespace CalreNix.ViewModels.Library.Templates
     /// </summary>
     public class InsertConfigureWordTemplatesLibraries : InsertWordTemplatesImpl
     {
-        private const string WORD_FILE_FILTER = "Word documents and templates|*.docx;*.docm;*.dotx;*.dotm;*.doc;*.dot";
-
         private readonly IUserSettingsManagerWord _userSettings;
         private readonly INotificationManager _notificationManager;
 
@@ -64,7 +63,7 @@ namespace CalreNix.ViewModels.Library.Templates
         {
             using (var openFileDialog = new OpenFileDialog())
             {
-                openFileDialog.Filter = WORD_FILE_FILTER;
+                openFileDialog.Filter = WordAddMyFileTemplate.WORD_FILE_FILTER;
                 if (openFileDialog.ShowDialog() != DialogResult.OK)
                 {
                     puConfiguredTemplateViewModel = null;

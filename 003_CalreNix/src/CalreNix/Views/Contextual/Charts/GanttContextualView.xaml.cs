@@ -16,7 +16,6 @@ namespace CalreNix.Views.Contextual.Charts
     public partial class GanttContextualView : BaseWindowContextual
     {
         private readonly GanttContextualWindowViewModel _viewModel;
-        private readonly IWordApplication _wordApplication;
 
         /// <summary>
         /// Makes the window of the chart at the given place of the screen.
@@ -28,7 +27,6 @@ namespace CalreNix.Views.Contextual.Charts
         internal GanttContextualView(GanttContextualWindowViewModel viewModel, PuPoint position, IMessenger messenger, IWordApplication wordApplication) : base(messenger)
         {
             _viewModel = viewModel;
-            _wordApplication = wordApplication;
             ViewModel = viewModel;
             Left = position.Left;
             Top = position.Top;
@@ -39,8 +37,8 @@ namespace CalreNix.Views.Contextual.Charts
                 viewModel.Close = Close;
             }
 
-            _wordApplication.WindowSelectionChange += OnWindowSelectionChange;
-            Closed += (sender, e) => _wordApplication.WindowSelectionChange -= OnWindowSelectionChange;
+            wordApplication.WindowSelectionChange += OnWindowSelectionChange;
+            Closed += (sender, e) => wordApplication.WindowSelectionChange -= OnWindowSelectionChange;
         }
 
         /// <summary>
