@@ -373,25 +373,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         public void ZOrder(MsoZOrderCmd ZOrderCmd)
         {
             var items = ParentGroup != null ? ParentGroup._groupItems.Items : Owner?.Items ?? throw NotAvailable("shape on a slide");
-            var index = items.IndexOf(this);
-            items.RemoveAt(index);
-            switch (ZOrderCmd)
-            {
-                case MsoZOrderCmd.msoBringToFront:
-                    index = items.Count;
-                    break;
-                case MsoZOrderCmd.msoSendToBack:
-                    index = 0;
-                    break;
-                case MsoZOrderCmd.msoBringForward:
-                    index = Math.Min(index + 1, items.Count);
-                    break;
-                case MsoZOrderCmd.msoSendBackward:
-                    index = Math.Max(index - 1, 0);
-                    break;
-            }
-
-            items.Insert(index, this);
+            Shapes.ZOrder(items, this, ZOrderCmd);
         }
 
         /// <summary>

@@ -210,6 +210,32 @@ namespace Microsoft.Office.Interop.PowerPoint
             return found ?? throw new COMException($"The item '{index}' was not found in the collection.");
         }
 
+        /// <summary>
+        /// Moves <paramref name="item"/> in the z-order <paramref name="items"/> (back to front): to the front or back, or one step.
+        /// </summary>
+        internal static void ZOrder<T>(List<T> items, T item, MsoZOrderCmd command)
+        {
+            var index = items.IndexOf(item);
+            items.RemoveAt(index);
+            switch (command)
+            {
+                case MsoZOrderCmd.msoBringToFront:
+                    index = items.Count;
+                    break;
+                case MsoZOrderCmd.msoSendToBack:
+                    index = 0;
+                    break;
+                case MsoZOrderCmd.msoBringForward:
+                    index = Math.Min(index + 1, items.Count);
+                    break;
+                case MsoZOrderCmd.msoSendBackward:
+                    index = Math.Max(index - 1, 0);
+                    break;
+            }
+
+            items.Insert(index, item);
+        }
+
         private static string KindName(Shape shape)
         {
             switch (shape.Type)

@@ -174,9 +174,7 @@ namespace Microsoft.Office.Interop.Word
         public void Select(object Replace = null)
         {
             var document = _parent?.Document ?? throw new System.Runtime.InteropServices.COMException("The shape is not in a document.");
-            var replace = Replace == null || Replace is System.Reflection.Missing
-                          || (Replace is bool flag ? flag : Replace is MsoTriState state && state != MsoTriState.msoFalse);
-            document.Windows[1].Selection.SelectShape(this, replace);
+            document.Windows[1].Selection.SelectShape(this, !Excel.OptionalArgument.IsGiven(Replace) || Excel.OptionalArgument.IsTrue(Replace));
         }
 
         /// <summary>

@@ -93,7 +93,7 @@ namespace Microsoft.Office.Interop.Word
         public Shape AddPicture(string FileName, object LinkToFile = null, object SaveWithDocument = null, object Left = null,
             object Top = null, object Width = null, object Height = null, object Anchor = null)
         {
-            float Size(object value) => value == null || value is System.Reflection.Missing ? -1 : Convert.ToSingle(value, System.Globalization.CultureInfo.InvariantCulture);
+            float Size(object value) => Excel.OptionalArgument.IsGiven(value) ? Convert.ToSingle(value, System.Globalization.CultureInfo.InvariantCulture) : -1;
             var width = Size(Width);
             var height = Size(Height);
             if (width < 0 || height < 0)
@@ -132,9 +132,6 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
-        /// Removes a deleted shape.
-        /// </summary>
-        /// <summary>
         /// The document the shapes are in (null for a chart's shapes).
         /// </summary>
         internal Document Document { get; }
@@ -146,30 +143,10 @@ namespace Microsoft.Office.Interop.Word
 
         internal void Move(Shape shape, MsoZOrderCmd command)
         {
-            var index = _shapes.IndexOf(shape);
-            if (index < 0)
+            if (_shapes.Contains(shape))
             {
-                return;
+                PowerPoint.Shapes.ZOrder(_shapes, shape, command);
             }
-
-            _shapes.RemoveAt(index);
-            switch (command)
-            {
-                case MsoZOrderCmd.msoBringToFront:
-                    index = _shapes.Count;
-                    break;
-                case MsoZOrderCmd.msoSendToBack:
-                    index = 0;
-                    break;
-                case MsoZOrderCmd.msoBringForward:
-                    index = Math.Min(index + 1, _shapes.Count);
-                    break;
-                case MsoZOrderCmd.msoSendBackward:
-                    index = Math.Max(index - 1, 0);
-                    break;
-            }
-
-            _shapes.Insert(index, shape);
         }
 
         internal void Replace(Shape shape, IEnumerable<Shape> replacements)
@@ -200,6 +177,9 @@ namespace Microsoft.Office.Interop.Word
             return group;
         }
 
+        /// <summary>
+        /// Removes a deleted shape.
+        /// </summary>
         internal void Remove(Shape shape)
         {
             _shapes.Remove(shape);
