@@ -3,7 +3,7 @@ using Microsoft.Office.Core;
 namespace ExcelHost
 {
     /// <summary>
-    /// The control Excel hands to a callback: its id in the ribbon XML and the window it was clicked in.
+    /// The control Office hands to a callback: its id in the ribbon XML and the window it was clicked in.
     /// </summary>
     internal class RibbonControl : IRibbonControl
     {

@@ -4,7 +4,7 @@ using Microsoft.Office.Core;
 namespace ExcelHost
 {
     /// <summary>
-    /// The ribbon Excel hands to the add-in's onLoad callback. The host draws no ribbon, so there is nothing to call again
+    /// The ribbon Office hands to the add-in's onLoad callback. The host draws no ribbon, so there is nothing to call again
     /// when the add-in invalidates it; the tab it is asked to show is printed.
     /// </summary>
     internal class RibbonUi : IRibbonUI

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using CalreNix;
+using ExcelHost;
 using Microsoft.Office.Core;
 using PowerUser.Model.Office;
 using PuCommon.Model.Notifications;
@@ -35,7 +36,7 @@ namespace WordHost
             var ribbon = (IRibbonExtensibility)addIn.RequestService(typeof(IRibbonExtensibility).GUID);
             var xml = XElement.Parse(ribbon.GetCustomUI("Microsoft.Word.Document"));
             Console.WriteLine(xml);
-            Call(ribbon, (string)xml.Attribute("onLoad"), new HostRibbonUi());
+            Call(ribbon, (string)xml.Attribute("onLoad"), new RibbonUi());
             word.ActiveWindow.Activate();
             Print(word);
 
@@ -43,9 +44,9 @@ namespace WordHost
             {
                 Console.WriteLine($"== {id}");
                 var element = xml.Descendants().FirstOrDefault(e => (string)e.Attribute("id") == id);
-                var control = new HostRibbonControl(id, word.ActiveWindow);
+                var control = new RibbonControl(id, word.ActiveWindow);
                 var hidden = element != null && element.AncestorsAndSelf().Any(e => e.Attribute("getVisible") != null
-                    && !(bool)Call(ribbon, (string)e.Attribute("getVisible"), new HostRibbonControl((string)e.Attribute("id"), word.ActiveWindow)));
+                    && !(bool)Call(ribbon, (string)e.Attribute("getVisible"), new RibbonControl((string)e.Attribute("id"), word.ActiveWindow)));
                 switch (hidden ? "hidden" : element?.Name.LocalName)
                 {
                     case "hidden":
@@ -162,43 +163,6 @@ namespace WordHost
             }
 
             _shownNotifications = notifications.Count;
-        }
-
-        /// <summary>
-        /// The loaded ribbon that Word hands to the onLoad callback.
-        /// </summary>
-        private sealed class HostRibbonUi : IRibbonUI
-        {
-            public void Invalidate()
-            {
-            }
-
-            public void InvalidateControl(string ControlID)
-            {
-            }
-
-            public void ActivateTab(string ControlID)
-            {
-                Console.WriteLine($"(ribbon: tab {ControlID} activated)");
-            }
-        }
-
-        /// <summary>
-        /// The control that Word passes to a callback.
-        /// </summary>
-        private sealed class HostRibbonControl : IRibbonControl
-        {
-            public HostRibbonControl(string id, object context)
-            {
-                Id = id;
-                Context = context;
-            }
-
-            public string Id { get; }
-
-            public object Context { get; }
-
-            public string Tag => string.Empty;
         }
     }
 }
