@@ -15,8 +15,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         /// </summary>
         private const int ROUND_BULLET = 8226;
 
-        private string _pictureFile;
-
         /// <summary>
         /// Initializes a hidden bullet belonging to <paramref name="parent"/>.
         /// </summary>
@@ -71,7 +69,6 @@ namespace Microsoft.Office.Interop.PowerPoint
                 throw new COMException($"The picture file '{FileName}' was not found.");
             }
 
-            _pictureFile = FileName;
             Type = PpBulletType.ppBulletPicture;
             Visible = MsoTriState.msoTrue;
         }
@@ -87,7 +84,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             Font.CopyFrom(source.Font);
             RelativeSize = source.RelativeSize;
             UseTextColor = source.UseTextColor;
-            _pictureFile = source._pictureFile;
         }
     }
 }

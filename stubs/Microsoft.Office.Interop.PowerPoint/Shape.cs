@@ -17,8 +17,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         private readonly TextFrame2 _textFrame2;
         private readonly PlaceholderFormat _placeholderFormat;
         private readonly GroupShapes _groupItems;
-        private Chart _chart;
-        private Table _table;
         private float _left;
         private float _top;
         private float _width;
@@ -213,24 +211,24 @@ namespace Microsoft.Office.Interop.PowerPoint
         public TextFrame2 TextFrame2 => HasTextFrame == MsoTriState.msoTrue ? _textFrame2 : throw NotAvailable("text frame");
 
         /// <summary>
-        /// Whether the shape is a table.
+        /// Whether the shape is a table (no shape here is).
         /// </summary>
-        public MsoTriState HasTable => _table != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+        public MsoTriState HasTable => MsoTriState.msoFalse;
 
         /// <summary>
         /// The table of a table shape.
         /// </summary>
-        public Table Table => _table ?? throw NotAvailable("table");
+        public Table Table => throw NotAvailable("table");
 
         /// <summary>
-        /// Whether the shape is a chart.
+        /// Whether the shape is a chart (no shape here is).
         /// </summary>
-        public MsoTriState HasChart => _chart != null ? MsoTriState.msoTrue : MsoTriState.msoFalse;
+        public MsoTriState HasChart => MsoTriState.msoFalse;
 
         /// <summary>
         /// The chart of a chart shape.
         /// </summary>
-        public Chart Chart => _chart ?? throw NotAvailable("chart");
+        public Chart Chart => throw NotAvailable("chart");
 
         /// <summary>
         /// Whether the shape is a SmartArt graphic (no shape here is).
@@ -508,7 +506,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             copy._textFrame.Text = _textFrame.Text;
             copy.Tags.CopyFrom(Tags);
             copy.Adjustments.CopyFrom(Adjustments);
-            copy.ConnectorFormat.CopyFrom(ConnectorFormat);
             copy.CopyFormattingFrom(this);
             return copy;
         }
