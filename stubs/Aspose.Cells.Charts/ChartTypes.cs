@@ -1,6 +1,5 @@
 // Stand-in helper for Aspose's Aspose.Cells.Charts.Series.Type (Aspose.Cells is paid and not used here).
 using System.Linq;
-using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml;
 
 namespace Aspose.Cells.Charts
@@ -10,8 +9,6 @@ namespace Aspose.Cells.Charts
     /// </summary>
     internal static class ChartTypes
     {
-        private static readonly Regex ValPattern = new Regex("\\bval=\"(?<v>[^\"]*)\"", RegexOptions.Compiled);
-
         public static ChartType Of(OpenXmlElement plot, OpenXmlElement series)
         {
             var grouping = Val(plot, "grouping") ?? "clustered";
@@ -78,14 +75,8 @@ namespace Aspose.Cells.Charts
         /// </summary>
         private static string Val(OpenXmlElement element, string childName)
         {
-            var child = Child(element, childName);
-            if (child == null)
-            {
-                return null;
-            }
-
-            var match = ValPattern.Match(child.OuterXml.Substring(0, child.OuterXml.IndexOf('>') + 1));
-            return match.Success ? match.Groups["v"].Value : "1";
+            return Child(element, childName)?.GetAttributes()
+                .Where(attribute => attribute.LocalName == "val").Select(attribute => attribute.Value).DefaultIfEmpty("1").First();
         }
     }
 }
