@@ -12,11 +12,6 @@ namespace Microsoft.Office.Interop.Word
     {
         private const double PixelsPerPoint = 96.0 / 72.0;
 
-        /// <summary>
-        /// Word's default page margin (one inch), where the text and its inline shapes start.
-        /// </summary>
-        private const float Margin = 72;
-
         internal Window(Document document)
         {
             Document = document;
@@ -49,7 +44,7 @@ namespace Microsoft.Office.Interop.Word
 
         /// <summary>
         /// The screen rectangle, in pixels, of a floating shape or an inline shape (which sits where the text
-        /// starts: the stand-in lays out no text).
+        /// starts, at the page's top left margins: the stand-in lays out no text).
         /// </summary>
         public void GetPoint(out int ScreenPixelsLeft, out int ScreenPixelsTop, out int ScreenPixelsWidth,
             out int ScreenPixelsHeight, object obj)
@@ -61,7 +56,7 @@ namespace Microsoft.Office.Interop.Word
                     (left, top, width, height) = (shape.Left, shape.Top, shape.Width, shape.Height);
                     break;
                 case InlineShape inlineShape:
-                    (left, top, width, height) = (Margin, Margin, inlineShape.Width, inlineShape.Height);
+                    (left, top, width, height) = (Document.PageSetup.LeftMargin, Document.PageSetup.TopMargin, inlineShape.Width, inlineShape.Height);
                     break;
                 default:
                     throw new COMException("GetPoint needs a shape or an inline shape.");
