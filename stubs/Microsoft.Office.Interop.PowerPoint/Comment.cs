@@ -9,15 +9,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         private readonly Comments _comments;
 
         /// <summary>
-        /// Initializes a comment of <paramref name="comments"/> with the given text.
-        /// </summary>
-        internal Comment(Comments comments, string text)
-        {
-            _comments = comments;
-            Text = text;
-        }
-
-        /// <summary>
         /// The text of the comment.
         /// </summary>
         public string Text { get; }
