@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using PowerUser.Model.Inserter;
 using PowerUser.Model.Library;
@@ -10,8 +9,8 @@ using PowerUser.Model.Versions.Office;
 using PowerUser.ViewModels.Library.Pictures.Pexels;
 using PowerUser.ViewModels.Library.Pictures.Unsplash;
 using PowerUser.Views.Library;
-using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
+using PuCommon.Model.Resources;
 using SelveRel.Office;
 
 namespace PowerUser.ViewModels.Library
@@ -251,12 +250,8 @@ namespace PowerUser.ViewModels.Library
                 var resource = puLibraryItemResource;
                 if (!File.Exists(resource.FilePath ?? string.Empty) && libraryExtension?.Assembly != null)
                 {
-                    var filePath = ExtractResource(libraryExtension.Assembly, resource);
-                    if (filePath == null)
-                    {
-                        return false;
-                    }
-
+                    var filePath = EmbeddedResourceHelper.UnStreamAsFile(libraryExtension.Assembly,
+                        resource.ExtensionNamespace + "." + resource.ContentFolderAddIn + resource.FileNameWithoutExtension + resource.ContentExtension);
                     resource = new PuLibraryItemResource(resource.ExtensionNamespace, resource.ContentFolderAddIn, resource.ContentFolderPreview,
                         filePath, resource.PreviewPath, resource.Description, resource.Keywords, resource.VerticalCategories,
                         resource.HorizontalCategories, resource.FilterCategories, libraryExtension, resource.ExtensionChartFeatures,
@@ -289,25 +284,5 @@ namespace PowerUser.ViewModels.Library
         /// Pastes the clipboard keeping its own formatting.
         /// </summary>
         protected abstract void InsertWithSourceFormatting();
-
-        private static string ExtractResource(Assembly assembly, PuLibraryItemResource resource)
-        {
-            var resourceName = resource.ExtensionNamespace + "." + resource.ContentFolderAddIn + resource.FileNameWithoutExtension + resource.ContentExtension;
-            var name = assembly.GetManifestResourceNames().FirstOrDefault(n => string.Equals(n, resourceName, StringComparison.OrdinalIgnoreCase));
-            if (name == null)
-            {
-                LogHelper.Warning($"The resource '{resourceName}' is not in the extension '{assembly.GetName().Name}'.");
-                return null;
-            }
-
-            var filePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + resource.ContentExtension);
-            using (var stream = assembly.GetManifestResourceStream(name))
-            using (var file = File.Create(filePath))
-            {
-                stream.CopyTo(file);
-            }
-
-            return filePath;
-        }
     }
 }
