@@ -120,7 +120,6 @@ namespace PowerUser.ViewModels.CommandCenter
         protected bool IsCommonDuplicate(ControlBase controlBase)
         {
             return controlBase == null ||
-                   controlBase.Id == LearnShortcutsButtonId ||
                    controlBase.Id == "btnCommandCenter" ||
                    controlBase.Id == "btnDefaultInformation" ||
                    controlBase.Id == "btnDefaultLibrary";
