@@ -16,7 +16,7 @@ namespace PowerUser.Model.UserSettings
         public PuRadioSetting(List<PuUserSetting<PuBooleanSetting>> options, string id)
         {
             Options = options.Select(o => new PuUserSetting<PuBooleanSetting>(o.Id, new PuBooleanSetting(o.Value.Value), new PuBooleanSetting(o.DefaultValue.Value),
-                                                                              o.Category, o.Description, o.Type, o.IsBasicUserSetting, o.IsVisible)).ToList();
+                                                                              null, null, o.Type)).ToList();
         }
 
         /// <summary>

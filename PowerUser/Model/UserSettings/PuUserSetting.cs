@@ -3,7 +3,7 @@ using PuCommon.Model.Localization;
 namespace PowerUser.Model.UserSettings
 {
     /// <summary>
-    /// A user setting: its identifier, current and default values, the category and text shown to the user, and whom it belongs to.
+    /// A user setting: its identifier, current and default values, and whom it belongs to.
     /// </summary>
     /// <typeparam name="T">The value type (<see cref="PuBooleanSetting"/>, <see cref="PuStringSetting"/>, ...).</typeparam>
     public sealed class PuUserSetting<T> where T : class
@@ -24,11 +24,7 @@ namespace PowerUser.Model.UserSettings
             Id = id;
             Value = value;
             DefaultValue = defaultValue;
-            Category = category;
-            Description = description;
             Type = type;
-            IsBasicUserSetting = isBasicUserSetting;
-            IsVisible = isVisible;
         }
 
         /// <summary>
@@ -47,28 +43,8 @@ namespace PowerUser.Model.UserSettings
         public T DefaultValue { get; }
 
         /// <summary>
-        /// Gets the category the setting is shown in.
-        /// </summary>
-        public string Category { get; }
-
-        /// <summary>
-        /// Gets the text shown to the user.
-        /// </summary>
-        public ILocalizedString Description { get; }
-
-        /// <summary>
         /// Gets whom the setting belongs to.
         /// </summary>
         public SettingType Type { get; }
-
-        /// <summary>
-        /// Gets a value indicating whether the setting is shown among the basic settings.
-        /// </summary>
-        public bool IsBasicUserSetting { get; }
-
-        /// <summary>
-        /// Gets a value indicating whether the setting is shown on its own.
-        /// </summary>
-        public bool IsVisible { get; }
     }
 }
