@@ -63,7 +63,7 @@ namespace PowerUser.Model.Actions.Keyboard
         {
             actionRegister.RegisterAction("help.find", GetFindCommandsAction());
             RegisterFreeLicenseAction(actionRegister, "library.templates.open", () => ToggleLibraryTemplatesPane(true));
-            actionRegister.RegisterAction("library.open", CreateAction("library.open", () => ToggleControl("btnDefaultLibrary", ToggleDefaultLibraryPane), false));
+            RegisterFreeLicenseAction(actionRegister, "library.open", () => ToggleControl("btnDefaultLibrary", ToggleDefaultLibraryPane));
             RegisterFreeLicenseAction(actionRegister, "explorer.open", () => ToggleControl("btnTabExplorer", ToggleTabExplorer));
             RegisterApplicationSpecificShortcuts(actionRegister);
         }
