@@ -3,6 +3,7 @@ using System.IO;
 using System.Net;
 using PowerUser.Model.Download;
 using PowerUser.Model.Server;
+using PuCommon.Model.IO;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Pattern;
 
@@ -39,11 +40,7 @@ namespace PowerUser.Model.DownloadFiles
             catch (Exception exception) when (exception is WebException || exception is IOException || exception is UriFormatException || exception is UnauthorizedAccessException)
             {
                 LogHelper.Warning($"Download of '{relativeAddress}' failed: {exception.Message}");
-                if (File.Exists(temporaryFile))
-                {
-                    File.Delete(temporaryFile);
-                }
-
+                FileHelper.Delete(temporaryFile);
                 return Result.Failure(exception);
             }
         }

@@ -10,7 +10,7 @@ using PowerUser.Model.License;
 using PowerUser.Model.Office;
 using PowerUser.Model.TaskPane;
 using PuCommon.Model.Email;
-using PuCommon.Model.Logging;
+using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
 using SelveRel.Office;
@@ -109,20 +109,7 @@ namespace PowerUser.Model.Library.Maps
         /// </summary>
         protected void CleanMapWorkbook()
         {
-            if (string.IsNullOrEmpty(_mapWorkbookPath) || !File.Exists(_mapWorkbookPath))
-            {
-                return;
-            }
-
-            try
-            {
-                File.Delete(_mapWorkbookPath);
-            }
-            catch (IOException exception)
-            {
-                LogHelper.Error(exception, "The workbook of the map data could not be removed");
-            }
-
+            FileHelper.Delete(_mapWorkbookPath);
             _mapWorkbookPath = null;
         }
     }
