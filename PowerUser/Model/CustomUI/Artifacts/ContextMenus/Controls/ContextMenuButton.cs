@@ -1,13 +1,13 @@
-using PowerUser.Model.CustomUI.Interfaces;
+using PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls;
 using PuCommon.Model.Actions;
 using PuCommon.Model.Localization;
 
 namespace PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls
 {
     /// <summary>
-    /// A button of a context menu.
+    /// A button of a context menu: the button element of the ribbon, with no tips.
     /// </summary>
-    public class ContextMenuButton : ControlBase, IControlAction
+    public class ContextMenuButton : RibbonButton
     {
         /// <summary>
         /// Initializes a new instance of the <see cref="ContextMenuButton"/> class; its properties are set by the caller.
@@ -24,29 +24,8 @@ namespace PowerUser.Model.CustomUI.Artifacts.ContextMenus.Controls
         /// <param name="image">The image file name (empty for none).</param>
         /// <param name="action">The action run when the button is clicked.</param>
         public ContextMenuButton(string id, ILocalizedString label, string image, IPuAction action)
+            : base(id, label, image, action)
         {
-            Id = id;
-            GetLabel = label.ToString;
-            if (!string.IsNullOrEmpty(image))
-            {
-                GetImage = () => image;
-            }
-
-            OnAction = nameof(CustomUi.OnButtonClicked);
-            PuAction = action;
-            if (action != null)
-            {
-                ExecuteAction = () => action.Execute(null);
-            }
         }
-
-        /// <inheritdoc />
-        public IPuAction PuAction { get; }
-
-        /// <inheritdoc />
-        protected override string ElementName => "button";
-
-        /// <inheritdoc />
-        protected override bool HasEnabledCallback => true;
     }
 }

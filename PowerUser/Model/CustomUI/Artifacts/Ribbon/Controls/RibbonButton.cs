@@ -30,12 +30,24 @@ namespace PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls
         /// <param name="action">The action run when the button is clicked.</param>
         /// <param name="userSettings">The Power-user settings (whether the Power-user shortcuts are on).</param>
         protected RibbonButton(string id, ILocalizedString label, ILocalizedString screentip, ILocalizedString supertip, string keytip, string image, IPuAction action, IUserSettingsManagerPu userSettings)
+            : this(id, label, image, action)
         {
-            Id = id;
-            GetLabel = label.ToString;
             GetScreentip = screentip.ToString;
             GetSupertip = () => GetSupertipWithShortcut(supertip.ToString(), action, userSettings);
             Keytip = keytip;
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="RibbonButton"/> class that runs an action, with no tips.
+        /// </summary>
+        /// <param name="id">The control id.</param>
+        /// <param name="label">The label.</param>
+        /// <param name="image">The image file name (empty for none).</param>
+        /// <param name="action">The action run when the button is clicked.</param>
+        protected RibbonButton(string id, ILocalizedString label, string image, IPuAction action)
+        {
+            Id = id;
+            GetLabel = label.ToString;
             if (!string.IsNullOrEmpty(image))
             {
                 GetImage = () => image;
