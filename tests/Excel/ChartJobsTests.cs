@@ -20,6 +20,7 @@ using ZalbeVik.ViewModels.ExcelCharts.Mekko;
 using ZalbeVik.ViewModels.ExcelCharts.Sankey;
 using ZalbeVik.ViewModels.ExcelCharts.Tornado;
 using ZalbeVik.ViewModels.ExcelCharts.Waterfall;
+using ZalbeVik.ViewModels.Library.Maps;
 
 namespace Tests.ExcelAddIn
 {
@@ -97,12 +98,16 @@ namespace Tests.ExcelAddIn
             var sheet = _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
             var kind = entry.Split('_')[4];
             Create(kind == "MEKKO" ? "btnCreateMekkoChart" : kind == "SANKEY" ? "btnCreateSankeyChart" : kind == "TORNADO" ? "btnCreateTornadoChart" : "btnCreateWaterfallChart");
+            var created = sheet.Shapes.Cast<Shape>().Single();
+            var place = (created.Left, created.Top);
             sheet.Range["B2"].Value2 = 1234.0;
 
             Refresh(kind);
+            Refresh(kind);
 
-            var shapes = sheet.Shapes.Cast<Shape>().SelectMany(shape => new[] { shape }.Concat(shape.GroupItems.Cast<Shape>())).ToList();
-            Assert.Contains(shapes, shape => shape.AlternativeText.Contains("1234"));
+            var refreshed = sheet.Shapes.Cast<Shape>().Single();
+            Assert.Equal(place, (refreshed.Left, refreshed.Top));
+            Assert.Contains(new[] { refreshed }.Concat(refreshed.GroupItems.Cast<Shape>()), shape => shape.AlternativeText.Contains("1234"));
         }
 
         [Theory]
@@ -126,24 +131,6 @@ namespace Tests.ExcelAddIn
             var shapes = sheet.Shapes.Cast<Shape>().SelectMany(shape => new[] { shape }.Concat(shape.GroupItems.Cast<Shape>())).Where(shape => shape.Name == labels).ToList();
             Assert.Contains(shapes, shape => shape.TextFrame2.TextRange.Font.Bold == Microsoft.Office.Core.MsoTriState.msoTrue);
             Assert.Contains(shapes, shape => shape.TextFrame2.TextRange.Font.Bold != Microsoft.Office.Core.MsoTriState.msoTrue);
-        }
-
-        [Theory]
-        [InlineData("MEKKO")]
-        [InlineData("SANKEY")]
-        [InlineData("TORNADO")]
-        public void ARefreshLeavesTheChartWhereItWas(string kind)
-        {
-            var sheet = _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
-            Create(kind == "MEKKO" ? "btnCreateMekkoChart" : kind == "SANKEY" ? "btnCreateSankeyChart" : "btnCreateTornadoChart");
-            var created = sheet.Shapes.Cast<Shape>().Single();
-            var place = (created.Left, created.Top);
-
-            Refresh(kind);
-            Refresh(kind);
-
-            var refreshed = sheet.Shapes.Cast<Shape>().Single();
-            Assert.Equal(place, (refreshed.Left, refreshed.Top));
         }
 
         [Fact]
@@ -178,19 +165,7 @@ namespace Tests.ExcelAddIn
         public void AMapWhoseLegendItsEntryFindsIsRefreshedWithoutError()
         {
             var sheet = _excel.Sheet("A1", "Area,Value", "France,10", "Spain,20");
-            sheet.Names.Add("POWER_USER_MAP_1", "=" + sheet.Name + "!$A$1:$B$3");
-            foreach (var name in new[] { "POWER_USER_DATA_MAP_TITLE", "ignore legend 1", "France", "Spain" })
-            {
-                var part = sheet.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 10, 30, 30);
-                part.Name = name;
-                part.Select(name == "POWER_USER_DATA_MAP_TITLE");
-            }
-
-            var map = ((ShapeRange)((dynamic)_excel.Excel.Selection).ShapeRange).Group();
-            map.Name = "POWER_USER_DATA_MAP";
-            var versions = _excel.Service<IVersionManager>();
-            map.AlternativeText = new MapsGroup(versions, "POWER_USER_MAP_1", versions.CurrentVersion).Serialize();
-            map.Select();
+            var map = SelectedMap(sheet, "$A$1:$B$3", "POWER_USER_DATA_MAP_TITLE", "ignore legend 1", "France", "Spain");
             var log = Path.Combine(Path.GetTempPath(), "PowerUser", "PowerUser.log");
             var before = File.ReadAllLines(log).Length;
 
@@ -201,6 +176,21 @@ namespace Tests.ExcelAddIn
             Assert.True(hasLegend);
             Assert.Contains("20", map.GroupItems.Cast<Shape>().Single(shape => shape.Name == "Spain").AlternativeText);
             Assert.DoesNotContain(File.ReadAllLines(log).Skip(before), line => line.Contains("[ERROR]") && line.Contains("legend"));
+        }
+
+        [Fact]
+        public void ARangesNewColourInTheMapsPaneRecoloursItsArea()
+        {
+            var sheet = _excel.Sheet("A1", "Area,Value", "France,10", "Spain,55", "Italy,90");
+            var map = SelectedMap(sheet, "$A$1:$B$4", "POWER_USER_DATA_MAP_TITLE", "France", "Spain", "Italy");
+
+            // The maps pane (WPF): its view model, made and initialized as the pane does, applies each change of the look at once.
+            var pane = new ExcelTaskPaneMapsViewModel(_excel.Services);
+            pane.Initialize();
+            pane.ShowValues = true;
+            pane.RangesSettings.Last().HexaColor = "#00B050";
+
+            Assert.Equal(0x50B000, map.GroupItems.Cast<Shape>().Single(shape => shape.Name == "Italy").Fill.ForeColor.RGB);
         }
 
         [Fact]
@@ -280,6 +270,24 @@ namespace Tests.ExcelAddIn
                     _excel.Service<ITornadoManagerExcel>().CreateChart();
                     break;
             }
+        }
+
+        private Shape SelectedMap(Worksheet sheet, string dataAddress, params string[] parts)
+        {
+            sheet.Names.Add("POWER_USER_MAP_1", "=" + sheet.Name + "!" + dataAddress);
+            foreach (var name in parts)
+            {
+                var part = sheet.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, 10, 10, 30, 30);
+                part.Name = name;
+                part.Select(name == parts[0]);
+            }
+
+            var map = ((ShapeRange)((dynamic)_excel.Excel.Selection).ShapeRange).Group();
+            map.Name = "POWER_USER_DATA_MAP";
+            var versions = _excel.Service<IVersionManager>();
+            map.AlternativeText = new MapsGroup(versions, "POWER_USER_MAP_1", versions.CurrentVersion).Serialize();
+            map.Select();
+            return map;
         }
     }
 }

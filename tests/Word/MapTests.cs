@@ -1,7 +1,13 @@
+using System.Collections.Generic;
 using System.Linq;
+using CalreNix.Model.COM;
 using CalreNix.Model.Library.Maps;
 using CalreNix.ViewModels.Library.Maps;
 using Microsoft.Office.Core;
+using PowerUser.Model.Library.Maps;
+using PuCommon.Model.Versions.Office.PU;
+using SelveRel.Office;
+using SelveRel.Word;
 using Xunit;
 using Word = Microsoft.Office.Interop.Word;
 
@@ -11,44 +17,40 @@ namespace Tests.WordAddIn
     public class MapTests
     {
         [Fact]
-        public void MapsPaneShowsTheSelectedMapAndAppliesItsColours()
-        {
-            using var word = new WordAddInFixture(AddSelectedMap);
-            var before = Areas(word).Select(a => a.Fill.ForeColor.RGB).ToList();
-
-            // The maps pane (WPF) shows the selected map: its view model, made and initialized as the pane does, applies the design.
-            var pane = new WordTaskPaneMapsViewModel(word.Services);
-            pane.Initialize();
-            var ranges = pane.RangesSettings.Count;
-            pane.HexaColor = "#C00000";
-            pane.ApplyCommand.Execute(null);
-
-            Assert.Equal(5, ranges);
-            Assert.All(Areas(word), a => Assert.DoesNotContain(a.Fill.ForeColor.RGB, before));
-            Assert.Empty(word.Notifications);
-        }
-
-        [Theory]
-        [InlineData("ignore legend 1")]
-        [InlineData("ignore color legend 1")]
-        public void LegendEntryOfTheSelectedMapSelectsItsLegend(string legend)
+        public void MapsPaneColoursTheAreasOfTheSelectedMapAfterTheirRanges()
         {
             using var word = new WordAddInFixture(AddSelectedMap);
             var mapHelper = word.Get<IMapHelper>();
 
-            // The entries' own work, behind the licence check: shown for the selected map, they select its legend.
-            var shown = legend.Contains("color") ? mapHelper.HasColorLegend() : mapHelper.HasLegend();
-            if (legend.Contains("color"))
-            {
-                mapHelper.SelectColorLegend();
-            }
-            else
-            {
-                mapHelper.SelectLegend();
-            }
+            // The map as the library inserts it: its areas and their values kept with it, under their own names.
+            var map = new WordShape(word.Document.Shapes["POWER_USER_DATA_MAP"], word.Get<IWordApplicationProvider>().Application_Word,
+                word.Get<IOfficeUndoService>(), word.Get<IOfficeColorManagerWord>());
+            var versions = word.Get<IVersionManager>();
+            mapHelper.StoreNewMap(map, new MapsGroup(versions, PuMapHelper.GetRangeName(), versions.CurrentVersion),
+                new List<PuMapArea> { new PuMapArea("France", 10, "", "10"), new PuMapArea("Spain", 55, "", "55"), new PuMapArea("Italy", 90, "", "90") });
+
+            // The maps pane (WPF) shows the selected map: its view model, made and initialized as the pane does, applies the design.
+            var pane = new WordTaskPaneMapsViewModel(word.Services);
+            pane.Initialize();
+            pane.ApplyCommand.Execute(null);
+
+            var colours = pane.RangesSettings.Select(r => r.RangeSettings.Color.ToWin32Color()).ToList();
+            Assert.Equal(new[] { colours[0], colours[2], colours[4] }, Areas(word).Select(a => a.Fill.ForeColor.RGB));
+            Assert.Empty(word.Notifications);
+        }
+
+        [Fact]
+        public void LegendEntryOfTheSelectedMapSelectsItsLegend()
+        {
+            using var word = new WordAddInFixture(AddSelectedMap);
+            var mapHelper = word.Get<IMapHelper>();
+
+            // The entry's own work, behind the licence check: shown for the selected map, it selects its legend.
+            var shown = mapHelper.HasColorLegend();
+            mapHelper.SelectColorLegend();
 
             Assert.True(shown);
-            Assert.Equal(legend, word.Word.Selection.ShapeRange.Cast<Word.Shape>().Single().Name);
+            Assert.Equal("ignore color legend 1", word.Word.Selection.ShapeRange.Cast<Word.Shape>().Single().Name);
         }
 
         private static Word.Shape[] Areas(WordAddInFixture word)

@@ -127,7 +127,7 @@ namespace PowerUser.ViewModels.TaskPane
         }
 
         /// <summary>
-        /// Gets the look shown in the task pane.
+        /// Gets the look shown in the task pane, with copies of its ranges (the pane goes on editing its own).
         /// </summary>
         /// <returns>The look.</returns>
         protected MapSettings GetMapSettings()
@@ -137,7 +137,7 @@ namespace PowerUser.ViewModels.TaskPane
             {
                 OutlineColor = string.IsNullOrEmpty(_mapsGroup?.OutlineHexaColor) ? ColorHelper.WhiteColor : PuColor.CreateFromHtmlColor(_mapsGroup.OutlineHexaColor),
                 ShowValues = ShowValues,
-                Ranges = RangesSettings.Select(r => r.RangeSettings).ToList()
+                Ranges = RangesSettings.Select(r => new RangeSettings(r.Minimum, r.Maximum, r.HexaColor)).ToList()
             };
         }
 

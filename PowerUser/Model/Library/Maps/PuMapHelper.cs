@@ -354,7 +354,7 @@ namespace PowerUser.Model.Library.Maps
         /// change is left as it is.
         /// </summary>
         /// <param name="officeShape">The map.</param>
-        /// <param name="mapAreas">The areas, by name in lower case.</param>
+        /// <param name="mapAreas">The areas, by name (as it is, or in lower case).</param>
         /// <param name="mapSettings">The look.</param>
         /// <param name="mapAreasBefore">The areas as the map showed them last.</param>
         /// <param name="mapSettingsBefore">The look the map had last.</param>
@@ -366,12 +366,11 @@ namespace PowerUser.Model.Library.Maps
             var maximum = mapAreas.Count == 0 ? 0 : mapAreas.Values.Max(a => a.Value);
             foreach (var shape in officeShape.GroupItemsOfficeShape)
             {
-                var key = shape.Name.ToLowerInvariant();
                 if (IsPart(shape.Name, LABEL_SHAPE_PREFIX))
                 {
-                    var areaName = shape.Name.Substring(LABEL_SHAPE_PREFIX.Length).Trim().ToLowerInvariant();
+                    var areaName = shape.Name.Substring(LABEL_SHAPE_PREFIX.Length).Trim();
                     shape.Visible = mapSettings.ShowValues ? MsoTriState.msoTrue : MsoTriState.msoFalse;
-                    if (mapAreas.TryGetValue(areaName, out var labelArea))
+                    if (TryGetArea(mapAreas, areaName, out var labelArea))
                     {
                         shape.Text = labelArea.Text;
                     }
@@ -379,12 +378,12 @@ namespace PowerUser.Model.Library.Maps
                     continue;
                 }
 
-                if (!mapAreas.TryGetValue(key, out var mapArea))
+                if (!TryGetArea(mapAreas, shape.Name, out var mapArea))
                 {
                     continue;
                 }
 
-                if (sameLook && mapAreasBefore.TryGetValue(key, out var before) && before.Value.Equals(mapArea.Value))
+                if (sameLook && TryGetArea(mapAreasBefore, shape.Name, out var before) && before.Value.Equals(mapArea.Value))
                 {
                     continue;
                 }
@@ -577,6 +576,11 @@ namespace PowerUser.Model.Library.Maps
         {
             return !IsPart(shapeName, TITLE_SHAPE_PREFIX) && !IsPart(shapeName, STORAGE_SHAPE_PREFIX) &&
                    !IsPart(shapeName, LABEL_SHAPE_PREFIX) && !IsPart(shapeName, IGNORED_SHAPE_PREFIX);
+        }
+
+        private static bool TryGetArea(Dictionary<string, PuMapArea> mapAreas, string name, out PuMapArea mapArea)
+        {
+            return mapAreas.TryGetValue(name, out mapArea) || mapAreas.TryGetValue(name.ToLowerInvariant(), out mapArea);
         }
 
         private static bool SameLook(MapSettings mapSettings, MapSettings before)
