@@ -83,26 +83,16 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
-        /// Adds a picture from an image file; a width or height of -1 takes the image's own size (in points at 96 dpi).
-        /// Office's error when the file can't be read as an image.
+        /// Adds a picture from an image file; a width or height of -1 takes the picture's own size (<see cref="PictureFile"/>).
         /// </summary>
         public Shape AddPicture(string Filename, MsoTriState LinkToFile, MsoTriState SaveWithDocument, float Left, float Top,
             float Width = -1, float Height = -1)
         {
             if (Width < 0 || Height < 0)
             {
-                try
-                {
-                    using (var image = System.Drawing.Image.FromFile(Filename))
-                    {
-                        Width = Width < 0 ? image.Width * 72f / 96f : Width;
-                        Height = Height < 0 ? image.Height * 72f / 96f : Height;
-                    }
-                }
-                catch (Exception exception) when (exception is System.IO.IOException || exception is OutOfMemoryException || exception is ArgumentException)
-                {
-                    throw new System.Runtime.InteropServices.COMException($"The picture '{Filename}' can't be read: {exception.Message}");
-                }
+                var size = PictureFile.ReadSize(Filename);
+                Width = Width < 0 ? size.Width : Width;
+                Height = Height < 0 ? size.Height : Height;
             }
 
             return Add(MsoShapeType.msoPicture, "Picture", Left, Top, Width, Height);

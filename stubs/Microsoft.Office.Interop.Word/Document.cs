@@ -23,6 +23,7 @@ namespace Microsoft.Office.Interop.Word
             Windows = new Windows();
             Windows.Add(new Window(this));
             Background = new Shape(null, "Background", MsoShapeType.msoAutoShape, 0, 0, 0, 0);
+            Background.Fill.ForeColor.RGB = 0xFFFFFF;
         }
 
         /// <summary>
@@ -101,7 +102,7 @@ namespace Microsoft.Office.Interop.Word
         public bool Saved { get; set; } = true;
 
         /// <summary>
-        /// Gets the background shape of the document.
+        /// Gets the background shape of the document (a new document's page is white).
         /// </summary>
         public Shape Background { get; }
 

@@ -87,8 +87,8 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
-        /// Adds a picture from an image file; a width or height that is missing or -1 takes the image's own size
-        /// (in points at 96 dpi). Word's error when the file can't be read as an image.
+        /// Adds a picture from an image file; a width or height that is missing or -1 takes the picture's own size
+        /// (Excel.PictureFile, as Word reads it).
         /// </summary>
         public Shape AddPicture(string FileName, object LinkToFile = null, object SaveWithDocument = null, object Left = null,
             object Top = null, object Width = null, object Height = null, object Anchor = null)
@@ -98,18 +98,9 @@ namespace Microsoft.Office.Interop.Word
             var height = Size(Height);
             if (width < 0 || height < 0)
             {
-                try
-                {
-                    using (var image = System.Drawing.Image.FromFile(FileName))
-                    {
-                        width = width < 0 ? image.Width * 72f / 96f : width;
-                        height = height < 0 ? image.Height * 72f / 96f : height;
-                    }
-                }
-                catch (Exception exception) when (exception is System.IO.IOException || exception is OutOfMemoryException || exception is ArgumentException)
-                {
-                    throw new System.Runtime.InteropServices.COMException($"The picture '{FileName}' can't be read: {exception.Message}");
-                }
+                var size = Excel.PictureFile.ReadSize(FileName);
+                width = width < 0 ? size.Width : width;
+                height = height < 0 ? size.Height : height;
             }
 
             _addedCount++;

@@ -33,11 +33,19 @@ namespace Tests.ExcelAddIn
         {
             var sheet = _excel.Sheet("A1");
             var settings = _excel.Service<IUserSettingsManagerPu>();
-            var folder = button == "btnInsertIcons" ? PowerUserFoldersProviders.GetIconsFolderPath(settings) : PowerUserFoldersProviders.GetPicturesFolderPath(settings);
-            var path = Path.Combine(folder, "Test item.png");
-            using (var bitmap = new Bitmap(200, 100))
+            string path;
+            if (button == "btnInsertIcons")
             {
-                bitmap.Save(path, ImageFormat.Png);
+                path = Path.Combine(PowerUserFoldersProviders.GetIconsFolderPath(settings), "Test item.svg");
+                File.WriteAllText(path, "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"200px\" height=\"100\"><rect width=\"200\" height=\"100\"/></svg>");
+            }
+            else
+            {
+                path = Path.Combine(PowerUserFoldersProviders.GetPicturesFolderPath(settings), "Test item.png");
+                using (var bitmap = new Bitmap(200, 100))
+                {
+                    bitmap.Save(path, ImageFormat.Png);
+                }
             }
 
             try

@@ -11,7 +11,7 @@ namespace Tests.WordAddIn
     public class DocumentExportTests
     {
         [Fact]
-        public void DocumentExportHidesTheMarksAndWritesThePageAsAPngOfTheGivenHeight()
+        public void DocumentExportHidesTheMarksAndWritesTheWhitePageAsAPngOfTheGivenHeight()
         {
             using var word = new WordAddInFixture(document => document.Content.Text = "Quarterly report");
             var png = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
@@ -20,7 +20,7 @@ namespace Tests.WordAddIn
 
             using (var image = Image.FromFile(png))
             {
-                Assert.Equal((371, 480), (image.Width, image.Height));
+                Assert.Equal((371, 480, Color.White.ToArgb()), (image.Width, image.Height, ((Bitmap)image).GetPixel(10, 10).ToArgb()));
             }
 
             File.Delete(png);
