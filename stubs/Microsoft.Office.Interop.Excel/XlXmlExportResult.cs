@@ -2,7 +2,7 @@
 namespace Microsoft.Office.Interop.Excel
 {
     /// <summary>
-    /// The result of an XML export (our code names no member: values pass through as Office gives them).
+    /// Excel's result of exporting the data of a workbook's XML map: exported, or refused by the map's schema.
     /// </summary>
     public enum XlXmlExportResult
     {

@@ -2,7 +2,7 @@
 namespace Microsoft.Office.Interop.Excel
 {
     /// <summary>
-    /// The result of an XML import (our code names no member: values pass through as Office gives them).
+    /// Excel's result of importing XML data into a workbook's XML map: imported, truncated, or refused by the map's schema.
     /// </summary>
     public enum XlXmlImportResult
     {

@@ -197,7 +197,7 @@ namespace Microsoft.Office.Interop.Word
             }
         }
 
-        // Word raises most of these on user actions (printing, mail merge, windows, ...) that don't happen here.
+        // Word's application events, raised as the user opens, prints, merges and saves documents and moves between windows.
 #pragma warning disable CS0067
         /// <summary>Word's Startup event.</summary>
         public event ApplicationEvents4_StartupEventHandler Startup;

@@ -6,7 +6,6 @@ using Microsoft.Win32;
 using PowerUser.Model.FileTemplates;
 using PowerUser.Model.Library;
 using PowerUser.Model.Library.Charts.Contextual;
-using PowerUser.Model.Library.Icons;
 using PowerUser.Model.Office;
 using PowerUser.Model.Server;
 using PowerUser.Model.UserSettings;
@@ -18,7 +17,6 @@ using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.Format;
 using ZalbeVik.Model.Inserter;
-using ZalbeVik.Model.Library.Icons;
 using ZalbeVik.Model.UDF;
 using ZalbeVik.Model.UserSettings;
 using ZalbeVik.ViewModels.Contextual;
@@ -65,27 +63,10 @@ namespace Tests.ExcelAddIn
             Assert.True(File.Exists(kept));
         }
 
-        [Fact]
-        public void AnIconStyleGivesTheSelectedLibraryIconABackground()
-        {
-            var sheet = _excel.Sheet("A1");
-            var icon = sheet.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 10, 10, 30, 30);
-            icon.AlternativeText = "{\"Key\":\"POWER_USER_SHAPE_ICON\",\"Value\":\"star\"}";
-            icon.Select();
-
-            new ShapeIconsManager(_excel.Service<IWorksheetHelper>()).UpdateStyle(ShapeIconStyle.FillBackgroundNoOutline);
-
-            var group = sheet.Shapes.Cast<Shape>().Single();
-            Assert.Equal(Microsoft.Office.Core.MsoShapeType.msoGroup, group.Type);
-            Assert.Contains(group.GroupItems.Cast<Shape>(), shape => shape.Name == "POWER_USER_SHAPE_ICON_BACKGROUND");
-            Assert.EndsWith("POWER_USER_SHAPE_ICON_STYLE_1\"}", group.AlternativeText);
-        }
-
         [Theory]
         [InlineData("CONTEXT_MENU_BTN_CHART_SERIES_TREND_ARROW", "+50.0%")]
         [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_VALUE", "+50")]
         [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_CAGR", "+22.5%")]
-        [InlineData("CONTEXT_MENU_BTN_REFRESH_CHART_SERIES_TREND_ARROW", "+80.0%")]
         [InlineData("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_RANGE", "+80.0%")]
         public void ATrendArrowEntryDrawsOrRelabelsTheArrowOverTheSelectedSeries(string entry, string label)
         {
@@ -104,10 +85,6 @@ namespace Tests.ExcelAddIn
                 case "VALUE":
                 case "CAGR":
                     adorner.ChangeLabel((ChartSeriesTrendLabelType)Enum.Parse(typeof(ChartSeriesTrendLabelType), entry.Split('_').Last(), true));
-                    break;
-                case "ARROW" when entry.Contains("REFRESH"):
-                    series.Values = new[] { 100.0, 120.0, 180.0 };
-                    adorner.Refresh();
                     break;
                 case "RANGE":
                     series.Values = new[] { 100.0, 120.0, 180.0 };

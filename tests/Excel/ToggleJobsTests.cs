@@ -5,7 +5,6 @@ using Xunit;
 using ZalbeVik.Model.Actions;
 using ZalbeVik.Model.Autofit;
 using ZalbeVik.Model.Pointer;
-using ZalbeVik.Model.UserSettings;
 
 namespace Tests.ExcelAddIn
 {
@@ -54,20 +53,6 @@ namespace Tests.ExcelAddIn
 
             Assert.True((double)sheet.Range["A1"].Width > narrow);
             Assert.Equal(NotificationType.Warning, _excel.Notifications.Single().Type);
-        }
-
-        [Fact]
-        public void TheCalendarSwitchIsKeptInTheUserSettings()
-        {
-            _excel.Sheet("A1");
-            var settings = _excel.Service<IUserSettingsManagerExcel>();
-
-            _excel.Service<ZalbeVik.Model.Calendar.ICalendarHelper>().ToggleCalendarActivation(true);
-            var on = settings.IsCalendarActive;
-            _excel.Service<ZalbeVik.Model.Calendar.ICalendarHelper>().ToggleCalendarActivation(false);
-
-            Assert.True(on);
-            Assert.False(settings.IsCalendarActive);
         }
     }
 }

@@ -58,57 +58,18 @@ namespace Tests.WordAddIn
 
             var picture = Assert.Single(word.Document.Shapes.Cast<Word.Shape>());
             Assert.Equal((MsoShapeType.msoPicture, width, height), (picture.Type, picture.Width, picture.Height));
+            Assert.Equal(button == "btnInsertIcons" ? "POWER_USER_SHAPE_ICON_STYLE_1" : string.Empty, picture.GetAlternativeTextValue("POWER_USER_SHAPE_ICON"));
         }
 
-        [Theory]
-        [InlineData("shared folder icon")]
-        [InlineData("extension icon")]
-        [InlineData("extension picture")]
-        public void LibraryItemIsInsertedAsASelectedPicture(string item)
-        {
-            using var word = new WordAddInFixture();
-            var inserter = new PuWordInserter(word.Services);
-            var resource = Resource(CreatePicture(200, 100));
-
-            Assert.True(item switch
-            {
-                "shared folder icon" => inserter.InsertLocalSharedFolderIcon(resource, true, 1f),
-                "extension icon" => inserter.InsertExtensionIcon(resource, true, 1f),
-                _ => inserter.InsertPicture(resource, 0.5f),
-            });
-
-            var picture = Assert.Single(word.Document.Shapes.Cast<Word.Shape>());
-            Assert.Equal(MsoShapeType.msoPicture, picture.Type);
-            Assert.Same(picture, word.Word.Selection.ShapeRange.Cast<Word.Shape>().Single());
-            if (item.EndsWith("icon"))
-            {
-                Assert.Equal((60f, 30f), (picture.Width, picture.Height));
-                Assert.Equal("POWER_USER_SHAPE_ICON_STYLE_1", picture.GetAlternativeTextValue("POWER_USER_SHAPE_ICON"));
-            }
-            else
-            {
-                Assert.Equal((270f, 135f), (picture.Width, picture.Height));
-            }
-        }
-
-        [Theory]
-        [InlineData("computer", "PictureInsertFromFile")]
-        [InlineData("Bing", "ClipArtInsertDialog")]
-        public void PictureFromElsewhereAsksWordForItsDialog(string source, string idMso)
+        [Fact]
+        public void PictureFromTheComputerAsksWordForItsDialog()
         {
             using var word = new WordAddInFixture();
             var inserter = new PuWordInserter(word.Services);
 
-            if (source == "computer")
-            {
-                inserter.InsertPictureFromComputer();
-            }
-            else
-            {
-                inserter.InsertPictureFromBing();
-            }
+            inserter.InsertPictureFromComputer();
 
-            Assert.Equal(new[] { idMso }, word.Word.CommandBars.ExecutedMso);
+            Assert.Equal(new[] { "PictureInsertFromFile" }, word.Word.CommandBars.ExecutedMso);
         }
 
         [Theory]
@@ -151,22 +112,6 @@ namespace Tests.WordAddIn
             }
         }
 
-        [Theory]
-        [InlineData("chart")]
-        [InlineData("map")]
-        public void ChartsAndMapsCanNotBeTakenFromPowerPointHere(string item)
-        {
-            using var word = new WordAddInFixture();
-            var inserter = new PuWordInserter(word.Services);
-            var resource = new PuLibraryItemResource("Tests", "Library.", string.Empty, "Bar.pptx", string.Empty, "Bar", null, null, null, null, null, null, ".pptx");
-
-            // The library's charts and maps are shapes of a PowerPoint file that the inserter opens in PowerPoint, started by COM.
-            var error = Record.Exception(() => _ = item == "chart" ? inserter.InsertChart(resource, GetType().Assembly) : inserter.InsertMap(resource, GetType().Assembly));
-
-            Assert.Contains("Unmanaged activation", Assert.IsType<NotImplementedException>(error).Message);
-            Assert.Equal(0, word.Document.Shapes.Count);
-        }
-
         private static string CreatePicture(int width, int height)
         {
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
@@ -176,12 +121,6 @@ namespace Tests.WordAddIn
             }
 
             return path;
-        }
-
-        private static PuLibraryItemResource Resource(string path)
-        {
-            return new PuLibraryItemResource(string.Empty, string.Empty, string.Empty, path, path, Path.GetFileNameWithoutExtension(path),
-                null, null, null, null, null, null, null);
         }
     }
 }

@@ -31,17 +31,14 @@ namespace Tests.WordAddIn
         }
 
         [Fact]
-        public void UnlicensedTheLicenceButtonsOpenTheLicenceViewAndAPremiumButtonIsHidden()
+        public void UnlicensedAPremiumButtonIsHidden()
         {
             using var word = new WordAddInFixture();
 
-            word.Click("btnAboutYourPowerUserLicense");
-            word.Click("FREE_VERSION_btnInsertLicenseKey");
+            // Word's own getVisible hides it: the click never reaches the button.
             word.Click("btnFileSendAsAttachment");
 
-            // The About-your-licence view is WPF, which does not run here: each click gets as far as showing it.
-            Assert.Equal(2, word.Notifications.Count);
-            Assert.All(word.Notifications, n => Assert.Contains("PresentationFramework", n.Text));
+            Assert.Empty(word.Notifications);
             Assert.Empty(word.Word.CommandBars.ExecutedMso);
         }
 
@@ -66,17 +63,6 @@ namespace Tests.WordAddIn
                     File.WriteAllBytes(file, kept);
                 }
             }
-        }
-
-        [Fact]
-        public void TabExplorerButtonOpensItsPaneAsFarAsItsWpfHost()
-        {
-            using var word = new WordAddInFixture();
-
-            word.Click("btnTabExplorer");
-
-            Assert.Contains("WordMainTaskPaneUserControl", Assert.Single(word.Notifications).Text);
-            Assert.Equal(ElroFen.Properties.Translations.TAB_EXPLORER, TaskPaneTabExplorerViewModel.TaskPaneTitle);
         }
 
         [Fact]

@@ -101,7 +101,6 @@ namespace PuCommon.Model.Logging
                 }
                 catch (UnauthorizedAccessException)
                 {
-                    // Same as above.
                 }
             }
         }

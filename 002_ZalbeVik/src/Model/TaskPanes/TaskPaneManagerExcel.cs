@@ -44,9 +44,6 @@ namespace ZalbeVik.Model.TaskPanes
 
         #region Properties
 
-        /// <summary>
-        /// The task panes of each open workbook.
-        /// </summary>
         private Dictionary<SelveRel.Excel.IExcelWorkbook, Dictionary<TaskPaneEnum, TaskPaneObjectExcel>> TaskPaneStorage { get; }
 
         #endregion

@@ -25,9 +25,6 @@ namespace ZalbeVik.Model.COM
             _eventsExcel = new EventsExcel(this, customUiUpdater, officeSynchronization, serviceProvider);
         }
 
-        /// <summary>
-        /// The Excel application that the add-in runs in.
-        /// </summary>
         public IExcelApplication Application_Excel { get; }
 
         public override bool HasActiveOfficeObject

@@ -32,9 +32,6 @@ namespace CalreNix.Model.COM
             _ = new EventsWord(serviceProvider, this, customUiUpdater, officeSynchronization);
         }
 
-        /// <summary>
-        /// Gets the Word application the add-in runs in.
-        /// </summary>
         public IWordApplication Application_Word { get; }
 
         public override bool HasActiveOfficeObject

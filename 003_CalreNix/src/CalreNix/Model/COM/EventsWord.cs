@@ -34,10 +34,6 @@ namespace CalreNix.Model.COM
             SubscribeToWordEvents(wordApplicationProvider);
         }
 
-        /// <summary>
-        /// Follows the events of the Word application.
-        /// </summary>
-        /// <param name="wordApplicationProvider">Gives the Word application.</param>
         private void SubscribeToWordEvents(IWordApplicationProvider wordApplicationProvider)
         {
             var application = wordApplicationProvider.Application_Word;

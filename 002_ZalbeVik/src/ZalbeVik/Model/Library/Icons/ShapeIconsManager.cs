@@ -41,9 +41,6 @@ namespace ZalbeVik.Model.Library.Icons
             return _worksheetHelper.GetShape(shapeId);
         }
 
-        /// <summary>
-        /// Tells whether an icon of the library is among the selected shapes.
-        /// </summary>
         public bool HasAnyShapeIconSelected()
         {
             return GetSelectedShapeIcons().Count > 0;

@@ -61,9 +61,6 @@ namespace CalreNix.Model.Actions
             }
         }
 
-        /// <summary>
-        /// Adds a trend arrow to the series of the selected chart (Word does not tell which series was right-clicked).
-        /// </summary>
         internal static void AddChartSeriesTrendArrow(IPuServiceProvider serviceProvider)
         {
             foreach (var series in GetSelectedChartSeries(serviceProvider))
@@ -72,9 +69,6 @@ namespace CalreNix.Model.Actions
             }
         }
 
-        /// <summary>
-        /// Redraws the trend arrows of the series of the selected chart.
-        /// </summary>
         internal static void RefreshChartSeriesTrendArrow(IPuServiceProvider serviceProvider)
         {
             foreach (var series in GetSelectedChartSeries(serviceProvider))

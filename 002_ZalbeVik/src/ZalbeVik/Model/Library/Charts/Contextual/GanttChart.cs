@@ -14,9 +14,6 @@ namespace ZalbeVik.Model.Library.Charts.Contextual
         private readonly string _dataSheetName;
         private readonly IOfficeChart _ganttChart;
 
-        /// <summary>
-        /// Follows a Gantt chart of the library inserted into Excel.
-        /// </summary>
         public ExcelGanttChart(Microsoft.Office.Interop.Excel.Chart ganttChart, IOfficeColorManager officeColorManager, INotificationManager notificationManager, IExcelApplication excelApplication)
         {
             _dataSheetName = GetDataSheetName(ganttChart);

@@ -21,17 +21,11 @@ namespace CalreNix.Model.Library.Charts.Contextual
             _colorManager = colorManager;
         }
 
-        /// <summary>
-        /// Makes the trend arrow of a chart series.
-        /// </summary>
         public ChartSeriesTrendAdorner CreateFromSeries(IOfficeSeries series, ChartSeriesLineOptions options)
         {
             return new ChartSeriesTrendAdorner(series, _notificationManager, _undoService, options);
         }
 
-        /// <summary>
-        /// Makes the trend arrow that a trend line or label shape of a chart belongs to (its series is named after the shape).
-        /// </summary>
         public ChartSeriesTrendAdorner CreateFromTrendLine(IOfficeShape trendLine, ChartSeriesLineOptions options)
         {
             PuContract.RequiresNotNull(PuContract.CheckParam(trendLine, "trendLine"));

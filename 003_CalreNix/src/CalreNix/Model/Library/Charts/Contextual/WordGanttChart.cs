@@ -19,9 +19,6 @@ namespace CalreNix.Model.Library.Charts.Contextual
         private string _sheetName;
         private Application _excelApplication;
 
-        /// <summary>
-        /// Opens the workbook that holds the data of the Gantt chart and follows its closing.
-        /// </summary>
         public WordGanttChart(Microsoft.Office.Interop.Word.Chart ganttChart, int ganttShapeId, IOfficeColorManager officeColorManager,
                               IOfficeUndoService officeUndoService, INotificationManager notificationManager)
         {
