@@ -1,5 +1,4 @@
 // Stand-in for Aspose's Aspose.Cells.Charts.ChartCollection (Aspose.Cells is paid and not used here).
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DocumentFormat.OpenXml.Packaging;
@@ -10,7 +9,7 @@ namespace Aspose.Cells.Charts
     /// <summary>
     /// The charts of a sheet, in the order of its drawing, indexed from 0.
     /// </summary>
-    public class ChartCollection : IEnumerable<Chart>
+    public class ChartCollection
     {
         private readonly List<Chart> _charts;
 
@@ -25,26 +24,8 @@ namespace Aspose.Cells.Charts
         }
 
         /// <summary>
-        /// The number of charts.
-        /// </summary>
-        public int Count => _charts.Count;
-
-        /// <summary>
         /// The chart at a 0-based index.
         /// </summary>
         public Chart this[int index] => _charts[index];
-
-        /// <summary>
-        /// Enumerates the charts.
-        /// </summary>
-        public IEnumerator<Chart> GetEnumerator()
-        {
-            return _charts.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
     }
 }

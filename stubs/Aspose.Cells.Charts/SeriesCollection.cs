@@ -27,16 +27,6 @@ namespace Aspose.Cells.Charts
         }
 
         /// <summary>
-        /// The number of series.
-        /// </summary>
-        public int Count => _series.Count;
-
-        /// <summary>
-        /// The series at a 0-based index.
-        /// </summary>
-        public Series this[int index] => _series[index];
-
-        /// <summary>
         /// Enumerates the series.
         /// </summary>
         public IEnumerator<Series> GetEnumerator()

@@ -26,11 +26,6 @@ namespace Aspose.Cells
         public int Column { get; }
 
         /// <summary>
-        /// The name of the cell ("B3").
-        /// </summary>
-        public string Name => CellReference.Name(Row, Column);
-
-        /// <summary>
         /// The value: a number (double), a text, a Boolean, or null for an empty cell.
         /// </summary>
         public object Value => _cells.Read(Row, Column).Value;

@@ -66,13 +66,6 @@ namespace Aspose.Cells
         public Cell this[int row, int column] => new Cell(this, row, column);
 
         /// <summary>
-        /// The cell with a name ("B3").
-        /// </summary>
-        public Cell this[string cellName] => CellReference.TryParse(cellName, out var row, out var column)
-            ? this[row, column]
-            : throw new ArgumentException($"'{cellName}' is not a cell name.", nameof(cellName));
-
-        /// <summary>
         /// The last row (0-based) that holds a value, or -1.
         /// </summary>
         public int MaxDataRow => _cells.Where(cell => cell.Value.Value != null).Select(cell => cell.Key.Row).DefaultIfEmpty(-1).Max();

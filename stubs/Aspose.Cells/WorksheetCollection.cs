@@ -1,5 +1,4 @@
 // Stand-in for Aspose's Aspose.Cells.WorksheetCollection (Aspose.Cells is paid and not used here).
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DocumentFormat.OpenXml.Packaging;
@@ -10,7 +9,7 @@ namespace Aspose.Cells
     /// <summary>
     /// The sheets of a workbook, in order, indexed from 0 or by name.
     /// </summary>
-    public class WorksheetCollection : IEnumerable<Worksheet>
+    public class WorksheetCollection
     {
         private readonly List<Worksheet> _sheets;
 
@@ -24,11 +23,6 @@ namespace Aspose.Cells
         }
 
         /// <summary>
-        /// The number of sheets.
-        /// </summary>
-        public int Count => _sheets.Count;
-
-        /// <summary>
         /// The sheet at a 0-based index.
         /// </summary>
         public Worksheet this[int index] => _sheets[index];
@@ -38,18 +32,5 @@ namespace Aspose.Cells
         /// </summary>
         public Worksheet this[string sheetName] =>
             _sheets.FirstOrDefault(sheet => string.Equals(sheet.Name, sheetName, System.StringComparison.OrdinalIgnoreCase));
-
-        /// <summary>
-        /// Enumerates the sheets.
-        /// </summary>
-        public IEnumerator<Worksheet> GetEnumerator()
-        {
-            return _sheets.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
-        }
     }
 }
