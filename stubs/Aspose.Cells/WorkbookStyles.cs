@@ -192,34 +192,22 @@ namespace Aspose.Cells
 
         private static TextAlignmentType Horizontal(X.HorizontalAlignmentValues? alignment)
         {
-            if (alignment == null)
-            {
-                return TextAlignmentType.General;
-            }
-
-            var value = alignment.Value;
-            return value == X.HorizontalAlignmentValues.Left ? TextAlignmentType.Left
-                : value == X.HorizontalAlignmentValues.Center ? TextAlignmentType.Center
-                : value == X.HorizontalAlignmentValues.Right ? TextAlignmentType.Right
-                : value == X.HorizontalAlignmentValues.Fill ? TextAlignmentType.Fill
-                : value == X.HorizontalAlignmentValues.Justify ? TextAlignmentType.Justify
-                : value == X.HorizontalAlignmentValues.CenterContinuous ? TextAlignmentType.CenterAcross
-                : value == X.HorizontalAlignmentValues.Distributed ? TextAlignmentType.Distributed
+            return alignment == X.HorizontalAlignmentValues.Left ? TextAlignmentType.Left
+                : alignment == X.HorizontalAlignmentValues.Center ? TextAlignmentType.Center
+                : alignment == X.HorizontalAlignmentValues.Right ? TextAlignmentType.Right
+                : alignment == X.HorizontalAlignmentValues.Fill ? TextAlignmentType.Fill
+                : alignment == X.HorizontalAlignmentValues.Justify ? TextAlignmentType.Justify
+                : alignment == X.HorizontalAlignmentValues.CenterContinuous ? TextAlignmentType.CenterAcross
+                : alignment == X.HorizontalAlignmentValues.Distributed ? TextAlignmentType.Distributed
                 : TextAlignmentType.General;
         }
 
         private static TextAlignmentType Vertical(X.VerticalAlignmentValues? alignment)
         {
-            if (alignment == null)
-            {
-                return TextAlignmentType.Bottom;
-            }
-
-            var value = alignment.Value;
-            return value == X.VerticalAlignmentValues.Top ? TextAlignmentType.Top
-                : value == X.VerticalAlignmentValues.Center ? TextAlignmentType.Center
-                : value == X.VerticalAlignmentValues.Justify ? TextAlignmentType.Justify
-                : value == X.VerticalAlignmentValues.Distributed ? TextAlignmentType.Distributed
+            return alignment == X.VerticalAlignmentValues.Top ? TextAlignmentType.Top
+                : alignment == X.VerticalAlignmentValues.Center ? TextAlignmentType.Center
+                : alignment == X.VerticalAlignmentValues.Justify ? TextAlignmentType.Justify
+                : alignment == X.VerticalAlignmentValues.Distributed ? TextAlignmentType.Distributed
                 : TextAlignmentType.Bottom;
         }
 
