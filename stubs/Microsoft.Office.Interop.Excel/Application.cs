@@ -209,12 +209,12 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// The version of Excel ("16.0" for Office 2016 and later).
         /// </summary>
-        public string Version { get; set; } = "16.0";
+        public string Version { get; } = "16.0";
 
         /// <summary>
         /// The build number of Excel.
         /// </summary>
-        public int Build { get; set; }
+        public int Build { get; }
 
         /// <summary>
         /// The width of the application window, in points.

@@ -185,14 +185,14 @@ namespace Microsoft.Office.Interop.PowerPoint
         public event EApplication_AfterShapeSizeChangeEventHandler AfterShapeSizeChange;
 
         /// <summary>
-        /// The version of PowerPoint (set by the host; Office 2016 and later by default).
+        /// The version of PowerPoint.
         /// </summary>
-        public string Version { get; set; } = "16.0";
+        public string Version => "16.0";
 
         /// <summary>
-        /// The build number of PowerPoint (set by the host).
+        /// The build number of PowerPoint (the stand-in has none).
         /// </summary>
-        public string Build { get; set; } = "0";
+        public string Build => "0";
 
         /// <summary>
         /// The distance of the main window from the left edge of the screen, in points.
