@@ -6,25 +6,15 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// The built-in document properties (title, author, keywords, ...) of a document, by name.
-    /// A property that was never set holds an empty text (text properties) or nothing.
+    /// The built-in text properties (title, author, keywords, ...) of a document, by name.
+    /// A property that was never set holds an empty text.
     /// </summary>
     public class DocumentProperties
     {
-        private static readonly Dictionary<string, MsoDocProperties> BuiltIn =
-            new Dictionary<string, MsoDocProperties>(StringComparer.OrdinalIgnoreCase)
-            {
-                ["Title"] = MsoDocProperties.msoPropertyTypeString,
-                ["Subject"] = MsoDocProperties.msoPropertyTypeString,
-                ["Author"] = MsoDocProperties.msoPropertyTypeString,
-                ["Keywords"] = MsoDocProperties.msoPropertyTypeString,
-                ["Comments"] = MsoDocProperties.msoPropertyTypeString,
-                ["Template"] = MsoDocProperties.msoPropertyTypeString,
-                ["Last Author"] = MsoDocProperties.msoPropertyTypeString,
-                ["Category"] = MsoDocProperties.msoPropertyTypeString,
-                ["Manager"] = MsoDocProperties.msoPropertyTypeString,
-                ["Company"] = MsoDocProperties.msoPropertyTypeString
-            };
+        private static readonly HashSet<string> BuiltIn = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "Title", "Subject", "Author", "Keywords", "Comments", "Template", "Last Author", "Category", "Manager", "Company"
+        };
 
         private readonly Dictionary<string, DocumentProperty> _properties =
             new Dictionary<string, DocumentProperty>(StringComparer.OrdinalIgnoreCase);
@@ -35,20 +25,20 @@ namespace Microsoft.Office.Core
         public dynamic this[object Index]
         {
             get => Find(Index);
-            set => Find(Index).Value = (object)value is DocumentProperty property ? (object)property.Value : value;
+            set => Find(Index).Value = value;
         }
 
         private DocumentProperty Find(object index)
         {
             var name = Convert.ToString(index, System.Globalization.CultureInfo.InvariantCulture) ?? string.Empty;
-            if (!BuiltIn.TryGetValue(name, out var type))
+            if (!BuiltIn.Contains(name))
             {
                 throw new COMException($"The document has no built-in property '{name}'.");
             }
 
             if (!_properties.TryGetValue(name, out var property))
             {
-                property = new DocumentProperty(name, type, string.Empty);
+                property = new DocumentProperty(MsoDocProperties.msoPropertyTypeString, string.Empty);
                 _properties[name] = property;
             }
 

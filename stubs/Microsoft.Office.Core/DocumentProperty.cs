@@ -2,21 +2,15 @@
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// A document property: its name, the type of its value and its value.
+    /// A document property: the type of its value and its value.
     /// </summary>
     public class DocumentProperty
     {
-        internal DocumentProperty(string name, MsoDocProperties type, object value)
+        internal DocumentProperty(MsoDocProperties type, object value)
         {
-            Name = name;
             Type = type;
             Value = value;
         }
-
-        /// <summary>
-        /// The name of the property.
-        /// </summary>
-        public string Name { get; }
 
         /// <summary>
         /// The type of the value.
