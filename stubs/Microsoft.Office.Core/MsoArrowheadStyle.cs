@@ -9,5 +9,6 @@ namespace Microsoft.Office.Core
         /// <summary>
         /// No arrowhead.
         /// </summary>
-        msoArrowheadNone = 1    }
+        msoArrowheadNone = 1
+    }
 }

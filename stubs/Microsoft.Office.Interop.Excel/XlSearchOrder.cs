@@ -6,7 +6,6 @@ namespace Microsoft.Office.Interop.Excel
     /// </summary>
     public enum XlSearchOrder
     {
-
         /// <summary>
         /// Column by column.
         /// </summary>
