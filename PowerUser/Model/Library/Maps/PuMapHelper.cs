@@ -255,14 +255,10 @@ namespace PowerUser.Model.Library.Maps
             var areas = new List<PuMapArea>();
             foreach (PowerPoint.Shape item in pptShape.GroupItems)
             {
-                if (IsPart(item.Name, TITLE_SHAPE_PREFIX) || IsPart(item.Name, STORAGE_SHAPE_PREFIX) ||
-                    IsPart(item.Name, LABEL_SHAPE_PREFIX) || IsPart(item.Name, IGNORED_SHAPE_PREFIX))
+                if (IsAreaShape(item.Name))
                 {
-                    continue;
+                    areas.Add(CreateArea(item.Name, randomizeValue));
                 }
-
-                var value = randomizeValue ? Random.Next(0, 101) : 0;
-                areas.Add(new PuMapArea(item.Name, value, string.Empty, value.ToString(CultureInfo.CurrentCulture)));
             }
 
             return areas;
@@ -481,8 +477,7 @@ namespace PowerUser.Model.Library.Maps
 
                 if (area == null)
                 {
-                    var value = randomizeValue ? Random.Next(0, 101) : 0;
-                    area = new PuMapArea(shape.Name, value, string.Empty, value.ToString(CultureInfo.CurrentCulture));
+                    area = CreateArea(shape.Name, randomizeValue);
                 }
 
                 CreateDictEntries(areas, area);
@@ -576,6 +571,12 @@ namespace PowerUser.Model.Library.Maps
         {
             return !IsPart(shapeName, TITLE_SHAPE_PREFIX) && !IsPart(shapeName, STORAGE_SHAPE_PREFIX) &&
                    !IsPart(shapeName, LABEL_SHAPE_PREFIX) && !IsPart(shapeName, IGNORED_SHAPE_PREFIX);
+        }
+
+        private static PuMapArea CreateArea(string name, bool randomizeValue)
+        {
+            var value = randomizeValue ? Random.Next(0, 101) : 0;
+            return new PuMapArea(name, value, string.Empty, value.ToString(CultureInfo.CurrentCulture));
         }
 
         private static bool TryGetArea(Dictionary<string, PuMapArea> mapAreas, string name, out PuMapArea mapArea)
