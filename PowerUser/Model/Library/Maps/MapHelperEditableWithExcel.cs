@@ -112,5 +112,20 @@ namespace PowerUser.Model.Library.Maps
             FileHelper.Delete(_mapWorkbookPath);
             _mapWorkbookPath = null;
         }
+
+        /// <summary>
+        /// Gets the areas kept in the storage of a map.
+        /// </summary>
+        /// <param name="mapsGroupShape">The map.</param>
+        /// <returns>The areas; null if the map keeps none.</returns>
+        protected abstract List<PuMapArea> GetStorageValue(IOfficeShape mapsGroupShape);
+
+        /// <summary>
+        /// Keeps areas in the storage of a map.
+        /// </summary>
+        /// <param name="shape">The map.</param>
+        /// <param name="storageMapAreas">The areas.</param>
+        /// <returns>True if they were kept.</returns>
+        protected abstract bool SaveStorageShapeMapAreas(IOfficeShape shape, List<PuMapArea> storageMapAreas);
     }
 }

@@ -497,35 +497,6 @@ namespace PowerUser.Model.Library.Maps
         }
 
         /// <summary>
-        /// Gets the areas kept in the storage shape of a map.
-        /// </summary>
-        /// <param name="mapsGroupShape">The map.</param>
-        /// <returns>The areas; null if the map keeps none.</returns>
-        protected virtual List<PuMapArea> GetStorageValue(IOfficeShape mapsGroupShape)
-        {
-            var storage = mapsGroupShape.GroupItemsOfficeShape.FirstOrDefault(s => IsPart(s.Name, STORAGE_SHAPE_PREFIX));
-            return string.IsNullOrEmpty(storage?.AlternativeText) ? null : storage.AlternativeText.Deserialize<List<PuMapArea>>();
-        }
-
-        /// <summary>
-        /// Keeps areas in the storage shape of a map.
-        /// </summary>
-        /// <param name="shape">The map.</param>
-        /// <param name="storageMapAreas">The areas.</param>
-        /// <returns>True if they were kept.</returns>
-        protected virtual bool SaveStorageShapeMapAreas(IOfficeShape shape, List<PuMapArea> storageMapAreas)
-        {
-            var storage = shape.GroupItemsOfficeShape.FirstOrDefault(s => IsPart(s.Name, STORAGE_SHAPE_PREFIX));
-            if (storage == null)
-            {
-                return false;
-            }
-
-            storage.AlternativeText = storageMapAreas.Serialize();
-            return true;
-        }
-
-        /// <summary>
         /// Gives the shape of an area the outline of the map's look, when it changed.
         /// </summary>
         /// <param name="officeShape">The shape of the area.</param>
