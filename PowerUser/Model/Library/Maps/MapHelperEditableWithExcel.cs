@@ -10,6 +10,7 @@ using PowerUser.Model.License;
 using PowerUser.Model.Office;
 using PowerUser.Model.TaskPane;
 using PuCommon.Model.Email;
+using PuCommon.Model.Helpers;
 using PuCommon.Model.IO;
 using PuCommon.Model.Notifications;
 using PuCommon.Model.Versions.Office.PU;
@@ -23,8 +24,6 @@ namespace PowerUser.Model.Library.Maps
     /// </summary>
     public abstract class MapHelperEditableWithExcel : PuMapHelper
     {
-        private const string MAP_DATA_FOLDER = "Power-user map data";
-
         private readonly ITaskPaneManagerService _taskPaneManagerService;
         private string _mapWorkbookPath;
 
@@ -74,13 +73,11 @@ namespace PowerUser.Model.Library.Maps
             try
             {
                 CleanMapWorkbook();
-                var folder = Path.Combine(Path.GetTempPath(), MAP_DATA_FOLDER);
-                Directory.CreateDirectory(folder);
-                _mapWorkbookPath = Path.Combine(folder, Guid.NewGuid().ToString("N") + ".csv");
+                _mapWorkbookPath = TempFileHelper.GetTempFile(".csv");
 
                 var data = new StringBuilder();
                 data.AppendLine("Area;Value");
-                foreach (var area in GetPuMapAreasFromGroupShape(mapShape, false, false).Values.OrderBy(a => a.Name))
+                foreach (var area in GetAreaDictionary(mapShape).Values.OrderBy(a => a.Name))
                 {
                     data.AppendLine(area.Name + ";" + area.Value.ToString(CultureInfo.CurrentCulture));
                 }
