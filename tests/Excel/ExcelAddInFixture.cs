@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
+using ExcelHost;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using PowerUser.Model.CustomUI;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using CalreNix;
+using ExcelHost;
 using Microsoft.Office.Core;
 using PowerUser.Model.Office;
 using PowerUser.Model.Services;
