@@ -23,6 +23,8 @@ namespace Tests.ExcelAddIn
     /// </summary>
     public sealed class ExcelAddInFixture : IDisposable
     {
+        private readonly ThisAddIn _addIn;
+        private readonly XElement _xml;
         private int _seenNotifications;
 
         /// <summary>
@@ -32,10 +34,10 @@ namespace Tests.ExcelAddIn
         {
             Excel = new Application();
             Excel.Workbooks.Add();
-            AddIn = new ThisAddIn();
-            AddIn.Load(Excel);
-            Ribbon = (CustomUi)AddIn.RequestService(typeof(IRibbonExtensibility).GUID);
-            Xml = XElement.Parse(Ribbon.GetCustomUI("Microsoft.Excel.Workbook"));
+            _addIn = new ThisAddIn();
+            _addIn.Load(Excel);
+            Ribbon = (CustomUi)_addIn.RequestService(typeof(IRibbonExtensibility).GUID);
+            _xml = XElement.Parse(Ribbon.GetCustomUI("Microsoft.Excel.Workbook"));
             Ribbon.OnRibbonLoad(new RibbonUi());
         }
 
@@ -45,19 +47,9 @@ namespace Tests.ExcelAddIn
         public Application Excel { get; }
 
         /// <summary>
-        /// The add-in as Excel loaded it.
-        /// </summary>
-        public ThisAddIn AddIn { get; }
-
-        /// <summary>
         /// The add-in's ribbon object.
         /// </summary>
         public CustomUi Ribbon { get; }
-
-        /// <summary>
-        /// The ribbon XML the add-in gave.
-        /// </summary>
-        public XElement Xml { get; }
 
         /// <summary>
         /// The notifications shown since the last <see cref="Sheet"/>.
@@ -131,7 +123,7 @@ namespace Tests.ExcelAddIn
                 return;
             }
 
-            var element = Xml.Descendants().First(e => (string)e.Attribute("id") == id);
+            var element = _xml.Descendants().First(e => (string)e.Attribute("id") == id);
             var control = new RibbonControl(id, Excel.ActiveWindow);
             var onAction = typeof(CustomUi).GetMethod((string)element.Attribute("onAction"));
             switch (element.Name.LocalName)
@@ -153,7 +145,7 @@ namespace Tests.ExcelAddIn
         /// </summary>
         public bool IsVisible(string id)
         {
-            return Xml.Descendants().First(e => (string)e.Attribute("id") == id).AncestorsAndSelf()
+            return _xml.Descendants().First(e => (string)e.Attribute("id") == id).AncestorsAndSelf()
                 .All(e => e.Attribute("getVisible") == null || Ribbon.GetVisible(new RibbonControl((string)e.Attribute("id"), Excel.ActiveWindow)));
         }
 
@@ -163,7 +155,7 @@ namespace Tests.ExcelAddIn
         /// </summary>
         public void Dispose()
         {
-            AddIn.Unload();
+            _addIn.Unload();
             OfficeGlobals.Instance.PuOfficeApplication = null;
             typeof(DispatcherContext).GetField("_dispatcher", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }

@@ -21,6 +21,7 @@ namespace Tests.WordAddIn
     {
         private readonly ThisAddIn _addIn = new ThisAddIn();
         private readonly object _ribbon;
+        private readonly XElement _xml;
         private readonly int _startupNotifications;
 
         public WordAddInFixture(Action<Word.Document> fill = null)
@@ -30,8 +31,8 @@ namespace Tests.WordAddIn
             fill?.Invoke(Document);
             _addIn.Load(Word);
             _ribbon = _addIn.RequestService(typeof(IRibbonExtensibility).GUID);
-            Xml = XElement.Parse(((IRibbonExtensibility)_ribbon).GetCustomUI("Microsoft.Word.Document"));
-            Call((string)Xml.Attribute("onLoad"), new RibbonUi());
+            _xml = XElement.Parse(((IRibbonExtensibility)_ribbon).GetCustomUI("Microsoft.Word.Document"));
+            Call((string)_xml.Attribute("onLoad"), new RibbonUi());
             Word.ActiveWindow.Activate();
             _startupNotifications = AllNotifications.Count;
         }
@@ -39,8 +40,6 @@ namespace Tests.WordAddIn
         public Word.Application Word { get; }
 
         public Word.Document Document { get; }
-
-        public XElement Xml { get; }
 
         public IPuServiceProvider Services => ((PuOfficeApplication)OfficeGlobals.Instance.PuOfficeApplication).ServiceProvider;
 
@@ -59,7 +58,7 @@ namespace Tests.WordAddIn
         /// </summary>
         public void Click(string id)
         {
-            var element = Xml.Descendants().Single(e => (string)e.Attribute("id") == id);
+            var element = _xml.Descendants().Single(e => (string)e.Attribute("id") == id);
             var control = new RibbonControl(id, Word.ActiveWindow);
             if (!element.AncestorsAndSelf().All(e => e.Attribute("getVisible") == null
                 || (bool)Call((string)e.Attribute("getVisible"), new RibbonControl((string)e.Attribute("id"), Word.ActiveWindow))))
