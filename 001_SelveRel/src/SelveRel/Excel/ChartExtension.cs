@@ -35,7 +35,7 @@ namespace SelveRel.Excel.Extensions
     /// Check this article for some extended chart enums: https://support.office.com/en-us/article/new-chart-types-in-office-2016-e5855eb1-f006-4525-8209-4a54bf47cdb0
     public static bool IsExtendedChart(this Chart chart)
     {
-      return TREE_MAP_CHART_ID <= (int)chart.ChartType && (int)chart.ChartType <= FUNNEL_CHART_ID;
+      return (TREE_MAP_CHART_ID <= (int)chart.ChartType && (int)chart.ChartType <= FUNNEL_CHART_ID) || (int)chart.ChartType == MAP_CHART_ID;
     }
 
     /// <summary />
