@@ -1762,10 +1762,7 @@ namespace SelveRel.Ppt
                             isBeginning = true;
                         }
 
-                        if ((i + charactersTaken - 1) == TextRange2.RunsCount)
-                        {
-                            isEnd = true;
-                        }
+                        isEnd = (i + charactersTaken - 1) == TextRange2.RunsCount;
 
                         string originalText = TextRange2.Runs(i, charactersTaken).Text;
                         int startIndex = i;
