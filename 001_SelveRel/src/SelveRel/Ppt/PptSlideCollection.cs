@@ -24,7 +24,7 @@ internal class PptSlideCollection : IPptSlideCollection
         this._undoService = undoService;
         this._colorManager = colorManager;
         this._slides = new Lazy<IEnumerable<IPptSlide>>(() => slidesInterop.OfType<Slide>()
-            .Select(x => new PptSlide(x, this._undoService, colorManager)).ToList());
+            .Select(x => (IPptSlide)new PptSlide(x, this._undoService, colorManager)).ToList());
     }
 
     public IPptSlide this[int index] => this._slides.Value.ElementAtOrDefault(index - 1) ??
@@ -43,7 +43,13 @@ internal class PptSlideCollection : IPptSlideCollection
     public IPptSlide AddSlide(int slideIndex, CustomLayout customLayout)
     {
         this._undoService.SaveState();
-        return new PptSlide(this._slideInterop.AddSlide(slideIndex, customLayout), this._undoService, this._colorManager);
+        var slide = new PptSlide(this._slideInterop.AddSlide(slideIndex, customLayout), this._undoService, this._colorManager);
+        if (this._slides.IsValueCreated)
+        {
+            ((List<IPptSlide>)this._slides.Value).Insert(slideIndex - 1, slide);
+        }
+
+        return slide;
     }
 
     public IEnumerator<IPptSlide> GetEnumerator()
