@@ -38,5 +38,17 @@ namespace Microsoft.Office.Interop.Word
 
         /// <summary>wdThemeColorAccent6.</summary>
         wdThemeColorAccent6 = 9,
+
+        /// <summary>wdThemeColorBackground1.</summary>
+        wdThemeColorBackground1 = 12,
+
+        /// <summary>wdThemeColorText1.</summary>
+        wdThemeColorText1 = 13,
+
+        /// <summary>wdThemeColorBackground2.</summary>
+        wdThemeColorBackground2 = 14,
+
+        /// <summary>wdThemeColorText2.</summary>
+        wdThemeColorText2 = 15,
     }
 }

@@ -159,8 +159,11 @@ namespace SelveRel.Office
                 var themeColorIndex = GetThemeColor(puColor);
                 if (themeColorIndex != MsoThemeColorIndex.msoNotThemeColor)
                 {
-                    var wdThemeColorIndex = (WdThemeColorIndex)MapThemeColorIndex(themeColorIndex, backgroundStyle);
-                    colorFormat.ObjectThemeColor = wdThemeColorIndex;
+                    var mappedIndex = MapThemeColorIndex(themeColorIndex, backgroundStyle);
+                    if (colorFormat is Microsoft.Office.Interop.Word.ColorFormat)
+                        colorFormat.ObjectThemeColor = ToWdThemeColorIndex(mappedIndex);
+                    else
+                        colorFormat.ObjectThemeColor = mappedIndex;
                 }
             }
             catch (Exception)
@@ -345,6 +348,28 @@ namespace SelveRel.Office
             }
 
             return mappedIndex;
+        }
+
+        private static WdThemeColorIndex ToWdThemeColorIndex(MsoThemeColorIndex themeColorIndex)
+        {
+            return themeColorIndex switch
+            {
+                MsoThemeColorIndex.msoThemeColorDark1 => WdThemeColorIndex.wdThemeColorMainDark1,
+                MsoThemeColorIndex.msoThemeColorLight1 => WdThemeColorIndex.wdThemeColorMainLight1,
+                MsoThemeColorIndex.msoThemeColorDark2 => WdThemeColorIndex.wdThemeColorMainDark2,
+                MsoThemeColorIndex.msoThemeColorLight2 => WdThemeColorIndex.wdThemeColorMainLight2,
+                MsoThemeColorIndex.msoThemeColorAccent1 => WdThemeColorIndex.wdThemeColorAccent1,
+                MsoThemeColorIndex.msoThemeColorAccent2 => WdThemeColorIndex.wdThemeColorAccent2,
+                MsoThemeColorIndex.msoThemeColorAccent3 => WdThemeColorIndex.wdThemeColorAccent3,
+                MsoThemeColorIndex.msoThemeColorAccent4 => WdThemeColorIndex.wdThemeColorAccent4,
+                MsoThemeColorIndex.msoThemeColorAccent5 => WdThemeColorIndex.wdThemeColorAccent5,
+                MsoThemeColorIndex.msoThemeColorAccent6 => WdThemeColorIndex.wdThemeColorAccent6,
+                MsoThemeColorIndex.msoThemeColorText1 => WdThemeColorIndex.wdThemeColorText1,
+                MsoThemeColorIndex.msoThemeColorBackground1 => WdThemeColorIndex.wdThemeColorBackground1,
+                MsoThemeColorIndex.msoThemeColorText2 => WdThemeColorIndex.wdThemeColorText2,
+                MsoThemeColorIndex.msoThemeColorBackground2 => WdThemeColorIndex.wdThemeColorBackground2,
+                _ => WdThemeColorIndex.wdNotThemeColor
+            };
         }
 
         public string GetColorFromTheme(MsoThemeColorIndex msoThemeColorIndex)
