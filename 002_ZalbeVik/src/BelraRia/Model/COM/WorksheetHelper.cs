@@ -570,10 +570,10 @@ namespace ZalbeVik.Model.COM
 
         public void PasteExactFormula(Range rangeCopy, Range rangeDestination)
         {
-            var numVisibleCopyRows = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Rows.Count;
+            var numVisibleCopyRows = GetRowNumbers(rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible)).Count;
             var numVisibleCopyColumns = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns.Count;
 
-            var numVisibleDestRows = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Rows.Count;
+            var numVisibleDestRows = GetRowNumbers(rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible)).Count;
             var numVisibleDestColumns = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns.Count;
 
             if (numVisibleCopyRows == numVisibleDestRows && numVisibleCopyColumns == numVisibleDestColumns)
@@ -585,9 +585,10 @@ namespace ZalbeVik.Model.COM
                     list.Add(cell.Formula);
                 }
 
-                for (int c = 1; c <= rangeDestination.Cells.Count; c++)
+                var c = 0;
+                foreach (Range destCell in rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells)
                 {
-                    ((Range)rangeDestination.Cells[c]).SetFormula(list[c - 1]);
+                    destCell.SetFormula(list[c++]);
                 }
             }
             else
@@ -979,15 +980,35 @@ namespace ZalbeVik.Model.COM
             }
         }
 
+        private static List<int> GetRowNumbers(Range range)
+        {
+            var rows = new List<int>();
+            foreach (Range area in range.Areas)
+            {
+                for (int r = 0; r < area.Rows.Count; r++)
+                {
+                    if (!rows.Contains(area.Row + r))
+                    {
+                        rows.Add(area.Row + r);
+                    }
+                }
+            }
+
+            rows.Sort();
+            return rows;
+        }
+
         private void CopyPasteVisibleCellsImplementation(Range rangeCopy, Range rangeDestination)
         {
-            var numVisibleCopyRows = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Rows.Count;
+            var visibleCopyRows = GetRowNumbers(rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible));
+            var numVisibleCopyRows = visibleCopyRows.Count;
             var numVisibleCopyColumns = rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns.Count;
 
-            var numVisibleDestRows = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Rows.Count;
+            var visibleDestRows = GetRowNumbers(rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible));
+            var numVisibleDestRows = visibleDestRows.Count;
             var numVisibleDestColumns = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns.Count;
 
-            var numCopyRows = rangeCopy.End[XlDirection.xlDown].Row;
+            var numCopyRows = numVisibleCopyRows;
 
             if (numVisibleCopyRows > numVisibleDestRows || numVisibleCopyColumns > numVisibleDestColumns)
             {
@@ -1000,10 +1021,10 @@ namespace ZalbeVik.Model.COM
 
             for (int i = 1; i <= numCopyRows; i++)
             {
-                if (!rangeDestination.Rows[i].EntireRow.Hidden)
+                for (int j = 0; j < numVisibleCopyColumns; j++)
                 {
-                    rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells[i] =
-                        rangeCopy.SpecialCells(XlCellType.xlCellTypeVisible).Cells[i];
+                    ((Range)rangeDestination.Worksheet.Cells[visibleDestRows[i - 1], rangeDestination.Column + j]).Value =
+                        ((Range)rangeCopy.Worksheet.Cells[visibleCopyRows[i - 1], rangeCopy.Column + j]).Value;
                 }
             }
 
