@@ -672,7 +672,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                 var leftLabel = WorksheetHelper.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, leftChart.Left - DATA_SHAPE_ETIQUETTE_WIDTH, leftChart.Top, DATA_SHAPE_ETIQUETTE_WIDTH, SHAPE_HEIGHT);
                 leftLabel.FillVisible = MsoTriState.msoFalse;
                 leftLabel.LineVisible = MsoTriState.msoFalse;
-                leftLabel.Text = ChartManager.GetDataShapeText(leftCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, sField.Percentage, tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
+                leftLabel.Text = ChartManager.GetDataShapeText(leftCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, leftCell.Value / puAddressData.GetTotalWeight(), tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
                 leftLabel.ParagraphFormatAlignment2 = MsoParagraphAlignment.msoAlignRight;
                 leftLabel.VerticalAnchor2 = MsoVerticalAnchor.msoAnchorMiddle;
                 leftLabel.WordWrap = MsoTriState.msoFalse;
@@ -691,7 +691,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                 var rightLabel = WorksheetHelper.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, rightChart.Left + rightChart.Width, rightChart.Top, DATA_SHAPE_ETIQUETTE_WIDTH, SHAPE_HEIGHT);
                 rightLabel.FillVisible = MsoTriState.msoFalse;
                 rightLabel.LineVisible = MsoTriState.msoFalse;
-                rightLabel.Text = ChartManager.GetDataShapeText(rightCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, mField.Percentage, tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
+                rightLabel.Text = ChartManager.GetDataShapeText(rightCell.Value, tornadoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, rightCell.Value / puAddressData.GetTotalWeight(), tornadoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
                 rightLabel.ParagraphFormatAlignment2 = MsoParagraphAlignment.msoAlignLeft;
                 rightLabel.VerticalAnchor2 = MsoVerticalAnchor.msoAnchorMiddle;
                 rightLabel.WordWrap = MsoTriState.msoFalse;
