@@ -140,9 +140,9 @@ namespace ZalbeVik.Model.TaskPanes
 
         public bool IsTaskPaneVisible(TaskPaneEnum taskPane, string taskPaneTitle)
         {
-            var activeTaskPane = TaskPaneStorage.First(tp => tp.Value[taskPane].Title == taskPaneTitle);
+            var activeTaskPane = TaskPaneStorage.First(tp => tp.Value.TryGetValue(taskPane, out var to) && to.Title == taskPaneTitle);
 
-            activeTaskPane.Value.TryGetValue(TaskPaneEnum.TabExplorer, out var taskPaneObject);
+            activeTaskPane.Value.TryGetValue(taskPane, out var taskPaneObject);
 
             return IsTaskPaneVisible(taskPaneObject);
         }
