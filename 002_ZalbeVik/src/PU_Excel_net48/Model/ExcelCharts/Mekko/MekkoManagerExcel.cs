@@ -500,7 +500,7 @@ namespace ZalbeVik.Model.ExcelCharts.Mekko
         {
             var top = mekkoChartSettings.Top - mekkoChartSettings.ExcelChartLegendTopMargin + 15;
 
-            var lastShape = GetPreviousShapeByColumn(shapes, puAddress.LastRow, puAddress.LastColumn);
+            var lastShape = GetLastColumnShape(shapes, puAddress);
             var left = lastShape.Left + lastShape.Width + DEFAULT_LEGEND_MARGIN + mekkoChartSettings.ExcelChartLegendLeftMargin;
 
             for (int row = puAddress.StartRow; row <= puAddress.LastRow; row++)
@@ -588,7 +588,7 @@ namespace ZalbeVik.Model.ExcelCharts.Mekko
 
         private void CreateTotalShape(MekkoChartSettings mekkoChartSettings, Worksheet chartWorksheet, IOfficeShape[,] shapes, PuAddress puAddress)
         {
-            var lastShape = GetPreviousShapeByColumn(shapes, puAddress.LastRow, puAddress.LastColumn);
+            var lastShape = GetLastColumnShape(shapes, puAddress);
             var totalWidth = lastShape.Left + lastShape.Width - (mekkoChartSettings.Left);
             var totalSerie = new PuExcelChartSeries(mekkoChartSettings.ExcelChartTitle, puAddress.GetTotalWeight(), 0);
 
@@ -629,6 +629,17 @@ namespace ZalbeVik.Model.ExcelCharts.Mekko
                 {
                     pbShape = shape;
                 }
+            }
+
+            return pbShape;
+        }
+
+        private static IOfficeShape GetLastColumnShape(IOfficeShape[,] shapes, PuAddress puAddress)
+        {
+            IOfficeShape pbShape = null;
+            for (int col = puAddress.LastColumn; pbShape == null && col >= puAddress.StartColumn; col--)
+            {
+                pbShape = GetPreviousShapeByColumn(shapes, puAddress.LastRow, col);
             }
 
             return pbShape;
