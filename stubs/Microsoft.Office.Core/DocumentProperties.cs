@@ -20,13 +20,9 @@ namespace Microsoft.Office.Core
             new Dictionary<string, DocumentProperty>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// The property with a built-in name (Office's error for another name). Setting a property sets its value.
+        /// The property with a built-in name (Office's error for another name).
         /// </summary>
-        public dynamic this[object Index]
-        {
-            get => Find(Index);
-            set => Find(Index).Value = value;
-        }
+        public dynamic this[object Index] => Find(Index);
 
         private DocumentProperty Find(object index)
         {

@@ -46,7 +46,7 @@ internal class WorkbookManager : IWorkbookManager
             
             if(separator == "\u00A0") 
                 separator = " ";
-            return separator;
+            return ",";
         }
     }
 
@@ -362,7 +362,7 @@ internal class WorkbookManager : IWorkbookManager
             {
                 var content = ((string)workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS].Value).Replace(keyword, "");
                         
-                workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] = content;
+                workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS].Value = content;
             }
         }
         catch(Exception exception)

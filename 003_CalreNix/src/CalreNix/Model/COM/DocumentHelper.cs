@@ -64,7 +64,7 @@ namespace CalreNix.Model.COM
                     && !string.IsNullOrEmpty((string)value.Value))
                 {
                     var valueString = ((string)value.Value).Replace(keyword, "");
-                    document.BuiltInDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS] = valueString;
+                    document.BuiltInDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS].Value = valueString;
                 }
             }
             catch (Exception ex)
