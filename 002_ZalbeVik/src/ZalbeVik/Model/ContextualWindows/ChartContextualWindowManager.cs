@@ -90,7 +90,9 @@ namespace ZalbeVik.Model.ContextualWindows
                 {
                     //remove the active sheet from the name
                     var sheetName = _excelApplication.ActiveWorkbook.ActiveSheet.Name;
-                    chartName = chart.Name.Substring(sheetName.Length + 1);
+                    chartName = chart.Name.Length > sheetName.Length
+                        ? chart.Name.Substring(sheetName.Length + 1)
+                        : chart.Name;
                 }
                 catch (InvalidCastException)
                 {
