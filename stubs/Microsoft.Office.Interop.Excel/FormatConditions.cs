@@ -1,5 +1,6 @@
 // Stand-in for Office's Microsoft.Office.Interop.Excel.FormatConditions (Office can't run here).
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace Microsoft.Office.Interop.Excel
@@ -28,15 +29,32 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         /// <summary>
+        /// The number of conditions that apply to cells of the range.
+        /// </summary>
+        public int Count => Conditions().Count;
+
+        /// <summary>
+        /// The condition at a 1-based index of <see cref="GetEnumerator"/>'s order (a <see cref="FormatCondition"/>).
+        /// </summary>
+        public object Item(object Index)
+        {
+            return Conditions()[(int)Index - 1];
+        }
+
+        /// <summary>
         /// Enumerates the conditions that apply to cells of the range, as seen from the range.
         /// </summary>
         public IEnumerator GetEnumerator()
         {
+            return Conditions().GetEnumerator();
+        }
+
+        private List<FormatCondition> Conditions()
+        {
             return _range.Worksheet.FormatConditionList
                 .Where(condition => condition.AppliesTo.Any(area => _range.CellAreas.Any(part => part.Intersect(area) != null)))
                 .Select(condition => new FormatCondition(condition, _range.CellAreas))
-                .ToList()
-                .GetEnumerator();
+                .ToList();
         }
     }
 }

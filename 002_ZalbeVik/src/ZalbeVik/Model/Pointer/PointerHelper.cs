@@ -131,8 +131,8 @@ namespace ZalbeVik.Model.Pointer
 
         private static void Hide(FormatConditions formatConditions)
         {
-            foreach (object oldFormat in formatConditions)
-                if (oldFormat is FormatCondition format && format.Formula1 == POINTER_FORMULA)
+            for (int i = formatConditions.Count; i >= 1; i--)
+                if (formatConditions.Item(i) is FormatCondition format && format.Formula1 == POINTER_FORMULA)
                     format.Delete();
         }
     }
