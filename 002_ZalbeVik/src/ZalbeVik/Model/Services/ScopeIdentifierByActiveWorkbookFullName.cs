@@ -20,7 +20,7 @@ namespace ZalbeVik.Model.Services
                 {
                     _firstNamedScope = result;
                 }
-                else if (result == _firstNamedScope)
+                if (result == _firstNamedScope)
                 {
                     result = "EXCEL_ADD_IN_SCOPE";
                 }
