@@ -188,6 +188,11 @@ namespace Microsoft.Office.Interop.Excel
         public dynamic HasArray => Worksheet.GetCell(FirstArea.Top, FirstArea.Left)?.ArrayArea != null;
 
         /// <summary>
+        /// The whole array formula's range that the first cell belongs to.
+        /// </summary>
+        public Range CurrentArray => new Range(Worksheet, new[] { Worksheet.GetCell(FirstArea.Top, FirstArea.Left).ArrayArea }, RangeItemKind.Cells);
+
+        /// <summary>
         /// The font of the cells.
         /// </summary>
         public Font Font => new Font(this);

@@ -62,7 +62,7 @@ namespace ZalbeVik.ViewModels.AbsoluteRelative
             string newFormula = ConvertFormula(cells.FormulaArray, xlReferenceType);
             if (newFormula != cells.FormulaArray)
             {
-              cells.FormulaArray = newFormula;
+              cells.CurrentArray.FormulaArray = newFormula;
               totalChanged++;
             }
           }
