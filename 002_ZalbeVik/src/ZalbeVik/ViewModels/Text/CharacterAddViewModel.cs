@@ -146,8 +146,8 @@ namespace ZalbeVik.ViewModels.Text
                         characterToAdd = range;
                         if (IsInsertAsValues)
                         {
-                            characterToAdd = (string)((Microsoft.Office.Interop.Excel._Worksheet)ConstantsExcel.Instance.ActiveSheet)
-                                .Range[range].Value2;
+                            characterToAdd = ((Microsoft.Office.Interop.Excel._Worksheet)ConstantsExcel.Instance.ActiveSheet)
+                                .Range[range].Value2?.ToString();
                         }
                     }
 
