@@ -133,7 +133,7 @@ internal class CharacterRemoveViewModel(IWorksheetHelper worksheetHelper)
 					for (var row = PuRange.StartRow; row < PuRange.StartRow + PuRange.Rows; row++)
 					{
 						Range range = PuRange.Worksheet.Cells[row, column];
-						var stringValue = (string)range.Value2;
+						var stringValue = range.Value2 as string;
 						if (!string.IsNullOrEmpty(stringValue))
 						{
 							string stringFormula = range.Formula;
@@ -146,12 +146,15 @@ internal class CharacterRemoveViewModel(IWorksheetHelper worksheetHelper)
 									var count = newStringValue.CountMultipleSpacesOccurrences() - 1;
 									for (var i = count; i >= 0; i--)
 									{
-										var match = Regex.Match(stringValue, @"[^(\S\r\v\n)]{2,}");
+										var match = Regex.Match(newStringValue, @"[^(\S\r\v\n)]{2,}");
 										for (var j = 0; j < i; j++)
 										{
 											match = match.NextMatch();
 										}
-										newStringValue = newStringValue.Replace(match.Value, " ");
+										if (match.Success)
+										{
+											newStringValue = newStringValue.Replace(match.Value, " ");
+										}
 									}
 									range.Value2 = newStringValue;
 								}
