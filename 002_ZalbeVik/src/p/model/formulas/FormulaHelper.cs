@@ -1,5 +1,6 @@
 using Microsoft.Office.Interop.Excel;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace ZalbeVik.Model.Formulas
@@ -33,9 +34,9 @@ namespace ZalbeVik.Model.Formulas
         public static string GetSheetNameFormula(string name)
         {
             string sheetNameFormula = name + "!";
-            if (name.Contains(" "))
+            if (name.Length > 0 && (char.IsDigit(name[0]) || name.Any(c => !char.IsLetterOrDigit(c) && c != '_' && c != '.')))
             {
-                sheetNameFormula = "'" + name + "'" + "!";
+                sheetNameFormula = "'" + name.Replace("'", "''") + "'" + "!";
             }
 
             return sheetNameFormula;
