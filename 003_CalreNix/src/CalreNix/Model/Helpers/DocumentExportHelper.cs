@@ -20,7 +20,7 @@ namespace CalreNix.Model.Helpers
             byte[] metaBits = document.Content.EnhMetaFileBits;
 
             using (var stream = new MemoryStream(metaBits))
-            using (var output = System.IO.File.OpenWrite(destinationFile))
+            using (var output = System.IO.File.Create(destinationFile))
             {
                 BoundingBox effectiveBoundingBox = new BoundingBox(scaleWidth, scaleHeight);
 
