@@ -18,6 +18,7 @@ namespace CalreNix.Model.Library.Charts.Contextual
         private readonly INotificationManager _notificationManager;
         private string _sheetName;
         private Application _excelApplication;
+        private Workbook _workbook;
 
         public WordGanttChart(Microsoft.Office.Interop.Word.Chart ganttChart, int ganttShapeId, IOfficeColorManager officeColorManager,
                               IOfficeUndoService officeUndoService, INotificationManager notificationManager)
@@ -30,6 +31,7 @@ namespace CalreNix.Model.Library.Charts.Contextual
 
             _ganttChart.ChartData.Activate();
             var workbook = (Workbook)_ganttChart.ChartData.Workbook;
+            _workbook = workbook;
             _excelApplication = workbook.Application;
             _excelApplication.WorkbookBeforeClose += OnWorkbookBeforeClose;
             InitializeGanttChartSheetName(workbook);
@@ -41,6 +43,10 @@ namespace CalreNix.Model.Library.Charts.Contextual
 
         private void OnWorkbookBeforeClose(Workbook workbook, ref bool cancel)
         {
+            if (workbook != _workbook)
+            {
+                return;
+            }
             _excelApplication.WorkbookBeforeClose -= OnWorkbookBeforeClose;
             _excelApplication = null;
             WorkbookClosed?.Invoke(this, System.EventArgs.Empty);
