@@ -23,7 +23,7 @@ namespace CalreNix.Model.Services
         {
           _firstNamedScope = currentScope;
         }
-        else if (currentScope == _firstNamedScope)
+        if (currentScope == _firstNamedScope)
         {
           currentScope = "WORD_ADD_IN_SCOPE";
         }
