@@ -125,7 +125,7 @@ namespace CalreNix.Model.TaskPanes
     }
     public bool IsTaskPaneVisible(TaskPaneEnum taskPane, string taskPaneTitle)
     {
-      KeyValuePair firstTaskPane = TaskPaneStorage.First(tp => tp.Value[taskPane].Title == taskPaneTitle);
+      KeyValuePair firstTaskPane = TaskPaneStorage.First(tp => tp.Value.TryGetValue(taskPane, out var to) && to.Title == taskPaneTitle);
       firstTaskPane.Value.TryGetValue(taskPane, out var taskPaneExcel);
       return IsTaskPaneVisible(taskPaneExcel);
     }
