@@ -62,6 +62,11 @@ namespace PowerUser.Model.Services
             IReadOnlyList<string> installed = _extensionsService.GetInstalledExtensions();
             foreach (string extension in offered.Where(e => !installed.Contains(e)))
             {
+                if (Path.GetFileName(extension) != extension)
+                {
+                    continue;
+                }
+
                 _downloadFilesService.DownloadFile("extensions/" + Uri.EscapeDataString(extension) + ".zip",
                                                    Path.Combine(_extensionsService.ExtensionsFolderPath, extension + ".zip"));
             }
