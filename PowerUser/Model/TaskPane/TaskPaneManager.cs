@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Microsoft.Office.Core;
 using Microsoft.Office.Tools;
 using PowerUser.Model.CustomUI.Interfaces;
+using CustomTaskPane = Microsoft.Office.Tools.CustomTaskPane;
 
 namespace PowerUser.Model.TaskPane
 {

@@ -29,6 +29,7 @@ using ZalbeVik.Views.ExcelCharts.Waterfall;
 using ZalbeVik.Views.TaskPane;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
+using CustomTaskPane = Microsoft.Office.Tools.CustomTaskPane;
 
 namespace ZalbeVik.Model.TaskPanes
 {
