@@ -76,6 +76,6 @@ namespace PowerUser.Model.TaskPane
         /// <summary>
         /// Gets or sets the Office task pane that shows this task pane, once created.
         /// </summary>
-        public CustomTaskPane ActiveTaskPane { get; set; }
+        public Microsoft.Office.Tools.CustomTaskPane ActiveTaskPane { get; set; }
     }
 }
