@@ -122,6 +122,8 @@ namespace PowerUser.ViewModels.TaskPane
             }
             catch (Exception exception)
             {
+                _mapsGroup = null;
+                RangesSettings = new ObservableCollection<RangeSettingsViewModel>();
                 _notificationManager.AddErrorNotification(exception, true);
             }
         }
