@@ -27,6 +27,7 @@ namespace PuCommon.ViewModels.Common
             Id = id;
             Name = name;
             _isFavorite = isFavorite;
+            ImagePath = imagePath;
         }
 
         /// <summary>
@@ -43,6 +44,11 @@ namespace PuCommon.ViewModels.Common
         /// The name shown.
         /// </summary>
         public string Name { get; }
+
+        /// <summary>
+        /// The image of the category; null for none.
+        /// </summary>
+        public string ImagePath { get; }
 
         /// <summary>
         /// True when the category is the one shown.
