@@ -65,11 +65,21 @@ namespace Tests.ExcelAddIn
         [InlineData("btnFormatAsPercentagePoints", " pp")]
         [InlineData("btnFormatAsPercentageBasePoints", " bp")]
         [InlineData("btnFormatDateAsYyyyMmDd", "1900/01/01")]
-        public void AFormatJobChangesHowTheSelectedNumbersShow(string job, string shown, bool isCurrency = false)
+        [InlineData("btnFormatAsNumbers", "1{0}234{0}568", false, "de-DE")]
+        public void AFormatJobChangesHowTheSelectedNumbersShow(string job, string shown, bool isCurrency = false, string culture = null)
         {
             var sheet = _excel.Sheet("A1:B1", "1234567.8,2", "5");
+            var previousCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = culture == null ? previousCulture : new CultureInfo(culture);
 
-            Jobs[job](_excel.Service<IWorksheetHelper>(), _excel.Service<IWorkbookManager>());
+            try
+            {
+                Jobs[job](_excel.Service<IWorksheetHelper>(), _excel.Service<IWorkbookManager>());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = previousCulture;
+            }
 
             var text = (string)sheet.Range["A1"].Text;
             Assert.Contains(string.Format(shown, NumberFormatInfo.CurrentInfo.NumberGroupSeparator), job.Contains("Date") ? (string)sheet.Range["B1"].Text : text);
@@ -152,25 +162,33 @@ namespace Tests.ExcelAddIn
             Assert.Equal(new[] { "North,Q1,1", "North,Q2,2", "South,Q1,3", "South,Q2,4", ",," }, ExcelAddInFixture.Rows(unpivoted, "A1:C5"));
         }
 
-        [Fact]
-        public void PasteExactFormulaCopiesTheFormulasUnchanged()
+        [Theory]
+        [InlineData("B5:B6", 0, "=C1*2|=$C$1+C2")]
+        [InlineData("B5:B7", 6, "=C1*2||=$C$1+C2")]
+        public void PasteExactFormulaCopiesTheFormulasUnchangedIntoTheVisibleCells(string destination, int hiddenRow, string pasted)
         {
             var sheet = _excel.Sheet("A1:A2", "=C1*2", "=$C$1+C2");
+            if (hiddenRow > 0)
+            {
+                sheet.Range["A" + hiddenRow].EntireRow.Hidden = true;
+            }
 
-            ((WorksheetHelper)_excel.Service<IWorksheetHelper>()).PasteExactFormula(sheet.Range["A1:A2"], sheet.Range["B5:B6"]);
+            ((WorksheetHelper)_excel.Service<IWorksheetHelper>()).PasteExactFormula(sheet.Range["A1:A2"], sheet.Range[destination]);
 
-            Assert.Equal(new[] { "=C1*2", "=$C$1+C2" }, ExcelAddInFixture.Rows(sheet, "B5:B6"));
+            Assert.Equal(pasted.Split('|'), ExcelAddInFixture.Rows(sheet, destination));
         }
 
-        [Fact]
-        public void CopyPasteVisibleCellsPastesTheCopiedCellsIntoTheDestination()
+        [Theory]
+        [InlineData("A1:A2", "C1:C4", 3, "one|two||")]
+        [InlineData("A4:A5", "C1:C3", 2, "four||five")]
+        public void CopyPasteVisibleCellsPastesTheCopiedCellsIntoTheVisibleCellsOfTheDestination(string copied, string destination, int hiddenRow, string pasted)
         {
-            var sheet = _excel.Sheet("A1:A2", "one", "two");
-            sheet.Range["A3"].EntireRow.Hidden = true;
+            var sheet = _excel.Sheet("A1:A2", "one", "two", "three", "four", "five");
+            sheet.Range["A" + hiddenRow].EntireRow.Hidden = true;
 
-            ((WorksheetHelper)_excel.Service<IWorksheetHelper>()).CopyPasteVisibleCells(sheet.Range["A1:A2"], sheet.Range["C1:C4"]);
+            ((WorksheetHelper)_excel.Service<IWorksheetHelper>()).CopyPasteVisibleCells(sheet.Range[copied], sheet.Range[destination]);
 
-            Assert.Equal(new[] { "one", "two", "", "" }, ExcelAddInFixture.Rows(sheet, "C1:C4"));
+            Assert.Equal(pasted.Split('|'), ExcelAddInFixture.Rows(sheet, destination));
         }
 
         [Fact]

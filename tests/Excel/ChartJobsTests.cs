@@ -43,9 +43,10 @@ namespace Tests.ExcelAddIn
         [InlineData("btnCreateSankeyChart", "POWER_USER_SANKEY_CHART")]
         [InlineData("btnCreateWaterfallChart", "POWER_USER_WATER_FALL_CHART")]
         [InlineData("btnCreateTornadoChart", "POWER_USER_TORNADO_CHART")]
-        public void ACreateChartJobDrawsTheSelectedTableWithShapes(string job, string chartName)
+        [InlineData("btnCreateMekkoChart", "POWER_USER_MEKKO_CHART", ",Q1,Q2|North,10,0|South,30,0|East,5,0")]
+        public void ACreateChartJobDrawsTheSelectedTableWithShapes(string job, string chartName, string table = ",Q1,Q2|North,10,20|South,30,40|East,5,15")
         {
-            var sheet = _excel.Sheet("A1:C4", ",Q1,Q2", "North,10,20", "South,30,40", "East,5,15");
+            var sheet = _excel.Sheet("A1:C4", table.Split('|'));
 
             Create(job);
 

@@ -80,10 +80,12 @@ namespace Tests.ExcelAddIn
             Assert.Equal(new[] { "a-b", "c-d", "=SUBSTITUTE(A1,\"-\",\"-+\")", "=SUBSTITUTE(A2,\"-\",\"-+\")" }, ExcelAddInFixture.Rows(sheet, "A1:A4"));
         }
 
-        [Fact]
-        public void RemoveCharactersTakesOutTheExtraSpacesAndTheCustomCharacters()
+        [Theory]
+        [InlineData(" a  b-c |d-e", "a bc|de")]
+        [InlineData("5|d-e", "5|de")]
+        public void RemoveCharactersTakesOutTheExtraSpacesAndTheCustomCharacters(string before, string after)
         {
-            var sheet = _excel.Sheet("A1:A2", " a  b-c ", "d-e");
+            var sheet = _excel.Sheet("A1:A2", before.Split('|'));
             var removeCharacters = new CharacterRemoveViewModel(Cells);
             removeCharacters.Initialize(null);
             removeCharacters.IsExtraSpaces = true;
@@ -92,7 +94,7 @@ namespace Tests.ExcelAddIn
 
             removeCharacters.OkCommand.Execute(null);
 
-            Assert.Equal(new[] { "a bc", "de" }, ExcelAddInFixture.Rows(sheet, "A1:A2"));
+            Assert.Equal(after.Split('|'), ExcelAddInFixture.Rows(sheet, "A1:A2"));
         }
 
         [Fact]

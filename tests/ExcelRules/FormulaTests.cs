@@ -21,6 +21,8 @@ namespace Tests.ExcelRules
 
         [Theory]
         [InlineData("My data", "='My data'!A1*2", "=A1*2")]
+        [InlineData("Q-1", "='Q-1'!A1*2", "=A1*2")]
+        [InlineData("Q1.2026", "=Q1.2026!A1*2", "=A1*2")]
         [InlineData("Data", "see Data!A1", "see Data!A1")]
         public void CleaningFormulasDropsTheActiveSheetsOwnName(string sheetName, string content, string expected)
         {

@@ -1,13 +1,29 @@
 using Microsoft.Office.Core;
+using SelveRel.Office;
 using SelveRel.Office.Factories;
 using SelveRel.Word;
+using Tests.WordAddIn;
 using Xunit;
 using Word = Microsoft.Office.Interop.Word;
 
 namespace Tests.Wrappers
 {
+    [Collection("Word add-in")]
     public class WordChartShapeTests
     {
+        [Fact]
+        public void AChartShapeFilledWithAThemeColourTakesWordsIndexOfThatThemeColour()
+        {
+            using var word = new WordAddInFixture();
+            var colors = word.Get<IOfficeColorManagerWord>();
+            var interopShape = word.Document.Shapes.AddShape((int)MsoAutoShapeType.msoShapeRectangle, 10, 20, 300, 200);
+            var shape = new WordChartShape(interopShape, word.Get<IOfficeUndoService>(), colors);
+
+            shape.FillForeColor = colors.ThemeColorAccent1;
+
+            Assert.Equal(Word.WdThemeColorIndex.wdThemeColorAccent1, interopShape.Fill.ForeColor.ObjectThemeColor);
+        }
+
         [Fact]
         public void RemovingEffectsOfAChartShapeKeepsItsReflectionAndClearsTheRest()
         {
