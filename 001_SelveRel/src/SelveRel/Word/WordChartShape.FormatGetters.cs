@@ -8,112 +8,87 @@ namespace SelveRel.Word
     {
         private dynamic GetFillFormat()
         {
-            var x = _fillFormat;
-            dynamic a;
+            dynamic fillFormat;
 
-            if (x == null)
+            if (_fillFormat == null)
             {
-                dynamic s = this;
-                dynamic shape = s._shape;
-                dynamic fillFormat = shape.Fill;
-                a = s._fillFormat = fillFormat;
+                fillFormat = _fillFormat = _shape.Fill;
             }
             else
-                a = x;
+                fillFormat = _fillFormat;
 
-            return a;
+            return fillFormat;
         }
 
         private dynamic GetTextRange2()
         {
-            var x = _textRange2;
-            dynamic a;
+            dynamic textRange2;
 
-            if (x == null)
+            if (_textRange2 == null)
             {
-                dynamic s = this;
-                dynamic textFrame = s.GetTextFrame2();
-                dynamic textRange = textFrame.TextRange;
-                a = s._textRange2 = textRange;
+                textRange2 = _textRange2 = GetTextFrame2().TextRange;
             }
             else
-                a = x;
+                textRange2 = _textRange2;
 
-            return a;
+            return textRange2;
         }
 
         private dynamic GetTextRange2Characters()
         {
-            var x = _textRange2Characters;
-            dynamic a;
+            dynamic characters;
 
-            if (x == null)
+            if (_textRange2Characters == null)
             {
-                dynamic s = this;
-                dynamic textRange2 = s.GetTextRange2();
-                dynamic characters = textRange2.Characters;
-                a = s._textRange2Characters = characters;
+                characters = _textRange2Characters = GetTextRange2().Characters;
             }
             else
-                a = x;
+                characters = _textRange2Characters;
 
-            return a;
+            return characters;
         }
 
         private dynamic GetThreeDFormat()
         {
-            var x = _threeDFormat;
-            dynamic a;
+            dynamic threeDFormat;
 
-            if (x == null)
+            if (_threeDFormat == null)
             {
-                dynamic s = this;
-                dynamic shape = s._shape;
-                dynamic threeDFormat = shape.ThreeD;
-                a = s._threeDFormat = threeDFormat;
+                threeDFormat = _threeDFormat = _shape.ThreeD;
             }
             else
-                a = x;
+                threeDFormat = _threeDFormat;
 
-            return a;
+            return threeDFormat;
         }
 
         private dynamic GetShadowFormat()
         {
-            var x = _shadowFormat;
-            dynamic a;
+            dynamic shadowFormat;
 
-            if (x == null)
+            if (_shadowFormat == null)
             {
-                dynamic s = this;
-                dynamic shape = s._shape;
-                dynamic shadowFormat = shape.Shadow;
-                a = s._shadowFormat = shadowFormat;
+                shadowFormat = _shadowFormat = _shape.Shadow;
             }
             else
-                a = x;
+                shadowFormat = _shadowFormat;
 
-            return a;
+            return shadowFormat;
         }
 
         protected override bool HasTextFrame()
         {
-            dynamic s = this;
-            dynamic textFrame = s.GetTextFrame();
-            var hasTextFrame = textFrame != null;
-            return hasTextFrame;
+            dynamic textFrame = GetTextFrame();
+            return textFrame != null;
         }
 
         protected override bool IsChart()
         {
             try
             {
-                dynamic s = this;
-                dynamic shape = s._shape;
-                dynamic hasChart = shape.HasChart;
+                dynamic hasChart = _shape.HasChart;
                 const int msTrue = -1;
-                var isChart = (int)hasChart == msTrue;
-                return isChart;
+                return (int)hasChart == msTrue;
             }
             catch (NotImplementedException)
             {

@@ -43,25 +43,25 @@ namespace SelveRel.Word
         {
             get
             {
-                if (js != null)
+                if (_groupItemsOfficeShape != null)
                 {
-                    return js;
+                    return _groupItemsOfficeShape;
                 }
 
                 if (IsGroup())
                 {
-                    js = new List<IOfficeShape>();
+                    _groupItemsOfficeShape = new List<IOfficeShape>();
                     foreach (dynamic shp in _shape.GroupItems)
                     {
-                        js.Add(new WordChartShape(shp, UndoService, _colorManager));
+                        _groupItemsOfficeShape.Add(new WordChartShape(shp, UndoService, _colorManager));
                     }
                 }
                 else
                 {
-                    js = new List<IOfficeShape>();
+                    _groupItemsOfficeShape = new List<IOfficeShape>();
                 }
 
-                return js;
+                return _groupItemsOfficeShape;
             }
         }
 

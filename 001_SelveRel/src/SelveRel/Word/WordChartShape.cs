@@ -36,7 +36,7 @@ namespace SelveRel.Word
 
         private WordAdjustments _wordAdjustments;
 
-        private List<IOfficeShape> js;
+        private List<IOfficeShape> _groupItemsOfficeShape;
 
         public WordChartShape(object shape, IOfficeUndoService undoService, IOfficeColorManager colorManager) : base(undoService)
         {
