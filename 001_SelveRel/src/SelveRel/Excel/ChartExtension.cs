@@ -43,8 +43,8 @@ namespace SelveRel.Excel.Extensions
     public static bool HasAbscissaAxis(this Chart chart)
     {
       var type = (int)chart.ChartType;
-      var domutType = type == 88;
-      var result = !domutType && !IsExtendedChart(chart);
+      var isStockHighLowCloseChart = type == 88;
+      var result = !isStockHighLowCloseChart && !IsExtendedChart(chart);
       return result;
     }
 

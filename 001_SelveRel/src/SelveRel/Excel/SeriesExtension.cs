@@ -11,7 +11,7 @@ namespace SelveRel.Excel.Extensions
 		{
 			try
 			{
-				var o = series.Values;
+				var values = series.Values;
 				return true;
 			}
 			catch (Exception)
@@ -26,7 +26,7 @@ namespace SelveRel.Excel.Extensions
 			try
 			{
 				// ReSharper disable once UnusedVariable
-				var o = series.XValues;
+				var xValues = series.XValues;
 				return true;
 			}
 			catch (Exception)

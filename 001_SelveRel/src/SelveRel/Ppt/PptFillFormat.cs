@@ -175,7 +175,7 @@ public class PptFillFormat : IFillFormat
 
         try
         {
-            var f = GradientAngle;
+            var gradientAngle = GradientAngle;
             return true;
         }
         catch

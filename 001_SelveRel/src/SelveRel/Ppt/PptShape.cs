@@ -1741,15 +1741,15 @@ namespace SelveRel.Ppt
 
                 if (i < TextRange2.RunsCount)
                 {
-                    PptTextRange2 textRangeafter = TextRange2.Runs(i + 1);
-                    if (charactersTaken == 1 && textRangeafter.FontStrikeThrough != MsoTriState.msoTrue)
+                    PptTextRange2 textRangeAfter = TextRange2.Runs(i + 1);
+                    if (charactersTaken == 1 && textRangeAfter.FontStrikeThrough != MsoTriState.msoTrue)
                     {
-                        beginsWithEmptyStrikeThrough = textRangeafter.Text.StartsWith(" ");
+                        beginsWithEmptyStrikeThrough = textRangeAfter.Text.StartsWith(" ");
                     }
                 }
 
-                var textRangef = TextRange2.Runs(i);
-                if (textRangef.FontStrikeThrough == MsoTriState.msoTrue)
+                var textRange = TextRange2.Runs(i);
+                if (textRange.FontStrikeThrough == MsoTriState.msoTrue)
                 {
                     if (continueTest && textRangeBefore.FontStrikeThrough == MsoTriState.msoTrue)
                     {

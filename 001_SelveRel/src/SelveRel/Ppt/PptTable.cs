@@ -80,8 +80,8 @@ public class PptTable
                 var shape = this._table.Cell(row, column).Shape;
                 var pptText = NormalizePptTableText(shape.HasTextFrame == MsoTriState.msoTrue 
                     ? shape.TextFrame.TextRange.Text.Trim() : string.Empty);
-                var mBText = RemoveSpaces(dataTable.Rows[row - 1].ItemArray[column - 1]?.ToString()?.Trim());
-                if (!pptText.Equals(mBText))
+                var dataTableText = RemoveSpaces(dataTable.Rows[row - 1].ItemArray[column - 1]?.ToString()?.Trim());
+                if (!pptText.Equals(dataTableText))
                 {
                     return false;
                 }
@@ -101,7 +101,7 @@ public class PptTable
         LogHelper.Trace("Table contains merged cells, only the texts will be compared.");
 
         var pptTable = new HashSet<string>();
-        var mbTable = new HashSet<string>();
+        var dataTableTexts = new HashSet<string>();
 
         for (var row = 1; row <= this._table.Rows.Count; row++)
         {
@@ -132,11 +132,11 @@ public class PptTable
                     continue;
                 }
 
-                mbTable.Add(RemoveSpaces(text));
+                dataTableTexts.Add(RemoveSpaces(text));
             }
         }
 
-        return pptTable.SetEquals(mbTable);
+        return pptTable.SetEquals(dataTableTexts);
     }
 
     private static string NormalizePptTableText(string? text)

@@ -22,12 +22,12 @@ namespace SelveRel.Word
         {
             get
             {
-                var m = _documents.FirstOrDefault(p => p.Name == documentName);
-                if (m == null)
+                var document = _documents.FirstOrDefault(p => p.Name == documentName);
+                if (document == null)
                 {
                     throw new ArgumentException(string.Format(Translations.DOCUMENT_X_NOT_FOUND_IN_THE_DOCUMENTS_COLLECTION, documentName));
                 }
-                return m;
+                return document;
             }
         }
         public int Count { get; }

@@ -303,13 +303,13 @@ namespace SelveRel.Ppt.Extensions
                     return false;
                 }
 
-                var pelleLia = JsonConvert.DeserializeObject<PuKeyValue>(shape.AlternativeText);
-                if (pelleLia == null)
+                var keyValue = JsonConvert.DeserializeObject<PuKeyValue>(shape.AlternativeText);
+                if (keyValue == null)
                 {
                     return false;
                 }
 
-                return pelleLia.Key == key;
+                return keyValue.Key == key;
             }
             catch (Exception)
             {
