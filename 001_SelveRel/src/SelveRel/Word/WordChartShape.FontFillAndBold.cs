@@ -11,7 +11,7 @@ namespace SelveRel.Word
     {
         public PuColor FontFillForeColor
         {
-            get => (PuColor)PuColor.CreateFromWin32(GetTextRange2Characters().Font.Fill.ForeColor.RGB, 
+            get => PuColor.CreateFromWin32(GetTextRange2Characters().Font.Fill.ForeColor.RGB, 
                 GetTextRange2Characters().Font.Fill.ForeColor.Brightness, 
                 GetTextRange2Characters().Font.Fill.ForeColor.TintAndShade);
             set

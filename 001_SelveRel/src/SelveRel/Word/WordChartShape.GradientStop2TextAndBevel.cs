@@ -14,35 +14,35 @@ namespace SelveRel.Word
         #region FillGradientStops2Color
         public PuColor FillGradientStops2Color
         {
-            get { return PuColor.CreateFromWin32(((dynamic)GetFillFormat()).GradientStops[2].Color.RGB, ((dynamic)GetFillFormat()).GradientStops[2].Color.Brightness, ((dynamic)GetFillFormat()).GradientStops[2].Color.TintAndShade); }
+            get { return PuColor.CreateFromWin32(GetFillFormat().GradientStops[2].Color.RGB, GetFillFormat().GradientStops[2].Color.Brightness, GetFillFormat().GradientStops[2].Color.TintAndShade); }
 
             set
             {
                 UndoService.SaveState();
-                _colorManager.SetColorWordDynamic(((dynamic)GetFillFormat()).GradientStops[2].Color, value, ColorBackgroundStyle.Unknown);
+                _colorManager.SetColorWordDynamic(GetFillFormat().GradientStops[2].Color, value, ColorBackgroundStyle.Unknown);
             }
         }
         #endregion
 
         public string Text
         {
-            get { return ((dynamic)GetTextRange2Characters()).Text; }
+            get { return GetTextRange2Characters().Text; }
 
             set
             {
                 UndoService.SaveState();
-                ((dynamic)GetTextRange2Characters()).Text = value;
+                GetTextRange2Characters().Text = value;
             }
         }
 
         public override MsoBevelType ThreeDBevelTopType
         {
-            get { return (MsoBevelType)((dynamic)GetThreeDFormat()).BevelTopType; }
+            get { return (MsoBevelType)GetThreeDFormat().BevelTopType; }
 
             set
             {
                 UndoService.SaveState();
-                ((dynamic)GetThreeDFormat()).BevelTopType = (int)value;
+                GetThreeDFormat().BevelTopType = (int)value;
             }
         }
 

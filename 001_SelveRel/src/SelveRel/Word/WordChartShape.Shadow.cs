@@ -74,11 +74,11 @@ namespace SelveRel.Word
 
         public MsoAutoShapeType AutoShapeType
         {
-            get => (MsoAutoShapeType) ((dynamic) _shape).AutoShapeType;
+            get => (MsoAutoShapeType) _shape.AutoShapeType;
             set
             {
                 UndoService.SaveState();
-                ((dynamic) _shape).AutoShapeType = value;
+                _shape.AutoShapeType = value;
             }
         }
     }
