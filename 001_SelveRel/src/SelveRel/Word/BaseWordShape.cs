@@ -56,12 +56,12 @@ namespace SelveRel.Word
         public bool RemoveShapeEffects()
         {
             UndoService.SaveState();
-            bool see = TryRemoveBevel();
+            bool effectRemoved = TryRemoveBevel();
 
             if (Helper.HasValue(GlowRadius))
             {
                 GlowRadius = 0;
-                see = true;
+                effectRemoved = true;
             }
 
             if (!IsChart())
@@ -69,50 +69,50 @@ namespace SelveRel.Word
                 if (ReflectionType != MsoReflectionType.msoReflectionTypeNone)
                 {
                     ReflectionType = MsoReflectionType.msoReflectionTypeNone;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (SoftEdgeType != MsoSoftEdgeType.msoSoftEdgeTypeNone)
                 {
                     SoftEdgeType = MsoSoftEdgeType.msoSoftEdgeTypeNone;
-                    see = true;
+                    effectRemoved = true;
                 }
             }
 
             if (IsShadowVisible)
             {
                 IsShadowVisible = false;
-                see = true;
+                effectRemoved = true;
             }
 
             if (Helper.HasValue(ThreeDZ))
             {
                 ThreeDZ = 0;
-                see = true;
+                effectRemoved = true;
             }
 
             if (Helper.HasValue(ThreeDRotationX))
             {
                 ThreeDRotationX = 0;
-                see = true;
+                effectRemoved = true;
             }
 
             if (Helper.HasValue(ThreeDRotationY))
             {
                 ThreeDRotationY = 0;
-                see = true;
+                effectRemoved = true;
             }
 
             if (Helper.HasValue(ThreeDRotationZ))
             {
                 ThreeDRotationZ = 0;
-                see = true;
+                effectRemoved = true;
             }
 
             if (IsThreeDVisible)
             {
                 IsThreeDVisible = false;
-                see = true;
+                effectRemoved = true;
             }
 
             if (HasTextFrame())
@@ -120,65 +120,65 @@ namespace SelveRel.Word
                 if (Helper.HasValue(TextThreeDZ))
                 {
                     TextThreeDZ = 0;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (Helper.HasValue(TextThreeDRotationX))
                 {
                     TextThreeDRotationX = 0;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (Helper.HasValue(TextThreeDRotationY))
                 {
                     TextThreeDRotationY = 0;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (Helper.HasValue(TextThreeDRotationZ))
                 {
                     TextThreeDRotationZ = 0;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (IsTextThreeDVisible)
                 {
                     IsTextThreeDVisible = false;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (WarpFormat != MsoWarpFormat.msoWarpFormat1)
                 {
                     WarpFormat = MsoWarpFormat.msoWarpFormat1;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (TextFontReflectionType != MsoReflectionType.msoReflectionTypeNone)
                 {
                     TextFontReflectionType = MsoReflectionType.msoReflectionTypeNone;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (Helper.HasValue(TextFontGlowRadius))
                 {
                     TextFontGlowRadius = 0;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (Helper.HasValue(TextFontGlowTransparency))
                 {
                     TextFontGlowTransparency = 0;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (IsTextFontShadowVisible)
                 {
                     IsTextFontShadowVisible = false;
-                    see = true;
+                    effectRemoved = true;
                 }
             }
 
-            return see;
+            return effectRemoved;
         }
         #endregion Public methods
 
@@ -187,20 +187,20 @@ namespace SelveRel.Word
 
         private bool TryRemoveBevel()
         {
-            bool see = false;
+            bool effectRemoved = false;
 
             try
             {
                 if (ThreeDBevelBottomType != MsoBevelType.msoBevelNone)
                 {
                     ThreeDBevelBottomType = MsoBevelType.msoBevelNone;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (ThreeDBevelTopType != MsoBevelType.msoBevelNone)
                 {
                     ThreeDBevelTopType = MsoBevelType.msoBevelNone;
-                    see = true;
+                    effectRemoved = true;
                 }
 
                 if (HasTextFrame())
@@ -208,22 +208,22 @@ namespace SelveRel.Word
                     if (TextThreeDBevelTopType != MsoBevelType.msoBevelNone)
                     {
                         TextThreeDBevelTopType = MsoBevelType.msoBevelNone;
-                        see = true;
+                        effectRemoved = true;
                     }
 
                     if (TextThreeDBevelBottomType != MsoBevelType.msoBevelNone)
                     {
                         TextThreeDBevelBottomType = MsoBevelType.msoBevelNone;
-                        see = true;
+                        effectRemoved = true;
                     }
                 }
 
-                return see;
+                return effectRemoved;
             }
             catch (Exception e)
             {
                 LogHelper.Error(e, "", true);
-                return see;
+                return effectRemoved;
             }
         }
 

@@ -99,9 +99,9 @@ namespace SelveRel.Word
             {
                 var wordDocumentList = new List<WordDocument>();
 
-                foreach (Document comWrapper in _applicationWrapper.ComObject.Documents)
+                foreach (Document document in _applicationWrapper.ComObject.Documents)
                 {
-                    wordDocumentList.Add(new WordDocument(this, this, comWrapper));
+                    wordDocumentList.Add(new WordDocument(this, this, document));
                 }
 
                 return new WordDocumentCollection(wordDocumentList);
@@ -777,11 +777,11 @@ namespace SelveRel.Word
             }
         }
 
-        private void ApplicationOnDocumentBeforeClose(Document presentation, ref bool cancel)
+        private void ApplicationOnDocumentBeforeClose(Document document, ref bool cancel)
         {
             try
             {
-                NotifyDocumentClosed(presentation.FullName);
+                NotifyDocumentClosed(document.FullName);
             }
             catch (Exception exception)
             {

@@ -119,15 +119,15 @@ namespace SelveRel.Word
 
         public void SaveAs(string fileName, WdSaveFormat fileFormat)
         {
-            object name = Type.Missing;
-            _documentWrapper.ComObject.SaveAs(fileName, fileFormat, name, name, name, name, name,
-                name, name, name, name, name, name, name, name, name);
+            object missing = Type.Missing;
+            _documentWrapper.ComObject.SaveAs(fileName, fileFormat, missing, missing, missing, missing, missing,
+                missing, missing, missing, missing, missing, missing, missing, missing, missing);
         }
         public void SaveAs(string fileName)
         {
-            object name = Type.Missing;
-            _documentWrapper.ComObject.SaveAs(fileName, name, name, name, name, name, name,
-                name, name, name, name, name, name, name, name, name);
+            object missing = Type.Missing;
+            _documentWrapper.ComObject.SaveAs(fileName, missing, missing, missing, missing, missing, missing,
+                missing, missing, missing, missing, missing, missing, missing, missing, missing);
         }
 
         public void Save()
