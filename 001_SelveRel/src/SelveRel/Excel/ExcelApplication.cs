@@ -717,13 +717,13 @@ namespace SelveRel.Excel
         /// <summary>
         /// This should prevent race conditions for active workbook when closing.  The path is updated after closing so the wrong presentation/path remains active.
         /// </summary>
-        private void ApplicationOnWorkbookSave(Workbook presentation, bool success)
+        private void ApplicationOnWorkbookSave(Workbook workbook, bool success)
         {
             if (_currentActiveWorkbookFullName == _currentSavingWorkbookFullName & success)
             {
                 try
                 {
-                    _currentActiveWorkbookFullName = presentation.FullName;
+                    _currentActiveWorkbookFullName = workbook.FullName;
                 }
                 catch (Exception e)
                 {
@@ -735,11 +735,11 @@ namespace SelveRel.Excel
         /// <summary>
         /// This should prevent race conditions for active workbook when closing.
         /// </summary>
-        private void ApplicationOnWorkbookBeforeSave(Workbook presentation, bool saveAsUi, ref bool cancel)
+        private void ApplicationOnWorkbookBeforeSave(Workbook workbook, bool saveAsUi, ref bool cancel)
         {
             try
             {
-                _currentSavingWorkbookFullName = presentation.FullName;
+                _currentSavingWorkbookFullName = workbook.FullName;
             }
             catch (Exception e)
             {
@@ -747,16 +747,16 @@ namespace SelveRel.Excel
             }
         }
 
-        private void ApplicationOnWorkbookBeforeClose(Workbook presentation, ref bool cancel)
+        private void ApplicationOnWorkbookBeforeClose(Workbook workbook, ref bool cancel)
         {
             try
             {
-                CustomWorkbookBeforeClose?.Invoke(presentation, ref cancel);
+                CustomWorkbookBeforeClose?.Invoke(workbook, ref cancel);
                 if (cancel)
                 {
                     return;
                 }
-                NotifyDocumentClosed(presentation.FullName);
+                NotifyDocumentClosed(workbook.FullName);
             }
             catch (Exception e)
             {

@@ -27,7 +27,7 @@ namespace SelveRel.Excel
         private FillFormat _fillFormat;
         private LineFormat _lineFormat;
         private string _name;
-        private ExcelAdjustments _pptAdjustments;
+        private ExcelAdjustments _excelAdjustments;
         private ShadowFormat _shadowFormat;
         private TextFrame _textFrame;
         private TextFrame2 _textFrame2;
@@ -309,7 +309,7 @@ namespace SelveRel.Excel
             set { GetTextFrame2().HorizontalAnchor = value; }
         }
 
-        public OfficeAdjustments Adjustments => _pptAdjustments ?? (_pptAdjustments = new ExcelAdjustments(_shape.Adjustments));
+        public OfficeAdjustments Adjustments => _excelAdjustments ?? (_excelAdjustments = new ExcelAdjustments(_shape.Adjustments));
 
         public MsoLineDashStyle LineDashStyle
         {
