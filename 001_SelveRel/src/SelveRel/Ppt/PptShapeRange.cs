@@ -92,32 +92,32 @@ public class PptShapeRange : IEnumerable<PptShape>, IPptShapeRange
 
     public int ShapeWithNonEmptyTextRangeCount()
     {
-        var i = 0;
+        var count = 0;
 
-        foreach (var s in this)
+        foreach (var shape in this)
         {
-            if (s is not null && s.HasTextFrame() && s.Runs().Count > 0)
+            if (shape is not null && shape.HasTextFrame() && shape.Runs().Count > 0)
             {
-                i++;
+                count++;
             }
         }
 
-        return i;
+        return count;
     }
 
     public int ShapeWithAnimationCount(Sequence sequence)
     {
-        var i = 0;
+        var count = 0;
 
-        foreach (var s in this)
+        foreach (var shape in this)
         {
-            if (s?.FindFirstAnimation(sequence) is not null)
+            if (shape?.FindFirstAnimation(sequence) is not null)
             {
-                i++;
+                count++;
             }
         }
 
-        return i;
+        return count;
     }
 
     public int Count => this._shapeRange.Count;

@@ -6,13 +6,13 @@ namespace SelveRel.Ppt.Extensions
     {
         public static int ShapeEffectCount(this Sequence sequence, Shape shape)
         {
-            var num = 0;
-            foreach (var s in sequence)
+            var count = 0;
+            foreach (var effect in sequence)
             {
-                if (((Effect)s).Shape == shape)
-                    num++;
+                if (((Effect)effect).Shape == shape)
+                    count++;
             }
-            return num;
+            return count;
         }
 
         public static bool IsEffectOfShape(this Sequence sequence, Shape shape, int index)
