@@ -258,7 +258,7 @@ namespace SelveRel.Excel
         public Range InputBoxRange(string prompt, string title, object @default = null)
         {
             // Type = 8 to return a range
-            object retval = _applicationWrapper.ComObject.InputBox(Prompt:prompt, Title:title, Default:@default ?? Type.Missing, Type:8);
+            object retval = _applicationWrapper.ComObject.InputBox(Prompt:prompt, Title:title, Default:@default ?? Type.Missing, Type:InteropTypeHelper.INPUT_BOX_TYPE_RANGE);
             if (retval is Range range)
             {
                 return range;

@@ -275,7 +275,7 @@ namespace SelveRel.Word
                 dynamic categoryAxis = _chart.Axes(XlAxisType.xlCategory, XlAxisGroup.xlPrimary);
                 try
                 {
-                    if ((categoryAxis.CategoryType as int?) == 3)
+                    if ((categoryAxis.CategoryType as int?) == (int)XlCategoryType.xlTimeScale)
                     {
                         return true;
                     }
@@ -290,7 +290,7 @@ namespace SelveRel.Word
                 dynamic seriesAxis = _chart.Axes(XlAxisType.xlSeriesAxis, XlAxisGroup.xlPrimary);
                 try
                 {
-                    if ((seriesAxis.CategoryType as int?) == 3)
+                    if ((seriesAxis.CategoryType as int?) == (int)XlCategoryType.xlTimeScale)
                     {
                         return true;
                     }
@@ -305,7 +305,7 @@ namespace SelveRel.Word
                 dynamic valueAxis = _chart.Axes(XlAxisType.xlValue, XlAxisGroup.xlPrimary);
                 try
                 {
-                    if ((valueAxis.CategoryType as int?) == 3)
+                    if ((valueAxis.CategoryType as int?) == (int)XlCategoryType.xlTimeScale)
                     {
                         return true;
                     }
