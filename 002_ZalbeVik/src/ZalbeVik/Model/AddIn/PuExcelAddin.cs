@@ -106,7 +106,7 @@ namespace ZalbeVik.Model.AddIn
 			var excel	= OfficeApplicationHandlerFactory.CreateApplicationExcel(application);
 
 			var checkUsersettingsXml=UserSettingsManager.IsUserSettingsXmlValid();
-            var PuVerCut  = UserSettingsManager.GetVersion();
+            var previouslyInstalledVersion  = UserSettingsManager.GetVersion();
 
 			//Then create a coexistance strategy for ribbon managment:
 			_serviceProvider = new ExcelServicesProviderManager(new ScopeIdentifierByActiveWorkbookFullName(), excel, CustomUi.CustomUiUpdater, OfficeSynchronization);
@@ -153,7 +153,7 @@ namespace ZalbeVik.Model.AddIn
 
 			MoveDocuments(fileTemplates, _serviceProvider.GetService<INotificationManager>());
 
-			_serviceProvider.GetService<IVersionUpdateMigration>().MigrateVersion(PuVerCut, OfficeGlobals.Instance);
+			_serviceProvider.GetService<IVersionUpdateMigration>().MigrateVersion(previouslyInstalledVersion, OfficeGlobals.Instance);
 
 			_fileTemplatesManager = new ExcelFileTemplatesManager(fileTemplates, 
                                                     excel, 

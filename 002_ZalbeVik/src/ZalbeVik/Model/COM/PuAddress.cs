@@ -32,12 +32,12 @@ namespace ZalbeVik.Model.COM
             AddressExcel = $"'{sheetName}'!{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(colIndexMin, BaseIndex.One)}{rowIndexMin}:{ExcelCellAddressHelpers.ColumnIndexToColumnLetter(colIndexMax, BaseIndex.One)}{rowIndexMax}";
 
             List<PuCell> cells = new List<PuCell>();
-            var worsheet = ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(sheetName);
+            var worksheet = ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(sheetName);
             for (int row = rowIndexMin; row <= rowIndexMax; row++)
             {
                 for (int col = colIndexMin; col <= colIndexMax; col++)
                 {
-                    cells.Add(new PuCell((Range)worsheet.Cells[row, col], row, col));
+                    cells.Add(new PuCell((Range)worksheet.Cells[row, col], row, col));
                 }
             }
 

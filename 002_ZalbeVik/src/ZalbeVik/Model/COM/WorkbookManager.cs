@@ -287,9 +287,9 @@ internal class WorkbookManager : IWorkbookManager
     {
         var result = new List<IOfficeShape>();
 
-        for(var wookbookSheetIndex = 1; wookbookSheetIndex <= Application.ActiveWorkbook.Sheets.Count; wookbookSheetIndex++)
+        for(var workbookSheetIndex = 1; workbookSheetIndex <= Application.ActiveWorkbook.Sheets.Count; workbookSheetIndex++)
         {
-            var workbookSheet = Application.ActiveWorkbook.GetWorksheet(wookbookSheetIndex);
+            var workbookSheet = Application.ActiveWorkbook.GetWorksheet(workbookSheetIndex);
 
             for(var shapesIndex = 1; shapesIndex <= workbookSheet.Shapes.Count; shapesIndex++)
             {

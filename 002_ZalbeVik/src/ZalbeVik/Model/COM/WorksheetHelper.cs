@@ -28,28 +28,28 @@ namespace ZalbeVik.Model.COM
 {
     internal class WorksheetHelper : IWorksheetHelper
     {
-        private readonly INotificationManager nr;
-        private readonly IOfficeColorManager ns;
-        private readonly IExcelApplicationProvider nt;
-        private readonly IRangeSelector nu;
+        private readonly INotificationManager _notificationManager;
+        private readonly IOfficeColorManager _colorManager;
+        private readonly IExcelApplicationProvider _excelApplicationProvider;
+        private readonly IRangeSelector _rangeSelector;
 
         public WorksheetHelper(INotificationManager notificationManager, IOfficeColorManager colorManager,
             IExcelApplicationProvider excelApplicationProvider, IRangeSelector rangeSelector)
         {
-            nr = notificationManager;
-            ns = colorManager;
-            nt = excelApplicationProvider;
-            nu = rangeSelector;
+            _notificationManager = notificationManager;
+            _colorManager = colorManager;
+            _excelApplicationProvider = excelApplicationProvider;
+            _rangeSelector = rangeSelector;
         }
 
-        private IExcelApplication Application => nt.Application_Excel;
+        private IExcelApplication Application => _excelApplicationProvider.Application_Excel;
 
         private Worksheet ActiveSheet => Application.ActiveWorkbook.ActiveSheet;
 
         public IOfficeShape CreateOfficeShape(MsoAutoShapeType msoAutoShapeType, float left, float top, float width,
             float height)
         {
-            return new ExcelShape(AddShape(msoAutoShapeType, left, top, width, height), ns);
+            return new ExcelShape(AddShape(msoAutoShapeType, left, top, width, height), _colorManager);
         }
 
         public Shape AddShape(MsoAutoShapeType msoAutoShapeType, float left, float top, float width, float height)
@@ -61,7 +61,7 @@ namespace ZalbeVik.Model.COM
             float top,
             float width, float height)
         {
-            return new ExcelShape(AddShape(worksheet, msoAutoShapeType, left, top, width, height), ns);
+            return new ExcelShape(AddShape(worksheet, msoAutoShapeType, left, top, width, height), _colorManager);
         }
 
         public Shape AddShape(Worksheet worksheet, MsoAutoShapeType msoAutoShapeType, float left, float top,
@@ -75,7 +75,7 @@ namespace ZalbeVik.Model.COM
             float top,
             float width, float height)
         {
-            return new ExcelShape(AddTextBox(worksheet, msoTextOrientation, left, top, width, height), ns);
+            return new ExcelShape(AddTextBox(worksheet, msoTextOrientation, left, top, width, height), _colorManager);
         }
 
         public Shape AddTextBox(Worksheet worksheet, MsoTextOrientation msoTextOrientation, float left, float top,
@@ -89,7 +89,7 @@ namespace ZalbeVik.Model.COM
             float top,
             float width, float height)
         {
-            return new ExcelShape(AddConnector(worksheet, msoConnectorType, left, top, width, height), ns);
+            return new ExcelShape(AddConnector(worksheet, msoConnectorType, left, top, width, height), _colorManager);
         }
 
         public Shape AddConnector(Worksheet worksheet, MsoConnectorType msoConnectorType, float left, float top,
@@ -122,7 +122,7 @@ namespace ZalbeVik.Model.COM
 
             if (activeSheet == null || range == null)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                     Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE));
                 return;
@@ -192,7 +192,7 @@ namespace ZalbeVik.Model.COM
             var range = Application.Selection as Range;
             if (range == null)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                     Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE));
                 return;
@@ -231,11 +231,11 @@ namespace ZalbeVik.Model.COM
 
         public void DeleteEmptyCells()
         {
-            var deleteEmptyCellsView = new DeleteEmptyCellsView(nr, this);
+            var deleteEmptyCellsView = new DeleteEmptyCellsView(_notificationManager, this);
 
             if (deleteEmptyCellsView.HasMergedCells())
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_PLEASE_REMOVE_MERGED_CELLS_FROM_THE_SELECTION_AND_TRY_AGAIN,
                     Translations.NOTIFICATION_TITLE_PLEASE_REMOVE_MERGED_CELLS_FROM_THE_SELECTION_AND_TRY_AGAIN));
                 return;
@@ -277,7 +277,7 @@ namespace ZalbeVik.Model.COM
             }
             catch (Exception ex)
             {
-                nr.AddErrorNotification(ex);
+                _notificationManager.AddErrorNotification(ex);
             }
         }
 
@@ -382,13 +382,13 @@ namespace ZalbeVik.Model.COM
         {
             if (!(Application.Selection is Range))
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                     Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE));
                 return;
             }
 
-            var changeAbsoluteRelativeView = new ChangeAbsoluteRelativeView(nr);
+            var changeAbsoluteRelativeView = new ChangeAbsoluteRelativeView(_notificationManager);
             DialogHelper.Instance.ShowAsOfficeDialog(changeAbsoluteRelativeView);
         }
 
@@ -432,7 +432,7 @@ namespace ZalbeVik.Model.COM
             var range = Application.Selection as Range;
             if (range == null)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THIS_FEATURE_NEEDS_A_SELECTION_OF_TWO_RANGES,
                     Translations.NOTIFICATION_TITLE_THIS_FEATURE_NEEDS_A_SELECTION_OF_TWO_RANGES));
                 return;
@@ -532,7 +532,7 @@ namespace ZalbeVik.Model.COM
             var range = Application.Selection as Range;
             if (range == null)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                     Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE));
                 return;
@@ -593,7 +593,7 @@ namespace ZalbeVik.Model.COM
             }
             else
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THE_SELECTED_RANGES_MUST_HAVE_THE_SAME_DIMENSIONS,
                     Translations.NOTIFICATION_TITLE_THE_SELECTED_RANGES_MUST_HAVE_THE_SAME_DIMENSIONS));
             }
@@ -607,7 +607,7 @@ namespace ZalbeVik.Model.COM
         public ExcelShape GetFirstSelectedExcelShape()
         {
             var shape = GetFirstSelectedShape();
-            return new ExcelShape(shape, ns);
+            return new ExcelShape(shape, _colorManager);
         }
 
         public Shape GetFirstSelectedShape()
@@ -623,7 +623,7 @@ namespace ZalbeVik.Model.COM
             {
                 foreach (Shape shape in shapeRange)
                 {
-                    result.Add(new ExcelShape(shape, ns));
+                    result.Add(new ExcelShape(shape, _colorManager));
                 }
             }
 
@@ -653,7 +653,7 @@ namespace ZalbeVik.Model.COM
             Shape groupShape = Application.ActiveWindow.Selection.ShapeRange.Group();
 
             UnSelectShapes();
-            return new ExcelShape(groupShape, ns);
+            return new ExcelShape(groupShape, _colorManager);
         }
 
         public List<IOfficeShape> UnGroupShape(IOfficeShape shape)
@@ -674,7 +674,7 @@ namespace ZalbeVik.Model.COM
             {
                 if (shape.ID == shapeId)
                 {
-                    return new ExcelShape(shape, ns);
+                    return new ExcelShape(shape, _colorManager);
                 }
             }
 
@@ -719,7 +719,7 @@ namespace ZalbeVik.Model.COM
 
         public void MergedCellsManager()
         {
-            var mergedManagerView = new MergedCellsManagerView(nr);
+            var mergedManagerView = new MergedCellsManagerView(_notificationManager);
             if (mergedManagerView.HasMergedCells())
             {
                 ProgressManager.Update("Opening");
@@ -772,7 +772,7 @@ namespace ZalbeVik.Model.COM
         public PuRange SelectRange(string prompt, string title, object defaultAddress, bool inUsedRange = false)
         {
             // Display Worksheet Range Bock Selection Form for getting ranges
-            PuRange selectionRange = nu.SelectRange(prompt, title, defaultAddress);
+            PuRange selectionRange = _rangeSelector.SelectRange(prompt, title, defaultAddress);
 
             if (selectionRange == null)
             {
@@ -787,7 +787,7 @@ namespace ZalbeVik.Model.COM
                     Range intersect = Application.Intersect(selectionRange.Range, sheet.UsedRange);
                     if (intersect == null)
                     {
-                        nr.AddNotification(new Notification(
+                        _notificationManager.AddNotification(new Notification(
                             Translations.NOTIFICATION_TEXT_THE_SELECTED_RANGE_DOES_NOT_CONTAIN_ANY_DATA,
                             Translations.NOTIFICATION_TITLE_THE_SELECTED_RANGE_DOES_NOT_CONTAIN_ANY_DATA));
                         return null;
@@ -1012,7 +1012,7 @@ namespace ZalbeVik.Model.COM
 
             if (numVisibleCopyRows > numVisibleDestRows || numVisibleCopyColumns > numVisibleDestColumns)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THE_SELECTED_RANGES_MUST_HAVE_THE_SAME_DIMENSIONS,
                     Translations.NOTIFICATION_TITLE_THE_SELECTED_RANGES_MUST_HAVE_THE_SAME_DIMENSIONS));
                 return;
@@ -1036,7 +1036,7 @@ namespace ZalbeVik.Model.COM
             var range = Application.Selection as Range;
             if (range == null)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE,
                     Translations.NOTIFICATION_TITLE_THE_SELECTION_NEEDS_TO_BE_A_RANGE_FOR_THIS_FEATURE));
                 return;
@@ -1065,7 +1065,7 @@ namespace ZalbeVik.Model.COM
         {
             if (selectedRanges.Areas.Count != 2)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_PLEASE_SELECT_EXACTLY_2_RANGES_TO_SWAP_THEIR_POSITIONS,
                     Translations.NOTIFICATION_TITLE_PLEASE_SELECT_EXACTLY_2_RANGES_TO_SWAP_THEIR_POSITIONS));
                 return false;
@@ -1078,7 +1078,7 @@ namespace ZalbeVik.Model.COM
         {
             if (beginRange.Rows.Count != endRange.Rows.Count || beginRange.Columns.Count != endRange.Columns.Count)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THE_SELECTED_RANGES_MUST_HAVE_THE_SAME_DIMENSIONS,
                     Translations.NOTIFICATION_TITLE_THE_SELECTED_RANGES_MUST_HAVE_THE_SAME_DIMENSIONS));
                 return false;
@@ -1106,7 +1106,7 @@ namespace ZalbeVik.Model.COM
 
             if (beginRange == null || endRange == null)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THE_SELECTED_RANGE_DOES_NOT_CONTAIN_ANY_DATA,
                     Translations.NOTIFICATION_TITLE_THE_SELECTED_RANGE_DOES_NOT_CONTAIN_ANY_DATA));
                 return;
@@ -1133,7 +1133,7 @@ namespace ZalbeVik.Model.COM
 
             if (beginRange == null || endRange == null)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_THE_SELECTED_RANGE_DOES_NOT_CONTAIN_ANY_DATA,
                     Translations.NOTIFICATION_TITLE_THE_SELECTED_RANGE_DOES_NOT_CONTAIN_ANY_DATA));
                 return;
@@ -1208,7 +1208,7 @@ namespace ZalbeVik.Model.COM
         {
             if (shapeRange.Count != 2)
             {
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_PLEASE_SELECT_EXACTLY_2_RANGES_TO_SWAP_THEIR_POSITIONS,
                     Translations.NOTIFICATION_TITLE_PLEASE_SELECT_EXACTLY_2_RANGES_TO_SWAP_THEIR_POSITIONS));
                 return;
@@ -1235,7 +1235,7 @@ namespace ZalbeVik.Model.COM
             var ungroupedShapesList = new List<IOfficeShape>();
             foreach (Shape unGroupedShape in unGroupedShapes)
             {
-                ungroupedShapesList.Add(new ExcelShape(unGroupedShape, ns));
+                ungroupedShapesList.Add(new ExcelShape(unGroupedShape, _colorManager));
             }
 
             return ungroupedShapesList;
@@ -1270,7 +1270,7 @@ namespace ZalbeVik.Model.COM
                 }
 
                 ActiveSheet.Range[fullAddress].Select();
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_RANGE_SUCCESSFULLY_FLIPPED_BY_COLUMNS,
                     Translations.NOTIFICATION_TITLE_RANGE_SUCCESSFULLY_FLIPPED_BY_COLUMNS,
                     NotificationType.Success));
@@ -1309,7 +1309,7 @@ namespace ZalbeVik.Model.COM
 
                 ActiveSheet.Range[fullAddress].Select();
 
-                nr.AddNotification(new Notification(
+                _notificationManager.AddNotification(new Notification(
                     Translations.NOTIFICATION_TEXT_RANGE_SUCCESSFULLY_FLIPPED_BY_ROWS,
                     Translations.NOTIFICATION_TITLE_RANGE_SUCCESSFULLY_FLIPPED_BY_ROWS,
                     NotificationType.Success));

@@ -93,11 +93,11 @@ namespace ZalbeVik.Model.TaskPanes
         {
             AttachedCustomTaskPanes.TryGetValue(ActiveOfficeObject, out var taskPane);
 
-            CustomTaskPane? tp = null;
+            CustomTaskPane? attachedTaskPane = null;
 
-            taskPane?.TryGetValue(taskPaneObject.Type, out tp);
+            taskPane?.TryGetValue(taskPaneObject.Type, out attachedTaskPane);
 
-            if(!(tp is null))
+            if(!(attachedTaskPane is null))
             {
                 RemoveTaskPane(taskPaneObject);
 

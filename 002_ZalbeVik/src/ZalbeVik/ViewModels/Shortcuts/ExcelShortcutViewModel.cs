@@ -15,7 +15,7 @@ namespace ZalbeVik.ViewModels.Shortcuts
 
         #region Properties
 
-        private ObservableCollection<ShortcutGroup> gp =
+        private ObservableCollection<ShortcutGroup> _shortCutGroups =
             new ObservableCollection<ShortcutGroup>();
 
         /// <summary>
@@ -23,8 +23,8 @@ namespace ZalbeVik.ViewModels.Shortcuts
         /// </summary>
         public ObservableCollection<ShortcutGroup> ShortCutGroups
         {
-            get { return gp;}
-            set { SetProperty(ref gp, value, "ShortCutGroups"); }
+            get { return _shortCutGroups;}
+            set { SetProperty(ref _shortCutGroups, value, "ShortCutGroups"); }
         }
         #endregion
 

@@ -9,7 +9,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
     partial class ExcelContextMenusControlsBuilder : ContextMenusControlsBuilder
     {
-        private bool buttonAnyMap()
+        private bool RefreshMapsButtonCondition()
         {
             try
             {
@@ -30,7 +30,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
             }
         }
 
-        private void refreshMaps()
+        private void RefreshMapsClicked()
         {
             try
             {

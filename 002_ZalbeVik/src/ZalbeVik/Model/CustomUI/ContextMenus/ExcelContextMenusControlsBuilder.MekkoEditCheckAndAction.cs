@@ -7,7 +7,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
 {
     internal partial class ExcelContextMenusControlsBuilder : ContextMenusControlsBuilder
     {
-        private bool CanCreateImageContextMenus()
+        private bool IsMekkoChart()
         {
             try
             {

@@ -10,7 +10,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
 
     internal partial class ExcelContextMenusControlsBuilder : ContextMenusControlsBuilder
     {
-        private bool AlwaysHideValidationFunc()
+        private bool RefreshSankeyButtonCondition()
         {
             try
             {
@@ -34,7 +34,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
             return false;
         }
 
-        private void ForceShowContextMenuFunc()
+        private void RefreshSankeyCharts()
         {
             try
             {

@@ -65,7 +65,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
         }
 
 
-        private void ContextMenuControl_IsDegreeSelectionClicked()
+        private void EditMapDesignClicked()
         {
             try
             {

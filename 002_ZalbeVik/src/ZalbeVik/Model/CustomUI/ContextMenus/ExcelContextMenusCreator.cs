@@ -17,38 +17,38 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
 
         public IControlContainer GetArtifact()
         {
-            ContextMenusObject backstage = GetControlBase<ContextMenusObject>("contextMenus");
+            ContextMenusObject contextMenus = GetControlBase<ContextMenusObject>("contextMenus");
 
 
-            backstage.AddChildren(CreateContextMenusCell());
-            backstage.AddChildren(CreateContextMenusShape());
-            backstage.AddChildren(CreateContextMenusObjectsGroup());
-            backstage.AddChildren(CreateContextMenusFreeForm());
-            backstage.AddChildren(CreateContextMenusChartSeries());
-            backstage.AddChildren(CreateContextMenusShapeConnector());
+            contextMenus.AddChildren(CreateContextMenusCell());
+            contextMenus.AddChildren(CreateContextMenusShape());
+            contextMenus.AddChildren(CreateContextMenusObjectsGroup());
+            contextMenus.AddChildren(CreateContextMenusFreeForm());
+            contextMenus.AddChildren(CreateContextMenusChartSeries());
+            contextMenus.AddChildren(CreateContextMenusShapeConnector());
 
-            return backstage;
+            return contextMenus;
         }
 
         private IControlContainer CreateContextMenusCell()
         {
-            ContextMenuObject contextMenusRow = GetControlBase<ContextMenuObject>(ExcelContextMenusConstantsIds.CONTEXT_MENU_CELL);
-            contextMenusRow.AddChild(GetControlBase(ExcelContextMenusConstantsIds.BTN_CALENDAR));
+            ContextMenuObject contextMenuCell = GetControlBase<ContextMenuObject>(ExcelContextMenusConstantsIds.CONTEXT_MENU_CELL);
+            contextMenuCell.AddChild(GetControlBase(ExcelContextMenusConstantsIds.BTN_CALENDAR));
 
-            return contextMenusRow;
+            return contextMenuCell;
         }
 
         private IControlContainer CreateContextMenusShape()
         {
             ContextMenuObject contextMenuObject = GetControlBase<ContextMenuObject>("ContextMenuShape");
 
-            ContextMenuMenu contentMenuCellGroup = GetControlBase<ContextMenuMenu>("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_MENU");
-            contentMenuCellGroup.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_VALUE"));
-            contentMenuCellGroup.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_PERCENT"));
-            contentMenuCellGroup.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_CAGR"));
+            ContextMenuMenu trendLabelMenu = GetControlBase<ContextMenuMenu>("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_MENU");
+            trendLabelMenu.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_VALUE"));
+            trendLabelMenu.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_PERCENT"));
+            trendLabelMenu.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_CAGR"));
 
 
-            contextMenuObject.AddChild(contentMenuCellGroup);
+            contextMenuObject.AddChild(trendLabelMenu);
             contextMenuObject.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_RANGE"));
 
             CreateGalleryIconStyle(contextMenuObject);
@@ -60,12 +60,12 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
         {
             ContextMenuObject contextMenuShapeConnector = GetControlBase<ContextMenuObject>("ContextMenuShapeConnector");
 
-            ContextMenuMenu ContextMenuBtnTrendArrowChangeChartSeriesTrendLblMenu = GetControlBase<ContextMenuMenu>("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_MENU");
-            ContextMenuBtnTrendArrowChangeChartSeriesTrendLblMenu.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_VALUE"));
-            ContextMenuBtnTrendArrowChangeChartSeriesTrendLblMenu.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_PERCENT"));
-            ContextMenuBtnTrendArrowChangeChartSeriesTrendLblMenu.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_CAGR"));
+            ContextMenuMenu trendArrowLabelMenu = GetControlBase<ContextMenuMenu>("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_MENU");
+            trendArrowLabelMenu.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_VALUE"));
+            trendArrowLabelMenu.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_PERCENT"));
+            trendArrowLabelMenu.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_LBL_CAGR"));
 
-            contextMenuShapeConnector.AddChild(ContextMenuBtnTrendArrowChangeChartSeriesTrendLblMenu);
+            contextMenuShapeConnector.AddChild(trendArrowLabelMenu);
             contextMenuShapeConnector.AddChild(GetControlBase("CONTEXT_MENU_BTN_TREND_ARROW_CHANGE_CHART_SERIES_TREND_RANGE"));
 
             return contextMenuShapeConnector;

@@ -29,9 +29,9 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         private IControlContainer CreateTabs()
         {
             var ribbonTabs = new RibbonTabs();
-            var oRibbonTab = GetControlBase<RibbonTab>("Power-user");
-            oRibbonTab.AddChildren(CreatePowerUserGroups());
-            ribbonTabs.AddChildren(oRibbonTab);
+            var tabPowerUser = GetControlBase<RibbonTab>("Power-user");
+            tabPowerUser.AddChildren(CreatePowerUserGroups());
+            ribbonTabs.AddChildren(tabPowerUser);
 
             return ribbonTabs;
         }
@@ -135,27 +135,27 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             var groupCharts = GetControlBase<RibbonGroup>("groupCharts");
 
-            var onbSplitButtonCharts = GetControlBase<RibbonSplitButton>("splitButtonCharts");
-            onbSplitButtonCharts.AddChild(GetControlBase("btnDefaultCharts"));
+            var splitButtonCharts = GetControlBase<RibbonSplitButton>("splitButtonCharts");
+            splitButtonCharts.AddChild(GetControlBase("btnDefaultCharts"));
 
-            var onbmenuCharts = GetControlBase<RibbonMenu>("menuCharts");
-            onbmenuCharts.AddChild(GetControlBase("btnCreateMekkoChart"));
-            onbmenuCharts.AddChild(GetControlBase("btnCreateSankeyChart"));
-            onbmenuCharts.AddChild(
+            var menuCharts = GetControlBase<RibbonMenu>("menuCharts");
+            menuCharts.AddChild(GetControlBase("btnCreateMekkoChart"));
+            menuCharts.AddChild(GetControlBase("btnCreateSankeyChart"));
+            menuCharts.AddChild(
                 GetControlBase("btnCreateWaterfallChart"));
-            onbmenuCharts.AddChild(
+            menuCharts.AddChild(
                 GetControlBase("btnCreateTornadoChart"));
-            onbSplitButtonCharts.AddChildren(onbmenuCharts);
+            splitButtonCharts.AddChildren(menuCharts);
 
-            var lstCharts = new List<ControlBase>()
+            var children = new List<ControlBase>()
             {
                 GetControlBase("btnCopyChartDimensionsExcel"),
                 GetControlBase("btnPasteChartDimensionsExcel")
             };
 
-            lstCharts.Add(onbSplitButtonCharts);
+            children.Add(splitButtonCharts);
 
-            groupCharts.AddChildren(lstCharts);
+            groupCharts.AddChildren(children);
 
             return groupCharts;
         }

@@ -139,8 +139,8 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                 _notificationManager.AddNotification(new LeftPositionNotification(Translations.NOTIFICATION_TEXT_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER, Translations.NOTIFICATION_TITLE_SOME_OPTIONS_ARE_NOT_AVAILABLE_IN_THE_CURRENT_VERSION_PLEASE_CLICK_HERE_TO_UPDATE_POWER_USER, NotificationType.Information, () => PowerUser.Model.Notifications.OfficeActions.OpenAboutYourLicenseView(customUiUpdater, _installationService, VersionManager, _notificationManager, _emailService, _emailActions)), true);
             }
 
-            var rg = ChartHelper.GetRange(shapeGroup.RangeName, out var sheetName);
-            tornadoChartSettings.RangeAddress = "'" + sheetName + @"'!" + rg.Address;
+            var range = ChartHelper.GetRange(shapeGroup.RangeName, out var sheetName);
+            tornadoChartSettings.RangeAddress = "'" + sheetName + @"'!" + range.Address;
 
             InitializeSeries(tornadoChartSettings, shape);
             InitializeChart(tornadoChartSettings, shape);
@@ -387,14 +387,14 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                         var value = ChartManager.GetDataLabelValue(text);
                         var percent = ChartManager.GetDataLabelPercentage(text);
 
-                        var vs = Helper.GetDecimalsCount(value);
-                        var ps = Helper.GetDecimalsCount(percent);
+                        var valueDecimalsCount = Helper.GetDecimalsCount(value);
+                        var percentageDecimalsCount = Helper.GetDecimalsCount(percent);
 
-                        if (vs > tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues)
+                        if (valueDecimalsCount > tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues)
                         {
-                            if (vs <= MAX_DECIMALS)
+                            if (valueDecimalsCount <= MAX_DECIMALS)
                             {
-                                tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues = vs;
+                                tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues = valueDecimalsCount;
                             }
                             else
                             {
@@ -402,11 +402,11 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                             }
                         }
 
-                        if (ps > tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage)
+                        if (percentageDecimalsCount > tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage)
                         {
-                            if (ps <= MAX_DECIMALS)
+                            if (percentageDecimalsCount <= MAX_DECIMALS)
                             {
-                                tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage = ps;
+                                tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage = percentageDecimalsCount;
                             }
                             else
                             {
@@ -594,8 +594,8 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
             var leftWidth = MAX_LEFT_WIDTH * (float)(maxValue / maxRange);
             var rightWidth = MAX_RIGHT_WIDTH * (float)(maxPercent / maxRange);
 
-            var sField = companySeries[0];
-            var mField = companySeries[1];
+            var leftSeries = companySeries[0];
+            var rightSeries = companySeries[1];
 
             var companyTotalShape = WorksheetHelper.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle,
                 startLeft + DATA_SHAPE_ETIQUETTE_WIDTH + leftWidth - SERIES_SHAPE_WIDTH, startTop,
@@ -603,13 +603,13 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
 
             companyTotalShape.FillVisible = MsoTriState.msoFalse;
             companyTotalShape.LineVisible = MsoTriState.msoFalse;
-            companyTotalShape.Text = ChartManager.GetSeriesShapeText(sField, tornadoChartSettings.ExcelChartsTotalsSeriesValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, tornadoChartSettings.ExcelChartsTotalsSeriesPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked);
+            companyTotalShape.Text = ChartManager.GetSeriesShapeText(leftSeries, tornadoChartSettings.ExcelChartsTotalsSeriesValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, tornadoChartSettings.ExcelChartsTotalsSeriesPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked);
             companyTotalShape.ParagraphFormatAlignment2 = MsoParagraphAlignment.msoAlignRight;
             companyTotalShape.VerticalAnchor2 = MsoVerticalAnchor.msoAnchorMiddle;
             companyTotalShape.FontBold = MsoTriState.msoTrue;
             companyTotalShape.FontFillForeColor = ColorHelper.BlackColor;
             companyTotalShape.Name = "POWER_USER_TORNADO_CHART_SERIE_SHAPE";
-            var companyTotalShapeDatum = sField;
+            var companyTotalShapeDatum = leftSeries;
             companyTotalShape.AlternativeText = companyTotalShapeDatum.Serialize();
             companyTotalShape.Select(false);
 
@@ -619,13 +619,13 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
 
             marketTotalShape.FillVisible = MsoTriState.msoFalse;
             marketTotalShape.LineVisible = MsoTriState.msoFalse;
-            marketTotalShape.Text = ChartManager.GetSeriesShapeText(mField, tornadoChartSettings.ExcelChartsTotalsSeriesValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, tornadoChartSettings.ExcelChartsTotalsSeriesPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked);
+            marketTotalShape.Text = ChartManager.GetSeriesShapeText(rightSeries, tornadoChartSettings.ExcelChartsTotalsSeriesValuesNumberIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsValues, tornadoChartSettings.ExcelChartsTotalsSeriesPercentageIsChecked, tornadoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage, tornadoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked);
             marketTotalShape.ParagraphFormatAlignment2 = MsoParagraphAlignment.msoAlignLeft;
             marketTotalShape.VerticalAnchor2 = MsoVerticalAnchor.msoAnchorMiddle;
             marketTotalShape.FontBold = MsoTriState.msoTrue;
             marketTotalShape.FontFillForeColor = ColorHelper.BlackColor;
             marketTotalShape.Name = "POWER_USER_TORNADO_CHART_SERIE_SHAPE";
-            var marketTotalShapeDatum = mField;
+            var marketTotalShapeDatum = rightSeries;
             marketTotalShape.AlternativeText = marketTotalShapeDatum.Serialize();
             marketTotalShape.Select(false);
 
@@ -643,7 +643,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                 var leftDataShape = (float)(MAX_LEFT_WIDTH * leftCell.Value / maxRange);
                 var leftChart = WorksheetHelper.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, startLeft + DATA_SHAPE_ETIQUETTE_WIDTH + leftWidth - leftDataShape, top, leftDataShape, SHAPE_HEIGHT);
                 leftChart.Name = "POWER_USER_TORNADO_CHART_DATA_SHAPE";
-                var leftChartDatum = new PuSeries(sField, marketSerieField);
+                var leftChartDatum = new PuSeries(leftSeries, marketSerieField);
                 leftChart.AlternativeText = leftChartDatum.Serialize();
                 leftChart.Select(false);
 
@@ -651,7 +651,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                 var rightDataShape = (float)(MAX_RIGHT_WIDTH * rightCell.Value / maxRange);
                 var rightChart = WorksheetHelper.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle, startLeft + DATA_SHAPE_ETIQUETTE_WIDTH + leftWidth + CATEGORY_MARGIN + CATEGORY_WIDTH + CATEGORY_MARGIN, top, rightDataShape, SHAPE_HEIGHT);
                 rightChart.Name = "POWER_USER_TORNADO_CHART_DATA_SHAPE";
-                var rightChartDatum = new PuSeries(mField, marketSerieField);
+                var rightChartDatum = new PuSeries(rightSeries, marketSerieField);
                 rightChart.AlternativeText = rightChartDatum.Serialize();
                 rightChart.Select(false);
 
@@ -680,9 +680,9 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                 leftLabel.Name = "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE";
                 var leftLabelDatum = new PuExcelChartSeries("", leftCell.Value, leftCell.Value / puAddressData.GetTotalWeight())
                 {
-                    Id = sField.Id
+                    Id = leftSeries.Id
                 };
-                leftLabel.AlternativeText = new PuSeries(sField, marketSerieField)
+                leftLabel.AlternativeText = new PuSeries(leftSeries, marketSerieField)
                 {
                     DataExcelChartSeries = leftLabelDatum
                 }.Serialize();
@@ -699,9 +699,9 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                 rightLabel.Name = "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE";
                 var rightLabelDatum = new PuExcelChartSeries("", rightCell.Value, rightCell.Value / puAddressData.GetTotalWeight())
                 {
-                    Id = mField.Id
+                    Id = rightSeries.Id
                 };
-                rightLabel.AlternativeText = new PuSeries(mField, marketSerieField)
+                rightLabel.AlternativeText = new PuSeries(rightSeries, marketSerieField)
                 {
                     DataExcelChartSeries = rightLabelDatum
                 }.Serialize();
@@ -709,7 +709,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
 
                 // Customize Data Chart
                 leftChart.FillVisible = MsoTriState.msoTrue;
-                if (tornadoChartSettings.SeriesSettings.TryGetValue(sField.Name, out var settings))
+                if (tornadoChartSettings.SeriesSettings.TryGetValue(leftSeries.Name, out var settings))
                 {
                     leftChart.FillForeColor = settings.FillColor;
                     leftLabel.FontFillForeColor = settings.LabelColor;
@@ -727,7 +727,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                 }
 
                 rightChart.FillVisible = MsoTriState.msoTrue;
-                if (tornadoChartSettings.SeriesSettings.TryGetValue(mField.Name, out var rightSettings))
+                if (tornadoChartSettings.SeriesSettings.TryGetValue(rightSeries.Name, out var rightSettings))
                 {
                     rightChart.FillForeColor = rightSettings.FillColor;
                     rightLabel.FontFillForeColor = rightSettings.LabelColor;

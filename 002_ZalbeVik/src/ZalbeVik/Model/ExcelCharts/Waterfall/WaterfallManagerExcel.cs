@@ -836,9 +836,9 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
             IOfficeShape groupForm = WorksheetHelper.GroupShapes(WorksheetHelper.GetSelectedShapes());
             groupForm.Name = ChartShapeName;
             //Saving Info
-            var water = new ChartShapeGroup(VersionManager, puAddressData.RangeName, VersionManager.CurrentVersion);
+            var chartShapeGroup = new ChartShapeGroup(VersionManager, puAddressData.RangeName, VersionManager.CurrentVersion);
 
-            groupForm.AlternativeText = water.Serialize();
+            groupForm.AlternativeText = chartShapeGroup.Serialize();
 
             for (int i = groupForm.GroupItemsOfficeShape.Count; i >= 1; i--)
             {
