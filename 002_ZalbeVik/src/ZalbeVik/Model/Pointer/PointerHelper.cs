@@ -101,25 +101,25 @@ namespace ZalbeVik.Model.Pointer
             {
                 return;
             }
-            FormatCondition formatCondition = (FormatCondition)range
+            FormatCondition rowFormatCondition = (FormatCondition)range
                 .EntireRow
                 .FormatConditions
                 .Add(XlFormatConditionType.xlExpression, Type.Missing, POINTER_FORMULA,
                     Type.Missing, Type.Missing,
                     Type.Missing, Type.Missing);
-            formatCondition.Interior.Color = PuColor.CreateFromHtmlColor(pointerColor).ToWin32Color();
-            formatCondition.Borders.Color = ColorHelper.WhiteColor.ToWin32Color();
-            formatCondition.SetFirstPriority();
-            FormatCondition format2 = (FormatCondition)range
+            rowFormatCondition.Interior.Color = PuColor.CreateFromHtmlColor(pointerColor).ToWin32Color();
+            rowFormatCondition.Borders.Color = ColorHelper.WhiteColor.ToWin32Color();
+            rowFormatCondition.SetFirstPriority();
+            FormatCondition columnFormatCondition = (FormatCondition)range
                 .EntireColumn
                 .FormatConditions
                 .Add(XlFormatConditionType.xlExpression,
                     Type.Missing, POINTER_FORMULA,
                     Type.Missing, Type.Missing,
                     Type.Missing, Type.Missing);
-            format2.Interior.Color = PuColor.CreateFromHtmlColor(pointerColor).ToWin32Color();
-            format2.Borders.Color = ColorHelper.WhiteColor.ToWin32Color();
-            format2.SetFirstPriority();
+            columnFormatCondition.Interior.Color = PuColor.CreateFromHtmlColor(pointerColor).ToWin32Color();
+            columnFormatCondition.Borders.Color = ColorHelper.WhiteColor.ToWin32Color();
+            columnFormatCondition.SetFirstPriority();
 
             Hide(range.FormatConditions);
         }

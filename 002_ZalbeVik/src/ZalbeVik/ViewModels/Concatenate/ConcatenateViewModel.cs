@@ -174,12 +174,12 @@ namespace ZalbeVik.ViewModels.Concatenate
 			}
 		}
 
-		private ICommand _ok;
+		private ICommand _okCommand;
 		public ICommand OkCommand
 		{
 			get
 			{
-				return _ok ?? (_ok = RelayCommandFactory.CreateRelayCommand(() =>
+				return _okCommand ?? (_okCommand = RelayCommandFactory.CreateRelayCommand(() =>
 				{
 					try
 					{

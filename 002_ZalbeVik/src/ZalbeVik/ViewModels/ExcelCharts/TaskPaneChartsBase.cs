@@ -198,11 +198,11 @@ namespace ZalbeVik.ViewModels.ExcelCharts
                                                                        new ChartShapeGroupJsonConverter(
                                                                            VersionManager)));
 
-                                                           var rangeAddress =
+                                                           var range =
                                                                ChartHelper.GetRange(chartShapeGroup.RangeName,
-                                                                   out string ws);
-                                                           ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(ws).Activate();
-                                                           rangeAddress.Select();
+                                                                   out string sheetName);
+                                                           ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(sheetName).Activate();
+                                                           range.Select();
                                                        }));
 
         public string NewHexaColor

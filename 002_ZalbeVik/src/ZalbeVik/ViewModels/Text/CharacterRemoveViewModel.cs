@@ -161,9 +161,9 @@ internal class CharacterRemoveViewModel(IWorksheetHelper worksheetHelper)
 								if (IsLineBreaksAndNonPrintingCharacters)
 								{
 									var formulaAddress = FormulaParamAddress.Create(ExcelCellAddressHelpers.GetRangeAddress(column, row, BaseIndex.One));
-									var c = 1;
-									worksheetHelper.GetEmptyCell(c, 11229, ref c);
-									Range cellForFormula = PuRange.Worksheet.Cells[c, 11229];
+									var rowIndex = 1;
+									worksheetHelper.GetEmptyCell(rowIndex, 11229, ref rowIndex);
+									Range cellForFormula = PuRange.Worksheet.Cells[rowIndex, 11229];
 									cellForFormula.SetFormula(FormulaHelper.Clean(formulaAddress));
 									range.Value2 = cellForFormula.Value2;
 									cellForFormula.Clear();

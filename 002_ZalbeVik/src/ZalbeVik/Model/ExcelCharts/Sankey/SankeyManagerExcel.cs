@@ -371,12 +371,12 @@ namespace ZalbeVik.Model.ExcelCharts.Sankey
         {
             for (var i = 1; i <= shapeRange.GroupItemsOfficeShape.Count; i++)
             {
-                var tmp = shapeRange.GroupItemsOfficeShape[i - 1];
-                switch (tmp.Name)
+                var shapeItem = shapeRange.GroupItemsOfficeShape[i - 1];
+                switch (shapeItem.Name)
                 {
                     case "POWER_USER_SANKEY_CHART_SUB_CATEGORY_SHAPE":
                     case "POWER_USER_SANKEY_CHART_SUB_SERIE_SHAPE":
-                        tmp.ZOrder(MsoZOrderCmd.msoBringToFront);
+                        shapeItem.ZOrder(MsoZOrderCmd.msoBringToFront);
                         break;
                 }
             }

@@ -191,14 +191,14 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Mekko
                         {
                             if (officeShape.AlternativeText.Deserialize<PuSeries>().DataExcelChartSeries is PuExcelChartSeries data)
                             {
-                                double data_Value = data.Value;
-                                double data_Percentage = data.Percentage;
+                                double value = data.Value;
+                                double percentage = data.Percentage;
                                 if (_excelChartsTotalsLabelsValuesNumberIsChecked)
                                 {
-                                    officeShape.Text = PowerUser.Model.ExcelCharts.ChartManager.GetWeightValue(data_Value, _excelChartsNumberFormatsThousandsSeparatorIsChecked, _excelChartsNumberFormatsDecimalsValues);
+                                    officeShape.Text = PowerUser.Model.ExcelCharts.ChartManager.GetWeightValue(value, _excelChartsNumberFormatsThousandsSeparatorIsChecked, _excelChartsNumberFormatsDecimalsValues);
                                 }
-                                officeShape.Text = PowerUser.Model.ExcelCharts.ChartManager.GetDataShapeText(data_Value, _excelChartsTotalsLabelsValuesNumberIsChecked,
-                                    _excelChartsNumberFormatsThousandsSeparatorIsChecked, _excelChartsNumberFormatsDecimalsValues, data_Percentage,
+                                officeShape.Text = PowerUser.Model.ExcelCharts.ChartManager.GetDataShapeText(value, _excelChartsTotalsLabelsValuesNumberIsChecked,
+                                    _excelChartsNumberFormatsThousandsSeparatorIsChecked, _excelChartsNumberFormatsDecimalsValues, percentage,
                                     _excelChartsTotalsLabelsPercentageIsChecked, _excelChartsNumberFormatsDecimalsPercentage);
                             }
                         }
@@ -223,26 +223,26 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Mekko
 
             foreach (var officeShape in _shape.GroupItemsOfficeShape)
             {
-                var altTex = officeShape.AlternativeText;
+                var altText = officeShape.AlternativeText;
                 switch (officeShape.Name)
                 {
                     case PowerUser.Model.ExcelCharts.Mekko.MekkoChartSettings.DataLabelsShapeName:
                         {
-                            var excelSeriesVmDataLabelShape = new PuExcelSeriesViewModel { ExcelChartSeries = altTex.Deserialize<PuSeries>().Series1 };
+                            var excelSeriesVmDataLabelShape = new PuExcelSeriesViewModel { ExcelChartSeries = altText.Deserialize<PuSeries>().Series1 };
                             UpdateData(excelSeriesVmDataLabelShape, officeShape, newFillColor, newLabelColor, isBold, isItalic, labelSize);
                             break;
                         }
 
                     case PowerUser.Model.ExcelCharts.Mekko.MekkoChartSettings.DataShapeName:
                         {
-                            var excelSeriesVmDataLabelShape = new PuExcelSeriesViewModel { ExcelChartSeries = altTex.Deserialize<PuSeries>().Series1 }; ;
+                            var excelSeriesVmDataLabelShape = new PuExcelSeriesViewModel { ExcelChartSeries = altText.Deserialize<PuSeries>().Series1 }; ;
                             UpdateData(excelSeriesVmDataLabelShape, officeShape, newFillColor, newLabelColor, isBold, isItalic, labelSize);
                             break;
                         }
 
                     case PowerUser.Model.ExcelCharts.Mekko.MekkoChartSettings.SerieColorShapeName:
                         {
-                            var excelSeriesVmColorShape = new PuExcelSeriesViewModel { ExcelChartSeries = altTex.Deserialize<PuExcelChartSeries>() };
+                            var excelSeriesVmColorShape = new PuExcelSeriesViewModel { ExcelChartSeries = altText.Deserialize<PuExcelChartSeries>() };
                             if (excelSeriesVmColorShape.ExcelChartSeries.Id == CurrentExcelSeriesVm.ExcelChartSeries.Id)
                                 officeShape.FillForeColor = newFillColor;
 

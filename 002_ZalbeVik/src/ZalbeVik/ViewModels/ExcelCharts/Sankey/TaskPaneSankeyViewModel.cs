@@ -157,20 +157,20 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
 
         protected override void UpdateShapes(bool updateSeries, bool updateMarkets, bool updateTotals, bool updateLabels)
         {
-            foreach (var cs in _shape.GroupItemsOfficeShape)
+            foreach (var officeShape in _shape.GroupItemsOfficeShape)
             {
-                if (SankeyManagerExcel.IsImmutableShape(cs))
+                if (SankeyManagerExcel.IsImmutableShape(officeShape))
                     continue;
 
-                TryUpdateShapes(cs, updateTotals);
-                switch (cs.Name)
+                TryUpdateShapes(officeShape, updateTotals);
+                switch (officeShape.Name)
                 {
                     case "POWER_USER_SANKEY_CHART_SERIE_SHAPE":
                         if (!updateSeries)
                             continue;
-                        var series = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
-                        series.Name = ChartManager.GetMarketName(cs);
-                        cs.Text = ChartManager.GetMarketShapeText(
+                        var series = officeShape.AlternativeText.Deserialize<PuExcelChartSeries>();
+                        series.Name = ChartManager.GetMarketName(officeShape);
+                        officeShape.Text = ChartManager.GetMarketShapeText(
                             series,
                             true,
                             _excelChartsTotalsSeriesValuesNumberIsChecked,
@@ -182,9 +182,9 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
                     case "POWER_USER_SANKEY_CHART_CATEGORY_SHAPE":
                         if (!updateMarkets)
                             continue;
-                        var category = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
-                        category.Name = ChartManager.GetMarketName(cs);
-                        cs.Text = ChartManager.GetMarketShapeText(
+                        var category = officeShape.AlternativeText.Deserialize<PuExcelChartSeries>();
+                        category.Name = ChartManager.GetMarketName(officeShape);
+                        officeShape.Text = ChartManager.GetMarketShapeText(
                             category,
                             true,
                             _excelChartsTotalsCategoryValuesNumberIsChecked,
@@ -197,17 +197,17 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
                     case "POWER_USER_SANKEY_CHART_SUB_CATEGORY_SHAPE":
                         if (updateLabels)
                         {
-                            var serie = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
+                            var serie = officeShape.AlternativeText.Deserialize<PuExcelChartSeries>();
                             var value = serie.Value;
                             var percentage = serie.Percentage;
                             if (_excelChartsTotalsLabelsValuesNumberIsChecked)
                             {
-                                cs.Text = ChartManager.GetWeightValue(
+                                officeShape.Text = ChartManager.GetWeightValue(
                                     value,
                                     _excelChartsNumberFormatsThousandsSeparatorIsChecked,
                                     _excelChartsNumberFormatsDecimalsValues);
                             }
-                            cs.Text = ChartManager.GetDataShapeText(
+                            officeShape.Text = ChartManager.GetDataShapeText(
                                 value,
                                 _excelChartsTotalsLabelsValuesNumberIsChecked,
                                 _excelChartsNumberFormatsThousandsSeparatorIsChecked,
@@ -233,13 +233,13 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
             var fillColor = PuColor.CreateFromHtmlColor(fillHexaColor);
             var labelColor = PuColor.CreateFromHtmlColor(labelHexaColor);
 
-            foreach (var cs in _shape.GroupItemsOfficeShape)
+            foreach (var officeShape in _shape.GroupItemsOfficeShape)
             {
-                if (SankeyManagerExcel.IsImmutableShape(cs))
+                if (SankeyManagerExcel.IsImmutableShape(officeShape))
                     continue;
 
-                var alternativeText = cs.AlternativeText;
-                switch (cs.Name)
+                var alternativeText = officeShape.AlternativeText;
+                switch (officeShape.Name)
                 {
                     case "POWER_USER_SANKEY_CHART_SERIE_SHAPE":
                     case "POWER_USER_SANKEY_CHART_SUB_SERIE_SHAPE":
@@ -250,17 +250,17 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
                         };
                         if (sankeySerie.ExcelChartSeries.Id != CurrentExcelSeriesVm.ExcelChartSeries.Id)
                             continue;
-                        cs.FillForeColor = fillColor;
-                        cs.FontFillForeColor = labelColor;
-                        cs.FontItalic = isItalic
+                        officeShape.FillForeColor = fillColor;
+                        officeShape.FontFillForeColor = labelColor;
+                        officeShape.FontItalic = isItalic
                             ? Microsoft.Office.Core.MsoTriState.msoTrue
                             : Microsoft.Office.Core.MsoTriState.msoFalse;
-                        cs.FontBold = isBold
+                        officeShape.FontBold = isBold
                             ? Microsoft.Office.Core.MsoTriState.msoTrue
                             : Microsoft.Office.Core.MsoTriState.msoFalse;
                         if (labelSize < 1.0f)
                             continue;
-                        cs.FontSize = labelSize;
+                        officeShape.FontSize = labelSize;
                         continue;
                     case "POWER_USER_SANKEY_CHART_CONNECTOR_SHAPE":
                         var connectorSerie = new PuExcelSeriesViewModel
@@ -269,7 +269,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Sankey
                         };
                         if (connectorSerie.ExcelChartSeries.Id != CurrentExcelSeriesVm.ExcelChartSeries.Id)
                             continue;
-                        cs.LineForeColor = fillColor;
+                        officeShape.LineForeColor = fillColor;
                         continue;
                     default:
                         continue;

@@ -140,17 +140,17 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
         {
             try
             {
-                foreach (var cs in _shape.GroupItemsOfficeShape)
+                foreach (var officeShape in _shape.GroupItemsOfficeShape)
                 {
-                    TryUpdateShapes(cs, updateTotals);
-                    switch (cs.Name)
+                    TryUpdateShapes(officeShape, updateTotals);
+                    switch (officeShape.Name)
                     {
                         case "POWER_USER_TORNADO_CHART_SERIE_SHAPE":
                             if (!updateSeries)
                                 break;
-                            var series = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
-                            series.Name = ChartManager.GetSeriesName(cs);
-                            cs.Text = ChartManager.GetSeriesShapeText(
+                            var series = officeShape.AlternativeText.Deserialize<PuExcelChartSeries>();
+                            series.Name = ChartManager.GetSeriesName(officeShape);
+                            officeShape.Text = ChartManager.GetSeriesShapeText(
                                 series,
                                 _excelChartsTotalsSeriesValuesNumberIsChecked,
                                 _excelChartsNumberFormatsDecimalsValues,
@@ -161,10 +161,10 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
                         case "POWER_USER_TORNADO_CHART_CATEGORY_LABEL_SHAPE":
                             if (!updateMarkets)
                                 break;
-                            cs.Visible = Microsoft.Office.Core.MsoTriState.msoTrue;
-                            var categoryLabel = cs.AlternativeText.Deserialize<PuExcelChartSeries>();
-                            categoryLabel.Name = ChartManager.GetMarketName(cs);
-                            cs.Text = ChartManager.GetMarketShapeText(
+                            officeShape.Visible = Microsoft.Office.Core.MsoTriState.msoTrue;
+                            var categoryLabel = officeShape.AlternativeText.Deserialize<PuExcelChartSeries>();
+                            categoryLabel.Name = ChartManager.GetMarketName(officeShape);
+                            officeShape.Text = ChartManager.GetMarketShapeText(
                                 categoryLabel,
                                 true,
                                 _excelChartsTotalsCategoryValuesNumberIsChecked,
@@ -176,19 +176,19 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
                         case "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE":
                             if (updateLabels)
                             {
-                                var serie = cs.AlternativeText.Deserialize<PuSeries>().DataExcelChartSeries;
+                                var serie = officeShape.AlternativeText.Deserialize<PuSeries>().DataExcelChartSeries;
                                 if (serie != null)
                                 {
                                     var value = serie.Value;
                                     var percentage = serie.Percentage;
                                     if (_excelChartsTotalsLabelsValuesNumberIsChecked)
                                     {
-                                        cs.Text = ChartManager.GetWeightValue(
+                                        officeShape.Text = ChartManager.GetWeightValue(
                                             value,
                                             _excelChartsNumberFormatsThousandsSeparatorIsChecked,
                                             _excelChartsNumberFormatsDecimalsValues);
                                     }
-                                    cs.Text = ChartManager.GetDataShapeText(
+                                    officeShape.Text = ChartManager.GetDataShapeText(
                                         value,
                                         _excelChartsTotalsLabelsValuesNumberIsChecked,
                                         _excelChartsNumberFormatsThousandsSeparatorIsChecked,
@@ -196,8 +196,8 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
                                         percentage,
                                         _excelChartsTotalsLabelsPercentageIsChecked,
                                         _excelChartsNumberFormatsDecimalsPercentage);
-                                    cs.WordWrap = Microsoft.Office.Core.MsoTriState.msoFalse;
-                                    cs.AutoSize = Microsoft.Office.Core.MsoAutoSize.msoAutoSizeShapeToFitText;
+                                    officeShape.WordWrap = Microsoft.Office.Core.MsoTriState.msoFalse;
+                                    officeShape.AutoSize = Microsoft.Office.Core.MsoAutoSize.msoAutoSizeShapeToFitText;
                                 }
                             }
                             break;
@@ -224,10 +224,10 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
             var fillColor = PuColor.CreateFromHtmlColor(fillHexaColor);
             var labelColor = PuColor.CreateFromHtmlColor(labelHexaColor);
 
-            foreach (var cs in _shape.GroupItemsOfficeShape)
+            foreach (var officeShape in _shape.GroupItemsOfficeShape)
             {
-                var alternativeText = cs.AlternativeText;
-                switch (cs.Name)
+                var alternativeText = officeShape.AlternativeText;
+                switch (officeShape.Name)
                 {
                     case "POWER_USER_TORNADO_CHART_DATA_SHAPE":
                         var tornadoSerie = new PuExcelSeriesViewModel
@@ -237,7 +237,7 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
                         };
                         if (tornadoSerie.ExcelChartSeries.Id != CurrentExcelSeriesVm.ExcelChartSeries.Id)
                             break;
-                        cs.FillForeColor = fillColor;
+                        officeShape.FillForeColor = fillColor;
                         break;
                     case "POWER_USER_TORNADO_CHART_DATA_LABEL_SHAPE":
                         var tornadoLabelSerie = new PuExcelSeriesViewModel
@@ -247,15 +247,15 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Tornado
                         };
                         if (tornadoLabelSerie.ExcelChartSeries.Id != CurrentExcelSeriesVm.ExcelChartSeries.Id)
                             break;
-                        cs.FontFillForeColor = labelColor;
-                        cs.FontItalic = isItalic
+                        officeShape.FontFillForeColor = labelColor;
+                        officeShape.FontItalic = isItalic
                             ? Microsoft.Office.Core.MsoTriState.msoTrue
                             : Microsoft.Office.Core.MsoTriState.msoFalse;
-                        cs.FontBold = isBold
+                        officeShape.FontBold = isBold
                             ? Microsoft.Office.Core.MsoTriState.msoTrue
                             : Microsoft.Office.Core.MsoTriState.msoFalse;
                         if (labelSize >= 1.0f)
-                            cs.FontSize = labelSize;
+                            officeShape.FontSize = labelSize;
                         break;
                     default:
                         break;

@@ -220,11 +220,11 @@ namespace ZalbeVik.ViewModels.ExcelCharts.Waterfall
                         UpdateData(excelSeriesVmDataShape, shape, newFillColor, newLabelColor, isBold, isItalic, labelSize);
                         break;
                     case "POWER_USER_WATER_FALL_CHART_SERIE_COLOR_SHAPE":
-                        var excelSeriesVmMarketShape1 = new PuExcelSeriesViewModel
+                        var excelSeriesVmColorShape = new PuExcelSeriesViewModel
                         {
                             ExcelChartSeries = alternativeText.Deserialize<PuExcelChartSeries>()
                         };
-                        if (excelSeriesVmMarketShape1.ExcelChartSeries.Id == CurrentExcelSeriesVm.ExcelChartSeries.Id)
+                        if (excelSeriesVmColorShape.ExcelChartSeries.Id == CurrentExcelSeriesVm.ExcelChartSeries.Id)
                         {
                             shape.FillForeColor = newFillColor;
                         }

@@ -528,16 +528,16 @@ namespace ZalbeVik.ViewModels.Library.Templates
         {
             if (IsConfigureLibraries)
             {
-                var ludm = (ConfiguredLibraryUpdateMode)sender;
+                var mode = (ConfiguredLibraryUpdateMode)sender;
                 PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(ConfiguredTemplatesLibraries);
 
-                switch (ludm)
+                switch (mode)
                 {
                     case ConfiguredLibraryUpdateMode.Add:
                         if (!HorizontalCategories.Any(h => h.Id == CONFIGURED_TEMPLATE_CATEGORY_ID))
                         {
-                            var Category = GetHorizontalCategories().FirstOrDefault(s => s.Id == CONFIGURED_TEMPLATE_CATEGORY_ID);
-                            HorizontalCategories.Insert(HorizontalCategories.Count - 1, Category);
+                            var horizontalCategory = GetHorizontalCategories().FirstOrDefault(s => s.Id == CONFIGURED_TEMPLATE_CATEGORY_ID);
+                            HorizontalCategories.Insert(HorizontalCategories.Count - 1, horizontalCategory);
                         }
 
                         var imageViewModel = InsertConfiguredTemplates.GetPuImageViewModel(
@@ -553,9 +553,9 @@ namespace ZalbeVik.ViewModels.Library.Templates
 
                         if (!ConfiguredTemplatesLibraries.Any())
                         {
-                            var HC = HorizontalCategories.FirstOrDefault(s => s.Id == CONFIGURED_TEMPLATE_CATEGORY_ID);
-                            if (HC != null)
-                                HorizontalCategories.Remove(HC);
+                            var category = HorizontalCategories.FirstOrDefault(s => s.Id == CONFIGURED_TEMPLATE_CATEGORY_ID);
+                            if (category != null)
+                                HorizontalCategories.Remove(category);
                         }
                         break;
                     case ConfiguredLibraryUpdateMode.Rename:
