@@ -1008,8 +1008,6 @@ namespace ZalbeVik.Model.COM
             var numVisibleDestRows = visibleDestRows.Count;
             var numVisibleDestColumns = rangeDestination.SpecialCells(XlCellType.xlCellTypeVisible).Cells.Columns.Count;
 
-            var numCopyRows = numVisibleCopyRows;
-
             if (numVisibleCopyRows > numVisibleDestRows || numVisibleCopyColumns > numVisibleDestColumns)
             {
                 _notificationManager.AddNotification(new Notification(
@@ -1019,7 +1017,7 @@ namespace ZalbeVik.Model.COM
             }
 
 
-            for (int i = 1; i <= numCopyRows; i++)
+            for (int i = 1; i <= numVisibleCopyRows; i++)
             {
                 for (int j = 0; j < numVisibleCopyColumns; j++)
                 {

@@ -105,9 +105,8 @@ namespace ZalbeVik.Model.ExcelCharts
             var lastRow = puRange.StartRow + puRange.Rows - 1;
             var firstColumn = puRange.StartColumn + 1;
             var lastColumn = puRange.StartColumn + puRange.Columns - 1;
-            var puAddressData = new PuAddress(chartSettings.Left, chartSettings.Top, sheetName, rangeName, firstRow,
+            return new PuAddress(chartSettings.Left, chartSettings.Top, sheetName, rangeName, firstRow,
                 lastRow, firstColumn, lastColumn);
-            return puAddressData;
         }
 
         public bool HasCharts()
@@ -132,8 +131,7 @@ namespace ZalbeVik.Model.ExcelCharts
                 return null;
             }
 
-            var range = ChartHelper.GetRange(chartShapeGroup.RangeName, out dataSheetName);
-            return range;
+            return ChartHelper.GetRange(chartShapeGroup.RangeName, out dataSheetName);
         }
 
         internal PuColor GetDefaultColor(PuAddress puAddress, int rowIndex, IOfficeColorManager colorManager)

@@ -18,7 +18,7 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
 		{
 			get
 			{
-				var menu = new ContextMenuMenu
+				return new ContextMenuMenu
 				{
 					Id = "CONTEXT_MENU_BTN_TORNADO_CHARTS_SELECT_CHART_SHAPES_MENU",
 					GetLabel = () => Translations.SELECT_TORNADO_SHAPES,
@@ -52,8 +52,6 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
                     },
 					GetImage = () => "selection_pane_101x115.png",
 				};
-
-				return menu;
 			}
 		}
 

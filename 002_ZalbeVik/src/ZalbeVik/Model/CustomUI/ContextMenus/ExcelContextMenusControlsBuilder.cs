@@ -266,14 +266,13 @@ namespace ZalbeVik.Model.CustomUI.ContextMenus
         {
             get
             {
-                var menu = new ContextMenuMenu
+                return new ContextMenuMenu
                 {
                     Id = "CONTEXT_MENU_BTN_TREND_LBL_CHANGE_CHART_SERIES_TREND_LBL_MENU",
                     GetLabel = () => Translations.CHANGE_TREND_LINE_LABEL,
                     GetVisible = () => IsChartSeriesTrendLineLabel(),
                     GetImage = () => "trend_arrow_32x32.png",
                 };
-                return menu;
             }
         }
 

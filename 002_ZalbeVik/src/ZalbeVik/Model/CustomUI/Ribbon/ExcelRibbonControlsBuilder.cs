@@ -337,7 +337,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupInsert",
                     GetLabel = ExcelRibbonConstantsLabels.groupInsert,
@@ -346,7 +346,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     AutoScale = false,
                     GetImage = () => { return @"shapes_insert_gallery_32x32.png"; },
                 };
-                return gr;
             }
         }
 
@@ -365,7 +364,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupCharts",
                     GetLabel = ExcelRibbonConstantsLabels.groupCharts,
@@ -374,8 +373,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                      AutoScale = false,
                     GetImage = () => { return "ruler_show_hide_40x41.png"; },
                 };
-
-                return gr;
             }
         }
 
@@ -482,7 +479,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupMove",
                     GetLabel = ExcelRibbonConstantsLabels.groupMove,
@@ -490,8 +487,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     GetSupertip = ExcelRibbonConstantsSupertip.groupMove,
                     GetImage = () => { return "circular_references_32x32.png"; },
                 };
-
-                return gr;
             }
         }
 
@@ -596,7 +591,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupMerge",
                     GetLabel = ExcelRibbonConstantsLabels.groupMerge,
@@ -604,7 +599,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     GetSupertip = ExcelRibbonConstantsSupertip.groupMerge,
                     GetImage = () => { return "center_across_selection_32x32.png"; },
                 };
-                return gr;
             }
         }
 
@@ -641,7 +635,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupText",
                     GetLabel = ExcelRibbonConstantsLabels.groupText,
@@ -649,8 +643,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     GetSupertip = ExcelRibbonConstantsSupertip.groupText,
                     GetImage = () => { return @"characters_add_40x42.png"; },
                 };
-
-                return gr;
             }
         }
 
@@ -820,7 +812,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupFormat",
                     GetLabel = ExcelRibbonConstantsLabels.groupFormat,
@@ -828,8 +820,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     GetSupertip = ExcelRibbonConstantsSupertip.groupFormat,
                     GetImage = () => { return "calculated_number_40x41.png"; },
                 };
-
-                return gr;
             }
         }
 
@@ -1219,7 +1209,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupCells",
                     GetLabel = ExcelRibbonConstantsLabels.groupCells,
@@ -1227,8 +1217,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     GetSupertip = ExcelRibbonConstantsSupertip.groupCells,
                     GetImage = () => { return "objects_select_32x32.png"; },
                 };
-
-                return gr;
             }
         }
 
@@ -1349,7 +1337,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupClean",
                     GetLabel = ExcelRibbonConstantsLabels.groupClean,
@@ -1357,8 +1345,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     GetSupertip = ExcelRibbonConstantsSupertip.groupClean,
                     GetImage = () => { return @"cells_delete_smart_43x42.png"; },
                 };
-
-                return gr;
             }
         }
 
@@ -1387,7 +1373,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupData",
                     GetLabel = ExcelRibbonConstantsLabels.groupData,
@@ -1396,7 +1382,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     GetImage = () => { return @"paste_single_cell_table_as_table_42x42.png"; },
 
                 };
-                return gr;
             }
         }
 
@@ -1424,7 +1409,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupPreferences",
                     GetLabel = ExcelRibbonConstantsLabels.groupPreferences,
@@ -1433,7 +1418,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     GetImage = () => { return "pointer_42x42.png"; },
 
                 };
-                return gr;
             }
         }
 
@@ -1478,7 +1462,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupFormulas",
                     GetLabel = ExcelRibbonConstantsLabels.groupFormulas,
@@ -1486,8 +1470,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     GetSupertip = ExcelRibbonConstantsSupertip.groupFormulas,
                     GetImage = () => { return @"macro_relative_references_40x41.png"; },
                 };
-
-                return gr;
             }
         }
 
@@ -1546,7 +1528,7 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
         {
             get
             {
-                var gr = new RibbonGroup
+                return new RibbonGroup
                 {
                     Id = "groupFile",
                     GetLabel = ExcelRibbonConstantsLabels.groupFile,
@@ -1554,8 +1536,6 @@ namespace ZalbeVik.Model.CustomUI.Ribbon
                     GetSupertip = ExcelRibbonConstantsSupertip.groupFile,
                     GetImage = () => { return "contact_us_40x40.png"; },
                 };
-
-                return gr;
             }
         }
         private RibbonSplitButton SplitButtonSaveAndSend

@@ -195,7 +195,7 @@ namespace ZalbeVik.Model.ExcelCharts.Mekko
                 
             }
 
-            var result = new PuSeriesSettings()
+            return new PuSeriesSettings()
             {
                 Name = pbSeries.ExcelChartSeries.Name,
                 IsBold = isBold,
@@ -204,7 +204,6 @@ namespace ZalbeVik.Model.ExcelCharts.Mekko
                 FillColor = fillColor,
                 LabelColor = labelColor
             };
-            return result;
         }
 
         public MekkoChartSettings Initialize(IOfficeShape shape, ICustomUiUpdater customUiUpdater)

@@ -214,7 +214,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                 }
             }
 
-            var res = new PuSeriesSettings
+            return new PuSeriesSettings
             {
                 Name = series.ExcelChartSeries.Name,
                 IsBold = isBold,
@@ -223,8 +223,6 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
                 FillColor = color,
                 LabelColor = labelColor
             };
-
-            return res;
         }
 
         #endregion Public Methods
@@ -609,8 +607,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
             companyTotalShape.FontBold = MsoTriState.msoTrue;
             companyTotalShape.FontFillForeColor = ColorHelper.BlackColor;
             companyTotalShape.Name = "POWER_USER_TORNADO_CHART_SERIE_SHAPE";
-            var companyTotalShapeDatum = leftSeries;
-            companyTotalShape.AlternativeText = companyTotalShapeDatum.Serialize();
+            companyTotalShape.AlternativeText = leftSeries.Serialize();
             companyTotalShape.Select(false);
 
             var marketTotalShape = WorksheetHelper.CreateOfficeShape(chartWorksheet, MsoAutoShapeType.msoShapeRectangle,
@@ -625,8 +622,7 @@ namespace ZalbeVik.Model.ExcelCharts.Tornado
             marketTotalShape.FontBold = MsoTriState.msoTrue;
             marketTotalShape.FontFillForeColor = ColorHelper.BlackColor;
             marketTotalShape.Name = "POWER_USER_TORNADO_CHART_SERIE_SHAPE";
-            var marketTotalShapeDatum = rightSeries;
-            marketTotalShape.AlternativeText = marketTotalShapeDatum.Serialize();
+            marketTotalShape.AlternativeText = rightSeries.Serialize();
             marketTotalShape.Select(false);
 
             var dataWorksheet = (Worksheet)ConstantsExcel.Instance.Application.ActiveWorkbook.Sheets[dataSheetName];

@@ -125,10 +125,8 @@ namespace ZalbeVik.Model.ExcelCharts.Waterfall
             settings.Left = dataPuRange.Left + dataPuRange.Width + 40;
             settings.Top = dataPuRange.Top + DEFAULT_LEGEND_MARGIN;
 
-            var waterfallChartSettings = settings;
-
             string chartSheetName = ConstantsExcel.Instance.ActiveSheet.Name;
-            CreateChart(waterfallChartSettings, dataPuRange.SheetName, chartSheetName, dataPuRange);
+            CreateChart(settings, dataPuRange.SheetName, chartSheetName, dataPuRange);
         }
 
         public WaterfallChartSettings GetChartSettings(IOfficeShape shape, ICustomUiUpdater customUiUpdater)
