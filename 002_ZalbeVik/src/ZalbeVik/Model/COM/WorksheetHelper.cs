@@ -517,7 +517,7 @@ namespace ZalbeVik.Model.COM
             using (ScreenFreezer.FreezeScreen(Application))
             {
                 Application.CutCopyMode = 0;
-                Application.ActiveWorkbook.GetWorksheet(range.Worksheet.Name as string).Select();
+                Application.ActiveWorkbook.GetWorksheet(range.Worksheet.Name).Select();
                 range.Select();
                 Application.Selection.Copy();
                 Thread.Sleep(400);

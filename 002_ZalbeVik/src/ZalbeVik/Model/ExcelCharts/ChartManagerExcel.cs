@@ -150,7 +150,7 @@ namespace ZalbeVik.Model.ExcelCharts
             {
                 for (var row = puAddressData.StartRow; row <= puAddressData.LastRow; row++)
                 {
-                    var rowWeight = (double)puAddressData.GetRowWeight(row);
+                    var rowWeight = puAddressData.GetRowWeight(row);
                     var index = rowWeight / puAddressData.GetTotalWeight();
                     var ecs = new PuExcelChartSeries(
                         (string)((Excel.Range)sheet.Cells[row, puAddressData.StartColumn - 1]).Text, rowWeight, index);
@@ -167,7 +167,7 @@ namespace ZalbeVik.Model.ExcelCharts
 
             for (var column = puAddressData.StartColumn; column <= puAddressData.LastColumn; column++)
             {
-                var colWeight = (double)puAddressData.GetColumnWeight(column);
+                var colWeight = puAddressData.GetColumnWeight(column);
                 var index = colWeight / puAddressData.GetTotalWeight();
                 var ecs = new PuExcelChartSeries((string)((Excel.Range)sheet.Cells[puAddressData.StartRow - 1, column]).Text, colWeight,
                     index);
@@ -190,7 +190,7 @@ namespace ZalbeVik.Model.ExcelCharts
             {
                 for (var column = puAddressData.StartColumn; column <= puAddressData.LastColumn; column++)
                 {
-                    var colWeight = (double)puAddressData.GetColumnWeight(column);
+                    var colWeight = puAddressData.GetColumnWeight(column);
                     var index = colWeight / puAddressData.GetTotalWeight();
                     var ecs = new PuExcelChartSeries(
                         (string)((Excel.Range)sheet.Cells[puAddressData.StartRow - 1, column]).Text, colWeight, index);
@@ -207,7 +207,7 @@ namespace ZalbeVik.Model.ExcelCharts
 
             for (var row = puAddressData.StartRow; row <= puAddressData.LastRow; row++)
             {
-                var rowWeight = (double)puAddressData.GetRowWeight(row);
+                var rowWeight = puAddressData.GetRowWeight(row);
                 var index = rowWeight / puAddressData.GetTotalWeight();
                 var ecs = new PuExcelChartSeries(
                     (string)((Excel.Range)sheet.Cells[row, puAddressData.StartColumn - 1]).Text, rowWeight, index);
@@ -228,13 +228,13 @@ namespace ZalbeVik.Model.ExcelCharts
             {
                 for (var column = puAddressData.StartColumn; column <= puAddressData.LastColumn; column++)
                 {
-                    var colWeight = (double)puAddressData.GetColumnWeight(column);
+                    var colWeight = puAddressData.GetColumnWeight(column);
                     var index = colWeight / puAddressData.GetTotalWeight();
                     var ecs = new PuCategory(
                         (string)((Excel.Range)sheet.Cells[puAddressData.StartRow - 1, column]).Text, colWeight, index);
-                    if (string.IsNullOrEmpty(((PuExcelChartSeries)ecs).Name))
+                    if (string.IsNullOrEmpty(ecs.Name))
                     {
-                        ((PuExcelChartSeries)ecs).Name = BlankSeriesName;
+                        ecs.Name = BlankSeriesName;
                     }
 
                     marketSeriesList.Add(ecs);
@@ -245,13 +245,13 @@ namespace ZalbeVik.Model.ExcelCharts
 
             for (var row = puAddressData.StartRow; row <= puAddressData.LastRow; row++)
             {
-                var rowWeight = (double)puAddressData.GetRowWeight(row);
+                var rowWeight = puAddressData.GetRowWeight(row);
                 var index = rowWeight / puAddressData.GetTotalWeight();
                 var ecs = new PuCategory(
                     (string)((Excel.Range)sheet.Cells[row, puAddressData.StartColumn - 1]).Text, rowWeight, index);
-                if (string.IsNullOrEmpty(((PuExcelChartSeries)ecs).Name))
+                if (string.IsNullOrEmpty(ecs.Name))
                 {
-                    ((PuExcelChartSeries)ecs).Name = BlankSeriesName;
+                    ecs.Name = BlankSeriesName;
                 }
 
                 marketSeriesList.Add(ecs);

@@ -44,7 +44,7 @@ namespace ZalbeVik.Model.Screens
                 int screenY = GetPointsToScreenPixelsY(pane, top);
                 return (screenX, screenY);
             }
-            return ((int)pane.PointsToScreenPixelsX(left.Round()), pane.PointsToScreenPixelsY(top.Round()));
+            return (pane.PointsToScreenPixelsX(left.Round()), pane.PointsToScreenPixelsY(top.Round()));
         }
 
         /// <summary>

@@ -195,7 +195,7 @@ namespace ZalbeVik.ViewModels.Concatenate
                                 destinationValues = GetConcatenateResult(PuRange, ref destinationRangeAddress, offset);
                             }
                         }
-						var worksheet = PuRange.Worksheet as Worksheet;
+						var worksheet = PuRange.Worksheet;
 						foreach (var destinationValue in destinationValues)
 						{
 							var puCell = destinationValue.Key;
@@ -266,7 +266,7 @@ namespace ZalbeVik.ViewModels.Concatenate
 				return new Dictionary<PuCell, object>();
 			}
             var result = new Dictionary<PuCell, object>();
-			var worksheet = (Worksheet)(ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet((object)ConstantsExcel.Instance.ActiveSheet.Name));
+			var worksheet = ConstantsExcel.Instance.Application.ActiveWorkbook.GetWorksheet(ConstantsExcel.Instance.ActiveSheet.Name);
 			if (TakeColumns)
 			{
 				for (var index = puRange.StartRow; index < maxRow; index++)
