@@ -199,7 +199,7 @@ namespace ZalbeVik.Model.COM
             {
                 LogHelper.Information("ApplicationOnWorkbookBeforeSave: '" + GetWorkbookName(wb) + "'");
 
-                _puServiceProvider.GetService<IWorkbookManager>().RemoveKeywordBuiltInDocumentProperty(wb, "ZALBEVIK_IS_DEFAULT_THEME_TAG");
+                _puServiceProvider.GetService<IWorkbookManager>().RemoveKeywordBuiltInDocumentProperty(wb, ConstantsExcel.ZALBEVIK_IS_DEFAULT_THEME_TAG);
                 
                 _puServiceProvider.GetService<IPointerHelper>().HideOnAllWorksheets();
 

@@ -15,7 +15,7 @@ namespace ZalbeVik.Model.COM
         private const string END_ROW = "EndRow";
         private const string ADDRESS_PATTERN = "^\\$?(?<StartCol>[A-Z]+)?\\$?(?<StartRow>\\d+)?:?\\$?(?<EndCol>[A-Z]+)?\\$?(?<EndRow>\\d+)?$";
 
-        private static readonly Regex _addressPatternRegex = new Regex("^\\$?(?<StartCol>[A-Z]+)?\\$?(?<StartRow>\\d+)?:?\\$?(?<EndCol>[A-Z]+)?\\$?(?<EndRow>\\d+)?$", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+        private static readonly Regex _addressPatternRegex = new Regex(ADDRESS_PATTERN, RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
         public PuRange(Excel.Range range) : this(range.get_Address(), range)
         {

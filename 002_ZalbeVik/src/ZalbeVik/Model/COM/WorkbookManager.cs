@@ -2,6 +2,7 @@ using PowerUser.Model.FeatureUsages;
 using PowerUser.Model.Office;
 using ZalbeVik.Model.CopyChartDimensions;
 using ZalbeVik.Model.Formulas;
+using ZalbeVik.Model.Helpers;
 using ZalbeVik.Views.Files;
 using PuCommon.Model.Logging;
 using PuCommon.Model.Notifications;
@@ -340,7 +341,7 @@ internal class WorkbookManager : IWorkbookManager
                && (MsoDocProperties)workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS].Type == MsoDocProperties.msoPropertyTypeString
                && workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS].Value != null
                && ((string)workbook.BuiltinDocumentProperties[BUILT_IN_DOCUMENT_PROPERTY_KEYWORDS].Value)
-                          .Contains("ZALBEVIK_IS_DEFAULT_THEME_TAG"))
+                          .Contains(ConstantsExcel.ZALBEVIK_IS_DEFAULT_THEME_TAG))
             {
                 LogHelper.Information("Feature usage: default theme");
                 FeatureUsageHelper.Update("EXCEL.FILE_TEMPLATE_BACKSTAGE.DEFAULT.NEW");

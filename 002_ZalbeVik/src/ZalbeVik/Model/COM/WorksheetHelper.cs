@@ -5,6 +5,7 @@ using PowerUser.Model.FeatureUsages;
 using ZalbeVik.Model.Formulas;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.COM.Extensions;
+using ZalbeVik.Model.Helpers;
 using ZalbeVik.Model.Select;
 using ZalbeVik.Views.AbsoluteRelative;
 using ZalbeVik.Views.Concatenate;
@@ -453,7 +454,7 @@ namespace ZalbeVik.Model.COM
 
             var puRangeBegin = new PuRange(beginRange);
 
-            var addressTempRange = GetEmptyRange(puRangeBegin, 1, 11229);
+            var addressTempRange = GetEmptyRange(puRangeBegin, ConstantsExcel.TEMPORARY_ROW_INDEX, ConstantsExcel.TEMPORARY_COLUMN_INDEX);
             var addressBeginRange = beginRange.Address[System.Reflection.Missing.Value, System.Reflection.Missing.Value,
                 XlReferenceStyle.xlA1];
             var addressEndRange = endRange.Address[System.Reflection.Missing.Value, System.Reflection.Missing.Value, XlReferenceStyle.xlA1];
@@ -1155,7 +1156,7 @@ namespace ZalbeVik.Model.COM
             var puRangeBegin = new PuRange(beginRange);
             var puRangeEnd = new PuRange(endRange);
 
-            var addressTempRange = GetEmptyRange(puRangeBegin, 1, 11229);
+            var addressTempRange = GetEmptyRange(puRangeBegin, ConstantsExcel.TEMPORARY_ROW_INDEX, ConstantsExcel.TEMPORARY_COLUMN_INDEX);
             var tempRange = PuRange.Create(addressTempRange);
 
             // Copy and //Paste Formats - Beginning to TempRange 

@@ -165,7 +165,7 @@ namespace ZalbeVik.Model.FileTemplates
 
                 if (isInit)
                 {
-                    PackagePropertiesReaderWriter.AddKeywordPropertyValue(defaultFileTemplatePath, "ZALBEVIK_IS_DEFAULT_THEME_TAG");
+                    PackagePropertiesReaderWriter.AddKeywordPropertyValue(defaultFileTemplatePath, ConstantsExcel.ZALBEVIK_IS_DEFAULT_THEME_TAG);
                     ApplyStartScreenPolicyAfterDefaultThemeChanged();
                 }
             }

@@ -121,7 +121,7 @@ namespace ZalbeVik.Model.Inserter
                 }
                 var mapStyleSettings = new MapSettings(ColorManager.ThemeColorAccent1);
                 _serviceProvider.GetService<IMapHelper>().UpdateMap(colorShapeToUpdate, mapStyleSettings);
-                _serviceProvider.GetService<INotificationManager>().AddNotification(new LeftPositionNotification(string.Format(ElroFen.Properties.Translations.NOTIFICATION_TEXT_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT, puLibraryItemResource.Description), ElroFen.Properties.Translations.NOTIFICATION_TITLE_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT, NotificationType.Information, 7), true);
+                _serviceProvider.GetService<INotificationManager>().AddNotification(new LeftPositionNotification(string.Format(ElroFen.Properties.Translations.NOTIFICATION_TEXT_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT, puLibraryItemResource.Description), ElroFen.Properties.Translations.NOTIFICATION_TITLE_THE_MAP_X_HAS_BEEN_INSERTED_RIGHT_CLICK_IT_AND_SELECT_EDIT_MAP_DESIGN_TO_CUSTOMIZE_IT, NotificationType.Information, NotificationExpiration.LEFT_POSITION_NOTIFICATION_EXPIRATION_TIME), true);
                 mapworksheet.Activate();
                 _serviceProvider.GetService<IMapHelper>().EditMapDesign();
                 FeatureUsageHelper.Update("EXCEL.LIBRARY.MAPS.INSERT", 1);

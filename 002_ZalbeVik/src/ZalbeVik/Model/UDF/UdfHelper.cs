@@ -5,6 +5,7 @@ using System.IO;
 using Microsoft.Win32;
 using PuCommon.Model.Logging;
 using SelveRel.Excel;
+using ZalbeVik.Model.Helpers;
 
 namespace ZalbeVik.Model.UDF
 {
@@ -226,8 +227,8 @@ namespace ZalbeVik.Model.UDF
             }
 
             return appBitness == BinaryType.x32
-                ? "ZalbeVik_UDF.xll"
-                : "ZalbeVik_UDF64.xll";
+                ? ConstantsExcel.UDF
+                : ConstantsExcel.UDF_64;
         }
 
         public static string GetUdfIntellisenseXllName(IExcelApplication excelApplication)
@@ -241,8 +242,8 @@ namespace ZalbeVik.Model.UDF
             }
 
             return appBitness == BinaryType.x32
-                ? "ZalbeVik_UDF_IntelliSense.xll"
-                : "ZalbeVik_UDF_IntelliSense64.xll";
+                ? ConstantsExcel.UDF_INTELLISENSE
+                : ConstantsExcel.UDF_INTELLISENSE_64;
         }
 
         private static BinaryType? GetApplicationBitness(IExcelApplication excelApplication)
@@ -250,7 +251,7 @@ namespace ZalbeVik.Model.UDF
             var productCode = excelApplication.ProductCode;
             return string.IsNullOrEmpty(productCode)
                 ? (BinaryType?)null
-                : (BinaryType)(Convert.ToInt32(productCode.Split('-')[3][0].ToString()) == 1 ? 64 : 32);
+                : (Convert.ToInt32(productCode.Split('-')[3][0].ToString()) == 1 ? BinaryType.x64 : BinaryType.x32);
         }
     }
 }

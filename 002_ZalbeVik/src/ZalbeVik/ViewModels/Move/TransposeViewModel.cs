@@ -294,7 +294,7 @@ namespace ZalbeVik.ViewModels.Move
                 }
                 else if (LinkToSourceRange)
                 {
-                    var emptyRange = this._worksheetHelper.GetEmptyRange(PuRange, 1, 11229);
+                    var emptyRange = this._worksheetHelper.GetEmptyRange(PuRange, ConstantsExcel.TEMPORARY_ROW_INDEX, ConstantsExcel.TEMPORARY_COLUMN_INDEX);
 
                     this._worksheetHelper.CopyRange(puRange.Range, worksheet.Range[emptyRange]);
 

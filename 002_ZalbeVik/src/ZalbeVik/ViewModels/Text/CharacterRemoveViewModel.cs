@@ -7,6 +7,7 @@ using PowerUser.Model.FeatureUsages;
 using ZalbeVik.Model.COM;
 using ZalbeVik.Model.COM.Extensions;
 using ZalbeVik.Model.Formulas;
+using ZalbeVik.Model.Helpers;
 using ZalbeVik.Views.Text;
 using PuCommon.Model.Helpers;
 using PuCommon.Model.Logging;
@@ -161,9 +162,9 @@ internal class CharacterRemoveViewModel(IWorksheetHelper worksheetHelper)
 								if (IsLineBreaksAndNonPrintingCharacters)
 								{
 									var formulaAddress = FormulaParamAddress.Create(ExcelCellAddressHelpers.GetRangeAddress(column, row, BaseIndex.One));
-									var rowIndex = 1;
-									worksheetHelper.GetEmptyCell(rowIndex, 11229, ref rowIndex);
-									Range cellForFormula = PuRange.Worksheet.Cells[rowIndex, 11229];
+									var rowIndex = ConstantsExcel.TEMPORARY_ROW_INDEX;
+									worksheetHelper.GetEmptyCell(rowIndex, ConstantsExcel.TEMPORARY_COLUMN_INDEX, ref rowIndex);
+									Range cellForFormula = PuRange.Worksheet.Cells[rowIndex, ConstantsExcel.TEMPORARY_COLUMN_INDEX];
 									cellForFormula.SetFormula(FormulaHelper.Clean(formulaAddress));
 									range.Value2 = cellForFormula.Value2;
 									cellForFormula.Clear();
