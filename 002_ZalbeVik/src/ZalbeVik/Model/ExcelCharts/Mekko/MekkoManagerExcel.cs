@@ -148,12 +148,12 @@ namespace ZalbeVik.Model.ExcelCharts.Mekko
                             PuSeries dataLabelsSerieSeries = altText.Deserialize<PuSeries>();
                             PuExcelChartSeries series = dataLabelsSerieSeries.Series1;
 
-                            var excel = new PuExcelSeriesViewModel()
+                            var seriesVm = new PuExcelSeriesViewModel()
                             {
                                 ExcelChartSeries = series
                             };
 
-                            if (excel.ExcelChartSeries.Id == pbSeries.ExcelChartSeries.Id)
+                            if (seriesVm.ExcelChartSeries.Id == pbSeries.ExcelChartSeries.Id)
                             {
                                 if (shape.FontBold == MsoTriState.msoTrue)
                                 {
@@ -172,12 +172,12 @@ namespace ZalbeVik.Model.ExcelCharts.Mekko
                         {
                             PuExcelChartSeries series = altText.Deserialize<PuSeries>().Series1;
 
-                            var excel = new PuExcelSeriesViewModel()
+                            var seriesVm = new PuExcelSeriesViewModel()
                             {
                                 ExcelChartSeries = series
                             };
 
-                            if (excel.ExcelChartSeries.Id == pbSeries.ExcelChartSeries.Id)
+                            if (seriesVm.ExcelChartSeries.Id == pbSeries.ExcelChartSeries.Id)
                             {
                                 if (shape.FontBold == MsoTriState.msoTrue)
                                 {
@@ -456,17 +456,17 @@ namespace ZalbeVik.Model.ExcelCharts.Mekko
                     }
 
                     var dataPuCell = new PuCell((Range)worksheet.Cells[row, col], row, col);
-                    var company2 = new PuExcelChartSeries(string.Empty, dataPuCell.Value, dataPuCell.Value / totalWeight)
+                    var labelSeries = new PuExcelChartSeries(string.Empty, dataPuCell.Value, dataPuCell.Value / totalWeight)
                     {
                         Id = companySeries[row - puAddress.StartRow].Id
                     };
-                    labelsShape.Text = ChartManager.GetDataShapeText(company2.Value, mekkoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked,
+                    labelsShape.Text = ChartManager.GetDataShapeText(labelSeries.Value, mekkoChartSettings.ExcelChartsTotalsLabelsValuesNumberIsChecked,
                         mekkoChartSettings.ExcelChartsNumberFormatsThousandsSeparatorIsChecked,
-                        mekkoChartSettings.ExcelChartsNumberFormatsDecimalsValues, company2.Percentage,
+                        mekkoChartSettings.ExcelChartsNumberFormatsDecimalsValues, labelSeries.Percentage,
                         mekkoChartSettings.ExcelChartsTotalsLabelsPercentageIsChecked, mekkoChartSettings.ExcelChartsNumberFormatsDecimalsPercentage);
                     labelsShape.TextFrameAutoSize = true;
 
-                    dataSerie.DataExcelChartSeries = company2;
+                    dataSerie.DataExcelChartSeries = labelSeries;
                     labelsShape.AlternativeText = dataSerie.Serialize<PuSeries>();
 
                     if (Convert.ToInt64(cell.Value * 100) == 0)
