@@ -158,13 +158,13 @@ namespace CalreNix.Model.COM
             }
 
             var shapesIds = WordApplication.ActiveWindow.Document.Shapes.Cast<Shape>()
-               .Select(shape2 => shape2.ID).ToArray();
+               .Select(documentShape => documentShape.ID).ToArray();
 
             shape.UnGroup();
 
             return WordApplication.ActiveWindow.Document.Shapes.Cast<Shape>()
-               .Where(shape2 => !shapesIds.Contains(shape2.ID))
-               .Select(shape2 => (IOfficeShape)new WordShape(shape2, WordApplication,
+               .Where(documentShape => !shapesIds.Contains(documentShape.ID))
+               .Select(documentShape => (IOfficeShape)new WordShape(documentShape, WordApplication,
                    UndoService.NoUndo, officeColorManagerWord)).ToList();
         }
 

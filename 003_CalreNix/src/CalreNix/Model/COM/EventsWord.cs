@@ -57,17 +57,17 @@ namespace CalreNix.Model.COM
             }
         }
 
-        private void Application_WordOnWindowSelectionChange(Selection sel)
+        private void Application_WordOnWindowSelectionChange(Selection selection)
         {
             LogHelper.Information(nameof(Application_WordOnWindowSelectionChange));
             
-            if(sel.Type == WdSelectionType.wdSelectionInlineShape)
+            if(selection.Type == WdSelectionType.wdSelectionInlineShape)
             {
-                InlineShapesSelected(sel.InlineShapes);
+                InlineShapesSelected(selection.InlineShapes);
             }
-            else if(sel.Type == WdSelectionType.wdSelectionShape)
+            else if(selection.Type == WdSelectionType.wdSelectionShape)
             {
-                ShapesSelected(sel.ShapeRange);
+                ShapesSelected(selection.ShapeRange);
             }
         }
 
@@ -117,7 +117,7 @@ namespace CalreNix.Model.COM
             RequestToCloseContextualWindows();
         }
 
-        private void ApplicationOnWindowActivate(Document doc, Window wn)
+        private void ApplicationOnWindowActivate(Document doc, Window window)
         {
             try
             {
@@ -197,7 +197,7 @@ namespace CalreNix.Model.COM
             }
         }
 
-        private void ProtectedViewWindowDeactivate(ProtectedViewWindow pvWindow)
+        private void ProtectedViewWindowDeactivate(ProtectedViewWindow protectedViewWindow)
         {
             try
             {

@@ -41,7 +41,7 @@ namespace CalreNix.Model.COM
     private readonly IOfficeColorManagerWord _colorManager;
     private string _name;
     private MsoTriState _visible;
-    private OfficeAdjustments _pptAdjustments;
+    private OfficeAdjustments _adjustments;
 
     public WordShape(Shape shape, IWordApplication wordApplication, IOfficeUndoService undoService, IOfficeColorManagerWord colorManager)
       : base(undoService)
@@ -657,7 +657,7 @@ namespace CalreNix.Model.COM
     {
       get
       {
-        return _pptAdjustments ?? (_pptAdjustments = new WordAdjustments(_shape.Adjustments, UndoService));
+        return _adjustments ?? (_adjustments = new WordAdjustments(_shape.Adjustments, UndoService));
       }
     }
 

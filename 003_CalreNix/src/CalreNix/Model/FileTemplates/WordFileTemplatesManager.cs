@@ -100,9 +100,9 @@ namespace CalreNix.Model.FileTemplates
 
         private bool DocumentCanBeExportedToImage(IWordDocument document)
         {
-            var shapesWithTextLength = document.Content.ShapeRange.Count;
+            var shapeCount = document.Content.ShapeRange.Count;
             bool hasText = document.Content.Words.Cast<Range>().Any(wordRange => !string.IsNullOrWhiteSpace(wordRange.Text));
-            return hasText || shapesWithTextLength > 0;
+            return hasText || shapeCount > 0;
         }
 
         protected override IEnumerable<FileInfo> Filter(IEnumerable<FileInfo> files)

@@ -117,7 +117,7 @@ namespace CalreNix.Model.TaskPanes
     /// </summary>
     public bool IsTaskPaneVisible(TaskPaneEnum taskPane)
     {
-      if (!TryGetTaskPaneInActiveWorkbook(taskPane, out var taskPaneObject))
+      if (!TryGetTaskPaneInActiveDocument(taskPane, out var taskPaneObject))
       {
         return false;
       }
@@ -125,13 +125,13 @@ namespace CalreNix.Model.TaskPanes
     }
     public bool IsTaskPaneVisible(TaskPaneEnum taskPane, string taskPaneTitle)
     {
-      KeyValuePair firstTaskPane = TaskPaneStorage.First(tp => tp.Value.TryGetValue(taskPane, out var to) && to.Title == taskPaneTitle);
-      firstTaskPane.Value.TryGetValue(taskPane, out var taskPaneExcel);
-      return IsTaskPaneVisible(taskPaneExcel);
+      KeyValuePair firstTaskPane = TaskPaneStorage.First(tp => tp.Value.TryGetValue(taskPane, out var existingTaskPane) && existingTaskPane.Title == taskPaneTitle);
+      firstTaskPane.Value.TryGetValue(taskPane, out var taskPaneObject);
+      return IsTaskPaneVisible(taskPaneObject);
     }
     public bool IsTaskPaneVisibleAndInActiveDocument(TaskPaneEnum taskPane)
     {
-      if (!TryGetTaskPaneInActiveWorkbook(taskPane, out var taskPaneObject))
+      if (!TryGetTaskPaneInActiveDocument(taskPane, out var taskPaneObject))
       {
         return false;
       }
@@ -370,7 +370,7 @@ namespace CalreNix.Model.TaskPanes
       return taskPaneObject?.ActiveTaskPane != null && !taskPaneObject.ActiveTaskPane.Control.IsDisposed && taskPaneObject.ActiveTaskPane.Visible;
     }
 
-    private bool TryGetTaskPaneInActiveWorkbook(TaskPaneEnum taskPane, out TaskPaneObjectWord taskPaneObject)
+    private bool TryGetTaskPaneInActiveDocument(TaskPaneEnum taskPane, out TaskPaneObjectWord taskPaneObject)
     {
       taskPaneObject = null;
       return TaskPaneStorage.TryGetValue(_wordApplication.ActiveDocument, out Dictionary<TaskPaneEnum, TaskPaneObjectWord> taskPaneCollection)

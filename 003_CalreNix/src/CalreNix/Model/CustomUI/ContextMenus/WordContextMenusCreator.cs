@@ -42,15 +42,15 @@ namespace CalreNix.Model.CustomUI.ContextMenus
         private IControlContainer CreateContextMenusObjectsGroup()
         {
             ContextMenuObject group = GetControlBase<ContextMenuObject>("ContextMenuObjectsGroup");
-            var author = new System.Collections.Generic.List<ControlBase>();
+            var controlsInGroup = new System.Collections.Generic.List<ControlBase>();
 
             // Menu Selecionar Formas
             ContextMenuMenu selectShapesMenu = GetControlBase<ContextMenuMenu>(WordContextMenusConstantsIds.BTN_MAP_SELECT_SHAPES_MENU);
             selectShapesMenu.AddChild(GetControlBase(WordContextMenusConstantsIds.BTN_MAP_SELECT_SHAPES_LEGEND));
             selectShapesMenu.AddChild(GetControlBase(WordContextMenusConstantsIds.BTN_MAP_SELECT_SHAPES_COLOR_LEGEND));
-            author.Add(selectShapesMenu);
+            controlsInGroup.Add(selectShapesMenu);
 
-            group.AddChildren(author);
+            group.AddChildren(controlsInGroup);
 
             // Editar Mapa
             group.AddChild(GetControlBase(WordContextMenusConstantsIds.BTN_EDIT_MAP));

@@ -60,12 +60,12 @@ namespace CalreNix.Model.Library.Maps
                                                       WordMapJsonSerialization existingValue, bool hasExistingValue,
                                                       JsonSerializer serializer)
         {
-            var jo = JObject.Load(reader);
+            var jsonObject = JObject.Load(reader);
             serializer.Converters.Add(new MapsGroupJsonConverter(_versionManager));
 
             var wordMapJsonSerialization = new WordMapJsonSerialization();
 
-            using (var copyReader = jo.CreateReader())
+            using (var copyReader = jsonObject.CreateReader())
             {
                 serializer.Populate(copyReader, wordMapJsonSerialization);
                 return wordMapJsonSerialization;

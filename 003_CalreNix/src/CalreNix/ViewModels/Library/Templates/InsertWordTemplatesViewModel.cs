@@ -322,8 +322,8 @@ namespace CalreNix.ViewModels.Library.Templates
                     string[] teamDirectories = Directory.GetDirectories(companyDirectory);
                     foreach (string teamDirectory in teamDirectories)
                     {
-                        var di = new DirectoryInfo(teamDirectory);
-                        string teamName = di.Name;
+                        var teamDirectoryInfo = new DirectoryInfo(teamDirectory);
+                        string teamName = teamDirectoryInfo.Name;
                         if (!teams.Contains(teamName))
                         {
                             DirectoryHelper.Delete(teamDirectory, true);
@@ -341,8 +341,8 @@ namespace CalreNix.ViewModels.Library.Templates
                     }
                 }
 
-                string[] ps = Directory.GetFiles(OfficeGlobals.Instance.WordTemplatesFolder);
-                foreach (string file in ps)
+                string[] templatesFolderFiles = Directory.GetFiles(OfficeGlobals.Instance.WordTemplatesFolder);
+                foreach (string file in templatesFolderFiles)
                 {
                     if (!templatesPaths.Contains(file))
                     {

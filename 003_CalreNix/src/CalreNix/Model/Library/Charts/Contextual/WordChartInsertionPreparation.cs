@@ -39,9 +39,9 @@ namespace CalreNix.Model.Library.Charts.Contextual
                     return;
             }
 
-            var chart = shape.Chart.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, 0, 0, 0, 0);
-            chart.AlternativeText = new ExtensionChartInformation(chartFeatures).Serialize();
-            chart.Name = "POWER_USER_CONTEXTUAL_SHAPES_TAG_CHART";
+            var tagShape = shape.Chart.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, 0, 0, 0, 0);
+            tagShape.AlternativeText = new ExtensionChartInformation(chartFeatures).Serialize();
+            tagShape.Name = "POWER_USER_CONTEXTUAL_SHAPES_TAG_CHART";
         }
     }
 }
