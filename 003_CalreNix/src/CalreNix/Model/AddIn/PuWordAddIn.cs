@@ -179,7 +179,7 @@ namespace CalreNix.Model.AddIn
         {
             return !LicenseManager.Instance.IsValidLicense
                 ? new WordFreeLicenseMarketingNotificationsProvider()
-                : (IMarketingNotificationsProvider)new WordMarketingNotificationsProvider(_serviceProvider, _customUiControls, CustomUi.CustomUiUpdater, _wordOfficeActionManager);
+                : new WordMarketingNotificationsProvider(_serviceProvider, _customUiControls, CustomUi.CustomUiUpdater, _wordOfficeActionManager);
         }
 
         protected override IOfficeActionManager GetActionManager()

@@ -92,7 +92,7 @@ namespace CalreNix.ViewModels.Shortcuts
             //Justify paragraph
             //Increase Indent
             //Reduce Indent
-            var result = new ShortcutGroup(Translations.PARAGRAPH_FORMATTING)
+            return new ShortcutGroup(Translations.PARAGRAPH_FORMATTING)
                              {
                                  Shortcuts =
                                      {
@@ -104,7 +104,6 @@ namespace CalreNix.ViewModels.Shortcuts
                                          new Shortcut(Translations.SHORTCUT_REDUCE_INDENT, Translations.SHORTCUT_TEXT_REDUCE_INDENT)
                                      }
                              };
-            return result;
         }
 
         /// <summary>
@@ -114,7 +113,7 @@ namespace CalreNix.ViewModels.Shortcuts
         {
             //Insert line break
             //Insert Page Break
-            var result = new ShortcutGroup(Translations.INSERT)
+            return new ShortcutGroup(Translations.INSERT)
                              {
                                  Shortcuts =
                                      {
@@ -122,7 +121,6 @@ namespace CalreNix.ViewModels.Shortcuts
                                          new Shortcut(Translations.SHORTCUT_INSERT_PAGE_BREAK, Translations.SHORTCUT_TEXT_INSERT_PAGE_BREAK)
                                      }
                              };
-            return result;
         }
 
         #endregion

@@ -119,7 +119,7 @@ namespace CalreNix.Model.CustomUI.ContextMenus
         {
             get
             {
-                var handler = new ContextMenuMenu
+                return new ContextMenuMenu
                 {
                     Id = "CONTEXT_MENU_BTN_MAP_SELECT_SHAPES_MENU",
                     GetLabel = () => ElroFen.Properties.Translations.SELECT_MAP_SHAPES,
@@ -144,7 +144,6 @@ namespace CalreNix.Model.CustomUI.ContextMenus
                     },
                     GetImage = () => "selection_pane_101x115.png"
                 };
-                return handler;
             }
         }
 

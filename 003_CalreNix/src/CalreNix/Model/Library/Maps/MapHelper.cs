@@ -167,7 +167,7 @@ namespace CalreNix.Model.Library.Maps
                                                          List<PuMapArea> areas,
                                                          List<PuMapArea> storageMapsAreas)
         {
-            var wordMap = new WordMap(mapsGroup, (IEnumerable<PuMapArea>)areas, storageMapsAreas);
+            var wordMap = new WordMap(mapsGroup, areas, storageMapsAreas);
             StoreWordMapInMapGroupShape(mapsGroupShape, wordMap);
         }
 

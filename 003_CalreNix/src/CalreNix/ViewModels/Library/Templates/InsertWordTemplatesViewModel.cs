@@ -409,8 +409,7 @@ namespace CalreNix.ViewModels.Library.Templates
                 PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(ConfiguredTemplatesLibraries);
                 return;
             }
-            var horizontalCategory = HorizontalCategory;
-            PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(GetPuImages(category, horizontalCategory));
+            PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(GetPuImages(category, HorizontalCategory));
         }
 
         protected override void ReorderHorizontalCategories()
