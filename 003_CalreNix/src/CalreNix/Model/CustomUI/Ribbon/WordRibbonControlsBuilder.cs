@@ -3,6 +3,7 @@ using PowerUser.Model.CustomUI.Artifacts.Ribbon;
 using PowerUser.Model.CustomUI.Artifacts.Ribbon.Controls;
 using PowerUser.Model.Services;
 using PowerUser.Model.UserSettings;
+using CalreNix.Model.Actions;
 using CalreNix.Model.CustomUI.Ribbon.Properties;
 using System.Collections.Generic;
 
@@ -93,7 +94,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
         private RibbonButton BtnWordShortcuts => new RibbonClassicButton("btnWordShortcuts",
                 WordRibbonConstantsLabels.BtnWordShortcuts, WordRibbonConstantsScreentip.BtnWordShortcuts,
                 WordRibbonConstantsSupertip.BtnWordShortcuts,
-                "help_keyboard_shortcuts_45x40.png", ActionRegister.GetAction("help.shortcuts"), _userSettingsPu)
+                "help_keyboard_shortcuts_45x40.png", ActionRegister.GetAction(WordActionsIds.OPEN_WORD_SHORTCUTS), _userSettingsPu)
         { IsFreeVersionCompatible = true };
 
         #endregion
@@ -158,7 +159,7 @@ namespace CalreNix.Model.CustomUI.Ribbon
         protected RibbonButton FileSendAsAttachment => new RibbonClassicButton("btnFileSendAsAttachment",
             WordRibbonConstantsLabels.BtnFileSendAsAttachment, WordRibbonConstantsScreentip.BtnFileSendAsAttachment,
             WordRibbonConstantsSupertip.BtnFileSendAsAttachment,
-            "SA", "contact_us_40x40.png", ActionRegister.GetAction("document.send"), _userSettingsPu)
+            "SA", "contact_us_40x40.png", ActionRegister.GetAction(WordActionsIds.SEND_DOCUMENT_BY_EMAIL), _userSettingsPu)
         { IsFreeVersionCompatible = true };
 
         #endregion
