@@ -1,855 +1,931 @@
 namespace ElroFen.Properties {
+    /// <summary>
+    ///   Une classe de ressource fortement typée destinée, entre autres, à la consultation des chaînes localisées.
+    /// </summary>
+    // Cette classe a été générée automatiquement par la classe StronglyTypedResourceBuilder
+    // à l'aide d'un outil, tel que ResGen ou Visual Studio.
+    // Pour ajouter ou supprimer un membre, modifiez votre fichier .ResX, puis réexécutez ResGen
+    // avec l'option /str ou régénérez votre projet VS.
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "18.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     public partial class Translations {
         
-        public static string CONVERT_ALL_TEXT_TO_THE_LANGUAGE_OF_YOUR_CHOICE {
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Translations() {
+        }
+        
+        /// <summary>
+        ///   Retourne l'instance ResourceManager mise en cache utilisée par cette classe.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
             get {
-                return ResourceManager.GetString("CONVERT_ALL_TEXT_TO_THE_LANGUAGE_OF_YOUR_CHOICE", resourceCulture);
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("ElroFen.Properties.Translations", typeof(Translations).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
             }
         }
         
-        public static string CONVERT_ALL_TEXT_TO_X {
+        /// <summary>
+        ///   Remplace la propriété CurrentUICulture du thread actuel pour toutes
+        ///   les recherches de ressources à l'aide de cette classe de ressource fortement typée.
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
             get {
-                return ResourceManager.GetString("CONVERT_ALL_TEXT_TO_X", resourceCulture);
+                return resourceCulture;
             }
+            set {
+                resourceCulture = value;
+            }
         }
         
-        public static string CONVERT_FORMULAS_ABSOLUTE_OR_RELATIVE_PROPER_CASE {
+        public static string _BLANK_ {
             get {
-                return ResourceManager.GetString("CONVERT_FORMULAS_ABSOLUTE_OR_RELATIVE_PROPER_CASE", resourceCulture);
+                return ResourceManager.GetString("(BLANK)", resourceCulture);
             }
         }
         
-        public static string CONVERT_THE_SELECTED_TEXT_BOX_TO_A_VECTOR_IMAGE {
+        public static string A_NEW_VERSION_OF_POWER_USER_IS_AVAILABLE {
             get {
-                return ResourceManager.GetString("CONVERT_THE_SELECTED_TEXT_BOX_TO_A_VECTOR_IMAGE", resourceCulture);
+                return ResourceManager.GetString("A_NEW_VERSION_OF_POWER_USER_IS_AVAILABLE", resourceCulture);
             }
         }
         
-        public static string CONVERTING_FONTS_TO_THEME_ON_SLIDE {
+        public static string ABOUT_YOUR_POWER_USER_LICENSE {
             get {
-                return ResourceManager.GetString("CONVERTING_FONTS_TO_THEME_ON_SLIDE", resourceCulture);
+                return ResourceManager.GetString("ABOUT_YOUR_POWER_USER_LICENSE", resourceCulture);
             }
         }
         
-        public static string CONVERTING_X_TO_THEME_FONT_ON_SLIDE {
+        public static string ABOVE {
             get {
-                return ResourceManager.GetString("CONVERTING_X_TO_THEME_FONT_ON_SLIDE", resourceCulture);
+                return ResourceManager.GetString("ABOVE", resourceCulture);
             }
         }
         
-        public static string CONVERTS_SELECTED_FORMULAS_FROM_ABSOLUTE_TO_RELATIVE_OR_FROM_RELATIVE_TO_ABSOLUTE {
+        public static string ABSOLUTE_COLUMN_AND_ABSOLUTE_ROW_EX_A_1 {
             get {
-                return ResourceManager.GetString("CONVERTS_SELECTED_FORMULAS_FROM_ABSOLUTE_TO_RELATIVE_OR_FROM_RELATIVE_TO_ABSOLUTE", resourceCulture);
+                return ResourceManager.GetString("ABSOLUTE_COLUMN_AND_ABSOLUTE_ROW_EX_A_1", resourceCulture);
             }
         }
         
-        public static string COPY_AND_PASTE {
+        public static string ABSOLUTE_COLUMN_AND_RELATIVE_ROW_EX_A1 {
+            get {
+                return ResourceManager.GetString("ABSOLUTE_COLUMN_AND_RELATIVE_ROW_EX_A1", resourceCulture);
+            }
+        }
+
+        public static string ABSOLUTE_RELATIVE {
+            get {
+                return ResourceManager.GetString("ABSOLUTE_RELATIVE", resourceCulture);
+            }
+        }
+
+        public static string ACCENT_1 {
             get {
-                return ResourceManager.GetString("COPY_AND_PASTE", resourceCulture);
+                return ResourceManager.GetString("ACCENT_1", resourceCulture);
             }
         }
         
-        public static string COPY_CHART_DIMENSIONS_PROPER_CASE {
+        public static string ACCENT_2 {
             get {
-                return ResourceManager.GetString("COPY_CHART_DIMENSIONS_PROPER_CASE", resourceCulture);
+                return ResourceManager.GetString("ACCENT_2", resourceCulture);
             }
         }
         
-        public static string COPY_CTRL_C_PROPER_CASE {
+        public static string ACCENT_3 {
             get {
-                return ResourceManager.GetString("COPY_CTRL_C_PROPER_CASE", resourceCulture);
+                return ResourceManager.GetString("ACCENT_3", resourceCulture);
             }
         }
         
-        public static string COPY_ONLY_THE_VISIBLE_CELLS_IN_ONE_COLUMN_OF_A_FILTERED_LIST_AND_PASTE_THEM_ONLY_TO_THE_VISIBLE_CELLS_OF_THE_DESTINATION_COLUMN {
+        public static string ACCENT_4 {
             get {
-                return ResourceManager.GetString("COPY_ONLY_THE_VISIBLE_CELLS_IN_ONE_COLUMN_OF_A_FILTERED_LIST_AND_PASTE_THEM_ONLY_TO_THE_VISIBLE_CELLS_OF_THE_DESTINATION_COLUMN", resourceCulture);
+                return ResourceManager.GetString("ACCENT_4", resourceCulture);
             }
         }
         
-        public static string COPY_PASTE_VISIBLE_CELLS {
+        public static string ACCENT_5 {
             get {
-                return ResourceManager.GetString("COPY_PASTE_VISIBLE_CELLS", resourceCulture);
+                return ResourceManager.GetString("ACCENT_5", resourceCulture);
             }
         }
         
-        public static string COPY_PASTE_VISIBLE_CELLS_ONLY_PROPER_CASE {
+        public static string ACCENT_6 {
             get {
-                return ResourceManager.GetString("COPY_PASTE_VISIBLE_CELLS_ONLY_PROPER_CASE", resourceCulture);
+                return ResourceManager.GetString("ACCENT_6", resourceCulture);
             }
         }
         
-        public static string COPY_THE_EXTERNAL_AND_INTERNAL_DIMENSIONS_OF_A_CHART_YOU_CAN_THEN_APPLY_THEM_TO_OTHER_CHARTS_RATHER_THAN_MANUALLY_TRYING_TO_MAKE_THEM_SAME_SIZE {
+        public static string ACCESSIBILITY {
             get {
-                return ResourceManager.GetString("COPY_THE_EXTERNAL_AND_INTERNAL_DIMENSIONS_OF_A_CHART_YOU_CAN_THEN_APPLY_THEM_TO_OTHER_CHARTS_RATHER_THAN_MANUALLY_TRYING_TO_MAKE_THEM_SAME_SIZE", resourceCulture);
+                return ResourceManager.GetString("ACCESSIBILITY", resourceCulture);
             }
         }
         
-        public static string COPY_THE_FORMAT_SETTINGS_OF_A_SHAPE_THE_SMART_PAINTER_WILL_REMEMBER_IT_AND_YOU_CAN_LATER_APPLY_THEM_IN_ANY_COMBINATION_YOU_WANT {
+        public static string ACCESSIBILITY_HELP {
             get {
-                return ResourceManager.GetString("COPY_THE_FORMAT_SETTINGS_OF_A_SHAPE_THE_SMART_PAINTER_WILL_REMEMBER_IT_AND_YOU_CAN_LATER_APPLY_THEM_IN_ANY_COMBINATION_YOU_WANT", resourceCulture);
+                return ResourceManager.GetString("ACCESSIBILITY_HELP", resourceCulture);
             }
         }
         
-        public static string COPY_TO_CLIPBOARD {
+        public static string ACTION {
             get {
-                return ResourceManager.GetString("COPY_TO_CLIPBOARD", resourceCulture);
+                return ResourceManager.GetString("ACTION", resourceCulture);
             }
         }
         
-        public static string COPYING_SHAPE_PROPERTIES {
+        public static string ACTIVATE {
             get {
-                return ResourceManager.GetString("COPYING_SHAPE_PROPERTIES", resourceCulture);
+                return ResourceManager.GetString("ACTIVATE", resourceCulture);
             }
         }
         
-        public static string COUNTRY {
+        public static string ACTIVATE_AUTOFIT_TO_AUTOMATICALLY_ADJUST_THE_WIDTH_OF_YOUR_COLUMNS_BASED_ON_THE_QUANTITY_OF_TEXT_THEY_CONTAIN {
             get {
-                return ResourceManager.GetString("COUNTRY", resourceCulture);
+                return ResourceManager.GetString("ACTIVATE_AUTOFIT_TO_AUTOMATICALLY_ADJUST_THE_WIDTH_OF_YOUR_COLUMNS_BASED_ON_THE_QUANTITY_OF_TEXT_THEY_CONTAIN", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_AFGHANISTAN {
+        public static string ACTIVATE_POWER_USER_AND_UNLOCK_ADVANCED_FEATURES_FOR_POWERPOINT_EXCEL_WORD {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_AFGHANISTAN", resourceCulture);
+                return ResourceManager.GetString("ACTIVATE_POWER_USER_AND_UNLOCK_ADVANCED_FEATURES_FOR_POWERPOINT_EXCEL_WORD", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ALBANIA {
+        public static string ACTIVATE_THE_POINTER_TO_HIGHLIGHT_THE_ENTIRE_ROWS_AND_COLUMNS_IN_YOUR_SELECTION {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ALBANIA", resourceCulture);
+                return ResourceManager.GetString("ACTIVATE_THE_POINTER_TO_HIGHLIGHT_THE_ENTIRE_ROWS_AND_COLUMNS_IN_YOUR_SELECTION", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ALGERIA {
+        public static string ACTIVATE_X {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ALGERIA", resourceCulture);
+                return ResourceManager.GetString("ACTIVATE_X", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ANDORRA {
+        public static string ADD_A_FOOTER_THE_DATE_OR_SLIDE_NUMBERS_AT_THE_BOTTOM_OF_YOUR_SLIDES {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ANDORRA", resourceCulture);
+                return ResourceManager.GetString("ADD_A_FOOTER_THE_DATE_OR_SLIDE_NUMBERS_AT_THE_BOTTOM_OF_YOUR_SLIDES", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ANGOLA {
+        public static string ADD_A_PASSWORD_TO_PROTECT_YOUR_PRESENTATION {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ANGOLA", resourceCulture);
+                return ResourceManager.GetString("ADD_A_PASSWORD_TO_PROTECT_YOUR_PRESENTATION", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ANTIGUA_AND_BARBUDA {
+        public static string ADD_A_PASSWORD_TO_PROTECT_YOUR_WORKBOOK {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ANTIGUA_AND_BARBUDA", resourceCulture);
+                return ResourceManager.GetString("ADD_A_PASSWORD_TO_PROTECT_YOUR_WORKBOOK", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ARGENTINA {
+        public static string ADD_A_PYRAMID_CELL {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ARGENTINA", resourceCulture);
+                return ResourceManager.GetString("ADD_A_PYRAMID_CELL", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ARMENIA {
+        public static string ADD_A_PYRAMID_ROW {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ARMENIA", resourceCulture);
+                return ResourceManager.GetString("ADD_A_PYRAMID_ROW", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_AUSTRALIA {
+        public static string ADD_A_ROW {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_AUSTRALIA", resourceCulture);
+                return ResourceManager.GetString("ADD_A_ROW", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_AUSTRIA {
+        public static string ADD_A_SECTION_AFTER_CURRENT_SLIDE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_AUSTRIA", resourceCulture);
+                return ResourceManager.GetString("ADD_A_SECTION_AFTER_CURRENT_SLIDE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_AZERBAIJAN {
+        public static string ADD_ALL_BORDERS_TO_THE_SELECTION {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_AZERBAIJAN", resourceCulture);
+                return ResourceManager.GetString("ADD_ALL_BORDERS_TO_THE_SELECTION", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BAHAMAS {
+        public static string ADD_AN_EXISTING_DOCUMENT_IN_MY_THEMES {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BAHAMAS", resourceCulture);
+                return ResourceManager.GetString("ADD_AN_EXISTING_DOCUMENT_IN_MY_THEMES", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BAHRAIN {
+        public static string ADD_ARROW {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BAHRAIN", resourceCulture);
+                return ResourceManager.GetString("ADD_ARROW", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BANGLADESH {
+        public static string ADD_CHARACTERS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BANGLADESH", resourceCulture);
+                return ResourceManager.GetString("ADD_CHARACTERS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BARBADOS {
+        public static string ADD_CHARACTERS_PROPER_CASE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BARBADOS", resourceCulture);
+                return ResourceManager.GetString("ADD_CHARACTERS_PROPER_CASE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BELARUS {
+        public static string ADD_CHEVRON {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BELARUS", resourceCulture);
+                return ResourceManager.GetString("ADD_CHEVRON", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BELGIUM {
+        public static string ADD_CUSTOM_CHARACTERS_AT_A_SPECIFIED_POSITION_WITHIN_AN_EXISTING_STRING_OF_TEXT {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BELGIUM", resourceCulture);
+                return ResourceManager.GetString("ADD_CUSTOM_CHARACTERS_AT_A_SPECIFIED_POSITION_WITHIN_AN_EXISTING_STRING_OF_TEXT", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BELIZE {
+        public static string ADD_HORIZONTAL_BORDERS_TO_THE_SELECTION {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BELIZE", resourceCulture);
+                return ResourceManager.GetString("ADD_HORIZONTAL_BORDERS_TO_THE_SELECTION", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BENIN {
+        public static string ADD_KEYBOARD_SHORTCUT {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BENIN", resourceCulture);
+                return ResourceManager.GetString("ADD_KEYBOARD_SHORTCUT", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BHUTAN {
+        public static string ADD_LEVEL_X {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BHUTAN", resourceCulture);
+                return ResourceManager.GetString("ADD_LEVEL_X", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BOLIVIA {
+        public static string ADD_LIBRARY {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BOLIVIA", resourceCulture);
+                return ResourceManager.GetString("ADD_LIBRARY", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BOSNIA_AND_HERZEGOVINA {
+        public static string ADD_MINI_SLIDE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BOSNIA_AND_HERZEGOVINA", resourceCulture);
+                return ResourceManager.GetString("ADD_MINI_SLIDE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BOTSWANA {
+        public static string ADD_NEW_SECTION {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BOTSWANA", resourceCulture);
+                return ResourceManager.GetString("ADD_NEW_SECTION", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BRAZIL {
+        public static string ADD_NOTES_WHEN_TEMPLATES_OR_AGENDA_PAGES_ARE_INSERTED {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BRAZIL", resourceCulture);
+                return ResourceManager.GetString("ADD_NOTES_WHEN_TEMPLATES_OR_AGENDA_PAGES_ARE_INSERTED", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BRUNEI {
+        public static string ADD_OR_REMOVE_CHARACTERS_PROPER_CASE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BRUNEI", resourceCulture);
+                return ResourceManager.GetString("ADD_OR_REMOVE_CHARACTERS_PROPER_CASE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BULGARIA {
+        public static string ADD_OR_REMOVE_CHARACTERS_TO_FROM_THE_SELECTED_RANGE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BULGARIA", resourceCulture);
+                return ResourceManager.GetString("ADD_OR_REMOVE_CHARACTERS_TO_FROM_THE_SELECTED_RANGE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BURKINA_FASO {
+        public static string ADD_PASSWORD {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BURKINA_FASO", resourceCulture);
+                return ResourceManager.GetString("ADD_PASSWORD", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_BURUNDI {
+        public static string ADD_PASSWORD_PROPER_CASE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_BURUNDI", resourceCulture);
+                return ResourceManager.GetString("ADD_PASSWORD_PROPER_CASE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CABO_VERDE {
+        public static string ADD_PLACEHOLDER_FOR {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CABO_VERDE", resourceCulture);
+                return ResourceManager.GetString("ADD_PLACEHOLDER_FOR", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CAMBODIA {
+        public static string ADD_PROGRESS_TOOL {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CAMBODIA", resourceCulture);
+                return ResourceManager.GetString("ADD_PROGRESS_TOOL", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CAMEROON {
+        public static string ADD_STICKY_NOTES {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CAMEROON", resourceCulture);
+                return ResourceManager.GetString("ADD_STICKY_NOTES", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CANADA {
+        public static string ADD_SUMMARY {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CANADA", resourceCulture);
+                return ResourceManager.GetString("ADD_SUMMARY", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CENTRAL_AFRICAN_REPUBLIC {
+        public static string ADD_TREND_ARROW {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CENTRAL_AFRICAN_REPUBLIC", resourceCulture);
+                return ResourceManager.GetString("ADD_TREND_ARROW", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CHAD {
+        public static string ADD_VERTICAL_BORDERS_TO_THE_SELECTION {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CHAD", resourceCulture);
+                return ResourceManager.GetString("ADD_VERTICAL_BORDERS_TO_THE_SELECTION", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CHILE {
+        public static string ADJUST_LINES_OR_ARROWS_SO_THAT_THEY_ARE_VERTICAL_OR_HORIZONTAL {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CHILE", resourceCulture);
+                return ResourceManager.GetString("ADJUST_LINES_OR_ARROWS_SO_THAT_THEY_ARE_VERTICAL_OR_HORIZONTAL", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CHINA {
+        public static string ADVANCED_FUNCTIONS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CHINA", resourceCulture);
+                return ResourceManager.GetString("ADVANCED_FUNCTIONS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_COLOMBIA {
+        public static string ADVANCED_FUNCTIONS_PROPER_CASE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_COLOMBIA", resourceCulture);
+                return ResourceManager.GetString("ADVANCED_FUNCTIONS_PROPER_CASE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_COMOROS {
+        public static string AERIAL_VIEW {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_COMOROS", resourceCulture);
+                return ResourceManager.GetString("AERIAL_VIEW", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CONGO_CONGO_BRAZZAVILLE {
+        public static string AFTER {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CONGO_CONGO_BRAZZAVILLE", resourceCulture);
+                return ResourceManager.GetString("AFTER", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_COSTA_RICA {
+        public static string AGENDA {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_COSTA_RICA", resourceCulture);
+                return ResourceManager.GetString("AGENDA", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_COTE_D_IVOIRE {
+        public static string AGENDA_ALL_SECTIONS_DIVIDERS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_COTE_D_IVOIRE", resourceCulture);
+                return ResourceManager.GetString("AGENDA_ALL_SECTIONS_DIVIDERS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CROATIA {
+        public static string AGENDA_CURRENT_SECTION_DIVIDERS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CROATIA", resourceCulture);
+                return ResourceManager.GetString("AGENDA_CURRENT_SECTION_DIVIDERS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CUBA {
+        public static string AGENDA_DESIGNER_CONTEXTUAL_VIEW {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CUBA", resourceCulture);
+                return ResourceManager.GetString("AGENDA_DESIGNER_CONTEXTUAL_VIEW", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CYPRUS {
+        public static string AGENDA_HELP_ADD_A_REMINDER_OF_THE_CURRENT_SECTION_THE_PRESENTATION_S_ENTIRE_AGENDA_VISIBLE_ON_ALL_SLIDES_TO_DIFFERENTIATE_BREADCRUMBS_BY_LAYOUT_GO_TO_SLIDE_MASTER_VIEW_RIGHT_CLICK_A_LAYOUT_AND_HIT_X_Y {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CYPRUS", resourceCulture);
+                return ResourceManager.GetString("AGENDA_HELP_ADD_A_REMINDER_OF_THE_CURRENT_SECTION_THE_PRESENTATION_S_ENTIRE_AGENDA_VISIBLE_ON_ALL_SLIDES_TO_DIFFERENTIATE_BREADCRUMBS_BY_LAYOUT_GO_TO_SLIDE_MASTER_VIEW_RIGHT_CLICK_A_LAYOUT_AND_HIT_X_Y", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_CZECHIA_CZECH_REPUBLIC {
+        public static string AGENDA_HELP_ADD_A_TABLE_OF_CONTENTS_SLIDE_AT_THE_BEGINNING_OF_THE_PRESENTATION_BEFORE_THE_FIRST_SECTION {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_CZECHIA_CZECH_REPUBLIC", resourceCulture);
+                return ResourceManager.GetString("AGENDA_HELP_ADD_A_TABLE_OF_CONTENTS_SLIDE_AT_THE_BEGINNING_OF_THE_PRESENTATION_BEFORE_THE_FIRST_SECTION", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_DEMOCRATIC_REPUBLIC_OF_THE_CONGO {
+        public static string AGENDA_HELP_SECTION_DIVIDERS_ARE_TABLE_OF_CONTENTS_SLIDES_HIGHLIGHTING_THE_NEXT_SECTION {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_DEMOCRATIC_REPUBLIC_OF_THE_CONGO", resourceCulture);
+                return ResourceManager.GetString("AGENDA_HELP_SECTION_DIVIDERS_ARE_TABLE_OF_CONTENTS_SLIDES_HIGHLIGHTING_THE_NEXT_SECTION", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_DENMARK {
+        public static string AGENDA_HELP_SECTION_DIVIDERS_ONLY_SHOW_THE_NEXT_SECTION_NAME {
+            get {
+                return ResourceManager.GetString("AGENDA_HELP_SECTION_DIVIDERS_ONLY_SHOW_THE_NEXT_SECTION_NAME", resourceCulture);
+            }
+        }
+
+        public static string AGENDA_IS_UP_TO_DATE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_DENMARK", resourceCulture);
+                return ResourceManager.GetString("AGENDA_IS_UP_TO_DATE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_DJIBOUTI {
+        public static string AGENDA_ITEMS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_DJIBOUTI", resourceCulture);
+                return ResourceManager.GetString("AGENDA_ITEMS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_DOMINICA {
+        public static string AGENDA_PROPER_CASE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_DOMINICA", resourceCulture);
+                return ResourceManager.GetString("AGENDA_PROPER_CASE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_DOMINICAN_REPUBLIC {
+        public static string AGENDA_TABLE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_DOMINICAN_REPUBLIC", resourceCulture);
+                return ResourceManager.GetString("AGENDA_TABLE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ECUADOR {
+        public static string AGENDA_TITLE {
+            get {
+                return ResourceManager.GetString("AGENDA_TITLE", resourceCulture);
+            }
+        }
+
+        public static string AI_ASSISTANT {
+            get {
+                return ResourceManager.GetString("AI_ASSISTANT", resourceCulture);
+            }
+        }
+
+        public static string AI_ASSISTANT_COLON_X {
+            get {
+                return ResourceManager.GetString("AI_ASSISTANT_COLON_X", resourceCulture);
+            }
+        }
+
+        public static string AI_DATA_SECURITY_POLICY {
+            get {
+                return ResourceManager.GetString("AI_DATA_SECURITY_POLICY", resourceCulture);
+            }
+        }
+
+        public static string AI_IMAGE_GENERATOR {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ECUADOR", resourceCulture);
+                return ResourceManager.GetString("AI_IMAGE_GENERATOR", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_EGYPT {
+        public static string ALIGN {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_EGYPT", resourceCulture);
+                return ResourceManager.GetString("ALIGN", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_EL_SALVADOR {
+        public static string ALIGN_THE_CONTENT_OF_THE_SELECTED_CELL_S_AT_THE_CENTER {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_EL_SALVADOR", resourceCulture);
+                return ResourceManager.GetString("ALIGN_THE_CONTENT_OF_THE_SELECTED_CELL_S_AT_THE_CENTER", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_EQUATORIAL_GUINEA {
+        public static string ALIGN_THE_TABLE_OF_CONTENTS_WITH_THE_TOP_EDGE_OF_THE_DEFINED_AREA {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_EQUATORIAL_GUINEA", resourceCulture);
+                return ResourceManager.GetString("ALIGN_THE_TABLE_OF_CONTENTS_WITH_THE_TOP_EDGE_OF_THE_DEFINED_AREA", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ERITREA {
+        public static string ALL {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ERITREA", resourceCulture);
+                return ResourceManager.GetString("ALL", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ESTONIA {
+        public static string ALL_BORDERS_PROPER_CASE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ESTONIA", resourceCulture);
+                return ResourceManager.GetString("ALL_BORDERS_PROPER_CASE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ESWATINI_FMR_SWAZILAND {
+        public static string ALL_LANGUAGES {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ESWATINI_FMR_SWAZILAND", resourceCulture);
+                return ResourceManager.GetString("ALL_LANGUAGES", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ETHIOPIA {
+        public static string ALL_SAVE_SEND_OPTIONS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ETHIOPIA", resourceCulture);
+                return ResourceManager.GetString("ALL_SAVE_SEND_OPTIONS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_FIJI {
+        public static string ALL_SAVE_SEND_OPTIONS_PROPER_CASE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_FIJI", resourceCulture);
+                return ResourceManager.GetString("ALL_SAVE_SEND_OPTIONS_PROPER_CASE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_FINLAND {
+        public static string ALL_SECTIONS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_FINLAND", resourceCulture);
+                return ResourceManager.GetString("ALL_SECTIONS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_FRANCE {
+        public static string ALL_SHAPES {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_FRANCE", resourceCulture);
+                return ResourceManager.GetString("ALL_SHAPES", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GABON {
+        public static string ALL_SLIDES {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GABON", resourceCulture);
+                return ResourceManager.GetString("ALL_SLIDES", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GAMBIA {
+        public static string ALT_TEXT {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GAMBIA", resourceCulture);
+                return ResourceManager.GetString("ALT_TEXT", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GEORGIA {
+        public static string AN_ERROR_OCCURRED_WHILE_CREATING_THE_AGENDA_PAGE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GEORGIA", resourceCulture);
+                return ResourceManager.GetString("AN_ERROR_OCCURRED_WHILE_CREATING_THE_AGENDA_PAGE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GERMANY {
+        public static string AN_ERROR_OCCURRED_WITH_THE_FOLLOWING_IMAGES_COLONX {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GERMANY", resourceCulture);
+                return ResourceManager.GetString("AN_ERROR_OCCURRED_WITH_THE_FOLLOWING_IMAGES_COLONX", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GHANA {
+        public static string ANALYZE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GHANA", resourceCulture);
+                return ResourceManager.GetString("ANALYZE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GREECE {
+        public static string ANALYZE_THE_PRESENTATION_TO_FIND_IMAGES_THAT_MAY_BE_COMPRESSED_TO_OPTIMIZE_THEIR_SIZE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GREECE", resourceCulture);
+                return ResourceManager.GetString("ANALYZE_THE_PRESENTATION_TO_FIND_IMAGES_THAT_MAY_BE_COMPRESSED_TO_OPTIMIZE_THEIR_SIZE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GRENADA {
+        public static string ANGLES {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GRENADA", resourceCulture);
+                return ResourceManager.GetString("ANGLES", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GUATEMALA {
+        public static string ANIMATIONS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GUATEMALA", resourceCulture);
+                return ResourceManager.GetString("ANIMATIONS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GUINEA {
+        public static string ANIMATIONS_UPPER {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GUINEA", resourceCulture);
+                return ResourceManager.GetString("ANIMATIONS_UPPER", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GUINEA_BISSAU {
+        public static string ANIME {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GUINEA_BISSAU", resourceCulture);
+                return ResourceManager.GetString("ANIME", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_GUYANA {
+        public static string APPLY {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_GUYANA", resourceCulture);
+                return ResourceManager.GetString("APPLY", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_HAITI {
+        public static string APPLY_BOLD_ITALIC_OR_UNDERLINE_FORMATTING_EVERYTIME_THE_SELECTED_STRING_OF_CHARACTERS_APPEARS_IN_THE_PRESENTATION_USE_IT_TO_HIGHLIGHT_KEY_WORDS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_HAITI", resourceCulture);
+                return ResourceManager.GetString("APPLY_BOLD_ITALIC_OR_UNDERLINE_FORMATTING_EVERYTIME_THE_SELECTED_STRING_OF_CHARACTERS_APPEARS_IN_THE_PRESENTATION_USE_IT_TO_HIGHLIGHT_KEY_WORDS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_HOLY_SEE {
+        public static string APPLY_COLOR_TO {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_HOLY_SEE", resourceCulture);
+                return ResourceManager.GetString("APPLY_COLOR_TO", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_HONDURAS {
+        public static string APPLY_FORMAT_ON_SHAPE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_HONDURAS", resourceCulture);
+                return ResourceManager.GetString("APPLY_FORMAT_ON_SHAPE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_HUNGARY {
+        public static string APPLY_FROM_SLIDE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_HUNGARY", resourceCulture);
+                return ResourceManager.GetString("APPLY_FROM_SLIDE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ICELAND {
+        public static string APPLY_SELECTIVE_BOLD_ITALIC_UNDERLINE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ICELAND", resourceCulture);
+                return ResourceManager.GetString("APPLY_SELECTIVE_BOLD_ITALIC_UNDERLINE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_INDIA {
+        public static string APPLY_SELECTIVE_BOLD_ITALIC_UNDERLINE_PROPER_CASE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_INDIA", resourceCulture);
+                return ResourceManager.GetString("APPLY_SELECTIVE_BOLD_ITALIC_UNDERLINE_PROPER_CASE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_INDONESIA {
+        public static string APPLY_SMART_PAINTER {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_INDONESIA", resourceCulture);
+                return ResourceManager.GetString("APPLY_SMART_PAINTER", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_IRAN {
+        public static string APPLY_STYLE_ON_RANGE_X {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_IRAN", resourceCulture);
+                return ResourceManager.GetString("APPLY_STYLE_ON_RANGE_X", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_IRAQ {
+        public static string APPLY_THE_DIMENSIONS_YOU_COPIED_PREVIOUSLY_TO_ALL_SELECTED_CHARTS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_IRAQ", resourceCulture);
+                return ResourceManager.GetString("APPLY_THE_DIMENSIONS_YOU_COPIED_PREVIOUSLY_TO_ALL_SELECTED_CHARTS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_IRELAND {
+        public static string APPLY_THIS_CHOICE_FOR_ALL_LINKS_IF_POSSIBLE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_IRELAND", resourceCulture);
+                return ResourceManager.GetString("APPLY_THIS_CHOICE_FOR_ALL_LINKS_IF_POSSIBLE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ISRAEL {
+        public static string APPLY_TO_ALL {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ISRAEL", resourceCulture);
+                return ResourceManager.GetString("APPLY_TO_ALL", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_ITALY {
+        public static string APPLY_TO_COLON {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_ITALY", resourceCulture);
+                return ResourceManager.GetString("APPLY_TO_COLON", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_JAMAICA {
+        public static string APPLY_TO_LAYOUT {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_JAMAICA", resourceCulture);
+                return ResourceManager.GetString("APPLY_TO_LAYOUT", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_JAPAN {
+        public static string APPLY_TO_SELECTED_SHAPES_THE_CHARACTERISTICS_YOU_PREVIOUSLY_SAVED_WITH_THE_SMART_PAINTER_YOU_CAN_USE_IT_TO_POSITION_SHAPES_AT_THE_SAME_PLACE_MAKE_THEM_SAME_SIZE_APPLY_A_SINGLE_FORMAT_TO_ALL_TITLES_OR_MAKE_THE_STYLE_OF_BULLETS_CONSISTENT_IN_YOUR_ENTIRE_PRESENTATION {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_JAPAN", resourceCulture);
+                return ResourceManager.GetString("APPLY_TO_SELECTED_SHAPES_THE_CHARACTERISTICS_YOU_PREVIOUSLY_SAVED_WITH_THE_SMART_PAINTER_YOU_CAN_USE_IT_TO_POSITION_SHAPES_AT_THE_SAME_PLACE_MAKE_THEM_SAME_SIZE_APPLY_A_SINGLE_FORMAT_TO_ALL_TITLES_OR_MAKE_THE_STYLE_OF_BULLETS_CONSISTENT_IN_YOUR_ENTIRE_PRESENTATION", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_JORDAN {
+        public static string ARC {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_JORDAN", resourceCulture);
+                return ResourceManager.GetString("ARC", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_KAZAKHSTAN {
+        public static string AREA {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_KAZAKHSTAN", resourceCulture);
+                return ResourceManager.GetString("AREA", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_KENYA {
+        public static string ART_NOUVEAU {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_KENYA", resourceCulture);
+                return ResourceManager.GetString("ART_NOUVEAU", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_KIRIBATI {
+        public static string ASCENDING {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_KIRIBATI", resourceCulture);
+                return ResourceManager.GetString("ASCENDING", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_KUWAIT {
+        public static string ATTEMPTING_TO_ACCESS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_KUWAIT", resourceCulture);
+                return ResourceManager.GetString("ATTEMPTING_TO_ACCESS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_KYRGYZSTAN {
+        public static string AUTO_FILL_GRID {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_KYRGYZSTAN", resourceCulture);
+                return ResourceManager.GetString("AUTO_FILL_GRID", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_LAOS {
+        public static string AUTOFIT {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_LAOS", resourceCulture);
+                return ResourceManager.GetString("AUTOFIT", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_LATVIA {
+        public static string AUTOFIT_ON_OFF_PROPER_CASE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_LATVIA", resourceCulture);
+                return ResourceManager.GetString("AUTOFIT_ON_OFF_PROPER_CASE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_LEBANON {
+        public static string AUTOMATICALLY_APPLY_TO_THEME_COLORS_TINTS_SHADES {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_LEBANON", resourceCulture);
+                return ResourceManager.GetString("AUTOMATICALLY_APPLY_TO_THEME_COLORS_TINTS_SHADES", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_LESOTHO {
+        public static string AUTOMATICALLY_GENERATE_A_PREVIEW_FOR_THIS_THEME {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_LESOTHO", resourceCulture);
+                return ResourceManager.GetString("AUTOMATICALLY_GENERATE_A_PREVIEW_FOR_THIS_THEME", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_LIBERIA {
+        public static string AUTOMATICALLY_HIDE_SECONDARY_BUTTONS_FROM_THE_RIBBON_WHEN_THE_SCREEN_RESOLUTION_IS_INSUFFICIENT_TO_DISPLAY_ALL_BUTTONS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_LIBERIA", resourceCulture);
+                return ResourceManager.GetString("AUTOMATICALLY_HIDE_SECONDARY_BUTTONS_FROM_THE_RIBBON_WHEN_THE_SCREEN_RESOLUTION_IS_INSUFFICIENT_TO_DISPLAY_ALL_BUTTONS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_LIBYA {
+        public static string AUTOMATICALLY_SHOW_A_CALENDAR_POPUP_WHEN_A_CELL_IN_DATE_FORMAT_IS_SELECTED_THE_CALENDAR_CAN_STILL_BE_OPENED_FROM_THE_RIGHT_CLICK_MENU_FOR_ANY_CELL {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_LIBYA", resourceCulture);
+                return ResourceManager.GetString("AUTOMATICALLY_SHOW_A_CALENDAR_POPUP_WHEN_A_CELL_IN_DATE_FORMAT_IS_SELECTED_THE_CALENDAR_CAN_STILL_BE_OPENED_FROM_THE_RIGHT_CLICK_MENU_FOR_ANY_CELL", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_LIECHTENSTEIN {
+        public static string AUTUMN {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_LIECHTENSTEIN", resourceCulture);
+                return ResourceManager.GetString("AUTUMN", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_LITHUANIA {
+        public static string AXIS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_LITHUANIA", resourceCulture);
+                return ResourceManager.GetString("AXIS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_LUXEMBOURG {
+        public static string B {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_LUXEMBOURG", resourceCulture);
+                return ResourceManager.GetString("B", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MADAGASCAR {
+        public static string BACKSTAGE_NEW {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MADAGASCAR", resourceCulture);
+                return ResourceManager.GetString("BACKSTAGE_NEW", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MALAWI {
+        public static string BATTERY_CONTEXTUAL_VIEW {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MALAWI", resourceCulture);
+                return ResourceManager.GetString("BATTERY_CONTEXTUAL_VIEW", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MALAYSIA {
+        public static string BE_A_NICE_FRIEND_OR_COLLEAGUE_BY_RECOMMENDING_POWER_USER_AND_HELPING_BOOST_YOUR_TEAM_S_PRODUCTIVITY {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MALAYSIA", resourceCulture);
+                return ResourceManager.GetString("BE_A_NICE_FRIEND_OR_COLLEAGUE_BY_RECOMMENDING_POWER_USER_AND_HELPING_BOOST_YOUR_TEAM_S_PRODUCTIVITY", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MALDIVES {
+        public static string BEFORE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MALDIVES", resourceCulture);
+                return ResourceManager.GetString("BEFORE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MALI {
+        public static string BELOW {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MALI", resourceCulture);
+                return ResourceManager.GetString("BELOW", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MALTA {
+        public static string BEST_FIT {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MALTA", resourceCulture);
+                return ResourceManager.GetString("BEST_FIT", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MARSHALL_ISLANDS {
+        public static string BEST_KEYBOARD_SHORTCUTS_FOR_EXCEL {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MARSHALL_ISLANDS", resourceCulture);
+                return ResourceManager.GetString("BEST_KEYBOARD_SHORTCUTS_FOR_EXCEL", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MAURITANIA {
+        public static string BEST_KEYBOARD_SHORTCUTS_FOR_POWERPOINT {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MAURITANIA", resourceCulture);
+                return ResourceManager.GetString("BEST_KEYBOARD_SHORTCUTS_FOR_POWERPOINT", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MAURITIUS {
+        public static string BEST_KEYBOARD_SHORTCUTS_FOR_WORD {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MAURITIUS", resourceCulture);
+                return ResourceManager.GetString("BEST_KEYBOARD_SHORTCUTS_FOR_WORD", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MEXICO {
+        public static string BILLIONS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MEXICO", resourceCulture);
+                return ResourceManager.GetString("BILLIONS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MICRONESIA {
+        public static string BLACK {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MICRONESIA", resourceCulture);
+                return ResourceManager.GetString("BLACK", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MOLDOVA {
+        public static string BLACK_AND_WHITE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MOLDOVA", resourceCulture);
+                return ResourceManager.GetString("BLACK_AND_WHITE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MONACO {
+        public static string BLACK_B {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MONACO", resourceCulture);
+                return ResourceManager.GetString("BLACK_B", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MONGOLIA {
+        public static string BLUE_COLON {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MONGOLIA", resourceCulture);
+                return ResourceManager.GetString("BLUE_COLON", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MONTENEGRO {
+        public static string BOLD {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MONTENEGRO", resourceCulture);
+                return ResourceManager.GetString("BOLD", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MOROCCO {
+        public static string BORDERS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MOROCCO", resourceCulture);
+                return ResourceManager.GetString("BORDERS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MOZAMBIQUE {
+        public static string BOTTOM {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MOZAMBIQUE", resourceCulture);
+                return ResourceManager.GetString("BOTTOM", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_MYANMAR_FORMERLY_BURMA {
+        public static string BREADCRUMBS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_MYANMAR_FORMERLY_BURMA", resourceCulture);
+                return ResourceManager.GetString("BREADCRUMBS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_NAMIBIA {
+        public static string BREADCRUMBS_OPTIONS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_NAMIBIA", resourceCulture);
+                return ResourceManager.GetString("BREADCRUMBS_OPTIONS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_NAURU {
+        public static string BREAK_ALL_LINKS {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_NAURU", resourceCulture);
+                return ResourceManager.GetString("BREAK_ALL_LINKS", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_NEPAL {
+        public static string BREAK_ALL_LINKS_IN_THE_CURRENT_PRESENTATION {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_NEPAL", resourceCulture);
+                return ResourceManager.GetString("BREAK_ALL_LINKS_IN_THE_CURRENT_PRESENTATION", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_NETHERLANDS {
+        public static string BREAK_ALL_LINKS_PROPER_CASE {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_NETHERLANDS", resourceCulture);
+                return ResourceManager.GetString("BREAK_ALL_LINKS_PROPER_CASE", resourceCulture);
             }
         }
         
-        public static string COUNTRY_DISPLAY_NAME_NEW_ZEALAND {
+        public static string BREAK_LINK {
             get {
-                return ResourceManager.GetString("COUNTRY_DISPLAY_NAME_NEW_ZEALAND", resourceCulture);
+                return ResourceManager.GetString("BREAK_LINK", resourceCulture);
             }
         }
     }

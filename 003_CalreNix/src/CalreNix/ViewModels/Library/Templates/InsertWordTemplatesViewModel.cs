@@ -322,8 +322,8 @@ namespace CalreNix.ViewModels.Library.Templates
                     string[] teamDirectories = Directory.GetDirectories(companyDirectory);
                     foreach (string teamDirectory in teamDirectories)
                     {
-                        var di = new DirectoryInfo(teamDirectory);
-                        string teamName = di.Name;
+                        var teamDirectoryInfo = new DirectoryInfo(teamDirectory);
+                        string teamName = teamDirectoryInfo.Name;
                         if (!teams.Contains(teamName))
                         {
                             DirectoryHelper.Delete(teamDirectory, true);
@@ -341,8 +341,8 @@ namespace CalreNix.ViewModels.Library.Templates
                     }
                 }
 
-                string[] ps = Directory.GetFiles(OfficeGlobals.Instance.WordTemplatesFolder);
-                foreach (string file in ps)
+                string[] templatesFolderFiles = Directory.GetFiles(OfficeGlobals.Instance.WordTemplatesFolder);
+                foreach (string file in templatesFolderFiles)
                 {
                     if (!templatesPaths.Contains(file))
                     {
@@ -409,8 +409,7 @@ namespace CalreNix.ViewModels.Library.Templates
                 PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(ConfiguredTemplatesLibraries);
                 return;
             }
-            var horizontalCategory = HorizontalCategory;
-            PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(GetPuImages(category, horizontalCategory));
+            PuImagesInCategory = new ObservableCollection<PuImageBaseViewModel>(GetPuImages(category, HorizontalCategory));
         }
 
         protected override void ReorderHorizontalCategories()
