@@ -11,10 +11,21 @@ namespace Microsoft.Office.Interop.Word
         }
 
         /// <summary>
+        /// The shape the start is attached to.
+        /// </summary>
+        public Shape BeginConnectedShape { get; private set; }
+
+        /// <summary>
+        /// The shape the end is attached to.
+        /// </summary>
+        public Shape EndConnectedShape { get; private set; }
+
+        /// <summary>
         /// Attaches the start of the connector to a connection site of a shape.
         /// </summary>
         public void BeginConnect(Shape ConnectedShape, int ConnectionSite)
         {
+            BeginConnectedShape = ConnectedShape;
         }
 
         /// <summary>
@@ -22,6 +33,7 @@ namespace Microsoft.Office.Interop.Word
         /// </summary>
         public void EndConnect(Shape ConnectedShape, int ConnectionSite)
         {
+            EndConnectedShape = ConnectedShape;
         }
     }
 }

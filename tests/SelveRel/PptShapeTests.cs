@@ -26,5 +26,16 @@ namespace Tests.Wrappers
 
             Assert.Equal(expected, interopShape.Fill.ForeColor.ObjectThemeColor);
         }
+
+        [Fact]
+        public void AnAxisTickLabelFontColourSetThroughTheWrapperIsTheAxisFontsColour()
+        {
+            var axis = new PowerPoint.Axis();
+            var application = OfficeApplicationHandlerFactory.CreateApplicationPpt(new PowerPoint.Application());
+
+            new PptAxis(axis, application.UndoService, application.OfficeColorManager).TickLabelsFontColor = PuColor.CreateFromWin32(0x3366CC);
+
+            Assert.Equal(0x3366CC, (int)axis.TickLabels.Font.Color);
+        }
     }
 }

@@ -25,6 +25,21 @@ namespace Tests.Wrappers
         }
 
         [Fact]
+        public void AChartShapeConnectorIsAttachedToTheShapesGivenForItsEnds()
+        {
+            var word = new Word.Application();
+            var interopShapes = word.Documents.Add().Shapes;
+            var (begin, end, connector) = (interopShapes.AddShape(1, 0, 0, 50, 50), interopShapes.AddShape(1, 100, 0, 50, 50), interopShapes.AddLine(50, 25, 100, 25));
+            var undoService = OfficeApplicationHandlerFactory.CreateApplicationWord(word).UndoService;
+            var shape = new WordChartShape(connector, undoService, colorManager: null);
+
+            shape.ConnectorFormatBeginConnect(new WordChartShape(begin, undoService, colorManager: null), 4);
+            shape.ConnectorFormatEndConnect(new WordChartShape(end, undoService, colorManager: null), 2);
+
+            Assert.Equal((begin, end), (connector.ConnectorFormat.BeginConnectedShape, connector.ConnectorFormat.EndConnectedShape));
+        }
+
+        [Fact]
         public void RemovingEffectsOfAChartShapeKeepsItsReflectionAndClearsTheRest()
         {
             var word = new Word.Application();

@@ -69,7 +69,7 @@ namespace SelveRel.Ppt
             set
             {
                 _undoService.SaveState();
-                _axis.TickLabels.Font.Color.SetColor(value);
+                _axis.TickLabels.Font.Color = value.ToWin32Color();
             }
         }
 

@@ -66,16 +66,16 @@ namespace SelveRel.Word
         {
             UndoService.SaveState();
 
-            Microsoft.Office.Interop.Word.Shape beginShape;
-            _shape.ConnectorFormat.BeginConnect(out beginShape, connectionSite);
+            Microsoft.Office.Interop.Word.Shape beginShape = (Microsoft.Office.Interop.Word.Shape)connectedShape.Shape;
+            _shape.ConnectorFormat.BeginConnect(beginShape, connectionSite);
         }
 
         public void ConnectorFormatEndConnect(IOfficeShape connectedShape, int connectionSite)
         {
             UndoService.SaveState();
 
-            Microsoft.Office.Interop.Word.Shape endShape;
-            _shape.ConnectorFormat.EndConnect(out endShape, connectionSite);
+            Microsoft.Office.Interop.Word.Shape endShape = (Microsoft.Office.Interop.Word.Shape)connectedShape.Shape;
+            _shape.ConnectorFormat.EndConnect(endShape, connectionSite);
         }
 
         void IOfficeShape.RemoveShapeEffects()

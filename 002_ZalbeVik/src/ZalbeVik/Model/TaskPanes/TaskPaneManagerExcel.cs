@@ -462,9 +462,9 @@ namespace ZalbeVik.Model.TaskPanes
 
                 foreach (var tp in TaskPaneStorage)
                 {
-                    if (tp.Value.TryGetValue(taskPaneEnum, out var to) && to.Title == title)
+                    if (tp.Value.TryGetValue(taskPaneEnum, out var to) && to.Workbook.Equals(ConstantsExcel.Instance.Application.ActiveWorkbook))
                     {
-                        var wb = TaskPaneStorage.First(storageEntry => storageEntry.Value.ContainsKey(taskPaneEnum) && storageEntry.Value[taskPaneEnum].Title == title).Key;
+                        var wb = TaskPaneStorage.First(storageEntry => storageEntry.Value.ContainsKey(taskPaneEnum) && storageEntry.Value[taskPaneEnum].Workbook.Equals(ConstantsExcel.Instance.Application.ActiveWorkbook)).Key;
 
                         TaskPaneStorage.Remove(wb);
 

@@ -269,12 +269,12 @@ namespace CalreNix.Model.TaskPanes
             throw new ArgumentOutOfRangeException(nameof(taskPaneEnum), taskPaneEnum, null);
         }
         
-        // Find the correct storage (we will be in the correct book because the title is unique)
+        // Find the correct storage (we will be in the correct book because the pane's document is the active one)
         foreach (var taskPaneKey in TaskPaneStorage)
         {
-          if (taskPaneKey.Value.TryGetValue(taskPaneEnum, out var existingTaskPane) && existingTaskPane.Title == title)
+          if (taskPaneKey.Value.TryGetValue(taskPaneEnum, out var existingTaskPane) && existingTaskPane.Document.Equals(_wordApplication.ActiveDocument))
           {
-            var firstTaskPane = TaskPaneStorage.First(tp => tp.Value.ContainsKey(taskPaneEnum) && tp.Value[taskPaneEnum].Title == title);
+            var firstTaskPane = TaskPaneStorage.First(tp => tp.Value.ContainsKey(taskPaneEnum) && tp.Value[taskPaneEnum].Document.Equals(_wordApplication.ActiveDocument));
             TaskPaneStorage.Remove(firstTaskPane.Key);
             break;
           }
