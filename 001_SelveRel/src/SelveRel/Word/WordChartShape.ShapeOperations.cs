@@ -66,16 +66,14 @@ namespace SelveRel.Word
         {
             UndoService.SaveState();
 
-            Microsoft.Office.Interop.Word.Shape beginShape = (Microsoft.Office.Interop.Word.Shape)connectedShape.Shape;
-            _shape.ConnectorFormat.BeginConnect(beginShape, connectionSite);
+            _shape.ConnectorFormat.BeginConnect((Microsoft.Office.Interop.Word.Shape)connectedShape.Shape, connectionSite);
         }
 
         public void ConnectorFormatEndConnect(IOfficeShape connectedShape, int connectionSite)
         {
             UndoService.SaveState();
 
-            Microsoft.Office.Interop.Word.Shape endShape = (Microsoft.Office.Interop.Word.Shape)connectedShape.Shape;
-            _shape.ConnectorFormat.EndConnect(endShape, connectionSite);
+            _shape.ConnectorFormat.EndConnect((Microsoft.Office.Interop.Word.Shape)connectedShape.Shape, connectionSite);
         }
 
         void IOfficeShape.RemoveShapeEffects()
